@@ -1,0 +1,10 @@
+using EnvDTE;
+
+namespace DalteRia.Wizard.Generator.Info
+{
+   public enum WSProtocolType
+   {
+      POCO,
+      Generic
+   }
+}
