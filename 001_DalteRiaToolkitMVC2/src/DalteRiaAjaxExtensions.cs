@@ -37,6 +37,21 @@ namespace DalteRia.Toolkit.MVC2
             return DropDownList(ajaxHelper, strName, items, strActionName, strControllerName, oRouteValues, ajaxOptions, oHtmlAttributes);
         }
 
+        /// <summary>
+        /// Drop-down list whose change requests the action through Ajax. The text "_value_" in the
+        /// route values stands for the selected value, which the client script puts in its place.
+        /// </summary>
+        public static MvcHtmlString DropDownList(this AjaxHelper ajaxHelper, string strName, IEnumerable<SelectListItem> items,
+           string strActionName, string strControllerName, object oRouteValues,
+           AjaxOptions ajaxOptions, object oHtmlAttributes)
+        {
+            IDictionary<string, object> htmlAttributes = new RouteValueDictionary(oHtmlAttributes);
+            string strUrl = new UrlHelper(ajaxHelper.ViewContext.RequestContext).Action(strActionName, strControllerName, new RouteValueDictionary(oRouteValues));
+
+            htmlAttributes["onchange"] = String.Format("DalteRia_Mvc_AjaxDropDownChange(this, '{0}', {1});", strUrl, ajaxOptions.ToJavascriptString());
+            return new HtmlHelper(ajaxHelper.ViewContext, ajaxHelper.ViewDataContainer).DropDownList(strName, items, htmlAttributes);
+        }
+
 		/// <summary>
 		/// Converts AjaxOptions to Javascript string
 		/// </summary>

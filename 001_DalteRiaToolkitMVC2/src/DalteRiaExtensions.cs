@@ -40,15 +40,15 @@ namespace DalteRia.Toolkit.MVC2
                     {
                         switch (fld.FieldDef.Type)
                         {
-                            case FieldType.RepDate:
+                            case FieldType.FieldType_Date:
                                 // Dates and times use the current culture's short date or long
                                 // time format; RepDateTime uses the default DateTime format.
                                 strValue = fld.GetValueAsDateTime(iIndex).Value.ToShortDateString();
                                 break;
-                            case FieldType.RepDateTime:
+                            case FieldType.FieldType_DateTime:
                                 strValue = fld.GetValueAsDateTime(iIndex).ToString();
                                 break;
-                            case FieldType.RepTime:
+                            case FieldType.FieldType_Time:
                                 strValue = fld.GetValueAsDateTime(iIndex).Value.ToLongTimeString();
                                 break;
                             default:
@@ -167,9 +167,9 @@ namespace DalteRia.Toolkit.MVC2
             {
                switch (fld.FieldDef.Type)
                {
-                   case FieldType.RepDateTime:
-                   case FieldType.RepTime:
-                   case FieldType.RepDate:
+                   case FieldType.FieldType_DateTime:
+                   case FieldType.FieldType_Time:
+                   case FieldType.FieldType_Date:
                        DateTime dtVal;
                        // TryParse uses the current culture. Text it cannot parse is still handed
                        // to ExtValue, so the field's own conversion gets a chance.

@@ -54,8 +54,8 @@ namespace DalteRia.Toolkit.MVC2
 			switch (fldTypeVal)
 			{
 				// Yes/No and combo fields get a drop-down; every other type gets a generic input.
-				case FieldType.YesNo:
-				case FieldType.Combo:
+				case FieldType.ptBooleanCompType:
+				case FieldType.singleChoice:
 					mvcHTMLStrOutput = htmlHelper.DalteRiaFldComboBox(fld, fldOptions, htmlAttributes);
 					break;
 
@@ -147,7 +147,7 @@ namespace DalteRia.Toolkit.MVC2
 		/// <param name="lstErrors">A Dictionary object containing the errors generated for each of the processed fields. If there are no errors
 		/// it has no objects. The key for each object indicates the HTML field id of the field stored in the value component of the Dictionary object.</param>
 		/// <returns>An SBFilterClause object containing the filter clause specified by the user or an empty filter clause if errors are detected.</returns>
-		public static SBFilterClause GetFilterParameters(DalteRia.RowsetDef rsdFilter, FormCollection formValues, out Dictionary<string, string> lstErrors)
+		public static SBFilterClause GetFilterParameters(this DalteRia.RowsetDef rsdFilter, FormCollection formValues, out Dictionary<string, string> lstErrors)
 		{
 			SBFilterClause sbFilterCls = null;
 			DalteRia.Application objApp = rsdFilter.Application;
@@ -254,7 +254,7 @@ namespace DalteRia.Toolkit.MVC2
 						// or '_'. For other field types these characters stay part of an "=" or
 						// "<>" comparison.
 						if ((filterOperator == FilterOp.EQ || filterOperator == FilterOp.NE) 
-							&& (fldType == FieldType.Text || fldType == FieldType.Memo || fldType == FieldType.Upper)
+							&& (fldType == FieldType.Alpha || fldType == FieldType.FIELDTYPE_VARCHAR || fldType == FieldType.FieldType_Memo || fldType == FieldType.FT_ENHANCED_STRING)
 							&& lstFldValues[iFldIndex].IndexOfAny(new char[] { WILDCHAR_ANY, WILDCHAR_ONE }) != -1)
 						{
 							lstAllFiltersOp[iFldIndex] = filterOperator == FilterOp.EQ ? FilterOp.LIKE : FilterOp.NOTLIKE;
@@ -297,7 +297,7 @@ namespace DalteRia.Toolkit.MVC2
 				}
 
 				// Compose the key and prompt text
-				if (objErr.ObjType == DalteRia.ObjType.Fld)
+				if (objErr.ObjType == DalteRia.ObjType.OBJTYPE_FIELD_DEF)
 				{
 					fldDef = objErr.Obj() as FieldDef;
 					// The key is the field HTML ID, with "_Bet" appended when bParam1 is false. If
@@ -317,6 +317,8 @@ namespace DalteRia.Toolkit.MVC2
 				// no message, a translated "InvalidValue" text is used.
 				lstErrors.Add(strFldHTMLID, DalteRiaInputExtensions.GetErrorMessagePrefix() + strFldPrompt + (objErr.Msg ?? DalteRiaTranslator.DalteRiaText("InvalidValue")));
 			}
+			// Extracted: the 'between' boxes' pass and the requests that follow do not report them again.
+			errs.Clear();
 		}
 
 		/// <summary>
@@ -333,7 +335,7 @@ namespace DalteRia.Toolkit.MVC2
 			// message, so Add cannot meet a duplicate key here.
 			if (!lstErrors.ContainsKey(strFldHTMLID))
 			{
-				strError = DalteRiaInputExtensions.GetErrorMessagePrefix() + fldDef.Prompt + ": " + fldDef.Application.GetAtomText("$ANSRE", DalteRia.AtomType.atFieldReference);
+				strError = DalteRiaInputExtensions.GetErrorMessagePrefix() + fldDef.Prompt + ": " + fldDef.Application.GetAtomText("$ANSRE", DalteRia.AtomType.Message);
 				lstErrors.Add(strFldHTMLID, strError);
 			}
 		}

@@ -325,7 +325,7 @@ namespace DalteRia.Toolkit.MVC2
                 }
             }
 
-            if ((fldDef.Options & FieldOptions.FieldOptions_WorkField) != 0)
+            if ((fldDef.Options & FieldOptions.NONDBFIELD) != 0)
             {
                 htmlAttributes.Add("workfield", "Y");
             }
@@ -352,17 +352,17 @@ namespace DalteRia.Toolkit.MVC2
             {
                 htmlAttributes.Add("input_mask", GetInputMask(fldDef));
             }
-            else if (fldDef.ControlType == CtlType.CtlType_Text && !string.IsNullOrEmpty(fldDef.OutputMask))
+            else if (fldDef.ControlType == CtlType.SINGLE_LINE_EDIT && !string.IsNullOrEmpty(fldDef.OutputMask))
             {
                 htmlAttributes.Add("class", GetOutputMaskDefinition(fldDef));
             }
-            else if (fldDef.ControlType == CtlType.CtlType_Text &&
+            else if (fldDef.ControlType == CtlType.SINGLE_LINE_EDIT &&
               (
                  fldDef.Type == FieldType.FieldType_Decimal ||
                  fldDef.Type == FieldType.FieldType_Double ||
-                 fldDef.Type == FieldType.FieldType_Int ||
-                 fldDef.Type == FieldType.FieldType_Short ||
-                 fldDef.Type == FieldType.FieldType_Long
+                 fldDef.Type == FieldType.Integer ||
+                 fldDef.Type == FieldType.ptSmallIntCompType ||
+                 fldDef.Type == FieldType.ptLongIntCompType
               )
             )
             {
@@ -474,7 +474,7 @@ namespace DalteRia.Toolkit.MVC2
             inputTag.MergeAttribute("value", strValue);
             fldDef = fld.FieldDef;
 
-            if ((fldDef.Type == FieldType.FieldType_Chars || fldDef.Type == FieldType.FieldType_VarChars) && fldDef.ChoiceList.Count == 2)
+            if ((fldDef.Type == FieldType.Alpha || fldDef.Type == FieldType.FIELDTYPE_VARCHAR) && fldDef.ChoiceList.Count == 2)
             {
                 inputTag.MergeAttribute("uncheckedvalue", fldDef.ChoiceList.GetCode(0));
             }
@@ -513,7 +513,7 @@ namespace DalteRia.Toolkit.MVC2
                 if (!bBuildRadio &&
                     (lstChoiceList.Type == ChoiceType.ChoiceType_Boolean ||
                      lstChoiceList.Type == ChoiceType.ChoiceType_Char ||
-                     lstChoiceList.Type == ChoiceType.ChoiceType_Text)
+                     lstChoiceList.Type == ChoiceType.CHOICE_TYPE_STRING)
                 )
                 {
                     // A boolean, character or text choice list shown as checkboxes is a single
@@ -1078,25 +1078,25 @@ namespace DalteRia.Toolkit.MVC2
                             break;
                         }
 
-                    case CtlType.CtlType_Combo:
+                    case CtlType.IndependentComboBox:
                         {
                             htmlString = htmlHelper.DalteRiaFldComboBox(fld, fldCtlOptions, htmlAttributes);
                             break;
                         }
 
-                    case CtlType.CtlType_List:
+                    case CtlType.ChoiceScrollList:
                         {
                             htmlString = htmlHelper.DalteRiaFldListBox(fld, fldCtlOptions, htmlAttributes);
                             break;
                         }
 
-                    case CtlType.CtlType_OptionGroup:
+                    case CtlType.RadioButton:
                         {
                             htmlString = htmlHelper.DalteRiaFldRadioButtons(fld, fldCtlOptions, htmlAttributes);
                             break;
                         }
 
-                    case CtlType.CtlType_CheckGroup:
+                    case CtlType.CheckBox:
                         {
                             htmlString = htmlHelper.DalteRiaFldCheckBoxes(fld, fldCtlOptions, htmlAttributes);
                             break;
@@ -1136,6 +1136,14 @@ namespace DalteRia.Toolkit.MVC2
         public static string DalteRiaGenerateUrl(this HtmlHelper htmlHelper, string strActionName, string strNodeName, string strPK)
         {
             return DalteRiaGenerateUrl(htmlHelper, strActionName, new RouteValueDictionary(new { strNodeName = strNodeName, strPrimaryKey = strPK }));
+        }
+
+        /// <summary>
+        /// URL of an action of the current controller; null route values give the bare action URL.
+        /// </summary>
+        public static string DalteRiaGenerateUrl(this HtmlHelper htmlHelper, string strActionName, RouteValueDictionary routeValues)
+        {
+            return new UrlHelper(htmlHelper.ViewContext.RequestContext).Action(strActionName, routeValues);
         }
         #endregion
         #region Breadcrumb

@@ -4,6 +4,7 @@ namespace DalteRia.Toolkit.MVC2
     using System;
     using System.Web.Mvc;
     using System.Configuration;
+    using DalteRia.Toolkit.UI;
     #endregion
 
     // Helper functions to reference items in the Translation System from 

@@ -230,9 +230,9 @@ namespace DalteRia.Toolkit.MVC2
                 throw new ArgumentNullException("lstFldsLine");
             }
 
-            if (!String.IsNullOrEmpty(strHeaderTemplate) && lstFldsHeader == null)
+            if (!String.IsNullOrEmpty(strFooterTemplate) && lstFldsFooter == null)
             {
-                throw new ArgumentNullException("lstFldsHeader");
+                throw new ArgumentNullException("lstFldsFooter");
             }
             return GenerateBaseGrid(htmlHelper, iCurrentLine, strGridStart, strHeaderTemplate, lstFldsHeader, strLineTemplate, lstFldsLine,
                                    strFooterTemplate, lstFldsFooter, strGridEnd);

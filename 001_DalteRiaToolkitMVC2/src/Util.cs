@@ -29,7 +29,7 @@ namespace DalteRia.Toolkit.MVC2
 		/// HTML-encodes the result. Example: {"a;b", "c"} gives "a:;b;c". A null array gives an
 		/// empty string; a null element throws.
 		/// </summary>
-		public static string EncodeKey(string[] arrKey)
+		public static string EncodeKey(this string[] arrKey)
 		{
 
 			StringBuilder sb = new StringBuilder(256);
@@ -48,15 +48,14 @@ namespace DalteRia.Toolkit.MVC2
 		/// <summary>
 		/// Reverses EncodeKey. A null input gives null, while an empty string gives one empty part.
 		/// </summary>
-		public static string[] DecodeKey(string strKey)
+		public static string[] DecodeKey(this string strKey)
 		{
 			string[] arrKey = null;
 			if (strKey != null)
 			{
-				// The split on ';' comes before unescaping, so an escaped ":;" is never cut by it,
-				// since "a:;b;c" splits as "a:", "b" and "c"... the escape pairs are restored
-				// afterwards by the replacements below.
-				arrKey = HttpUtility.HtmlDecode(strKey).Split(';');
+				// Only a ';' after an even run of ':' separates, so "a:;b;c" splits as "a:;b" and
+				// "c"; the escape pairs are restored afterwards by the replacements below.
+				arrKey = System.Text.RegularExpressions.Regex.Split(HttpUtility.HtmlDecode(strKey), "(?<=(?:^|[^:])(?:::)*);");
 				for (int i = 0, cnt = arrKey.Length; i < cnt; ++i)
 					arrKey[i] = arrKey[i].Replace(":;", ";").Replace(":@", ",").Replace("::", ":");
 			}
@@ -127,6 +126,11 @@ namespace DalteRia.Toolkit.MVC2
 			return key;
 		}
 
+		public static string[] BuildFlatHierarchyPrimaryKey(RowsetTreeDefNode node, bool bIncludeSelf, bool bExtValue)
+		{
+			return BuildFlatHierarchyPrimaryKey(node, bIncludeSelf, bExtValue, -1);
+		}
+
 		/// <summary>
 		/// Each name is wrapped in strPrefixSuffix on both sides, so the result can serve as a
 		/// placeholder tag.
@@ -187,7 +191,7 @@ namespace DalteRia.Toolkit.MVC2
 		/// The key count is summed over the rowset and all of its father rowsets. Extra trailing
 		/// values are dropped; too few values throw.
 		/// </summary>
-		public static string[] ExtractRowsetKey(string[] arrKeys, Rowset rowset)
+		public static string[] ExtractRowsetKey(this string[] arrKeys, Rowset rowset)
 		{
 			int numPrimaryKeys = 0;
 			do
@@ -232,7 +236,7 @@ namespace DalteRia.Toolkit.MVC2
 
 		#region Helpers
 
-		public static bool IsNullOrWhiteSpace(string strValue)
+		public static bool IsNullOrWhiteSpace(this string strValue)
 		{
 			return string.IsNullOrEmpty(strValue) || strValue.Trim().Length == 0;
 		}
@@ -478,7 +482,7 @@ namespace DalteRia.Toolkit.MVC2
 				else
 				{
 					iNextLine = iCurrentLine + 1;
-					while (iNextLine < r.LineCount && r.ThisLineState(iNextLine) == DalteRia.LineState.Deleted)
+					while (iNextLine < r.LineCount && r.ThisLineState(iNextLine) == DalteRia.LineState.LineStateDeleted)
 						++iNextLine;
 					if (iNextLine == r.LineCount) // out of bounds
 						iNextLine = -1;
@@ -489,7 +493,7 @@ namespace DalteRia.Toolkit.MVC2
 				else
 				{
 					iPrevLine = iCurrentLine - 1;
-					while (iPrevLine >= 0 && r.ThisLineState(iPrevLine) == DalteRia.LineState.Deleted)
+					while (iPrevLine >= 0 && r.ThisLineState(iPrevLine) == DalteRia.LineState.LineStateDeleted)
 						--iPrevLine;
 				}
 
@@ -629,7 +633,7 @@ namespace DalteRia.Toolkit.MVC2
 				{
 					// some special fields do not show up if their value is not different
 					// or if only a single value options is available
-					if ((fldDef.Type == FieldType.Checkbox || fldDef.Type == FieldType.Date || fldDef.Type == FieldType.Time) && fldDef.ChoiceList.Count == 2)
+					if ((fldDef.Type == FieldType.ptBooleanCompType || fldDef.Type == FieldType.FieldType_Date || fldDef.Type == FieldType.FieldType_Time) && fldDef.ChoiceList.Count == 2)
 						strData = fldDef.ChoiceList.GetCode(0);
 					else if (fldDef.Type == FieldType.MultipleCheckboxes)
 						strData = string.Empty;
@@ -640,7 +644,7 @@ namespace DalteRia.Toolkit.MVC2
 			return strData;
 		}
 
-		public static string GetFieldData(FormCollection formCollection, FieldDef fldDef)
+		public static string GetFieldData(this FormCollection formCollection, FieldDef fldDef)
 		{
 			return GetFieldData(formCollection, fldDef, null);
 		}
@@ -663,6 +667,11 @@ namespace DalteRia.Toolkit.MVC2
 						fld.SetCulturedValue(strData);
 				}
 			}
+		}
+
+		public static List<string> GetFieldsData(FormCollection formCollection, FieldDefs fldDefs)
+		{
+			return GetFieldsData(formCollection, fldDefs, null);
 		}
 
 		/// <summary>
@@ -732,14 +741,14 @@ namespace DalteRia.Toolkit.MVC2
 			{
 				switch (err.Level)
 				{
-					case ErrorLevel.Information:
+					case ErrorLevel.errLevelNormal:
 						strErrPrefix = strInfoPrefix;
 						break;
-					case ErrorLevel.Warning:
+					case ErrorLevel.ERROR_LEVEL_WARNING:
 						strErrPrefix = strWarnPrefix;
 						break;
-					case ErrorLevel.Error:
-					case ErrorLevel.Fatal:
+					case ErrorLevel.EL_VALIDATION_ERROR:
+					case ErrorLevel.FATAL_ERROR:
 						strErrPrefix = strErrorPrefix;
 						break;
 					default:
@@ -747,9 +756,9 @@ namespace DalteRia.Toolkit.MVC2
 						break;
 				}
 
-				if (err.ObjType == ObjType.Field)
+				if (err.ObjType == ObjType.OBJTYPE_FIELD_DEF)
 				{
-					if (err.ObjType == ObjType.Field)
+					if (err.ObjType == ObjType.OBJTYPE_FIELD_DEF)
 					{
 						fldDef = err.Obj() as FieldDef;
 						if (dicErrors == null)

@@ -1,3 +1,4 @@
+extern alias mvc;
 namespace DalteRia.Framework.Web.MVC2 
 { 
 using System; 
@@ -25,10 +26,10 @@ public class DalteRiaValidator : ModelValidator
     /// </summary>
     private static string GetAtomError(Application app, string strAtomName, string strFrDefault, string strDefault) 
     { 
-        if (app.IsAtomExist (strAtomName, AtomType.atomtError)) 
-            return app.GetAtomText (strAtomName, AtomType.atomtError); 
+        if (app.IsAtomExist (strAtomName, AtomType.ErrorMessage)) 
+            return app.GetAtomText (strAtomName, AtomType.ErrorMessage); 
         else 
-            return app.LanguageCode == LanguageCode.langFr?strFrDefault:strDefault; 
+            return app.LanguageCode == LanguageCode.LANGUAGE_FRENCH?strFrDefault:strDefault; 
     } 
  
     public virtual string GetRequiredAnswerError(FieldDef fldDef) 
@@ -66,7 +67,7 @@ public class DalteRiaValidator : ModelValidator
         return Enumerable.Empty<ModelValidationResult>(); 
     } 
  
-    public override IEnumerable<ModelClientValidationRule> GetClientValidationRules() 
+    public override IEnumerable<mvc::System.Web.Mvc.ModelClientValidationRule> GetClientValidationRules() 
     { 
         // Any other model type yields no rules at all.
         if (Metadata.Model is Field) 
@@ -77,7 +78,7 @@ public class DalteRiaValidator : ModelValidator
             { 
                 // Each message is prefixed with the prompt, as in "Name: Required Answer", so the
                 // user can tell which field failed.
-                yield return new ModelClientValidationRequiredRule(fldDef.Prompt + ": " + GetRequiredAnswerError(fldDef)); 
+                yield return new mvc::System.Web.Mvc.ModelClientValidationRequiredRule(fldDef.Prompt + ": " + GetRequiredAnswerError(fldDef)); 
             } 
  
             if (!string.IsNullOrEmpty(fldDef.MinValue) || !string.IsNullOrEmpty(fldDef.MaxValue)) 
@@ -86,14 +87,14 @@ public class DalteRiaValidator : ModelValidator
                 // "100" yields the range int.MinValue to 100.
                 object objMin = string.IsNullOrEmpty(fldDef.MinValue)?(object)int.MinValue:fldDef.MinValue; 
                 object objMax = string.IsNullOrEmpty(fldDef.MaxValue)?(object)int.MaxValue:fldDef.MaxValue; 
-                yield return new ModelClientValidationRangeRule(fldDef.Prompt + ": " + GetValueOutOfRangeError(fldDef), objMin, objMax); 
+                yield return new mvc::System.Web.Mvc.ModelClientValidationRangeRule(fldDef.Prompt + ": " + GetValueOutOfRangeError(fldDef), objMin, objMax); 
             } 
  
             // Multiple-choice array fields skip the input mask, so their answers are never matched
             // against it.
-            if (!string.IsNullOrEmpty(fldDef.InputMask) && fldDef.Type != FieldType.fldtMultipleChoiceArray) 
+            if (!string.IsNullOrEmpty(fldDef.InputMask) && fldDef.Type != FieldType.MultipleCheckboxes) 
             { 
-                yield return new ModelClientValidationRegexRule(fldDef.Prompt + ": " + GetIncorrectFormatError(fldDef), fldDef.InputMask); 
+                yield return new mvc::System.Web.Mvc.ModelClientValidationRegexRule(fldDef.Prompt + ": " + GetIncorrectFormatError(fldDef), fldDef.InputMask); 
             } 
  
             Attributes attrs = fldDef.Attributes; 
@@ -109,7 +110,7 @@ public class DalteRiaValidator : ModelValidator
                 iMaxSize = fldDef.MaxSize; 
             // The length rule is always emitted for a Field, even when neither attribute is
             // present.
-            yield return new ModelClientValidationStringLengthRule(fldDef.Prompt + ": " + GetSizeOutOfRangeError(fldDef), iMinSize, iMaxSize); 
+            yield return new mvc::System.Web.Mvc.ModelClientValidationStringLengthRule(fldDef.Prompt + ": " + GetSizeOutOfRangeError(fldDef), iMinSize, iMaxSize); 
         } 
     } 
 } 

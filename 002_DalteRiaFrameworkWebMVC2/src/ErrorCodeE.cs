@@ -84,6 +84,14 @@ namespace DalteRia.Framework.Web.MVC2
         /// <summary>
         /// Problem appear during search of the field
         /// </summary>
-        Err_CannotFindField = -19
+        Err_CannotFindField = -19,
+        /// <summary>
+        /// No node of the rowset tree has the requested name
+        /// </summary>
+        Err_CannotFindRowsetDef = -20,
+        /// <summary>
+        /// The node has no parent to go to
+        /// </summary>
+        Err_CannotGetNextSeq = -21
     }
 }

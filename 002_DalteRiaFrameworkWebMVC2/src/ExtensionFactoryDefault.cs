@@ -84,10 +84,10 @@ namespace DalteRia.Framework.Web.MVC2 {
             strUrl = urlHelper.Action(
                 strAction, 
                 new {
-                    strPartialViewName = grid.Options.PartialViewName,
+                    strViewName = grid.Options.PartialViewName,
                     strNodeName = htmlHelper.ViewContext.RouteData.Values["strNodeName"],
-                    _pageIndex = -1,
-                    _pageSize = grid.Options.PageSize,
+                    iPageIndex = -1,
+                    iPageSize = grid.Options.PageSize,
                     strPrimaryKey = htmlHelper.ViewContext.RouteData.Values["strPrimaryKey"]
                 }
                 );

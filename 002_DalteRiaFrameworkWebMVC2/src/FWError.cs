@@ -24,7 +24,7 @@ namespace DalteRia.Framework.Web.MVC2
         ///                     parameters passed do not match the expected, then an exception is thrown.
         /////////////////////////////////////////////////////////////////////////////////
         public FWError( ErrorCodeE eErrCode, params String[] arrParams ) :
-            base( ErrorLevel.Fail, (int)eErrCode, String.Empty, "Framework", (ObjType)(-1), null )
+            base( ErrorLevel.FATAL_ERROR, (int)eErrCode, String.Empty, "Framework", (ObjType)(-1), null )
         {
             // Number is already set by the base constructor at this point, so GetErrorMessage can
             // switch on it; an unknown code or a wrong parameter count throws from within the
@@ -194,6 +194,14 @@ namespace DalteRia.Framework.Web.MVC2
                 case ErrorCodeE.Err_CannotFindField:
                     ValidateParameterCount( arrParams, 1 );
                     strRetValue = String.Format("The requested field does not exist: {0}", arrParams );
+                    break;
+                case ErrorCodeE.Err_CannotFindRowsetDef:
+                    ValidateParameterCount( arrParams, 1 );
+                    strRetValue = String.Format("Unable to find the rowset definition: {0}", arrParams );
+                    break;
+                case ErrorCodeE.Err_CannotGetNextSeq:
+                    ValidateParameterCount( arrParams, 1 );
+                    strRetValue = String.Format("The node has no parent node: {0}", arrParams );
                     break;
                 default:
                     // Every error code needs its own case here; a code with no case makes

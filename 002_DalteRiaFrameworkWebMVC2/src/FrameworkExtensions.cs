@@ -321,7 +321,7 @@ namespace DalteRia.Framework.Web.MVC2
             // English is the fallback whenever the view is not rendered by a
             // TransactionController, for example a plain controller or a child view of another
             // controller type.
-            LanguageCode eLanguage = LanguageCode.English;
+            LanguageCode eLanguage = LanguageCode.LangEnglishAmericanAnsi;
             TransactionController tc = htmlHelper.ViewContext.Controller as TransactionController;
             if( tc != null )
             {
@@ -703,11 +703,11 @@ namespace DalteRia.Framework.Web.MVC2
                     {
                         SBSearchMethodMacro macroSearchMethod = sm as SBSearchMethodMacro;
                         Object tooltipAttributes = new { title = macroSearchMethod.Macro.Description };
-                        // The macro's unique name travels as strAction, together with the current
+                        // The macro's unique name travels as strExtraInfo, together with the current
                         // node and key, so the search runs against the loaded transaction.
                         Object dataRouteValues = new 
                         { 
-                            strAction = macroSearchMethod.Macro.UniqueName, 
+                            strExtraInfo = macroSearchMethod.Macro.UniqueName, 
                             strNodeName = routeValues["strNodeName"], 
                             strPrimaryKey = routeValues["strPrimaryKey"]
                         };
@@ -757,13 +757,13 @@ namespace DalteRia.Framework.Web.MVC2
         {
             String strRetValue = String.Empty;
             // A null field or a field that is not a search field yields an empty string, not null.
-            if( ( fld != null ) && ( Util.IsSearchField( fld.FieldDef ) ) )
+            if( ( fld != null ) && ( DalteRia.Toolkit.Util.IsSearchField( fld.FieldDef ) ) )
             {
                 FieldDef fd = fld.FieldDef;
                 var urlHelper = new UrlHelper( htmlHelper.ViewContext.RequestContext );
                 // The URL names the field's rowset and the field, so the search action can find
                 // the definition without the current route.
-                strRetValue = urlHelper.Action( strDirectSearchAction, new { strNodeName = fd.RowsetDef.Name, strFieldName = fd.Name } );
+                strRetValue = urlHelper.Action( strDirectSearchAction, new { strRowsetName = fd.RowsetDef.Name, strFieldName = fd.Name } );
             }
             return strRetValue;
         }
@@ -804,7 +804,7 @@ namespace DalteRia.Framework.Web.MVC2
             
             // For a null field or a non-search field an empty result is returned and no div is
             // rendered.
-            if( ( fld!=null ) && ( Util.IsSearchField( fld.FieldDef ) ) )
+            if( ( fld!=null ) && ( DalteRia.Toolkit.Util.IsSearchField( fld.FieldDef ) ) )
             {
                 // A dictionary is merged as is; any other object, including null, goes through
                 // RouteValueDictionary so anonymous object properties become attributes.

@@ -205,9 +205,9 @@ namespace DalteRia.Framework.Web.MVC2 {
                 strAction,
                 routeValues["controller"].ToString(),
                 new {
-                    _pageIndex = "_value_",
-                    _pageSize = iPageSize,
-                    strPartialViewName = strPartialViewName,
+                    iPageIndex = "_value_",
+                    iPageSize = iPageSize,
+                    strViewName = strPartialViewName,
                     strNodeName = routeValues["strNodeName"],
                     strPrimaryKey = routeValues["strPrimaryKey"],
                     strRowsetName = rowset.RowsetDef.Name
@@ -243,9 +243,9 @@ namespace DalteRia.Framework.Web.MVC2 {
                 strAction,
                 routeValues["controller"].ToString(),
                 new { 
-                    _pageIndex = iPageIndex,
-                    _pageSize = iPageSize, 
-                    strPartialViewName = strPartialViewName,
+                    iPageIndex = iPageIndex,
+                    iPageSize = iPageSize, 
+                    strViewName = strPartialViewName,
                     strNodeName = routeValues["strNodeName"],
                     strPrimaryKey = routeValues["strPrimaryKey"],
                     strRowsetName = rowset.RowsetDef.Name
@@ -282,9 +282,9 @@ namespace DalteRia.Framework.Web.MVC2 {
                 strAction,
                 routeValues["controller"].ToString(),
                 new { 
-                    _fldName = fldDef.Name,
-                    _order = ((int) eOrder).ToString(), 
-                    strPartialViewName = strPartialViewName,
+                    strSortField = fldDef.Name,
+                    strSortDirection = ((int) eOrder).ToString(), 
+                    strViewName = strPartialViewName,
                     strNodeName = routeValues["strNodeName"],
                     strPrimaryKey = routeValues["strPrimaryKey"],
                     strRowsetName = rowset.RowsetDef.Name

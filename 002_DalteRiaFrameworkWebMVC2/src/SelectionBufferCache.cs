@@ -8,6 +8,8 @@ namespace DalteRia.Framework.Web.MVC2
 { 
 	public partial class SelectionBufferCache: ISelectionBufferCache, IDisposable 
 	{ 
+        private HttpContextBase m_context;
+
         /// <summary>
         /// A null context leaves m_context null, so any later session call would throw.
         /// </summary>

@@ -203,7 +203,7 @@ namespace DalteRia.Framework.Web.MVC2
                // the caller still gets a message.
                if (! bRet && m_app.Errors.Count == 0 && !string.IsNullOrEmpty(m_app.Tool.DBErrorMessage))
                {
-                  m_app.Errors.Add (m_app.Tool.DBErrorCode, ErrorLevel.errlvlErr, m_app.Tool.DBErrorMessage);
+                  m_app.Errors.Add (m_app.Tool.DBErrorCode, ErrorLevel.EL_VALIDATION_ERROR, m_app.Tool.DBErrorMessage);
                }
                FWError.HandleDalteRiaErrors (listErrors, m_app.Errors);
                if (bRet)

@@ -12,6 +12,8 @@ namespace DalteRia.Framework.Web.MVC2
 {
     public partial class TransactionCache : ITransactionCache, IDisposable
     {
+        private HttpContextBase m_context;
+
         #region Constructors and Destructors  //#IGNORE
 
         private TransactionCache()

@@ -1668,9 +1668,9 @@ namespace DalteRia.Framework.Web.MVC2
             string strChoiceListAtomText;
             string strChoiceListAtomName = fldDef.ChoiceListAtomName;
             if (!String.IsNullOrEmpty(strChoiceListAtomName) &&
-                app.IsAtomExist(strChoiceListAtomName, AtomType.Sql))
+                app.IsAtomExist(strChoiceListAtomName, AtomType.SQLCOMMAND))
             {
-                strChoiceListAtomText = app.GetAtomText(strChoiceListAtomName, AtomType.Sql);
+                strChoiceListAtomText = app.GetAtomText(strChoiceListAtomName, AtomType.SQLCOMMAND);
 
                 SQLRemotingHelperClient remoteHelper = new SQLRemotingHelperClient();
 
@@ -1714,14 +1714,14 @@ namespace DalteRia.Framework.Web.MVC2
         protected virtual ErrorCode HandleRemoteFieldJoin(Field fld)
         {
             Application app = fld.Application;
-            ErrorCode nRet = ErrorCode.None;
+            ErrorCode nRet = ErrorCode.errNoError;
 
             string strJoinAtomText;
             string strJoinAtomName = fld.FieldDef.JoinAtomName;
             if (!String.IsNullOrEmpty(strJoinAtomName) &&
-                app.IsAtomExist(strJoinAtomName, AtomType.Sql))
+                app.IsAtomExist(strJoinAtomName, AtomType.SQLCOMMAND))
             {
-                strJoinAtomText = app.GetAtomText(strJoinAtomName, AtomType.Sql);
+                strJoinAtomText = app.GetAtomText(strJoinAtomName, AtomType.SQLCOMMAND);
 
                 SQLRemotingHelperClient remoteHelper = new SQLRemotingHelperClient();
 
@@ -1739,7 +1739,7 @@ namespace DalteRia.Framework.Web.MVC2
                                                           out rgStrJoinData,
                                                           out lstAdditionalFlds,
                                                           this.m_listErrors);
-                    if (nRet == ErrorCode.None)
+                    if (nRet == ErrorCode.errNoError)
                     {
                         bSucceeded = remoteHelper.ApplyFieldJoinResult(fld, strJoinAtomText, rgStrJoinData, lstAdditionalFlds);
                         if (!bSucceeded)
@@ -1798,7 +1798,7 @@ namespace DalteRia.Framework.Web.MVC2
         {
             switch (HandleRemoteFieldJoin(e.Field))
             {
-                case ErrorCode.None:
+                case ErrorCode.errNoError:
                     e.EventState = EventState.SkipNativeAndCCBefore | EventState.SkipCCAfterMask;
                     break;
 

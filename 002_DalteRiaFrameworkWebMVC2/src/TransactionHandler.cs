@@ -141,9 +141,9 @@ namespace DalteRia.Framework.Web.MVC2
             // CONTROL_CANCEL_WARNING; any other state returns false.
             bool bRes;
             RowsetEventArgs rse = new RowsetEventArgs(
-                rs, rs.CurrentLine, EventState.CONTROL_CANCEL_WARNING);
+                rs, rs.CurrentLine, EventState.Cancel);
             m_controller.CCRowsetBeforeLineOperation(eOpType, rse);
-            bRes = rse.EventState == EventState.CONTROL_CANCEL_WARNING;
+            bRes = rse.EventState == EventState.Cancel;
             // Framework errors raised by the controller are copied into listErrors even when the
             // operation goes on.
             FWError.HandleDalteRiaErrors(listErrors, m_app.Errors);
@@ -154,9 +154,9 @@ namespace DalteRia.Framework.Web.MVC2
         {
             bool bRes;
             RowsetEventArgs rse = new RowsetEventArgs(
-            rs, rs.CurrentLine, EventState.CONTROL_CANCEL_WARNING);
+            rs, rs.CurrentLine, EventState.Cancel);
             m_controller.CCRowsetAfterLineOperation(eOpType, rse);
-            bRes = rse.EventState == EventState.CONTROL_CANCEL_WARNING;
+            bRes = rse.EventState == EventState.Cancel;
             FWError.HandleDalteRiaErrors(listErrors, m_app.Errors);
             return bRes;
         }
@@ -200,7 +200,7 @@ namespace DalteRia.Framework.Web.MVC2
 
                 foreach (Field fld in keyFlds)
                 {
-                    if (fld.FieldDef.Type == FieldType.StringT)
+                    if (fld.FieldDef.Type == FieldType.FIELDTYPE_VARCHAR)
                     {
                         // as database are not case sensitive
                         arrKey[iFld] = arrKey[iFld].ToUpper();
@@ -316,7 +316,7 @@ namespace DalteRia.Framework.Web.MVC2
                     if (bRes)
                     {
                         // find the rowset node in the RowsetTree
-                        if (m_rsTree.FindUsingPrimaryKey(rsTreeDefNode, arrKey, true) != ErrorCode.OK)
+                        if (m_rsTree.FindUsingPrimaryKey(rsTreeDefNode, arrKey, true) != ErrorCode.errNoError)
                         {
                             // NO DATA FOUND (may have changed from the time of the SELECT
                             //                to the time of this READ
@@ -356,7 +356,7 @@ namespace DalteRia.Framework.Web.MVC2
                 // once deleted, parent can't be known: need to save is here
                 bool bIsRoot = (rs.RowsetTreeDefNode.Parent == null);
 
-                if (rs.DeleteLine() != ErrorCode.OK)
+                if (rs.DeleteLine() != ErrorCode.errNoError)
                 {
                     bRes = false;
                     listErrors.Add(new FWError(ErrorCodeE.Err_CannotDelete));
@@ -462,7 +462,7 @@ namespace DalteRia.Framework.Web.MVC2
                                 rsTreeDefNodeParent.RowsetDef.ActiveRowset);
 
                             // find the parent key in m_rsTree
-                            if (m_rsTree.FindUsingPrimaryKey(rsTreeDefNodeParent, arrKey, true) == ErrorCode.OK)
+                            if (m_rsTree.FindUsingPrimaryKey(rsTreeDefNodeParent, arrKey, true) == ErrorCode.errNoError)
                             {
                                 // make root the active rowset
                                 m_rsTree.RootRowset.Select(true);
@@ -490,7 +490,7 @@ namespace DalteRia.Framework.Web.MVC2
                             // The before event runs before the line exists and the after event
                             // after it has been added, so handlers see the new line only in the
                             // after event.
-                            if (rs.AddBlankLine(true) != ErrorCode.OK)
+                            if (rs.AddBlankLine(true) != ErrorCode.errNoError)
                             {
                                 listErrors.Add(new FWError(ErrorCodeE.Err_CannotAddLine));
                                 bRes = false;
@@ -621,12 +621,12 @@ namespace DalteRia.Framework.Web.MVC2
                             // otherwise a field error is raised and the value is not set.
                             if (fldDef.IsPrimaryKey &&
                                 fld.Rowset.Type == RowsetType.Transaction &&
-                                fld.Rowset.LineState != LineState.NewL)
+                                fld.Rowset.LineState != LineState.LineState_Insert)
                             {
                                 m_app.Errors.Add(DalteRia.ErrorCode.RSERR_CANT_CHANGE_PK,
-                                      DalteRia.ErrorLevel.ERRLEVEL_FIELD,
+                                      DalteRia.ErrorLevel.EL_VALIDATION_ERROR,
                                       DalteRiaTranslator.DalteRiaText("PKChanged"),
-                                      "", DalteRia.ObjType.OT_FIELD, fldDef);
+                                      "", DalteRia.ObjType.OBJTYPE_FIELD_DEF, fldDef);
 
                                 bRes = false;
                             }
@@ -661,7 +661,7 @@ namespace DalteRia.Framework.Web.MVC2
             // make sure the pk is unique among all the other lines
             for (int iLine = 0; iLine < iNbLines && !bIsUnique; iLine++)
             {
-                if (iLine != iCurLine && rs.ThisLineState(iLine) != LineState.DeletedL)
+                if (iLine != iCurLine && rs.ThisLineState(iLine) != LineState.LineStateDeleted)
                 {
                     bIsUnique = true;
                     for (int iPK = 0; iPK < iNbPKFlds && bIsUnique; iPK++)
@@ -690,22 +690,22 @@ namespace DalteRia.Framework.Web.MVC2
         {
             // Errors are cleared first so only this validation's errors reach listErrors.
             rs.Application.Errors.Clear();
-            bool bRes = rs.ValidActiveLine(ValidateOption.Both) == ErrorCode.OK;
+            bool bRes = rs.ValidActiveLine(ValidateOption.Both) == ErrorCode.errNoError;
 
             // this part controls the RowsetTree only
             if (bRes)
             {
                 // Only new child lines are checked for duplicates; the root key is left to the
                 // database.
-                if (rs.LineState == LineState.NewL && rs != m_rsTree.RootRowset)
+                if (rs.LineState == LineState.LineState_Insert && rs != m_rsTree.RootRowset)
                 {
                     Field fldPK;
                     bRes = EnsurePKIsUnique(rs, out fldPK);
                     if (!bRes)
                     {
                         m_app.Errors.Add(ErrorCode.RSERR_PK_TRANSACTION_DUPLICATE,
-                                ErrorLevel.ERRLEVEL_FIELD,
-                                DalteRiaTranslator.DalteRiaText("AlreadyDefined"), "", ObjType.OT_FIELD, fldPK.FieldDef);
+                                ErrorLevel.EL_VALIDATION_ERROR,
+                                DalteRiaTranslator.DalteRiaText("AlreadyDefined"), "", ObjType.OBJTYPE_FIELD_DEF, fldPK.FieldDef);
                     }
                 }
             }
@@ -779,14 +779,14 @@ namespace DalteRia.Framework.Web.MVC2
                 rsTree.Application.Errors.Clear();
 
                 // A tree def whose SQL commands cannot be built throws instead of returning false.
-                if (rsTree.RowsetTreeDef.BuildSqlCommand() != ErrorCode.OK)
+                if (rsTree.RowsetTreeDef.BuildSqlCommand() != ErrorCode.errNoError)
                 {
                     throw new Exception(
                         "Cannot build SQL Commands for RowsetTree: " +
                         rsTree.RowsetTreeDef.Name);
                 }
 
-                bool bRes = rsTree.ReadFromDbUsingPrimaryKey(arrKey, true) == ErrorCode.OK;
+                bool bRes = rsTree.ReadFromDbUsingPrimaryKey(arrKey, true) == ErrorCode.errNoError;
 
                 int iErr = FWError.HandleDalteRiaErrors(listErrors, rsTree.Application.Errors);
 
@@ -812,14 +812,14 @@ namespace DalteRia.Framework.Web.MVC2
 
                 app.Errors.Clear();
 
-                if (rsTree.RowsetTreeDef.BuildSqlCommand() != ErrorCode.OK)
+                if (rsTree.RowsetTreeDef.BuildSqlCommand() != ErrorCode.errNoError)
                 {
                     throw new Exception(
                         "Cannot build SQL Commands for RowsetTree: " +
                         rsTree.RowsetTreeDef.Name);
                 }
 
-                bool bRes = rsTree.UpdateToDb(false) == ErrorCode.OK;
+                bool bRes = rsTree.UpdateToDb(false) == ErrorCode.errNoError;
 
                 FWError.HandleDalteRiaErrors(listErrors, rsTree.Application.Errors);
 

@@ -2,7 +2,6 @@ using EnvDTE;
 using DalteRia.Toolkit;
 using DalteRia.Wizard.Generator;
 using DalteRia.Wizard.Generator.Info;
-using DalteRia.Wizard.Generator.TypeInformation;
 using System;
 using System.ComponentModel;
 using System.IO;

@@ -121,7 +121,7 @@ namespace DalteRia.Wizard
 			Application app = infoContainer.Application;
 			// The root template comes from a fixed path under the tool's root directory, not from
 			// a chosen template.
-			string rootTemplateName = Path.Combine(app.Tool.GetDir(DirType.Root), "Wizards\\TemplateFiles\\TI\\GenTypedInstances.templ");
+			string rootTemplateName = Path.Combine(app.Tool.GetDir(DirType.ToolkitPath), "Wizards\\TemplateFiles\\TI\\GenTypedInstances.templ");
 
 			return rootTemplateName;
 		}

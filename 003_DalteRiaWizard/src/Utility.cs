@@ -21,6 +21,8 @@ namespace DalteRia.Wizard
     using Application = DalteRia.Application;
     using TextBox = System.Windows.Controls.TextBox;
     using MessageBox = System.Windows.Forms.MessageBox;
+    using Language = DalteRia.Wizard.Generator.Info.Language;
+    using Thread = System.Threading.Thread;
 
     public static class Utility
     {
@@ -155,7 +157,7 @@ namespace DalteRia.Wizard
             if (!oApp.IsProgramStarted())
             {
                 int iErrCode = oApp.Init(strSysName, strProgName, strConnName, strDataConnName, strUserName, strPwd, eLang);
-                if (iErrCode != (int)ErrorCode.Ok)
+                if (iErrCode != (int)ErrorCode.errNoError)
                 {
                     string strErr;
                     switch ((ErrorCode)iErrCode)
@@ -1025,9 +1027,9 @@ namespace DalteRia.Wizard
 
             // Only French maps to French; every other UI language maps to English.
             if (vsCultureInfo.TwoLetterISOLanguageName == "fr")
-                eLang = LanguageCode.LangCode_French;
+                eLang = LanguageCode.LANGUAGE_FRENCH;
             else
-                eLang = LanguageCode.LangCode_English;
+                eLang = LanguageCode.LangEnglishAmericanAnsi;
 
             return eLang;
         }
@@ -1059,7 +1061,7 @@ namespace DalteRia.Wizard
 
             // Every language other than French is treated as English. The thread culture is only
             // changed when it differs and the matching folder exists; true means it was changed.
-            if (eLang == LanguageCode.LangCode_French)
+            if (eLang == LanguageCode.LANGUAGE_FRENCH)
             {
                 if (string.Compare(oDefaultCultureInfo.TwoLetterISOLanguageName, "fr", true) != 0)
                 {

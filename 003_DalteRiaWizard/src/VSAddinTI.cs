@@ -7,15 +7,13 @@ using Microsoft.VisualStudio.Shell.Interop;
 using System.Reflection;
 using System.Windows.Forms;
 using DalteRia.Toolkit;
-using DalteRia.Toolkit.Txn;
-using DalteRia.Toolkit.Access;
 using EnvDTE;
 using DalteRia.Toolkit.CodeGen;
 using System.Runtime.InteropServices;
 using DalteRia.Wizard.Generator.Info;
 using DalteRia.Wizard.Generator.Helper;
 using DalteRia.Toolkit.Remoting.Edmx;
-using ModelGeneration;
+using DalteRia.Wizard.Generator;
 using DalteRia.Toolkit.UI;
 using DalteRia.Wizard.UI.Steps;
 
@@ -171,7 +169,7 @@ namespace DalteRia.Wizard
                     // the language.
                     string strTemplateFile = Utility.GetLanguageExtension(infoContainerTI.Language);
                     Application application = infoContainerTI.Application;
-                    string strResourcePath = Path.Combine(application.Tool.GetDir(DirType.DirAddinRoot), @"Wizards\TemplateFiles\TI\GenTypedInstances.templ");
+                    string strResourcePath = Path.Combine(application.Tool.GetDir(DirType.ToolkitPath), @"Wizards\TemplateFiles\TI\GenTypedInstances.templ");
                     parser.GenerateTemplate(strResourcePath, out strError, "");
                 }
 
@@ -219,7 +217,7 @@ namespace DalteRia.Wizard
 
                     string strTemplateFile = Utility.GetLanguageExtension(infoContainerTI.Language);
                     Application application = infoContainerTI.Application;
-                    string strResourcePath = Path.Combine(application.Tool.GetDir(DirType.DirAddinRoot), @"Wizards\TemplateFiles\TI\ts\GenSPAInstances.templ");
+                    string strResourcePath = Path.Combine(application.Tool.GetDir(DirType.ToolkitPath), @"Wizards\TemplateFiles\TI\ts\GenSPAInstances.templ");
                     parser.GenerateTemplate(strResourcePath, out strError);
                 }
 
@@ -410,7 +408,7 @@ namespace DalteRia.Wizard
                         application = infoContainerEDMX.Application;
                         // The EF template is chosen by language, e.g.
                         // EDMX\<extension>\GenEDMXModel.templ.
-                        string strResourcePath = Path.Combine(application.Tool.GetDir(DirType.DirAddinRoot), @"Wizards\TemplateFiles\EDMX\" + strlanguage + @"\GenEDMXModel.templ");
+                        string strResourcePath = Path.Combine(application.Tool.GetDir(DirType.ToolkitPath), @"Wizards\TemplateFiles\EDMX\" + strlanguage + @"\GenEDMXModel.templ");
                         parser.GenerateTemplate(strResourcePath, out strError);
 
                     }

@@ -7,14 +7,10 @@ using Microsoft.VisualStudio.TemplateWizard;
 using Microsoft.VisualStudio.Shell;
 using Microsoft.VisualStudio.Shell.Interop;
 
-using DalteRia.Services.FactDataset;
 using DalteRia.Wizard.Generator;
-using DalteRia.Wizard.Generator.BusinessObject;
 using DalteRia.Wizard.Generator.Helper;
 using DalteRia.Wizard.Generator.Info;
-using DalteRia.Wizard.Generator.Xaml;
 using DalteRia.Wizard.UI;
-using DalteRia.Wizard.UI.Common;
 using DalteRia.Wizard.UI.Steps;
 using IOPath = System.IO.Path;
 using System.Windows;
@@ -131,7 +127,7 @@ namespace DalteRia.Wizard
 			// The template path has the form
 			// "<PPWizardDir>\Wizards\TemplateFiles\EDMX\<ext>\GenEDMXModel.templ". The ext is the
 			// language extension, so the C# and VB template folders must be named to match it.
-			strRootTemplateName = IOPath.Combine(appl.Tool.GetDir(DirType.PPWizardDir), @"Wizards\TemplateFiles\EDMX\" + strLanguageExt + @"\GenEDMXModel.templ");
+			strRootTemplateName = IOPath.Combine(appl.Tool.GetDir(DirType.ToolkitPath), @"Wizards\TemplateFiles\EDMX\" + strLanguageExt + @"\GenEDMXModel.templ");
 
 			return strRootTemplateName;
 		}

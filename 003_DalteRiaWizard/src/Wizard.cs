@@ -15,9 +15,7 @@ using NuGet;
 
 using DalteRia.Toolkit.CodeGen;
 using DalteRia.Wizard.Generator;
-using DalteRia.Wizard.Generator.BusinessObject;
 using DalteRia.Wizard.Generator.Helper;
-using DalteRia.Wizard.Generator.Rst;
 using DalteRia.Wizard.Generator.Info;
 using DalteRia.Wizard.UI;
 using DalteRia.Wizard.UI.Steps;
@@ -26,6 +24,7 @@ using DalteRia.Wizard.UI.Engine;
 
 using IOPath = System.IO.Path;
 using UserControl = System.Windows.Controls.UserControl;
+using Language = DalteRia.Wizard.Generator.Info.Language;
 
 namespace DalteRia.Wizard
 {
@@ -64,7 +63,7 @@ namespace DalteRia.Wizard
 					// Bit of a hack. For some mysterious reason the replacement dictionsry doesn't contain the test context
 					// variable when run by unit test. GetActiveProject is needed to retrieve the variable
 					if (m_project != null && m_project.Globals.get_VariableExists("$DalteRiaTestContext$"))
-						strTestContext = m_project.Globals.get_VariableValue("$DalteRiaTestContext$") as string;
+						strTestContext = m_project.Globals["$DalteRiaTestContext$"] as string;
 				}
 
 				// Something went wrong. To be sure set it to null and it will show the UI
@@ -241,10 +240,10 @@ namespace DalteRia.Wizard
             // after reading, so a later run does not pick up a stale project.
             if (m_dte.Globals.get_VariableExists("$DalteRiaCurrentProject$"))
             {
-                m_project = m_dte.Globals.get_VariableValue("$DalteRiaCurrentProject$") as Project;
+                m_project = m_dte.Globals["$DalteRiaCurrentProject$"] as Project;
 
                 // Reset the variable
-                m_dte.Globals.set_VariableValue("$DalteRiaCurrentProject$", null);
+                m_dte.Globals["$DalteRiaCurrentProject$"] = null;
             }
 
             if (m_project == null)
@@ -367,7 +366,7 @@ namespace DalteRia.Wizard
 			CreateSteps(listSteps);
 
 			var ui = new WizUIEngine(listSteps.ToArray(), m_dictContext, this.m_project);
-			IntPtr handle = new IntPtr(m_dte.MainWindow.HWnd);
+			IntPtr handle = m_dte.MainWindow.HWnd;
 			HwndSource src = HwndSource.FromHwnd(handle);
 			// Owning the dialog by the Visual Studio main window keeps it modal over the IDE. This
 			// assumes that window's root visual is a WPF Window.

@@ -4,7 +4,6 @@ using DalteRia.Wizard.Generator;
 using DalteRia.Wizard.Generator.Helper;
 using DalteRia.Wizard.Generator.Info;
 using DalteRia.Wizard.UI.Steps;
-using Resources;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -3,7 +3,6 @@ using DalteRia.Wizard.Generator;
 using DalteRia.Wizard.Generator.Helper;
 using DalteRia.Wizard.Generator.Info;
 using DalteRia.Wizard.UI.Steps;
-using Resources;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;

@@ -61,35 +61,4 @@ namespace setup
 		void LogDiag(string strInfo);
 	}
 
-	/// <summary>
-	/// The COM message filter interface. Its IID is fixed by COM and must not change. PreserveSig
-	/// returns each int result directly instead of turning it into an exception.
-	/// </summary>
-	[ComImport]
-    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    [Guid("00000016-0000-0000-C000-000000000046")]
-    interface IOleMessageFilter
-    {
-        [MethodImpl(MethodImplOptions.PreserveSig)]
-        int HandleInComingCall(
-            int dwCallType,
-            IntPtr hTaskCaller,
-            int dwTickCount,
-            IntPtr lpInterfaceInfo);
-
-        //Thread call was rejected, so try again.
-        [MethodImpl(MethodImplOptions.PreserveSig)]
-        int RetryRejectedCall(
-            IntPtr hTaskCallee,
-            int dwTickCount,
-            int dwRejectType);
-
-        //Thread is busy, try again.
-        [MethodImpl(MethodImplOptions.PreserveSig)]
-        int MessagePending(
-            IntPtr hTaskCallee,
-            int dwTickCount,
-            int dwPendingType);
-    }
-
 }

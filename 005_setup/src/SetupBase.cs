@@ -110,6 +110,7 @@ namespace setup
         [Flags]
         public enum VSVersionList
         {
+            None = 0,
             VS2010 = 0x01,
             VS2012 = 0x02,
             VS2013 = 0x04,

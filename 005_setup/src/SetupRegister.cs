@@ -6,8 +6,9 @@ using Microsoft.Win32;
 namespace setup
 {
     /// <summary>
-    /// Writes the install location and the UseUnicode setting under HKLM through raw Advapi32
-    /// calls, so the 64-bit registry view can be chosen explicitly.
+    /// Writes the install location and the UseUnicode setting under HKLM in the 64-bit registry
+    /// view, chosen explicitly through RegistryKey.OpenBaseKey (the Advapi32 calls declared below
+    /// do not run under Mono).
     /// </summary>
     public class SetupRegister : SetupBase
     {
@@ -74,18 +75,31 @@ namespace setup
         }
 
         /// <summary>
-        /// Opens the key, creating it if missing, in the 64-bit view with write and query rights.
-        /// ptrKey is valid only when 0 is returned. The handle is never closed here.
+        /// HKLM in the 64-bit view, which keeps a 32-bit installer from being redirected into
+        /// Wow6432Node.
         /// </summary>
-        private int SetRegistryKeyPtr(UIntPtr ptrParentKey, string strKey, out UIntPtr ptrKey)
+        private static RegistryKey LocalMachine64
         {
-            int status;
-            uint uDisp;
+            get { return RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64); }
+        }
 
-            ptrKey = UIntPtr.Zero;
-            // WOW64_64Key keeps a 32-bit installer from being redirected into Wow6432Node.
-            int iAccessRights = (int)(RegSAM.Write | RegSAM.QueryValue | RegSAM.WOW64_64Key);
-            status = RegCreateKeyEx(ptrParentKey, strKey, 0, null, 0, iAccessRights, IntPtr.Zero, out ptrKey, out uDisp);
+        /// <summary>
+        /// Opens the key, creating it if missing, with write and query rights.
+        /// ptrKey is valid only when 0 is returned.
+        /// </summary>
+        private int SetRegistryKeyPtr(RegistryKey ptrParentKey, string strKey, out RegistryKey ptrKey)
+        {
+            int status = 0;
+
+            ptrKey = null;
+            try
+            {
+                ptrKey = ptrParentKey.CreateSubKey(strKey);
+            }
+            catch (Exception ex)
+            {
+                status = ex.HResult;
+            }
             if (status != 0)
             {
                 Log.LogError("Unable to set the value of the registry key '" + strKey + "'. Status = " + status.ToString());
@@ -100,11 +114,10 @@ namespace setup
             bool status = false;
             string strKey = DalteRiaRegistryKey;
 
-            if (SetRegistryKeyPtr(HKEY_LOCAL_MACHINE, strKey, out UIntPtr ptrKey) == 0)
+            if (SetRegistryKeyPtr(LocalMachine64, strKey, out RegistryKey ptrKey) == 0)
             {
-                // cbData counts bytes including the terminator: with 2-byte characters a
-                // 10-character path needs 10*2+2 = 22. A null name writes the key's default value.
-                int i = RegSetValueEx(ptrKey, null, 0, RegistryValueKind.String, m_strBasePath, m_strBasePath.Length * 2 + 2);
+                // An empty name writes the key's default value.
+                int i = SetValue(ptrKey, "", m_strBasePath);
                 if (i == 0)
                 {
                     Log.LogDiag("Registry key '" + strKey + "' set to '" + m_strBasePath + "'.");
@@ -126,15 +139,10 @@ namespace setup
         public CharSetWidth RegisterCharGetWidth()
         {
             CharSetWidth eCharWidth = CharSetWidth.None;
-            // iLength is a byte count passed in and overwritten by the call with the actual data
-            // size.
-            int iLength = 32;
-            RegistryValueKind iRegType = RegistryValueKind.String;
-            StringBuilder iValue = new StringBuilder(iLength);
-
-            if (SetRegistryKeyPtr(HKEY_LOCAL_MACHINE, DalteRiaRegistryKey, out UIntPtr ptrKey) == 0)
+            if (SetRegistryKeyPtr(LocalMachine64, DalteRiaRegistryKey, out RegistryKey ptrKey) == 0)
             {
-                if (RegQueryValueEx(ptrKey, "UseUnicode", 0, ref iRegType, iValue, ref iLength)==0)
+                object iValue = ptrKey.GetValue("UseUnicode");
+                if (iValue != null)
                 {
                     string strValue;
                     int i;
@@ -155,14 +163,15 @@ namespace setup
         {
             bool status = false;
 
-            if (SetRegistryKeyPtr(HKEY_LOCAL_MACHINE, DalteRiaRegistryKey, out UIntPtr ptrKey) == 0)
+            if (SetRegistryKeyPtr(LocalMachine64, DalteRiaRegistryKey, out RegistryKey ptrKey) == 0)
             {
                 string strName = "UseUnicode";
                 // None means the setting is removed; a value that is already absent still counts
                 // as success.
                 if (eCharSetWidth == CharSetWidth.None)
                 {
-                    int i = RegDeleteValue(ptrKey, strName);
+                    ptrKey.DeleteValue(strName, false);
+                    int i = 0;
                     if (i == 0 || i == ERROR_FILE_NOT_FOUND)
                     {
                         Log.LogDiag("Registry key value '" + strName + "' removed.");
@@ -175,9 +184,7 @@ namespace setup
                 {
                     string strValue = eCharSetWidth == CharSetWidth.Unicode ? "1" : "0";
 
-                    // "0" or "1" plus its terminator takes 4 bytes with 2-byte characters, which
-                    // equals sizeof(int).
-                    int i = RegSetValueEx(ptrKey, strName, 0, RegistryValueKind.String, strValue, sizeof(int));
+                    int i = SetValue(ptrKey, strName, strValue);
                     if (i == 0)
                     {
                         Log.LogDiag("Registry key '" + strName + "' set to '" + strValue + "'.");
@@ -192,6 +199,21 @@ namespace setup
 
             return status;
         }
+        /// <summary>
+        /// Writes a string value; returns 0 or the error code.
+        /// </summary>
+        private static int SetValue(RegistryKey key, string strName, string strValue)
+        {
+            try
+            {
+                key.SetValue(strName, strValue, RegistryValueKind.String);
+                return 0;
+            }
+            catch (Exception ex)
+            {
+                return ex.HResult;
+            }
+        }
         //
         // Remove the registry key with all its values
         //
@@ -202,13 +224,17 @@ namespace setup
             string strKey = DalteRiaRegistryKey;
             try
             {
-                // RegDeleteKeyEx can target the 64-bit view but does not exist on older systems;
-                // the fallback RegDeleteKey uses the process's own view.
-                i = RegDeleteKeyEx(HKEY_LOCAL_MACHINE, strKey, (int)RegSAM.WOW64_64Key, 0);
+                LocalMachine64.DeleteSubKey(strKey);
+                i = 0;
             }
-            catch (EntryPointNotFoundException)
+            catch (ArgumentException)
             {
-                i = RegDeleteKey(HKEY_LOCAL_MACHINE, strKey);
+                // The key does not exist.
+                i = ERROR_FILE_NOT_FOUND;
+            }
+            catch (Exception ex)
+            {
+                i = ex.HResult;
             }
             if (i == 0)
             {

@@ -38,10 +38,10 @@ namespace setup
         public SetupViewModel(SetupBase.VSVersionList eVSVersionList, string strInitialKey)
         {
             m_dicInstalledDalteRiaVersions = Utility.GetRepInstallDirs(true);
-            // Picks the installed version whose major equals SDVERNUM / 100 and whose minor equals
-            // PATCHNUM. For example, SDVERNUM 812 with PATCHNUM 3 matches 8.3. Stays null when no
-            // installed version matches.
-            m_verCurrentDalteRiaVersion = m_dicInstalledDalteRiaVersions.Keys.FirstOrDefault(x => x.Major == DalteRia.Version.SDVERNUM / 100 && x.Minor == DalteRia.Version.PATCHNUM);
+            // Picks the installed version whose major equals SDVERNUM / 100 and whose build equals
+            // PATCHNUM, as in the registry key "08.00.006" for SDVERNUM 800 with PATCHNUM 6. Stays
+            // null when no installed version matches.
+            m_verCurrentDalteRiaVersion = m_dicInstalledDalteRiaVersions.Keys.FirstOrDefault(x => x.Major == DalteRia.Version.SDVERNUM / 100 && x.Build == DalteRia.Version.PATCHNUM);
 
             m_arrAssemblyVersion = GetAssemblyVersion();
 
@@ -62,7 +62,7 @@ namespace setup
 
             // The base path is derived from where the setup executable sits, not from any stored
             // setting.
-            strPath = Path.GetDirectoryName(typeof(App).Assembly.Location);
+            strPath = Path.GetDirectoryName(typeof(SetupViewModel).Assembly.Location);
 
             strPath = GetDalteRiaPath(strPath);
             m_strBasePath = strPath;
@@ -82,9 +82,9 @@ namespace setup
 
             m_bDoesDebugVersionExist = DoesDebugVersionExist();
 
-            // The presence of the debug kernel DLL is what marks an install as an upgrade rather
-            // than a new one.
-            m_eInstallType = m_bDoesDebugVersionExist ? InstallType.Upgrade : InstallType.New;
+            // The presence of the debug kernel DLL is what makes the install a debug one
+            // (Upgrade and New in an earlier InstallType: the same values).
+            m_eInstallType = m_bDoesDebugVersionExist ? InstallType.InstallDebug : InstallType.Install;
 
             SetupRegister sup = new SetupRegister(null, m_strBasePath, m_arrAssemblyVersion);
             // The current character width is read from the registration, and a copy is kept so
@@ -131,7 +131,7 @@ namespace setup
             // MinorRevision and MajorRevision are the low and high 16 bits of Revision.
             // Recombining them gives Revision back; for example, MajorRevision 1 with
             // MinorRevision 2 gives 65538.
-            Version verX = typeof(App).Assembly.GetName().Version;
+            Version verX = typeof(SetupViewModel).Assembly.GetName().Version;
             return new int[]
             {
                 verX.Major,

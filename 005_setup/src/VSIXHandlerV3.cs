@@ -319,9 +319,8 @@ namespace setup {
 		}
 
 		private void BuildTemplateCatalog (string strTemplateFile) {
-			// Only backslash separators are split, so a destination with forward slashes is
-			// treated as one segment and gets no catalog entry.
-			string[] templatePath = strTemplateFile.Split(new char[] { '\\' }, StringSplitOptions.RemoveEmptyEntries);
+			// Split on either separator: Path.Combine joins the destination with '/' under Mono.
+			string[] templatePath = strTemplateFile.Split(new char[] { '\\', '/' }, StringSplitOptions.RemoveEmptyEntries);
 			if (templatePath.Length > 1) {
 				string strTemplateRoot = templatePath[0];
 				string strTemplatePath = string.Join("\\", templatePath, 1, templatePath.Length - 1);
@@ -368,7 +367,7 @@ namespace setup {
 				strDestFilePath = strDestFilePath.Substring(1);
 			}
 			if (File.Exists(strSrcFilePath)) {
-				int iFileStart = strSrcFilePath.LastIndexOf('\\');
+				int iFileStart = strSrcFilePath.LastIndexOfAny(new char[] { '\\', '/' });
 				string strDestFile = Path.Combine(strDestFilePath, (iFileStart != -1) ? strSrcFilePath.Substring(iFileStart + 1) : strSrcFilePath);
 				AddFile(strSrcFilePath, strDestFile);
 				bRes = true;

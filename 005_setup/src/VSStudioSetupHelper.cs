@@ -43,6 +43,25 @@ namespace setup {
 		[DllImport("Microsoft.VisualStudio.Setup.Configuration.Native.dll", ExactSpelling = true)]
 		private static extern int GetSetupConfiguration([MarshalAs(UnmanagedType.Interface), Out] out ISetupConfiguration configuration, IntPtr reserved);
 
+		/// <summary>
+		/// Creates the setup configuration through COM. Where its class is not registered, or where
+		/// COM itself is missing (ole32 not found), the setup engine's native library hands it out.
+		/// </summary>
+		/// <exception cref="System.ApplicationException">Could not find the setup configuration class</exception>
+		private static ISetupConfiguration GetSetupConfigurationInt() {
+			ISetupConfiguration setupConfig;
+			try {
+				setupConfig = new SetupConfiguration();
+			}
+			catch (Exception ex) when (ex.HResult == REGDB_E_CLASSNOTREG || ex is DllNotFoundException) {
+				int hr = GetSetupConfiguration(out setupConfig, IntPtr.Zero);
+				if (hr < 0) {
+					throw new ApplicationException("Could not find the setup configuration class", Marshal.GetExceptionForHR(hr));
+				}
+			}
+			return setupConfig;
+		}
+
 		private void EnumInstance(IEnumSetupInstances enumInstances, List<VSSetupInstance> list) {
 			int fetched;
 			ISetupInstance2 setupInst2;

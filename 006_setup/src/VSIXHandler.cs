@@ -73,7 +73,9 @@ namespace setup
         // e.g. "/file1.txt"
         protected virtual Uri GetUri(string strFileRelName)
         {
-            Uri ret =  PackUriHelper.CreatePartUri(new Uri(@".\" + strFileRelName.TrimStart(new char[] { '/' }), UriKind.Relative));
+            // The part name is given with '/' and no "./" prefix: Mono's PackUriHelper keeps both '\\'
+            // and "./" in the part name, so the part would not be found.
+            Uri ret =  PackUriHelper.CreatePartUri(new Uri(strFileRelName.TrimStart(new char[] { '/' }).Replace('\\', '/'), UriKind.Relative));
             return ret;
         }
 
@@ -86,7 +88,8 @@ namespace setup
         private string GetContentTypeFromExt(string strExt)
         {
             string ret;
-            string regKey = ("HKEY_CLASSES_ROOT\\" + strExt).ToLower();
+            // Only the extension is lower-cased: Mono accepts the root name in capitals only.
+            string regKey = "HKEY_CLASSES_ROOT\\" + strExt.ToLower();
 
             ret = Registry.GetValue(regKey, "Content Type", null) as string;
             if (string.IsNullOrEmpty(ret))

@@ -543,7 +543,8 @@ namespace DalteRia.Wizard.Generator
         {
             m_bAddTagComment = bAddTagComment;
             CodeCompileUnit ccuCompileUnit = GenerateCompilationUnit(bEmpty, strParent);
-            StringWriter stringWriter = new StringWriter();
+            // The sections are cut at "\r\n" line breaks, on every platform.
+            StringWriter stringWriter = new StringWriter() { NewLine = "\r\n" };
             IndentedTextWriter tw = new IndentedTextWriter(stringWriter, "    ");
             // Generate source code using the code provider.
             provider.GenerateCodeFromCompileUnit(ccuCompileUnit, tw,

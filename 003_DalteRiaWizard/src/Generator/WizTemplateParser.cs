@@ -347,9 +347,9 @@ namespace DalteRia.Wizard.Generator
 
                             iStop = iTopEnd;
                             // The extracted name is the text between the marker and the end
-                            // comment, minus the end comment's length.
-                            strFileName = strOutFileContent.Substring(iStart, iStop - iStart - strEndAppendRegion.Length);
-                            iStart = iTopEnd + strEndAppendRegion.Length + 1;
+                            // comment, minus the space AppendFileToRegion puts before the end comment.
+                            strFileName = strOutFileContent.Substring(iStart, iStop - iStart - 1);
+                            iStart = iTopEnd + strEndAppendRegion.Length;
                             // Each region found is replaced by a template call, so the next
                             // GenerateDoc run regenerates the appended content in its original
                             // position.
@@ -401,7 +401,7 @@ namespace DalteRia.Wizard.Generator
                 ProcessAppendingRegion(strOutFileName, strBeginAppendRegion, strEndAppendRegion);
 
                 // Generates full file 
-                base.GenerateDoc(projectItem.FileNames[0], false, arrGlbParams);
+                SaveContentToFile(strOutFileName, base.GenerateDoc(projectItem.FileNames[0], false, arrGlbParams));
             }
             else {
                 // New file is created

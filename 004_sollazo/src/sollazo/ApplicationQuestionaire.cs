@@ -4,17 +4,6 @@ using myObjects = DalteRia;
 namespace sollazo
 {
 	//SDPRO-1868
-	[DalteRia.TypedInstanceClass("APPQUEST", 200)]
-	public class RCAppQuest : global::sollazo.Internal.BaseRCAppQuest
-	{
-		/// <summary>
-		/// The 200 in the attribute ranks this class above its base, which is registered with 100
-		/// for the same definition name.
-		/// </summary>
-		public RCAppQuest(System.IntPtr pobj) : base(pobj) { }
-	}
-
-	//SDPRO-1868
 	namespace Internal
 	{
 		//SDPRO-1868

@@ -119,7 +119,15 @@ namespace sollazo
 			// Only lines read into this exact instance get a blob attached.
 			if (((myObjects.RowsetLineEventArgs)e).Rowset.Equals(this))
 			{
+				// the blob's query names the line read and its father's (a copy-from source's
+				// tree is not the one shown)
+				RowsetDef.SaveActiveRowset();
+				FatherRowset.RowsetDef.SaveActiveRowset();
+				RowsetDef.ActiveRowset = this;
+				FatherRowset.RowsetDef.ActiveRowset = FatherRowset;
 				DalteRia.Blob objBlob = ReadBlobFromRep();
+				FatherRowset.RowsetDef.RestoreActiveRowset();
+				RowsetDef.RestoreActiveRowset();
 				if (objBlob != null)
 				{
 					SetLineData(((myObjects.RowsetLineEventArgs)e).LineNb, objBlob);
@@ -223,8 +231,8 @@ namespace sollazo
 		{
 			// The SQL text comes from an application atom, and the sequence value returned is not
 			// used.
-			String sSqlCommand = Application.GetAtomText("READ_BLOB_DATA", DalteRia.AtomType.APPLICATION);
-			DalteRia.SqlCommand sqlcmd = Application.DataConnection.SqlCommands.Open(sSqlCommand, DalteRia.SqlOptimization.NONE);
+			String sSqlCommand = Application.GetAtomText("READ_BLOB_DATA", DalteRia.AtomType.SQLCOMMAND);
+			DalteRia.SqlCommand sqlcmd = Application.DataConnection.SqlCommands.Open(sSqlCommand, DalteRia.SqlOptimization.SQL_OPTIMIZE_FOR_DEFAULT);
 			int param_lBlobSeq;
 			using (sqlcmd)
 			{
@@ -250,9 +258,9 @@ namespace sollazo
 
 					// A line that has just been inserted or deleted keeps its state; only an
 					// unchanged line is marked for update.
-					if (LineState == DalteRia.LineState.NOCHANGED)
+					if (LineState == DalteRia.LineState.LineStateNormal)
 					{
-						LineState = DalteRia.LineState.UPDATE;
+						LineState = DalteRia.LineState.LS_Modified;
 					}
 
 					bRes = true;
@@ -334,9 +342,9 @@ namespace sollazo
 					SetLineData(CurrentLine, objBlob);
 					OnCurrentBlobChanged(System.EventArgs.Empty);
 
-					if (LineState == DalteRia.LineState.NOCHANGED)
+					if (LineState == DalteRia.LineState.LineStateNormal)
 					{
-						LineState = DalteRia.LineState.UPDATE;
+						LineState = DalteRia.LineState.LS_Modified;
 					}
 
 					bRes = true;
@@ -348,8 +356,8 @@ namespace sollazo
 
 		private int CreateBlobInRep(DalteRia.Blob blob)
 		{
-			String sSqlCommand = Application.GetAtomText("SAVE_BLOB_IN_REP", DalteRia.AtomType.APPLICATION);
-			DalteRia.SqlCommand sqlcmd = Application.DataConnection.SqlCommands.Open(sSqlCommand, DalteRia.SqlOptimization.NONE);
+			String sSqlCommand = Application.GetAtomText("SAVE_BLOB_IN_REP", DalteRia.AtomType.SQLCOMMAND);
+			DalteRia.SqlCommand sqlcmd = Application.DataConnection.SqlCommands.Open(sSqlCommand, DalteRia.SqlOptimization.SQL_OPTIMIZE_FOR_DEFAULT);
 			int iReturnValue;
 			using (sqlcmd)
 			{
@@ -376,8 +384,8 @@ namespace sollazo
 
 		private int DeleteCurrentBlobFromRep()
 		{
-			String sSqlCommand = Application.GetAtomText("DEL_BLOB_FROM_REP", DalteRia.AtomType.APPLICATION);
-			DalteRia.SqlCommand sqlcmd = Application.DataConnection.SqlCommands.Open(sSqlCommand, DalteRia.SqlOptimization.NONE);
+			String sSqlCommand = Application.GetAtomText("DEL_BLOB_FROM_REP", DalteRia.AtomType.SQLCOMMAND);
+			DalteRia.SqlCommand sqlcmd = Application.DataConnection.SqlCommands.Open(sSqlCommand, DalteRia.SqlOptimization.SQL_OPTIMIZE_FOR_DEFAULT);
 			int iReturnValue;
 			using (sqlcmd)
 			{

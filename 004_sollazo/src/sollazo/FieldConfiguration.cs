@@ -164,8 +164,6 @@ namespace sollazo
             FieldStateE fldState;
             string strFldName;
 
-            bool bNodeOk;
-
             foreach (DalteRia.FieldDef fldDef in dicFld.Keys)
             {
                 if (!m_hashRowsetDefsToIgnore.Contains(fldDef.RowsetDef) && IsFldConfigurable(fldDef))
@@ -173,8 +171,6 @@ namespace sollazo
                     strFldName = fldDef.Name;
 
                     nodeHandler = FindNodeHandlerFromField(fldDef, rstRootNodeHandler);
-                    // A node counts as usable when it allows updates or has no lines yet.
-                    bNodeOk = (nodeHandler != null) && ((nodeHandler.AllowUpdate == sdAllow.Yes) || (nodeHandler.LineCount == 0));
 
                     fldState = dicFld[fldDef];
                     bool bSelectable, bRequired, bVisible;
@@ -206,14 +202,10 @@ namespace sollazo
 
                     if (fldDef.IsRequired != bRequired)
                         fldDef.IsRequired = bRequired;
+                    // The node handler protects the field again below while the node allows no
+                    // updates (with or without lines), so the field takes its own selectability.
                     if (fldDef.IsSelectable != bSelectable)
-                    {
-                        // Selectability is only restored to true when the node does not allow
-                        // updates and already holds lines; making a field non-selectable is always
-                        // applied, whatever the node allows.
-                        if (!bSelectable || !bNodeOk)
-                            fldDef.IsSelectable = bSelectable;
-                    }
+                        fldDef.IsSelectable = bSelectable;
                     if (fldDef.IsVisible != bVisible)
                         fldDef.IsVisible = bVisible;
 

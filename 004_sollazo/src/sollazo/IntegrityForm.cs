@@ -72,9 +72,12 @@ namespace sollazo
 		/// </summary>
 		public static new RCIntegrityForm CreateVertical(DalteRia.Application app)
 		{
-			// This builds a vertical rowset rather than the default layout; the result is null if
-			// the object is not an RCIntegrityForm.
-			return app.RowsetDefs["IntegrityForm"].Rowsets.Create(DalteRia.RowsetType.VERTICAL) as RCIntegrityForm;
+			// This builds a vertical rowset, a single record, rather than the default layout; the
+			// result is null if the object is not an RCIntegrityForm.
+			RCIntegrityForm rs = app.RowsetDefs["IntegrityForm"].Rowsets.Create(DalteRia.RowsetType.Default) as RCIntegrityForm;
+			if (rs != null)
+				rs.AddBlankLine();
+			return rs;
 		}
 	}
 }

@@ -118,7 +118,7 @@ namespace sollazo
 				string vcsWhere=m_vcs.TransformWhereAppStrToVCS(appWhere);
 				// The atom is a format string whose placeholders 0, 1 and 2 take the rowset name,
 				// the VCS where and the application where.
-				String tmpStmt = String.Format(this.Application.GetAtomText("VcsSBSeletAtom", DalteRia.AtomType.APPLICATION),
+				String tmpStmt = String.Format(this.Application.GetAtomText("VcsSBSeletAtom", DalteRia.AtomType.SQLCOMMAND),
 					((DalteRia.Rowset)rsListviewError).RowsetDef.Name,vcsWhere,appWhere);
 				rtdn.SelectSqlCommand = tmpStmt;
 

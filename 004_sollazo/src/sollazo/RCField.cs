@@ -37,21 +37,21 @@ namespace sollazo
 			// Any type not listed below, including ptUnknownCompType, yields NotApplicable.
 			switch (eColumnType)
 			{
-				case FieldType.ptAlphaCompType:
-				case FieldType.ptIntegerCompType:
+				case FieldType.Alpha:
+				case FieldType.Integer:
 				case FieldType.ptLongIntCompType:
 				case FieldType.ptSmallIntCompType:
-				case FieldType.ptFloatCompType:
+				case FieldType.FieldType_Double:
 				case FieldType.ptBooleanCompType:
 				case FieldType.ptPercentageCompType:
 					ret =  ChoiceType.SearchableChoiceList;
 					break;
 
-				case FieldType.ptMoneyCompType:
+				case FieldType.Money:
 
 					ret =  ChoiceType.MoneyValidation;
 					break;
-				case FieldType.ptDateCompType:
+				case FieldType.FieldType_Date:
 					ret =  ChoiceType.MoneyValidation;
 					break;
 				default:

@@ -35,9 +35,9 @@ namespace sollazo
 			m_bUserSelEventActivate = true;
 			m_strErrorNbrSaved = string.Empty;
 			m_strAtomDictName = string.Empty;
-			m_chLstAtomType = this.Application.CreateChoiceList(ChoiceType.List, this.Application.GetAtomText("chLstAtom", AtomType.Text));
+			m_chLstAtomType = this.Application.CreateChoiceList(ChoiceType.CHOICE_TYPE_STRING, this.Application.GetAtomText("chLstAtom", AtomType.SQLCOMMAND));
 			// Error definitions are indexed by error id; see IsEditable and GetErrorMessage.
-			m_arrErrors = IntegrityCheckEngine.BuildErrorList(this.Application.GetAtomText("IntegrityErrorList", AtomType.ResDTA), frmMain.UseOldHierarchy);
+			m_arrErrors = IntegrityCheckEngine.BuildErrorList(this.Application.GetAtomText("IntegrityErrorList", AtomType.Message), frmMain.UseOldHierarchy);
 			m_dictSolutions = new Dictionary<IntegrityCheckEngine.IntegrityErrorIdE, string>();
 		}
 		protected override void Dispose(bool bDispose)
@@ -135,7 +135,7 @@ namespace sollazo
 
 		public static RCIntegrityResults Create(Application app, RowsetFlag bFlag)
 		{
-			return app.RowsetDefs["IntegrityResults"].Rowsets.Create(RowsetType.Memory, bFlag) as RCIntegrityResults;
+			return app.RowsetDefs["IntegrityResults"].Rowsets.Create(RowsetType.Temporary, bFlag) as RCIntegrityResults;
 		}
 		public int SelectFirstResult()
 		{
@@ -243,7 +243,7 @@ namespace sollazo
 			fldIntegrityLocation.Value = GetErrorLocation(CurrentLine, false);
 			// The last item of the PK is the name of the component
 			fldIntegrityComponentName.Value = arrPK == null ? string.Empty : arrPK[arrPK.Length - 1];
-			LineState = DalteRia.LineState.Created;
+			LineState = DalteRia.LineState.LineState_Insert;
 		}
 		public string[] GetArrayPK(int iLinePos)
 		{
@@ -296,28 +296,28 @@ namespace sollazo
 					IntegrityCheckEngine.IntegrityComponentTypeE eComponentType = (IntegrityCheckEngine.IntegrityComponentTypeE)fldIntegrityComponent.GetValueAsInt(iLinePos).Value;
 					switch (eComponentType)
 					{
-						case IntegrityCheckEngine.IntegrityComponentTypeE.OHSystem:
-						case IntegrityCheckEngine.IntegrityComponentTypeE.IHSystem:
-							strLocation = string.Format(this.Application.GetAtomText("txtLocationSystem", AtomType.Text), arrPK[0]);
-							break;
+						case IntegrityCheckEngine.IntegrityComponentTypeE.System:
 						case IntegrityCheckEngine.IntegrityComponentTypeE.Section:
-						case IntegrityCheckEngine.IntegrityComponentTypeE.Strategy:
-						case IntegrityCheckEngine.IntegrityComponentTypeE.Search:
-						case IntegrityCheckEngine.IntegrityComponentTypeE.Input:
-						case IntegrityCheckEngine.IntegrityComponentTypeE.Output:
+							strLocation = string.Format(this.Application.GetAtomText("txtLocationSystem", AtomType.SQLCOMMAND), arrPK[0]);
+							break;
+						case IntegrityCheckEngine.IntegrityComponentTypeE.Table:
+						case IntegrityCheckEngine.IntegrityComponentTypeE.Column:
+						case IntegrityCheckEngine.IntegrityComponentTypeE.Field:
+						case IntegrityCheckEngine.IntegrityComponentTypeE.Program:
+						case IntegrityCheckEngine.IntegrityComponentTypeE.Module:
 							// The whole PK array is passed as format arguments, so the text atom
 							// may reference any PK part by index.
-							strLocation = string.Format(this.Application.GetAtomText("txtLocationSection", AtomType.Text), arrPK);
+							strLocation = string.Format(this.Application.GetAtomText("txtLocationSection", AtomType.SQLCOMMAND), arrPK);
 							break;
-						case IntegrityCheckEngine.IntegrityComponentTypeE.Module:
-						case IntegrityCheckEngine.IntegrityComponentTypeE.Group:
-							strLocation = string.Format(this.Application.GetAtomText("txtLocationModule", AtomType.Text), arrPK);
+						case IntegrityCheckEngine.IntegrityComponentTypeE.RowSet:
+						case IntegrityCheckEngine.IntegrityComponentTypeE.RowSetTreeDef:
+							strLocation = string.Format(this.Application.GetAtomText("txtLocationModule", AtomType.SQLCOMMAND), arrPK);
 							break;
 						case IntegrityCheckEngine.IntegrityComponentTypeE.Atom:
 							// The atom type code at PK index 3 is shown through the choice list
 							// when found, otherwise the raw value is shown.
 							int iSel = m_chLstAtomType.FindValue(arrPK[3]);
-							strLocation = string.Format(this.Application.GetAtomText("txtLocationAtom", AtomType.Text), arrPK[0], arrPK[1], arrPK[2],
+							strLocation = string.Format(this.Application.GetAtomText("txtLocationAtom", AtomType.SQLCOMMAND), arrPK[0], arrPK[1], arrPK[2],
 								(iSel == -1) ? arrPK[3] : m_chLstAtomType.GetCode(iSel));
 							break;
 						default:
@@ -377,7 +377,7 @@ namespace sollazo
 					// resolution text.
 					if (!m_dictSolutions.TryGetValue(eCode, out strResolution))
 					{
-						strResolution = this.Application.GetAtomText("txtResolutionGuideDefault", AtomType.Text);
+						strResolution = this.Application.GetAtomText("txtResolutionGuideDefault", AtomType.SQLCOMMAND);
 					}
 					fldIntegrityResolution.SetValue(iLinePos, false, strResolution);
 				}
@@ -396,10 +396,10 @@ namespace sollazo
 				// The name is recorded before the existence check, so a failed load still changes
 				// DictionaryAtomName.
 				m_strAtomDictName = strResolutionGuideAtom;
-				if (this.Application.IsAtomExist(strResolutionGuideAtom, AtomType.Text))
+				if (this.Application.IsAtomExist(strResolutionGuideAtom, AtomType.SQLCOMMAND))
 				{
 					m_dictSolutions.Clear();
-					string value = HierarchyTranslator.ReplaceTagByDescription(this.Application.GetAtomText(strResolutionGuideAtom, AtomType.Text), frmMain.UseOldHierarchy);
+					string value = HierarchyTranslator.ReplaceTagByDescription(this.Application.GetAtomText(strResolutionGuideAtom, AtomType.SQLCOMMAND), frmMain.UseOldHierarchy);
 					// Entries are separated by carriage returns and written as "ErrorIdName=text";
 					// lines without '=' are skipped.
 					string[] arrKeyValues = value.Split(new char[] { '\r' });

@@ -161,7 +161,7 @@ namespace sollazo
 
 			// This last rule does not return early, so it is reached only when every other check
 			// passed, and its result becomes the return value.
-			if ((eQuState & FieldStateE.AutoIncrementField) != FieldStateE.None && this.fldQUTYPE.ValueAsInt != (int)DalteRia.FieldType.tInteger)
+			if ((eQuState & FieldStateE.AutoIncrementField) != FieldStateE.None && this.fldQUTYPE.ValueAsInt != (int)DalteRia.FieldType.Integer)
 			{
 				Result = "QuStateAutoIncNotNum";
 			}
@@ -216,8 +216,8 @@ namespace sollazo
                 outMask = fldOUTMASK;
                 if (!outMask.IsNull())
                 {
-                    if (qutype == DalteRia.FieldType.tDecimal || qutype == DalteRia.FieldType.tInteger ||
-                        qutype == DalteRia.FieldType.tTime || qutype == DalteRia.FieldType.tDate || qutype == DalteRia.FieldType.tTimeStamp)
+                    if (qutype == DalteRia.FieldType.FieldType_Decimal || qutype == DalteRia.FieldType.Integer ||
+                        qutype == DalteRia.FieldType.FieldType_Time || qutype == DalteRia.FieldType.FieldType_Date || qutype == DalteRia.FieldType.FieldType_DateTime)
                     {
                         totCharDigit = 0;
                         totDecimalDigit = 0;
@@ -284,8 +284,8 @@ namespace sollazo
                         {
                             // Exactly one error is added per call, attached to the output mask
                             // field definition.
-                            Application.Errors.Add(0, DalteRia.ErrorLevel.tError, message, outMask.FieldDef.Name,
-                                                        DalteRia.ObjType.tFieldDef, outMask.FieldDef);
+                            Application.Errors.Add(0, DalteRia.ErrorLevel.EL_VALIDATION_ERROR, message, outMask.FieldDef.Name,
+                                                        DalteRia.ObjType.OBJTYPE_FIELD_DEF, outMask.FieldDef);
                         }
                     }
                 }

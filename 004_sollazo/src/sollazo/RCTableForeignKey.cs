@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DalteRia;
-using DalteRia.Typed;
 using DalteRia.Toolkit;
 using DalteRia.Framework;
 

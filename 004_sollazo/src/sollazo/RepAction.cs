@@ -58,7 +58,7 @@ namespace sollazo
         public override bool ValidateBeforeDelete()
         {
             // A delete, or the delete half of a move, can go ahead only when no form or menu item
-            // uses the action, or the user confirms.
+            // uses the action.
             return DeleteActionIntegrity();
         }
 
@@ -118,18 +118,18 @@ namespace sollazo
                     new string[] { "APPSYSTNAME", "SECTFULLPATH", "MODNAME", "MITEMNAME" }
                 };
 
-                // The user's answer is the result: true means the delete is allowed.
-                return frm.IsRefencedBy(rsAction
+                // The dialog only informs: the delete is allowed when nothing uses the action.
+                return !frm.IsRefencedBy(rsAction
                             , foreignTables
                             , foreignCondition
                             , primaryTagname
                             , foreignTagname
-                            , Application.GetAtomText("txtIntegrityActionUsedByForms", AtomType.atomTagname)
-                            , Application.GetAtomText("txtIntegrityDeleteActionTitle", AtomType.atomTagname)
+                            , Application.GetAtomText("txtIntegrityActionUsedByForms", AtomType.Message)
+                            , Application.GetAtomText("txtIntegrityDeleteActionTitle", AtomType.Message)
                             , new string[] 
                             {
-                                Application.GetAtomText("txtIntegrityActionFormTitle", AtomType.atomTagname),
-                                Application.GetAtomText("txtIntegrityActionMenuItemTitle", AtomType.atomTagname)
+                                Application.GetAtomText("txtIntegrityActionFormTitle", AtomType.Message),
+                                Application.GetAtomText("txtIntegrityActionMenuItemTitle", AtomType.Message)
                             });
             }
         }

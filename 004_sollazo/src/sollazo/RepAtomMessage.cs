@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using DalteRia;
 using sollazo.BusinessObjets;
 using sollazo.Internal;
-using VCSUtil;
+using static VCSUtil;
 
 namespace sollazo
 {
@@ -23,7 +23,7 @@ namespace sollazo
         /// </summary>
         private List<int> m_arrExistingLanguage = null;       
 
-        VCSUtil.VCSUtil m_vcs;
+        VCSUtil m_vcs;
         AtomType m_eAtomType;
         Application m_app;
         #endregion
@@ -73,7 +73,7 @@ namespace sollazo
             }
         }
 
-        public VCSUtil.VCSUtil VCSUtil
+        public VCSUtil VCSUtil
         {
             get { return m_vcs; }
         }
@@ -238,13 +238,13 @@ namespace sollazo
         /// </summary>
         private void OnFldChange(object sender, FieldGenEventArgs e)
         {
-            if (e.FldEvent == FldEvent.fldedSETVALAFTER)
+            if (e.FldEvent == FldEvent.FLDEV_AFTERUPDATE)
             {
                 if ((rsAtomMessageLanguage != null) && (rsAtomMessageLanguage.LineCount != 0) &&
                     (rsAtomMessageLanguage.fldMODCODE != null) && (rsAtomMessageLanguage.fldMODCODE.Equals(e.Field)))
                 {
                     rsAtomMessage.fldMODCODE.SetValue(rsAtomMessage.CurrentLine, false,
-                        SetFieldOpt.sSFO_Update, IsVCSDeleted ? "2" : string.Empty);
+                        SetFieldOpt.Normal, IsVCSDeleted ? "2" : string.Empty);
                 }
             }
         }
@@ -269,7 +269,7 @@ namespace sollazo
                     }
                     else
                     {
-                        e.EventState = EventState.EvSSkip;
+                        e.EventState = EventState.EVENT_MUST_SKIP;
                     }
                 }
             }
@@ -295,13 +295,13 @@ namespace sollazo
 
             strAnsChoice = string.Empty;
 
-            strCmd = app.GetAtomText("GET_CHOICE_LIST", AtomType.atSqlCmd);
-            sqlCmd = app.DataConnection.SqlCommands.Open(strCmd, SqlOptimization.soNoOptimization);
+            strCmd = app.GetAtomText("GET_CHOICE_LIST", AtomType.SQLCOMMAND);
+            sqlCmd = app.DataConnection.SqlCommands.Open(strCmd, SqlOptimization.SQL_OPTIMIZE_FOR_DEFAULT);
 
             try
             {
                 sqlCmd.SetParameterValue("SATOMNAME", strAtom);
-                sqlCmd.SetParameterValue("ILang", ((int)eLangCode).ToString(), FieldType.ftInt);
+                sqlCmd.SetParameterValue("ILang", ((int)eLangCode).ToString(), FieldType.Integer);
 
                 if (sqlCmd.Execute(out sqlCursor) != 0)
                 {
@@ -348,8 +348,8 @@ namespace sollazo
             {
                 bDefinedIntegrity = frm.IsRefencedBy(rs, "SYSTQUESTTXT", new string[] { "APPSYSTNAME", "ANSCHOICE" }, new FieldDef[] { fldSystName, fldName },
                     new string[] { "SECTFULLPATH", "QUNAME", "LANGUE" },
-                    this.Application.GetAtomText("txtIntegrityMessage", AtomType.atMessage),
-                    this.Application.GetAtomText("txtIntegrityMessageUsedByFields", AtomType.atMessage));
+                    this.Application.GetAtomText("txtIntegrityMessage", AtomType.Message),
+                    this.Application.GetAtomText("txtIntegrityMessageUsedByFields", AtomType.Message));
             }
 
 
@@ -407,15 +407,15 @@ namespace sollazo
         /// This must be called before ReadFromDb or UpdateToDb, because both throw while no VCS
         /// object is attached. The atom type is passed to transaction logging when saving.
         /// </summary>
-        public void AttachVCS(VCSUtil.VCSUtil vcs, AtomType eAtomType)
+        public void AttachVCS(VCSUtil vcs, AtomType eAtomType)
         {
             m_vcs = vcs;
             m_eAtomType = eAtomType;
         }
 
-        public void AttachVCS(VCSUtil.VCSUtil vcs)
+        public void AttachVCS(VCSUtil vcs)
         {
-            AttachVCS(vcs, AtomType.atMessage);
+            AttachVCS(vcs, AtomType.Message);
         }
 
         #endregion
@@ -446,19 +446,19 @@ namespace sollazo
             string strSelectSqlWhereVCS = m_vcs.TransformWhereAppStrToVCS(strSqlSelectWhere);
 
             // Build view request
-            nodeAtomMsg.SelectSqlCommand = String.Format(this.Application.GetAtomText("VcsSelectAtomMsg", AtomType.atSqlCmd), strSelectSqlWhereVCS, strSqlSelectWhere);
+            nodeAtomMsg.SelectSqlCommand = String.Format(this.Application.GetAtomText("VcsSelectAtomMsg", AtomType.SQLCOMMAND), strSelectSqlWhereVCS, strSqlSelectWhere);
             // Format is called here with no arguments, so the template is used as it stands, apart
             // from the handling of escaped braces.
-            nodeAtomMsgLang.SelectSqlCommand = String.Format(this.Application.GetAtomText("VcsSelectAtomMsgLang", AtomType.atSqlCmd));
+            nodeAtomMsgLang.SelectSqlCommand = String.Format(this.Application.GetAtomText("VcsSelectAtomMsgLang", AtomType.SQLCOMMAND));
 
             // Create using vcs atom the request to build the insert command
-            nodeAtomMsgLang.InsertSqlCommand = String.Format(this.Application.GetAtomText("VcsInsertAtomMsgLang", AtomType.atSqlCmd));
+            nodeAtomMsgLang.InsertSqlCommand = String.Format(this.Application.GetAtomText("VcsInsertAtomMsgLang", AtomType.SQLCOMMAND));
 
             // Create using vcs atom the request to build the update command
-            nodeAtomMsgLang.UpdateSqlCommand = String.Format(this.Application.GetAtomText("VcsUpdateAtomMsgLang", AtomType.atSqlCmd));
+            nodeAtomMsgLang.UpdateSqlCommand = String.Format(this.Application.GetAtomText("VcsUpdateAtomMsgLang", AtomType.SQLCOMMAND));
 
             // Create using vcs atom the request to build the delete command
-            nodeAtomMsgLang.DeleteSqlCommand = String.Format(this.Application.GetAtomText("VcsDeleteAtomMsgLang", AtomType.atSqlCmd));
+            nodeAtomMsgLang.DeleteSqlCommand = String.Format(this.Application.GetAtomText("VcsDeleteAtomMsgLang", AtomType.SQLCOMMAND));
         }
 
         public void RestoreNativeCmdSql()

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using DalteRia;
 using sollazo.Internal;
-using VCSUtil;
+using static VCSUtil;
 
 namespace sollazo
 {
@@ -17,7 +17,7 @@ namespace sollazo
         private string m_strSqlSelectAtom, m_strSqlInsertAtom, m_strSqlUpdateAtom, m_strSqlDeleteAtom;
         private List<string> m_arrExistingSqlCmd = null;
 
-        VCSUtil.VCSUtil m_vcs;
+        VCSUtil m_vcs;
         Application m_app;
         #endregion
 
@@ -144,7 +144,7 @@ namespace sollazo
                 }
                 else
                 {
-                    e.EventState = EventState.EvSSkip;
+                    e.EventState = EventState.EVENT_MUST_SKIP;
                 }
             }
         }
@@ -171,11 +171,11 @@ namespace sollazo
                     new string[][] { new string[] { "APPSYSTNAME", "SQLNAME" }, new string[] { "APPSYSTNAME", "LISTSQLNAME" } },
                     new FieldDef[][] { new FieldDef[] { fldName, fldSectPath }, new FieldDef[] { fldName, fldSectPath } },
                     new string[][] { new string[] { "SECTFULLPATH", "GRPNAME", "QUNAME" }, new string[] { "SECTFULLPATH", "GRPNAME", "QUNAME" } },
-                    this.Application.GetAtomText("txtIntegritySqlCmd", AtomType.atMessage), 
+                    this.Application.GetAtomText("txtIntegritySqlCmd", AtomType.Message), 
                     new string[]{ 
-                        this.Application.GetAtomText("txtIntegritySqlCmdJoinTitle", AtomType.atMessage), 
-                        this.Application.GetAtomText("txtIntegritySqlCmdChoiceLstTitle", AtomType.atMessage) },
-                    HierarchyTranslator.ReplaceTagByDescription(this.Application.GetAtomText("txtIntegritySqlCmdUsedByFields", AtomType.atMessage),
+                        this.Application.GetAtomText("txtIntegritySqlCmdJoinTitle", AtomType.Message), 
+                        this.Application.GetAtomText("txtIntegritySqlCmdChoiceLstTitle", AtomType.Message) },
+                    HierarchyTranslator.ReplaceTagByDescription(this.Application.GetAtomText("txtIntegritySqlCmdUsedByFields", AtomType.Message),
                         frmMain.UseOldHierarchy)); 
             }
 
@@ -202,7 +202,7 @@ namespace sollazo
 
         #region VCS methods
 
-        public void AttachVCS(VCSUtil.VCSUtil vcs)
+        public void AttachVCS(VCSUtil vcs)
         {
             m_vcs = vcs;
         }
@@ -230,19 +230,19 @@ namespace sollazo
             string strSelectSqlWhereVCS = m_vcs.TransformWhereAppStrToVCS(strSqlSelectWhere);
 
             // Build view request
-            nodeSql.SelectSqlCommand = String.Format(this.Application.GetAtomText("VcsSelectAtom", AtomType.atSqlCmd),
+            nodeSql.SelectSqlCommand = String.Format(this.Application.GetAtomText("VcsSelectAtom", AtomType.SQLCOMMAND),
                 szRowsetName, strSelectSqlWhereVCS, strSqlSelectWhere);
 
             // Create using vcs atom the request to build the insert command
-            nodeSql.InsertSqlCommand = String.Format(this.Application.GetAtomText("VcsInsertAtom", AtomType.atSqlCmd),
+            nodeSql.InsertSqlCommand = String.Format(this.Application.GetAtomText("VcsInsertAtom", AtomType.SQLCOMMAND),
                 szRowsetName);
 
             // Create using vcs atom the request to build the update command
-            nodeSql.UpdateSqlCommand = String.Format(this.Application.GetAtomText("VcsUpdateAtom", AtomType.atSqlCmd),
+            nodeSql.UpdateSqlCommand = String.Format(this.Application.GetAtomText("VcsUpdateAtom", AtomType.SQLCOMMAND),
                 szRowsetName);
 
             // Create using vcs atom the request to build the delete command
-            nodeSql.DeleteSqlCommand = String.Format(this.Application.GetAtomText("VcsDeleteAtom", AtomType.atSqlCmd),
+            nodeSql.DeleteSqlCommand = String.Format(this.Application.GetAtomText("VcsDeleteAtom", AtomType.SQLCOMMAND),
                 szRowsetName);
         }
 
@@ -286,7 +286,7 @@ namespace sollazo
                         ChangeCmdSqlToVCS();
 
                         // Organzie transaction log entry
-                        m_vcs.OrganizeTransLogEntry(rsAtomSqlCmd, AtomType.atSqlCmd);
+                        m_vcs.OrganizeTransLogEntry(rsAtomSqlCmd, AtomType.SQLCOMMAND);
                     }
 
                     // Call API method

@@ -105,7 +105,7 @@ namespace sollazo
         public DalteRia.Blob ReadBlobFromRep()
         {
             // The query text comes from the READ_BLOB_DATA atom in SQL mode.
-            string sql = this.Application.GetAtomText("READ_BLOB_DATA", AtomType.sqlMode);
+            string sql = this.Application.GetAtomText("READ_BLOB_DATA", AtomType.SQLCOMMAND);
             DalteRia.Blob blob;
             // The command is disposed when the block exits. The blob size reported by CreateFromDb
             // is not used.
@@ -174,8 +174,8 @@ namespace sollazo
                 // The root blob's state overrides each line's own state. A created blob inserts
                 // every line and a deleted blob deletes every line. Otherwise each line follows
                 // its own state.
-                bool isCreation = (this.rsBlob.LineState == DalteRia.LineState.Created);
-                bool isDeletion = (this.rsBlob.LineState == DalteRia.LineState.Deleted);
+                bool isCreation = (this.rsBlob.LineState == DalteRia.LineState.LineState_Insert);
+                bool isDeletion = (this.rsBlob.LineState == DalteRia.LineState.LineStateDeleted);
 
                 try
                 {
@@ -187,9 +187,9 @@ namespace sollazo
                         rsAppBlobDesc.SelectLine(iCount, false, false);
 
                         if (isCreation)
-                            lineState = DalteRia.LineState.Created;
+                            lineState = DalteRia.LineState.LineState_Insert;
                         else if (isDeletion)
-                            lineState = DalteRia.LineState.Deleted;
+                            lineState = DalteRia.LineState.LineStateDeleted;
                         else
                             lineState = rsAppBlobDesc.LineState;
 
@@ -197,13 +197,13 @@ namespace sollazo
                         // previous pass.
                         switch (lineState)
                         {
-                            case DalteRia.LineState.Created:
+                            case DalteRia.LineState.LineState_Insert:
                                 iError = rsAppBlobDesc.InsertBlobToDB();
                                 break;
-                            case DalteRia.LineState.Updated:
+                            case DalteRia.LineState.LS_Modified:
                                 iError = rsAppBlobDesc.UpdateBlobToDB();
                                 break;
-                            case DalteRia.LineState.Deleted:
+                            case DalteRia.LineState.LineStateDeleted:
                                 iError = rsAppBlobDesc.DeleteBlobFromDB();
                                 break;
                         }
@@ -223,8 +223,8 @@ namespace sollazo
                 // returned to the caller.
                 if (iError != 0)
                 {
-                    string strMsg = this.Application.GetAtomText("ErrorInUpdateBlobToDB", AtomType.msg);
-                    Application.Errors.Add(0, DalteRia.ErrorLevel.fatal, strMsg, RowsetTreeDef.Name, DalteRia.ObjType.rsTreeDef, RowsetTreeDef);
+                    string strMsg = this.Application.GetAtomText("ErrorInUpdateBlobToDB", AtomType.ErrorMessage);
+                    Application.Errors.Add(0, DalteRia.ErrorLevel.FATAL_ERROR, strMsg, RowsetTreeDef.Name, DalteRia.ObjType.objRowsetTree, RowsetTreeDef);
                 }
             }
             return iError;
@@ -246,11 +246,11 @@ namespace sollazo
 
             do
             {
-                if (appBlobDesc.ThisLineState(blobRow) != LineState.Deleted && GetBlobAt(blobRow) == null)
+                if (appBlobDesc.ThisLineState(blobRow) != LineState.LineStateDeleted && GetBlobAt(blobRow) == null)
                 {
                     appBlobDesc.SelectLine(blobRow);
-                    string strMsg = Application.GetAtomText("errNullBlob", AtomType.msg);
-                    Application.Errors.Add(0, ErrorLevel.error, strMsg, appBlobDesc.RowsetDef.Name, DalteRia.ObjType.rsDef, appBlobDesc.RowsetDef);
+                    string strMsg = Application.GetAtomText("errNullBlob", AtomType.ErrorMessage);
+                    Application.Errors.Add(0, ErrorLevel.EL_VALIDATION_ERROR, strMsg, appBlobDesc.RowsetDef.Name, DalteRia.ObjType.otyRowsetDef, appBlobDesc.RowsetDef);
                     bOK = false;
                 }
 

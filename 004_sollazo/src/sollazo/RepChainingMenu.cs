@@ -119,9 +119,9 @@ namespace sollazo
                     if (fldMENUSYSTEM.IsNull() || fldMENUMENU.IsNull())
                     {
                         strErr = Application.GetAtomText("SYSTEM_AND_MENU_MANDATORY"
-                            , AtomType.atomInternalMessage);
+                            , AtomType.Message);
                         Application.Errors.Add(0
-                            , ErrorLevel.errMessageBoxInfo
+                            , ErrorLevel.errLevelNormal
                             , strErr
                             , RowsetTreeDef.Name
                             , ObjType.objRowsetTree
@@ -140,9 +140,9 @@ namespace sollazo
                     if (fldMENUSYSTEM.IsNull() || fldMENUAPPL.IsNull())
                     {
                         strErr = Application.GetAtomText("SYSTEM_AND_PROGRAM_MANDATORY"
-                            , AtomType.atomInternalMessage);
+                            , AtomType.Message);
                         Application.Errors.Add(0
-                            , ErrorLevel.errMessageBoxInfo
+                            , ErrorLevel.errLevelNormal
                             , strErr
                             , RowsetTreeDef.Name
                             , ObjType.objRowsetTree
@@ -161,9 +161,9 @@ namespace sollazo
                     if (fldMENUPROG.IsNull())
                     {
                         strErr = Application.GetAtomText("PROGRAM_MANDATORY"
-                            , AtomType.atomInternalMessage);
+                            , AtomType.Message);
                         Application.Errors.Add(0
-                            , ErrorLevel.errMessageBoxInfo
+                            , ErrorLevel.errLevelNormal
                             , strErr
                             , RowsetTreeDef.Name
                             , ObjType.objRowsetTree
@@ -187,12 +187,12 @@ namespace sollazo
             if (bOK && fldACCESSCAT.IsNull())
             {
                 strErr = Application.GetAtomText("$ANSRE"
-                    , AtomType.atomInternalMessage);
+                    , AtomType.Message);
                 Application.Errors.Add(0
-                    , ErrorLevel.errMessageBoxInfo
+                    , ErrorLevel.errLevelNormal
                     , strErr
                     , fldACCESSCAT.FieldDef.Name
-                    , ObjType.objField
+                    , ObjType.OBJTYPE_FIELD_DEF
                     , fldACCESSCAT.FieldDef);
                 bOK = false;
             }
@@ -337,7 +337,7 @@ namespace sollazo
         {
             // The query text is an SQL atom, so the list contents are defined by the repository.
             string strSql = m_app.GetAtomText("LIST_SYSTEMS_MENU"
-                            , AtomType.atomSqlText);
+                            , AtomType.SQLCOMMAND);
             rsChainingMenu.fldMENU_MENU.FieldDef.ChoiceList.BuildFromDb(strSql);
         }
 
@@ -347,7 +347,7 @@ namespace sollazo
         private void BuildProgramList()
         {
             string strSql = m_app.GetAtomText("LIST_SYSTEMS_APPL"
-                            , AtomType.atomSqlText);
+                            , AtomType.SQLCOMMAND);
             rsChainingMenu.fldMENU_APPL.FieldDef.ChoiceList.BuildFromDb(strSql);
         }
         /// <summary>
@@ -358,7 +358,7 @@ namespace sollazo
             // Uses the same query as the application list, so protection ids are chosen among
             // applications.
             string strSql = m_app.GetAtomText("LIST_SYSTEMS_APPL"
-                            , AtomType.atomSqlText);
+                            , AtomType.SQLCOMMAND);
             rsChainingMenu.fldPROTECPRGID.FieldDef.ChoiceList.BuildFromDb(strSql);
         }
         /// <summary>
@@ -427,7 +427,7 @@ namespace sollazo
             DalteRia.Field fld = e.Field;
 
             // Test if one field and complete
-            if ((e.FldEvent == FldEvent.sdcEventModifDone)
+            if ((e.FldEvent == FldEvent.On_Field_Changed)
                 && fld != null && !fld.IsNull())
             {
                 // The handler receives changes from the whole application, so the field is

@@ -40,9 +40,9 @@ namespace sollazo
                     new string[] { "SYSTQUEST", "SYSTTABLECOL" },
                     new string[][] { new string[] { "APPSYSTNAME", "COLNAME" }, new string[] { "APPSYSTNAME", "COLNAME" } },
                     new string[][] { new string[] { "SECTFULLPATH", "QUNAME" }, new string[] { "SECTFULLPATH", "TABLENAME" } },
-                    this.Application.GetAtomText("txtIntegrityColumn", AtomType.csAtomTypeCaption),
-                    new string[] { this.Application.GetAtomText("txtIntegrityColumnFieldTitle", AtomType.csAtomTypeCaption), this.Application.GetAtomText("txtIntegrityColumnTableTitle", AtomType.csAtomTypeCaption) },
-                    this.Application.GetAtomText("txtIntegrityColumnUsedByFields", AtomType.csAtomTypeCaption)
+                    this.Application.GetAtomText("txtIntegrityColumn", AtomType.Message),
+                    new string[] { this.Application.GetAtomText("txtIntegrityColumnFieldTitle", AtomType.Message), this.Application.GetAtomText("txtIntegrityColumnTableTitle", AtomType.Message) },
+                    this.Application.GetAtomText("txtIntegrityColumnUsedByFields", AtomType.Message)
                     );
             }
         }

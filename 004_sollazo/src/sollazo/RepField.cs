@@ -47,7 +47,7 @@ namespace sollazo
                     {
                         // A failed output mask marks the value invalid and sets Bypass on the
                         // event.
-                        e.EventState = EventState.InvalidValue | EventState.Bypass;
+                        e.EventState = EventState.InvalidValue | EventState.EVENT_MUST_SKIP;
                     }
                 }
             }
@@ -86,8 +86,8 @@ namespace sollazo
             // accepted.
             if (fldDefValue.Value.Length > iMaxLength)
             {
-                string strMsg = app.GetAtomText("INVALID_DEFAULT_ANS", AtomType.Katom);
-                app.Errors.Add(0, ErrorLevel.errLevelError, strMsg, fldDefValue.Name, ObjType.objLastFielddef, fldDefValue);
+                string strMsg = app.GetAtomText("INVALID_DEFAULT_ANS", AtomType.ErrorMessage);
+                app.Errors.Add(0, ErrorLevel.EL_VALIDATION_ERROR, strMsg, fldDefValue.Name, ObjType.OBJTYPE_FIELD_DEF, fldDefValue);
                 bIsValid = false;
             }
 
@@ -104,10 +104,10 @@ namespace sollazo
             try
             {
                 // Multiple choice list.
-                if (eChoiceListType == ChoiceType.ltDouble || 
+                if (eChoiceListType == ChoiceType.MultiSelectChoice || 
                     eChoiceListType == ChoiceType.ltDoubleOrdered)
                 {
-                    choiceList = app.CreateChoiceList(ChoiceType.ltLongChar, strAnsChoice);
+                    choiceList = app.CreateChoiceList(ChoiceType.CHOICE_TYPE_STRING, strAnsChoice);
                     for (iIndex = 0 ; iIndex < choiceList.Count ; iIndex++)
                         iTotalLength += choiceList.GetCode(iIndex).Length;
 
@@ -117,7 +117,7 @@ namespace sollazo
                 // Single choice lists.
                 else
                 {
-                    choiceList = app.CreateChoiceList(ChoiceType.ltLongChar, strAnsChoice);
+                    choiceList = app.CreateChoiceList(ChoiceType.CHOICE_TYPE_STRING, strAnsChoice);
 
                     // For single choice lists, each code is checked on its own against iMaxLength.
                     // The loop stops at the first code that is too long.
@@ -183,11 +183,11 @@ namespace sollazo
             {
                 switch (eFieldType)
                 {
-                    case FieldType.multiChoice:
+                    case FieldType.MultipleCheckboxes:
                     case FieldType.multiChoiceOrdered:
                     case FieldType.comboChoice:
                     case FieldType.singleChoice:
-                        strErrorMessage = app.GetAtomText("CHOICE_LIST_EMPTY", AtomType.Katom);
+                        strErrorMessage = app.GetAtomText("CHOICE_LIST_EMPTY", AtomType.ErrorMessage);
                         break;
                     default:
                         break;
@@ -200,7 +200,7 @@ namespace sollazo
                 {
                     if (!RepAtomMessage.IsAtomDefined(app, strChoice.Substring(1), eLangCode, out strList))
                     {
-                        strErrorMessage = app.GetAtomText("ATOMCHOICELISTNOTFOUND", AtomType.Katom);
+                        strErrorMessage = app.GetAtomText("ATOMCHOICELISTNOTFOUND", AtomType.ErrorMessage);
                         bAtomDefined = false;
                     }
                 }
@@ -218,20 +218,20 @@ namespace sollazo
 
                     if (!bValidResultChoice)
                     {
-                        if (eChoiceListType == ChoiceType.ltDouble || eChoiceListType == ChoiceType.ltDoubleOrdered)
-                            strErrorMessage = app.GetAtomText("ERRINVALIDMULCHOICELEN", DalteRia.AtomType.Katom);
+                        if (eChoiceListType == ChoiceType.MultiSelectChoice || eChoiceListType == ChoiceType.ltDoubleOrdered)
+                            strErrorMessage = app.GetAtomText("ERRINVALIDMULCHOICELEN", DalteRia.AtomType.ErrorMessage);
                         else
-                            strErrorMessage = app.GetAtomText("ERRINVALIDCHOICELEN", AtomType.Katom);
+                            strErrorMessage = app.GetAtomText("ERRINVALIDCHOICELEN", AtomType.ErrorMessage);
                     }
-                    else if (eFieldType == FieldType.yesno)
+                    else if (eFieldType == FieldType.ptBooleanCompType)
                     {
                         // Yes/No must have 2 choices with "0" and "1" value.
-                        choiceList = app.CreateChoiceList(ChoiceType.ltLongChar, strList);
+                        choiceList = app.CreateChoiceList(ChoiceType.CHOICE_TYPE_STRING, strList);
                         // Exactly two choices are required, and their values must include both "0"
                         // and "1". A third choice or a duplicate value makes the list invalid.
                         bValidResultChoice = ( (choiceList.Count == 2) && (choiceList.FindValue("0") != -1) && (choiceList.FindValue("1") != -1) );
                         if (!bValidResultChoice)
-                            strErrorMessage = app.GetAtomText("errInvalidNumOfBoolChoices", AtomType.Katom);
+                            strErrorMessage = app.GetAtomText("errInvalidNumOfBoolChoices", AtomType.ErrorMessage);
                     }
                 }
             }
@@ -241,10 +241,10 @@ namespace sollazo
                 // The level is a warning only when the choices are still valid. That happens only
                 // for the empty-list message, since every other message sets the result to false.
                 app.Errors.Add(0,
-                               bValidResultChoice ? ErrorLevel.errLevelWarning : ErrorLevel.errLevelError,
+                               bValidResultChoice ? ErrorLevel.ERROR_LEVEL_WARNING : ErrorLevel.EL_VALIDATION_ERROR,
                                strErrorMessage,
                                fldAnsChoice.Name,
-                               ObjType.objLastFielddef,
+                               ObjType.OBJTYPE_FIELD_DEF,
                                fldAnsChoice);
             }
 
@@ -259,7 +259,7 @@ namespace sollazo
             // effect.
             for (int i = 0; i < this.rsFieldLanguage.LineCount && !bFound; i++)
             {
-                if (this.rsFieldLanguage.ThisLineState(i) != LineState.lsErased)
+                if (this.rsFieldLanguage.ThisLineState(i) != LineState.LineStateDeleted)
                 {
                     this.rsFieldLanguage.SelectLine(i, true, true);
                     bFound = true;
@@ -288,7 +288,7 @@ namespace sollazo
                 rsLang.SelectLine(iLang, true, true);
 
                 // We only check active lines.
-                if (rsLang.LineState != LineState.lsErased)
+                if (rsLang.LineState != LineState.LineStateDeleted)
                 {
                     bValid = frmChoiceListEditor.ValidDoubleValues(Application, rsLang.fldANSCHOICE.FieldDef.Value, eChoiceType, out strErrorMessage);
                 }
@@ -306,8 +306,8 @@ namespace sollazo
 
             if (!bValid)
             {
-                Application.Errors.Add(0, ErrorLevel.errLevelError, strErrorMessage, 
-                    rsLang.fldANSCHOICE.FieldDef.Name, ObjType.objLastFielddef, rsLang.fldANSCHOICE.FieldDef);
+                Application.Errors.Add(0, ErrorLevel.EL_VALIDATION_ERROR, strErrorMessage, 
+                    rsLang.fldANSCHOICE.FieldDef.Name, ObjType.OBJTYPE_FIELD_DEF, rsLang.fldANSCHOICE.FieldDef);
                 
                 ErrValidationInfos.SetError(strErrorMessage, rsLang.fldANSCHOICE.FieldDef);
             }
@@ -351,7 +351,7 @@ namespace sollazo
                     rsLang.SelectLine(iLine, false, false);
 
                     // We validate active lines only.
-                    if(rsLang.LineState != LineState.lsErased)
+                    if(rsLang.LineState != LineState.LineStateDeleted)
                     {
                         bValid = ValidateAnsChoice(fldAnsChoice, eFieldType, eChoiceType, 
                                                    SCUtil.ConvertToInt(this.rsField.fldANSMAXCHR.FieldDef.Value), true, 
@@ -404,7 +404,7 @@ namespace sollazo
                     rsLang.SelectLine(iLang);
 
                     // We only check the active lines.
-                    if (rsLang.LineState != LineState.lsErased)
+                    if (rsLang.LineState != LineState.LineStateDeleted)
                     {
                         bIsOk = ValidateDefValue(rsLang.fldANSDEFAULT.FieldDef,
                                                  SCUtil.ConvertToInt(rsField.fldANSMAXCHR.FieldDef.Value));
@@ -451,11 +451,11 @@ namespace sollazo
                 {
                     // The mask is checked only for numeric-style types, and only when both the
                     // type and the mask are set. Other types always pass.
-                    if (eFieldType == FieldType.numeric ||
-                        eFieldType == FieldType.real ||
-                        eFieldType == FieldType.currency ||
-                        eFieldType == FieldType.percent ||
-                        eFieldType == FieldType.integer)
+                    if (eFieldType == FieldType.FieldType_Decimal ||
+                        eFieldType == FieldType.FieldType_Double ||
+                        eFieldType == FieldType.Money ||
+                        eFieldType == FieldType.ptPercentageCompType ||
+                        eFieldType == FieldType.Integer)
                     {
                         // The parsed mask gives iMinWidth and iMaxDec. The mask's width must be no
                         // smaller than the minimum answer length and no larger than the maximum
@@ -466,13 +466,13 @@ namespace sollazo
                             // last message is reported.
                             if (!rsField.fldANSMINCHR.IsNull() && (int)rsField.fldANSMINCHR.ValueAsInt > iMinWidth)
                             {
-                                strFormatted = Application.GetAtomText("errOutputMaskTooSmall", AtomType.Katom);
+                                strFormatted = Application.GetAtomText("errOutputMaskTooSmall", AtomType.ErrorMessage);
                                 bIsOK = false;
                             }
 
                             if (!rsField.fldANSMAXCHR.IsNull() && iMinWidth > (int)rsField.fldANSMAXCHR.ValueAsInt)
                             {
-                                strFormatted = Application.GetAtomText("errOutputMaskTooBig", AtomType.Katom);
+                                strFormatted = Application.GetAtomText("errOutputMaskTooBig", AtomType.ErrorMessage);
                                 bIsOK = false;
                             }
 
@@ -483,24 +483,24 @@ namespace sollazo
                                 // is an error.
                                 if (!rsField.fldANSNUMDEC.IsNull() && iMaxDec > (int)rsField.fldANSNUMDEC.ValueAsInt)
                                 {
-                                    strFormatted = Application.GetAtomText("errOutputMaskTooDecimalDigit", AtomType.Katom);
+                                    strFormatted = Application.GetAtomText("errOutputMaskTooDecimalDigit", AtomType.ErrorMessage);
                                     bIsOK = false;
                                 }
                             }
                         }
                         else
                         {
-                            strFormatted = Application.GetAtomText("errOutputMaskIsInvalid", AtomType.Katom);
+                            strFormatted = Application.GetAtomText("errOutputMaskIsInvalid", AtomType.ErrorMessage);
                             bIsOK = false;
                         }
 
                         if (!bIsOK)
                         {
                             Application.Errors.Add(0,
-                                                   ErrorLevel.errLevelError,
+                                                   ErrorLevel.EL_VALIDATION_ERROR,
                                                    strFormatted,
                                                    fldOutputMask.FieldDef.Name, 
-                                                   ObjType.objLastFielddef,
+                                                   ObjType.OBJTYPE_FIELD_DEF,
                                                    fldOutputMask.FieldDef);
 
                             ErrValidationInfos.SetError(strFormatted, fldOutputMask.FieldDef);
@@ -525,17 +525,17 @@ namespace sollazo
             {
                 switch((FieldType)this.rsField.fldQUTYPE.ValueAsInt.Value)
                 {
-                    case FieldType.alpha:
-                    case FieldType.alphaNum:
-                    case FieldType.memo:
+                    case FieldType.Alpha:
+                    case FieldType.FIELDTYPE_VARCHAR:
+                    case FieldType.FieldType_Memo:
                         if (this.rsField.fldCOLMAXSIZE.IsNull() == false && this.rsField.fldANSMAXCHR.IsNull() == false)
                         {
                             if (this.rsField.fldANSMAXCHR.ValueAsInt > this.rsField.fldCOLMAXSIZE.ValueAsInt)
                             {
-                                strErrorMessage = String.Format(m_app.GetAtomText("errFieldSizeWarning", DalteRia.AtomType.Katom),
+                                strErrorMessage = String.Format(m_app.GetAtomText("errFieldSizeWarning", DalteRia.AtomType.ErrorMessage),
                                                                 this.rsField.fldCOLMAXSIZE.ValueAsInt);
-                                m_app.Errors.Add(0, ErrorLevel.errLevelWarning, strErrorMessage,
-                                                 this.rsField.fldANSMAXCHR.FieldDef.Name, ObjType.objLastFielddef, this.rsField.fldANSMAXCHR.FieldDef);
+                                m_app.Errors.Add(0, ErrorLevel.ERROR_LEVEL_WARNING, strErrorMessage,
+                                                 this.rsField.fldANSMAXCHR.FieldDef.Name, ObjType.OBJTYPE_FIELD_DEF, this.rsField.fldANSMAXCHR.FieldDef);
 
                                 ErrValidationInfos.SetError(strErrorMessage, this.rsField.fldANSMAXCHR.FieldDef);
                             }                          
@@ -581,7 +581,7 @@ namespace sollazo
                 {
                     // A missing column fails the integrity check, so the size warning is never
                     // produced for it.
-                    this.AddError(this.Application.GetAtomText("ERR_COLUMN_DOESNT_EXIST", DalteRia.AtomType.Katom));
+                    this.AddError(this.Application.GetAtomText("ERR_COLUMN_DOESNT_EXIST", DalteRia.AtomType.ErrorMessage));
                 }
             }
 
@@ -607,10 +607,10 @@ namespace sollazo
                                                                                 new string[2] {"APPSYSTNAME", "QUNAME"}},
                                                                new string[2][] {new string[3] {"SECTFULLPATH", "MODNAME", "GRPNAME"},
                                                                                 new string[4] {"SECTFULLPATH", "APPNAME", "MACROUNIQUENAME", "LANGUE"}},
-                                                               Application.GetAtomText("txtIntegrityField", DalteRia.AtomType.Estring),
-                                                               new string[2] {HierarchyTranslator.ReplaceTagByDescription(Application.GetAtomText("txtIntegrityFieldRowsetTitle", DalteRia.AtomType.Estring), frmMain.UseOldHierarchy), 
-                                                                              Application.GetAtomText("txtIntegrityFieldMacroTitle", DalteRia.AtomType.Estring)},
-                                                               HierarchyTranslator.ReplaceTagByDescription(Application.GetAtomText("txtIntegrityFieldUsedByGroups", DalteRia.AtomType.Estring), frmMain.UseOldHierarchy));
+                                                               Application.GetAtomText("txtIntegrityField", DalteRia.AtomType.Message),
+                                                               new string[2] {HierarchyTranslator.ReplaceTagByDescription(Application.GetAtomText("txtIntegrityFieldRowsetTitle", DalteRia.AtomType.Message), frmMain.UseOldHierarchy), 
+                                                                              Application.GetAtomText("txtIntegrityFieldMacroTitle", DalteRia.AtomType.Message)},
+                                                               HierarchyTranslator.ReplaceTagByDescription(Application.GetAtomText("txtIntegrityFieldUsedByGroups", DalteRia.AtomType.Message), frmMain.UseOldHierarchy));
             }
             return bResultIOk;
         }
@@ -714,22 +714,22 @@ namespace sollazo
  
             switch(eColType)
             {
-                case RepColumn.ColTypeE.CT_BOOL: eFieldType = FieldType.yesno; iFieldMaxSize = 1; break;
-                case RepColumn.ColTypeE.CT_VAR_STRING: eFieldType = FieldType.alpha; break;
-                case RepColumn.ColTypeE.CT_DATE_TIME: eFieldType = FieldType.dateTime; iFieldMaxSize = 19; break;
+                case RepColumn.ColTypeE.CT_BOOL: eFieldType = FieldType.ptBooleanCompType; iFieldMaxSize = 1; break;
+                case RepColumn.ColTypeE.CT_VAR_STRING: eFieldType = FieldType.Alpha; break;
+                case RepColumn.ColTypeE.CT_DATE_TIME: eFieldType = FieldType.FieldType_DateTime; iFieldMaxSize = 19; break;
                 // A decimal column with no decimals becomes numeric, and any other decimal column
                 // becomes real. No fixed size is set for it.
-                case RepColumn.ColTypeE.CT_DECIMAL: if (iColNumDec == 0) { eFieldType = FieldType.numeric; } else { eFieldType = FieldType.real; } break;
-                case RepColumn.ColTypeE.CT_OBJECT: eFieldType = FieldType.memo; break;
-                case RepColumn.ColTypeE.CT_INTEGER_16: eFieldType = FieldType.numeric; iFieldMaxSize = 5; break;
-                case RepColumn.ColTypeE.CT_INTEGER_32: eFieldType = FieldType.numeric; iFieldMaxSize = 11; break;
+                case RepColumn.ColTypeE.CT_DECIMAL: if (iColNumDec == 0) { eFieldType = FieldType.FieldType_Decimal; } else { eFieldType = FieldType.FieldType_Double; } break;
+                case RepColumn.ColTypeE.CT_OBJECT: eFieldType = FieldType.FieldType_Memo; break;
+                case RepColumn.ColTypeE.CT_INTEGER_16: eFieldType = FieldType.FieldType_Decimal; iFieldMaxSize = 5; break;
+                case RepColumn.ColTypeE.CT_INTEGER_32: eFieldType = FieldType.FieldType_Decimal; iFieldMaxSize = 11; break;
                 // Float columns default to 2 decimals when none or a negative count is given. That
                 // is why the decimal count is passed by ref.
-                case RepColumn.ColTypeE.CT_FLOAT: eFieldType = FieldType.real; iFieldMaxSize = 12; if (iColNumDec <= 0) { iColNumDec = 2; } break;
-                case RepColumn.ColTypeE.CT_FIX_STRING: eFieldType = FieldType.alpha; break;
-                case RepColumn.ColTypeE.CT_DATE: eFieldType = FieldType.date; iFieldMaxSize = 10; break;
-                case RepColumn.ColTypeE.CT_TIME: eFieldType = FieldType.time; iFieldMaxSize = 8; break;
-                default: eFieldType = FieldType.alpha; break;
+                case RepColumn.ColTypeE.CT_FLOAT: eFieldType = FieldType.FieldType_Double; iFieldMaxSize = 12; if (iColNumDec <= 0) { iColNumDec = 2; } break;
+                case RepColumn.ColTypeE.CT_FIX_STRING: eFieldType = FieldType.Alpha; break;
+                case RepColumn.ColTypeE.CT_DATE: eFieldType = FieldType.FieldType_Date; iFieldMaxSize = 10; break;
+                case RepColumn.ColTypeE.CT_TIME: eFieldType = FieldType.FieldType_Time; iFieldMaxSize = 8; break;
+                default: eFieldType = FieldType.Alpha; break;
             }
         }
 
@@ -789,7 +789,7 @@ namespace sollazo
                         strWhere = this.BuildColInfoSqlCmdstr(strAPPSYSTNAME, strListColID);
                         strFromExp = Application.Tool.SetSqlWhere(strFromExp, strWhere);
 
-                        systLang = Application.CreateChoiceList(ChoiceType.ltCharChar);
+                        systLang = Application.CreateChoiceList(ChoiceType.ChoiceType_Char);
 
                         // A failed read throws before any field is created.
                         if (rc.ReadFromDb(strFromExp) != 0)
@@ -814,7 +814,7 @@ namespace sollazo
                             // In OldVersion, boolean columns are skipped and listed by column name
                             // in strSkipped. In DP30 they are created but also listed in
                             // strWarnings.
-                            if (ft == FieldType.yesno && eVersion == sdProtec.CompatibilityLevelE.OldVersion)
+                            if (ft == FieldType.ptBooleanCompType && eVersion == sdProtec.CompatibilityLevelE.COMPATIBILITY_LEVEL_HARD)
                             {
                                 // Add to skipped list a name instead an atom value.
                                 if (strSkipped != string.Empty)
@@ -825,7 +825,7 @@ namespace sollazo
                             }
                             else
                             {
-                                if (ft == FieldType.yesno && eVersion == sdProtec.CompatibilityLevelE.DP30)
+                                if (ft == FieldType.ptBooleanCompType && eVersion == sdProtec.CompatibilityLevelE.CL_Warning)
                                 {
                                     if (strWarnings != string.Empty)
                                     {
@@ -868,7 +868,7 @@ namespace sollazo
 
                                         rsFieldLanguage.fldQUHELP.Value = rc.fldCOLDESC.Value;
 
-                                        if (ft == FieldType.yesno)
+                                        if (ft == FieldType.ptBooleanCompType)
                                         {
                                             // The choice-list value holds the language code as an
                                             // integer, which is used to pick the default boolean
@@ -926,7 +926,7 @@ namespace sollazo
         {
             string strChoices;
 
-            string strListRef = app.GetAtomText("ListOfDefaultBooleanChoices", DalteRia.AtomType.Lstring);
+            string strListRef = app.GetAtomText("ListOfDefaultBooleanChoices", DalteRia.AtomType.SQLCOMMAND);
             string[] arrLang = strListRef.Split(new char[]{';'});
 
             // The language code is used as a 1-based index into the ';'-separated list, so code 1
@@ -949,7 +949,7 @@ namespace sollazo
             // An empty section path returns an empty list without running a query.
             if (strSectFullPath != String.Empty)
             {
-                ChoiceList choiceSectlist = app.CreateChoiceList(ChoiceType.ltLongChar);
+                ChoiceList choiceSectlist = app.CreateChoiceList(ChoiceType.CHOICE_TYPE_STRING);
 
                 // Build a list of upstream sections
                 SCUtil.BuildAncestorSectionListv(strSectFullPath, choiceSectlist);
@@ -967,7 +967,7 @@ namespace sollazo
                 }
 
                 // Build the column name list
-                strFromExp = app.GetAtomText("READ_UPSTREAM_FLD_LST", DalteRia.AtomType.Lstring);
+                strFromExp = app.GetAtomText("READ_UPSTREAM_FLD_LST", DalteRia.AtomType.SQLCOMMAND);
                 strFromExp = app.Tool.FormatMessage(strFromExp, new object[] { strAppSystName, strFldNameQuote });
 
                 // The same list object is rebuilt from the query, replacing the section names with

@@ -62,12 +62,12 @@ namespace sollazo
                 l_name = this.rsMacroParameter.fldQUNAME.GetValue ( l_line , true ) ;
                 if ( l_unquenames.Contains ( l_name ) )
                 {
-                    l_error = this.Application.GetAtomText ( "ERR_FIELD_USED" , DalteRia.AtomType.csAtomTypeMessage ) ;
+                    l_error = this.Application.GetAtomText ( "ERR_FIELD_USED" , DalteRia.AtomType.ErrorMessage ) ;
                     l_error = string.Format ( l_error , l_name ) ;
                    
                     this.Application.Errors.Add ( 
                         0 ,
-                        DalteRia.ErrorLevel.csError ,
+                        DalteRia.ErrorLevel.EL_VALIDATION_ERROR ,
                         l_error ,
                         this.RowsetTreeDef.Name ) ;
 
@@ -97,7 +97,7 @@ namespace sollazo
             for ( int l_line = 0 ; l_line < l_linenbr ; ++ l_line )
             {
                 l_state = this.rsMacroParameter.ThisLineState ( l_line ) ;
-                if ( l_state == DalteRia.LineState.csLineModified || l_state == DalteRia.LineState.csLineNew )
+                if ( l_state == DalteRia.LineState.LS_Modified || l_state == DalteRia.LineState.LineState_Insert )
                 {
                     // ValidActiveLine works on the active line, so each line has to be selected
                     // before it is checked.

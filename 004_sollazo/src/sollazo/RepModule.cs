@@ -48,9 +48,9 @@ namespace sollazo
                 // The error is reported twice: once in the application error list and once against
                 // the field, so the form can mark it.
                 this.Application.Errors.Add(0,
-                    ErrorLevel.errUserError, errMsg, 
+                    ErrorLevel.EL_VALIDATION_ERROR, errMsg, 
                     this.rsModule.fldMODFULLNAME.FieldDef.Prompt,
-                    ObjType.objField, this.rsModule.fldMODFULLNAME.FieldDef);
+                    ObjType.OBJTYPE_FIELD_DEF, this.rsModule.fldMODFULLNAME.FieldDef);
                 this.ErrValidationInfos.SetError(errMsg, this.rsModule.fldMODFULLNAME.FieldDef);
                 ret = false;
             }
@@ -73,17 +73,17 @@ namespace sollazo
             Connection connection = this.Application.DataConnection;
 
             strFileTmp = System.IO.Path.GetTempFileName();
-            // Exports every part of the module, as requested by Rep.REPALL.
-            errLog = connection.ExportModule(this.rsModule.fldAPPSYSTNAME.Value, this.rsModule.fldMODNAME.Value, strFileTmp, Rep.REPALL);
+            // Exports every part of the module, as requested by Rep.YES.
+            errLog = connection.ExportModule(this.rsModule.fldAPPSYSTNAME.Value, this.rsModule.fldMODNAME.Value, strFileTmp, Rep.YES);
 
-            if (errLog == (int)ErrorCode.errOk)
+            if (errLog == (int)ErrorCode.errNoError)
             {
-                // Replace.Replace is passed, so the import replaces any module of the same name at
+                // Replace.REPLACE_SYSTEM is passed, so the import replaces any module of the same name at
                 // the destination.
                 errLog = connection.ImportModule(strFileTmp, arrDestPK[(int)CopyDialogueBase.DialogyKeyName.AppSystName][1],
-                    this.rsModule.fldMODNAME.Value, arrDestPK[(int)CopyDialogueBase.DialogyKeyName.SectionFullPath][1], Replace.Replace, Rep.REPALL);
+                    this.rsModule.fldMODNAME.Value, arrDestPK[(int)CopyDialogueBase.DialogyKeyName.SectionFullPath][1], Replace.REPLACE_SYSTEM, Rep.YES);
 
-                if (errLog != (int)ErrorCode.errOk)
+                if (errLog != (int)ErrorCode.errNoError)
                 {
                     // An import failure records the specific error code. An export failure records
                     // only the generic "cannot be copied" message.
@@ -121,7 +121,7 @@ namespace sollazo
 
             if (modType == ModuleTypeE.Public || modType == ModuleTypeE.Global)
             {
-                type = modType == ModuleTypeE.Public ? SCUtil.ComponentTypeE.ProModulePub : SCUtil.ComponentTypeE.ProModuleGlb;
+                type = modType == ModuleTypeE.Public ? SCUtil.ComponentTypeE.SCPUBLICMODULE : SCUtil.ComponentTypeE.SCGLOBALMODULE;
 
                 if (this.DestIsIntraSystem(arrDestPK))
                 {
@@ -155,8 +155,8 @@ namespace sollazo
             {
                 cl = app.CreateChoiceList(ChoiceType.Sections);
 
-                strSql = app.GetAtomText("SELECT_INC_MODULES", AtomType.SQL);
-                using (command = app.DataConnection.SqlCommands.Open(strSql, SqlOptimization.NoOptimization))
+                strSql = app.GetAtomText("SELECT_INC_MODULES", AtomType.SQLCOMMAND);
+                using (command = app.DataConnection.SqlCommands.Open(strSql, SqlOptimization.SQL_OPTIMIZE_FOR_DEFAULT))
                 {
                     command.SetParameterValue("APPSYSTNAME", strSystName);
                     command.SetParameterValue("SECTFULLPATH", strSectFullPath);
@@ -172,7 +172,7 @@ namespace sollazo
                     }
                 }
 
-                strSql = app.GetAtomText("SELECT_MODULES", AtomType.SQL);
+                strSql = app.GetAtomText("SELECT_MODULES", AtomType.SQLCOMMAND);
 
                 // Fills cl with the section codes from strSectFullPath up through its ancestors.
                 SCUtil.BuildAncestorSectionListv(strSectFullPath, cl);
@@ -194,7 +194,7 @@ namespace sollazo
                 // and module names are still bound as parameters.
                 strSql = app.Tool.FormatMessage(strSql, new object[] { listOfSections });
 
-                using (command = app.DataConnection.SqlCommands.Open(strSql, SqlOptimization.NoOptimization))
+                using (command = app.DataConnection.SqlCommands.Open(strSql, SqlOptimization.SQL_OPTIMIZE_FOR_DEFAULT))
                 {
                     command.SetParameterValue("APPSYSTNAME", strSystName);
                     command.SetParameterValue("MODNAME", strModName);
@@ -221,18 +221,18 @@ namespace sollazo
         {
             ModuleTypeE ret;
 
-            using (SqlCommand command = conn.SqlCommands.Open("SELECT MODTYPE FROM SYSTMODULE WHERE APPSYSTNAME=:APPSYSTNAME AND MODNAME=:MODNAME", SqlOptimization.Optimization))
+            using (SqlCommand command = conn.SqlCommands.Open("SELECT MODTYPE FROM SYSTMODULE WHERE APPSYSTNAME=:APPSYSTNAME AND MODNAME=:MODNAME", SqlOptimization.SQL_OPTIMIZE_FOR_DEFAULT))
             {
                 SqlCursor cursor;
 
-                command.SetParameterValue("APPSYSTNAME", strSysName, FieldType.ftText);
-                command.SetParameterValue("MODNAME", strModName, FieldType.ftText);
+                command.SetParameterValue("APPSYSTNAME", strSysName, FieldType.FIELDTYPE_VARCHAR);
+                command.SetParameterValue("MODNAME", strModName, FieldType.FIELDTYPE_VARCHAR);
 
-                if (command.Execute(out cursor) == (int)ErrorCode.errOk)
+                if (command.Execute(out cursor) == (int)ErrorCode.errNoError)
                 {
                     using (cursor)
                     {
-                        if (cursor.Fetch() == (int)DalteRia.ErrorCode.errOk)
+                        if (cursor.Fetch() == (int)DalteRia.ErrorCode.errNoError)
                         {
                             // Enum.Parse accepts either a member name or a number. A stored "2"
                             // reads as Public. A value that is neither throws.

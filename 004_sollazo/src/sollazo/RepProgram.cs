@@ -158,8 +158,8 @@ namespace sollazo
                             // compared without regard to case.
                             if (string.Compare(rsDefQV.TableName, rsDefSB.TableName, true) != 0)
                                 {
-                                strErrorMsg = app.GetAtomText("errInvalidQVTable", AtomType.atMSG);
-                                app.Errors.Add(0, ErrorLevel.geWARN, strErrorMsg, strQVName, ObjType.OBJ_RSDEFTREE, rcPrg.fldAPPDEFQV.FieldDef);
+                                strErrorMsg = app.GetAtomText("errInvalidQVTable", AtomType.ErrorMessage);
+                                app.Errors.Add(0, ErrorLevel.ERROR_LEVEL_WARNING, strErrorMsg, strQVName, ObjType.objRowsetTree, rcPrg.fldAPPDEFQV.FieldDef);
                                 ErrValidationInfos.SetError(strErrorMsg, rcPrg.fldAPPDEFQV.FieldDef);
                             }
                             rsDefQV.Dispose();
@@ -170,8 +170,8 @@ namespace sollazo
                             // undefined.
                             if (string.Compare(rcPrg.fldAPPDEFQV.FieldDef.DefaultValue, strQVName, true) != 0)
                             {
-                                strErrorMsg = string.Format(app.GetAtomText("wrnQVNotDefined", AtomType.atMSG), strQVName);
-                                app.Errors.Add(0, ErrorLevel.geWARN, strErrorMsg, strQVName, ObjType.OBJ_RSDEFTREE, rcPrg.fldAPPDEFQV.FieldDef);
+                                strErrorMsg = string.Format(app.GetAtomText("wrnQVNotDefined", AtomType.ErrorMessage), strQVName);
+                                app.Errors.Add(0, ErrorLevel.ERROR_LEVEL_WARNING, strErrorMsg, strQVName, ObjType.objRowsetTree, rcPrg.fldAPPDEFQV.FieldDef);
                             }
                         }
                     }
@@ -183,8 +183,8 @@ namespace sollazo
                     // definition can be built.
                     if (string.Compare(rcPrg.fldAPPDEFLST.FieldDef.DefaultValue, strSBName, true) != 0)
                         {
-                        strErrorMsg = string.Format(app.GetAtomText("wrnSBNotDefined", AtomType.atMSG), strSBName);
-                        app.Errors.Add(0, ErrorLevel.geWARN, strErrorMsg, strSBName, ObjType.OBJ_RSDEFTREE, rcPrg.fldAPPDEFLST.FieldDef);
+                        strErrorMsg = string.Format(app.GetAtomText("wrnSBNotDefined", AtomType.ErrorMessage), strSBName);
+                        app.Errors.Add(0, ErrorLevel.ERROR_LEVEL_WARNING, strErrorMsg, strSBName, ObjType.objRowsetTree, rcPrg.fldAPPDEFLST.FieldDef);
                     }
                 }
                 rstSB.Dispose();
@@ -220,11 +220,11 @@ namespace sollazo
 			// A non-zero code means the export failed, and the import is not tried.
 			if (num != 0)
 			{
-				this.ErrValidationInfos.SetError(this.Application.GetAtomText("errProgCannotBeCopied", AtomType.atMSG));
+				this.ErrValidationInfos.SetError(this.Application.GetAtomText("errProgCannotBeCopied", AtomType.ErrorMessage));
 			}
 			else
 			{
-				num = dataConnection.ImportProgram(tempFileName, arrDestPK[0][1], this.rsProgram.fldAPPNAME.Value, arrDestPK[1][1], Replace.rpALL, Rep.repNOPROMPT);
+				num = dataConnection.ImportProgram(tempFileName, arrDestPK[0][1], this.rsProgram.fldAPPNAME.Value, arrDestPK[1][1], Replace.REPLACE_SYSTEM, Rep.REP_NULL);
 				if (num != 0)
 				{
 					this.ErrValidationInfos.SetError(this.GetErrImportPrgMod((ErrorCode)num));
@@ -255,8 +255,8 @@ namespace sollazo
 			if (strSystName != string.Empty && strSectFullPath != string.Empty && strModName != string.Empty)
 			{
 				DalteRia.SqlCursor mySqlCursor;
-				string atomText = app.GetAtomText("SELECT_PROGRAM", AtomType.atSQL);
-				using (DalteRia.SqlCommand sqlCommand = app.DataConnection.SqlCommands.Open(atomText, SqlOptimization.soREADONLY))
+				string atomText = app.GetAtomText("SELECT_PROGRAM", AtomType.SQLCOMMAND);
+				using (DalteRia.SqlCommand sqlCommand = app.DataConnection.SqlCommands.Open(atomText, SqlOptimization.SelectOnly))
 				{
 					sqlCommand.SetParameterValue("APPSYSTNAME", strSystName);
 					sqlCommand.SetParameterValue("SECTFULLPATH", strSectFullPath);
@@ -270,8 +270,8 @@ namespace sollazo
 						}
 					}
 				}
-				atomText = app.GetAtomText("SELECT_INC_PROGRAMS", AtomType.atSQL);
-				using (DalteRia.SqlCommand sqlCommand1 = app.DataConnection.SqlCommands.Open(atomText, SqlOptimization.soREADONLY))
+				atomText = app.GetAtomText("SELECT_INC_PROGRAMS", AtomType.SQLCOMMAND);
+				using (DalteRia.SqlCommand sqlCommand1 = app.DataConnection.SqlCommands.Open(atomText, SqlOptimization.SelectOnly))
 				{
 					sqlCommand1.SetParameterValue("APPSYSTNAME", strSystName);
 					sqlCommand1.SetParameterValue("SECTFULLPATH", strSectFullPath);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DalteRia;
-using DalteRia.Typed;
 using sollazo.Internal;
 
 
@@ -76,8 +75,8 @@ namespace sollazo {
             using (objfrm) {
                 return (objfrm.IsRefencedBy(rsRowset, "MODCARDGRP", strWhereClause, new[] { "APPSYSTNAME", "GRPNAME" },
                     new[] { "APPSYSTNAME", "SECTFULLPATH", "MODNAME", "CARDNAME" },
-                        HierarchyTranslator.ReplaceTagByDescription(Application.GetAtomText("txtIntegrityGroup", AtomType.Label),frmMain.UseOldHierarchy),
-                        HierarchyTranslator.ReplaceTagByDescription(Application.GetAtomText("txtIntegrityGroupUsedByCards", AtomType.Label),frmMain.UseOldHierarchy)));
+                        HierarchyTranslator.ReplaceTagByDescription(Application.GetAtomText("txtIntegrityGroup", AtomType.Message),frmMain.UseOldHierarchy),
+                        HierarchyTranslator.ReplaceTagByDescription(Application.GetAtomText("txtIntegrityGroupUsedByCards", AtomType.Message),frmMain.UseOldHierarchy)));
             }
         }
 
@@ -101,10 +100,10 @@ namespace sollazo {
                 // The three out arguments share one variable because only the boolean result is
                 // used here.
                 blnRet = RepAtomMessage.FindAtom(Application, rsRowset.fldAPPSYSTNAME.Value, rsRowset.fldSECTFULLPATH.Value, rsRowset.fldMODNAME.Value,
-                    fldSqlCmdAtomName.Value, AtomType.SQL, out strErrorMsg, out strErrorMsg, out strErrorMsg);
+                    fldSqlCmdAtomName.Value, AtomType.SQLCOMMAND, out strErrorMsg, out strErrorMsg, out strErrorMsg);
 
                 if (!blnRet)
-                    AddError(string.Format(Application.GetAtomText(strWaringAtomName, AtomType.Error), fldSqlCmdAtomName.Value, rsRowsetField.fldQUNAME.Value));
+                    AddError(string.Format(Application.GetAtomText(strWaringAtomName, AtomType.ErrorMessage), fldSqlCmdAtomName.Value, rsRowsetField.fldQUNAME.Value));
             }
 
             return blnRet;
@@ -150,7 +149,7 @@ namespace sollazo {
                             }
                         }
                     } else {
-                        AddError(string.Format(HierarchyTranslator.ReplaceTagByDescription(Application.GetAtomText("ERR_GROUP_FIELD_DOESNT_EXIST", AtomType.Error),frmMain.UseOldHierarchy),
+                        AddError(string.Format(HierarchyTranslator.ReplaceTagByDescription(Application.GetAtomText("ERR_GROUP_FIELD_DOESNT_EXIST", AtomType.ErrorMessage),frmMain.UseOldHierarchy),
                             rsRowsetField.fldQUNAME.Value));
                         blnRet = false;
                     }
@@ -218,8 +217,8 @@ namespace sollazo {
                     strErrorMessage = string.Empty;
                     // The missing primary key warning applies only to groups bound to a table that
                     // are not being deleted, and it is shown ahead of the collected errors.
-                    if (rsRowset.LineState != LineState.Deleted && !rsRowset.fldTABLENAME.IsNull() && !IsRowsetWithPK()) {
-                        strErrorMessage = HierarchyTranslator.ReplaceTagByDescription(Application.GetAtomText("NO_PRIM_KEY_WARNING_GRP", AtomType.Label),frmMain.UseOldHierarchy);
+                    if (rsRowset.LineState != LineState.LineStateDeleted && !rsRowset.fldTABLENAME.IsNull() && !IsRowsetWithPK()) {
+                        strErrorMessage = HierarchyTranslator.ReplaceTagByDescription(Application.GetAtomText("NO_PRIM_KEY_WARNING_GRP", AtomType.Message),frmMain.UseOldHierarchy);
                     }
 
                     // Non-fatal errors, such as missing SQL atoms, are joined with blank lines;
@@ -246,14 +245,14 @@ namespace sollazo {
                 // Both messages may be concatenated when join destinations and computed fields are
                 // missing together.
                 if (lstMissingJoinDestFlds.Count > 0) {
-                    strErrorMessage = Application.GetAtomText("errJoinDestFldsNotExist", AtomType.Error) + string.Join(", ", lstMissingJoinDestFlds.ToArray());
+                    strErrorMessage = Application.GetAtomText("errJoinDestFldsNotExist", AtomType.ErrorMessage) + string.Join(", ", lstMissingJoinDestFlds.ToArray());
                 }
 
                 if (lstMissingComputedFlds.Count > 0) {
-                    strErrorMessage += Application.GetAtomText("errComputedFldsNotExist", AtomType.Error) + string.Join(", ", lstMissingComputedFlds.ToArray());
+                    strErrorMessage += Application.GetAtomText("errComputedFldsNotExist", AtomType.ErrorMessage) + string.Join(", ", lstMissingComputedFlds.ToArray());
                 }
 
-                Application.Errors.Add(0, ErrorLevel.Error, strErrorMessage, RowsetTreeDef.Name, ObjType.Rowset, this);
+                Application.Errors.Add(0, ErrorLevel.EL_VALIDATION_ERROR, strErrorMessage, RowsetTreeDef.Name, ObjType.otyRowsetDef, this);
                 ErrValidationInfos.SetError(strErrorMessage, (FieldDef)null);
             }
             return notifyErrors;
@@ -366,7 +365,7 @@ namespace sollazo {
                         for (int intI = 0; intI < intIC; intI++) {
                             // Deleted lines stay in the rowset until saved, so they are skipped
                             // here.
-                            if (rsRowsetField.ThisLineState(intI) == LineState.Deleted) continue;       // Ignore deleted lines
+                            if (rsRowsetField.ThisLineState(intI) == LineState.LineStateDeleted) continue;       // Ignore deleted lines
 
                             string strFldName = rsRowsetField.fldQUNAME.GetValue(intI);
 
@@ -475,7 +474,7 @@ namespace sollazo {
         private Dictionary<string, FieldDefInfo> LoadFieldDefInfo() {
             var app = Application;
             Dictionary<string, FieldDefInfo> dic = new Dictionary<string, FieldDefInfo>();
-            string strSql = app.GetAtomText(@"GetFieldInfo_DynamicBuild", AtomType.SQL);
+            string strSql = app.GetAtomText(@"GetFieldInfo_DynamicBuild", AtomType.SQLCOMMAND);
             string strWherePart = SCUtil.BuildSectWherePartStr(app, "S.", rsRowset.fldAPPSYSTNAME.Value, rsRowset.fldSECTFULLPATH.Value);
 
             // The SQL atom has one placeholder that takes either nothing or the section condition
@@ -623,8 +622,8 @@ namespace sollazo {
 
         private static ChoiceList BuildModuleRowsetNameChoiceLst(DalteRia.Application app, string strSystName, string strSectFullPath, string strModName) {
             // Add rowsets of Module
-            ChoiceList choiceList = app.CreateChoiceList(ChoiceType.FreeFormat);
-            string strFormat = app.GetAtomText("SELECT_GRPNAME", AtomType.SQL);
+            ChoiceList choiceList = app.CreateChoiceList(ChoiceType.CHOICE_TYPE_STRING);
+            string strFormat = app.GetAtomText("SELECT_GRPNAME", AtomType.SQLCOMMAND);
             string strlist = app.Tool.FormatMessage(strFormat, strSystName, strSectFullPath, strModName);
 
             choiceList.BuildFromDb(strlist);
@@ -653,10 +652,10 @@ namespace sollazo {
             // sections, and the result is sorted by code.
             if (strSystName != string.Empty && strSectFullPath != string.Empty && strModName != string.Empty) {
 
-                choiceList = app.CreateChoiceList(ChoiceType.FreeFormat);
-                secList = app.CreateChoiceList(ChoiceType.FreeFormat);
+                choiceList = app.CreateChoiceList(ChoiceType.CHOICE_TYPE_STRING);
+                secList = app.CreateChoiceList(ChoiceType.CHOICE_TYPE_STRING);
 
-                strSql = app.GetAtomText("SELECT_INC_MODULES", AtomType.SQL);
+                strSql = app.GetAtomText("SELECT_INC_MODULES", AtomType.SQLCOMMAND);
                 using (cmd = app.DataConnection.SqlCommands.Open(strSql, SqlOptimization.Dynamic)) {
                     cmd.SetParameterValue("APPSYSTNAME", strSystName);
                     cmd.SetParameterValue("SECTFULLPATH", strSectFullPath);
@@ -666,13 +665,13 @@ namespace sollazo {
                     using (cursor) {
                         while (cursor.Fetch() == 0) {
                             currentChoiceList = BuildModuleRowsetNameChoiceLst(app, cursor.GetColumnValue(0), cursor.GetColumnValue(1), cursor.GetColumnValue(2));
-                            choiceList.MergeFrom(MergeTypeWithSort.Sorted, currentChoiceList);
+                            choiceList.MergeFrom(MergeTypeWithSort.AddSorted, currentChoiceList);
                         }
 
                     }
                 }
 
-                strSql = app.GetAtomText("SELECT_MODULES", AtomType.SQL);
+                strSql = app.GetAtomText("SELECT_MODULES", AtomType.SQLCOMMAND);
                 SCUtil.BuildAncestorSectionListv(strSectFullPath, secList);
                 for (int intI = 0; intI < secList.Count; intI++) {
                     if (strSectionPart != string.Empty) {
@@ -694,7 +693,7 @@ namespace sollazo {
                     using (cursor) {
                         while (cursor.Fetch() == 0) {
                             currentChoiceList = BuildModuleRowsetNameChoiceLst(app, cursor.GetColumnValue(0), cursor.GetColumnValue(1), cursor.GetColumnValue(2));
-                            choiceList.MergeFrom(MergeTypeWithSort.Sorted, currentChoiceList);
+                            choiceList.MergeFrom(MergeTypeWithSort.AddSorted, currentChoiceList);
                         }
 
                     }
@@ -753,7 +752,7 @@ namespace sollazo {
                     try {
                         ControlType = (CtlType)value;
                     } catch {
-                        ControlType = CtlType.CT_None;
+                        ControlType = CtlType.NoControl;
                     }
                 }
 

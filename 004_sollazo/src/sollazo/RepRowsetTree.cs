@@ -5,29 +5,15 @@ namespace sollazo
     using DalteRia;
     using sollazo;
 
-    using DalteRia.Framework.Core.Int;
-    using DalteRia.Framework.Window.Int;
-    using DalteRia.Framework.Winforms.Int;
-    using DalteRia.Interop;
-    using DalteRia.Site.Core.Int;
-    using DalteRia.Site.Win.Int;
     using DalteRia.Toolkit;
-    using DalteRia.Toolkit.Site.Core.Ext;
-    using DalteRia.Toolkit.Site.Core.Int;
     using DalteRia.Toolkit.Window;
     using DalteRia.Toolkit.Window.Ext;
-    using DalteRia.Toolkit.Window.Int;
-    using DalteRia.Window;
 
     using System.Collections.Generic;
     using System.Windows.Forms;
     using System.Windows.Forms.Design;
 
-    using ExtInt = DalteRia.Extend.Internal;
-    using ExtApi = DalteRia.Extend.Api;
 
-    using GSeriesToolkit.Site.Ext;
-    using GSeriesToolkit.Site.Int;
 
     /// <summary>DO NOT inherit this class</summary>
     [TypedInstanceClass("CARD", 200)]
@@ -163,8 +149,8 @@ namespace sollazo
                 //Makes sure that this card is not related
                 //with any framework macro
                 bool bRet = cks.IsRefencedBy(rsRowsetTree, "APPMACRO", strRangeIntegrity, new string[] { "CARDNAME" }, new string[] { "APPSYSTNAME", "SECTFULLPATH", "APPNAME", "MACROUNIQUENAME" }
-                    , HierarchyTranslator.ReplaceTagByDescription(Application.GetAtomText("txtIntegrityRowsetTree", AtomType.eText), frmMain.UseOldHierarchy)
-                    , HierarchyTranslator.ReplaceTagByDescription(Application.GetAtomText("txtIntegrityMacroUsedByRsTree", AtomType.eText), frmMain.UseOldHierarchy));
+                    , HierarchyTranslator.ReplaceTagByDescription(Application.GetAtomText("txtIntegrityRowsetTree", AtomType.Message), frmMain.UseOldHierarchy)
+                    , HierarchyTranslator.ReplaceTagByDescription(Application.GetAtomText("txtIntegrityMacroUsedByRsTree", AtomType.Message), frmMain.UseOldHierarchy));
                 // IsRefencedBy returns true when a reference exists, so the result is inverted:
                 // deleting is allowed only when the group is not referenced.
                 return !bRet;
@@ -193,7 +179,7 @@ namespace sollazo
                 {
                     // Deleted lines are skipped, and bNodeFound keeps the result from the previous
                     // line.
-                    if (rsRowsetTreeDefNode.ThisLineState(iLine) != LineState.Deleted)
+                    if (rsRowsetTreeDefNode.ThisLineState(iLine) != LineState.LineStateDeleted)
                     {
                         // strGrpName keeps the last name checked, so the error below names the
                         // group that was not found.
@@ -208,7 +194,7 @@ namespace sollazo
                 if (!bNodeFound)
                 {
                     // cardgroup does not exist!
-                    AddError(HierarchyTranslator.ReplaceTagByDescription(string.Format(this.Application.GetAtomText("ERR_CARD_GROUP_DOESNT_EXIST", AtomType.eErrMsg), strGrpName), frmMain.UseOldHierarchy));
+                    AddError(HierarchyTranslator.ReplaceTagByDescription(string.Format(this.Application.GetAtomText("ERR_CARD_GROUP_DOESNT_EXIST", AtomType.ErrorMessage), strGrpName), frmMain.UseOldHierarchy));
                 }
             }
             return bNodeFound;
@@ -336,7 +322,7 @@ namespace sollazo
             // tree costs lines times nodes.
             for (rCurrent = 1; rCurrent < iLineCount; rCurrent++)
             {
-                if (rsRowsetTreeDefNode.ThisLineState(rCurrent) != LineState.Deleted)
+                if (rsRowsetTreeDefNode.ThisLineState(rCurrent) != LineState.LineStateDeleted)
                 {
                     // GetValueAsInt(..).Value throws if FATHERCARDGRPID is null on an undeleted
                     // line.
@@ -482,7 +468,7 @@ namespace sollazo
         {
             DalteRia.ChoiceList choRowsetTreeName = app.CreateChoiceList(DalteRia.ChoiceType.eCardName);
             // FormatMessage fills the SELECT_CARDNAME template with system, section and module.
-            string strSelectCMND = app.Tool.FormatMessage(app.GetAtomText("SELECT_CARDNAME", AtomType.eSqlCommand), strSystName, strSectFullPath, strModName);
+            string strSelectCMND = app.Tool.FormatMessage(app.GetAtomText("SELECT_CARDNAME", AtomType.SQLCOMMAND), strSystName, strSectFullPath, strModName);
             choRowsetTreeName.BuildFromDb(strSelectCMND);
             return choRowsetTreeName;
         }
@@ -511,8 +497,8 @@ namespace sollazo
             //Build the ancestor section list
             if (strSystName != string.Empty || strSectFullPath != string.Empty || strModName != string.Empty)
             {
-                strSQLCmnd = app.GetAtomText("SELECT_INC_MODULES", AtomType.eSqlCommand);
-                using (sqlComm = app.DataConnection.SqlCommands.Open(strSQLCmnd, SqlOptimization.eDynamic))
+                strSQLCmnd = app.GetAtomText("SELECT_INC_MODULES", AtomType.SQLCOMMAND);
+                using (sqlComm = app.DataConnection.SqlCommands.Open(strSQLCmnd, SqlOptimization.Dynamic))
                 {
                     sqlComm.SetParameterValue("APPSYSTNAME", strSystName);
                     sqlComm.SetParameterValue("SECTFULLPATH", strSectFullPath);
@@ -530,7 +516,7 @@ namespace sollazo
                 }
                 sqlComm = null;
                 sqlcur = null;
-                strSQLCmnd = app.GetAtomText("SELECT_MODULES", AtomType.eSqlCommand);
+                strSQLCmnd = app.GetAtomText("SELECT_MODULES", AtomType.SQLCOMMAND);
                 // Fills chDeftDSName with the section and its ancestors. Each one becomes an OR
                 // term.
                 SCUtil.BuildAncestorSectionListv(strSectFullPath, chDeftDSName);
@@ -542,7 +528,7 @@ namespace sollazo
                     strSecSectFullPath += " SECTFULLPATH = '" + EscapeSqlLiteral(chDeftDSName.GetCode(i).Trim()) + "'";
                 }
                 strSQLCmnd = app.Tool.FormatMessage(strSQLCmnd, strSecSectFullPath);
-                using (sqlComm = app.DataConnection.SqlCommands.Open(strSQLCmnd, SqlOptimization.eDynamic))
+                using (sqlComm = app.DataConnection.SqlCommands.Open(strSQLCmnd, SqlOptimization.Dynamic))
                 {
                     sqlComm.SetParameterValue("APPSYSTNAME", strSystName);
                     sqlComm.SetParameterValue("MODNAME", strModName);
@@ -633,7 +619,7 @@ namespace sollazo
                 string strGrpChildName = rs.fldGRPNAME.GetValue(iLineIndex, false);
                 // The last entry is the direct parent, as returned by GetListOfParentNodes.
                 string strGrpParentName = strLstParents[strLstParents.Length - 1];
-                string strSelPK = this.Application.GetAtomText("SELECT_GROUP_PK_COLS", AtomType.eSqlCommand);
+                string strSelPK = this.Application.GetAtomText("SELECT_GROUP_PK_COLS", AtomType.SQLCOMMAND);
                 // The atom text is a format template, and {0} receives the group name.
                 string strSqlComChild = string.Format(strSelPK, strGrpChildName);
                 string strSqlComParent = string.Format(strSelPK, strGrpParentName);
@@ -670,7 +656,7 @@ namespace sollazo
                     {
                         // A key column missing from the child key is reported only if the child
                         // table lacks the column, or if the lookup fails.
-                        if (Application.DataConnection.Execute<int>(Application.GetAtomText("IS_COL_IN_GRP_TABLE", AtomType.eSqlCommand), SqlOptimization.eEphemeral, new { FldName = strField, GrpName = strGrpChildName }, ref iSelGrp) == 0)
+                        if (Application.DataConnection.Execute<int>(Application.GetAtomText("IS_COL_IN_GRP_TABLE", AtomType.SQLCOMMAND), SqlOptimization.OneExec, new { FldName = strField, GrpName = strGrpChildName }, ref iSelGrp) == 0)
                         {
                             if (iSelGrp == 0)
                             {
@@ -699,11 +685,11 @@ namespace sollazo
                             strNotInclCol += ", ";
                         strNotInclCol += strField;
                     }
-                    strWarnings += string.Format(HierarchyTranslator.ReplaceTagByDescription(Application.GetAtomText("WAR_PARENT_PK_COLS_NOT_IN_CHILD", AtomType.eErrMsg), frmMain.UseOldHierarchy), strGrpChildName, strNotInclCol, strGrpParentName);
+                    strWarnings += string.Format(HierarchyTranslator.ReplaceTagByDescription(Application.GetAtomText("WAR_PARENT_PK_COLS_NOT_IN_CHILD", AtomType.ErrorMessage), frmMain.UseOldHierarchy), strGrpChildName, strNotInclCol, strGrpParentName);
                 }
                 else if (bOrderMismatch)
                 {
-                    strWarnings += string.Format(HierarchyTranslator.ReplaceTagByDescription(Application.GetAtomText("WAR_PK_COLS_ORDER_MISMATCH", AtomType.eErrMsg), frmMain.UseOldHierarchy), strGrpChildName, strGrpParentName);
+                    strWarnings += string.Format(HierarchyTranslator.ReplaceTagByDescription(Application.GetAtomText("WAR_PK_COLS_ORDER_MISMATCH", AtomType.ErrorMessage), frmMain.UseOldHierarchy), strGrpChildName, strGrpParentName);
                 }
             }
         }
@@ -723,7 +709,7 @@ namespace sollazo
             bRet = ValidateRowsetOptions(iLineIndex, out strError);
             if (!bRet)
             {
-                Application.Errors.Add(0, ErrorLevel.eSevere, strError, rsRowsetTreeDefNode.fldGRPINSTOPT.FieldDef.Name, ObjType.eRowset, rsRowsetTreeDefNode.fldGRPINSTOPT.FieldDef);
+                Application.Errors.Add(0, ErrorLevel.FATAL_ERROR, strError, rsRowsetTreeDefNode.fldGRPINSTOPT.FieldDef.Name, ObjType.otyRowsetDef, rsRowsetTreeDefNode.fldGRPINSTOPT.FieldDef);
             }
             return bRet;
         }
@@ -763,7 +749,7 @@ namespace sollazo
                 eConstOpt = (RepRowsetTree.RCnstOptionsE)rs.fldGRPINSTOPT.GetValueAsInt(iLineIndex).Value;
                 if (eConstOpt.HasFlag(RepRowsetTree.RCnstOptionsE.eSupportLineState) && !eConstOpt.HasFlag(RepRowsetTree.RCnstOptionsE.eSupportDBValues))
                 {
-                    strError = this.Application.GetAtomText("ERR_LINESTATE_REQUIRES_DBVALUES", AtomType.eErrMsg);
+                    strError = this.Application.GetAtomText("ERR_LINESTATE_REQUIRES_DBVALUES", AtomType.ErrorMessage);
                 }
                 else if (!eConstOpt.HasFlag(RepRowsetTree.RCnstOptionsE.eSupportDelLinesVisible))
                 {
@@ -771,11 +757,11 @@ namespace sollazo
                     // fails the check.
                     if (rsRowsetTree.fldCARDOPT.IsNull() || rsRowsetTree.fldCARDOPT.ValueAsInt != 2)
                     {
-                        strError = HierarchyTranslator.ReplaceTagByDescription(this.Application.GetAtomText("ERR_DELLINES_REQUIRED_NO_FULLOPTIMIZATION", AtomType.eErrMsg), frmMain.UseOldHierarchy);
+                        strError = HierarchyTranslator.ReplaceTagByDescription(this.Application.GetAtomText("ERR_DELLINES_REQUIRED_NO_FULLOPTIMIZATION", AtomType.ErrorMessage), frmMain.UseOldHierarchy);
                     }
                     else if (IsRstContainBrokenKey())
                     {
-                        strError = HierarchyTranslator.ReplaceTagByDescription(this.Application.GetAtomText("ERR_BROKENKEY_WITH_NO_DELLINES_VISIBLE", AtomType.eErrMsg), frmMain.UseOldHierarchy);
+                        strError = HierarchyTranslator.ReplaceTagByDescription(this.Application.GetAtomText("ERR_BROKENKEY_WITH_NO_DELLINES_VISIBLE", AtomType.ErrorMessage), frmMain.UseOldHierarchy);
                     }
                 }
                 // Only the first rule that fails is reported, because the checks are in an else
@@ -815,7 +801,7 @@ namespace sollazo
                     // direct parent.
                     strLstParents += " GRPNAME = '" + EscapeSqlLiteral(strLine) + "' ";
                 }
-                strSelFieldNames = this.Application.GetAtomText("SELECT_COMMON_FIELDS", DalteRia.AtomType.eSqlCommand);
+                strSelFieldNames = this.Application.GetAtomText("SELECT_COMMON_FIELDS", DalteRia.AtomType.SQLCOMMAND);
                 strSelFieldNames = string.Format(strSelFieldNames, "(" + strLstParents + ")", strGrpName);
                 if (Application.DataConnection.Execute(strSelFieldNames, out sqlcur) == 0)
                 {
@@ -855,7 +841,7 @@ namespace sollazo
                         }
                         strLstOfPKColumns += strFieldName;
                     }
-                    strWarnings += string.Format(HierarchyTranslator.ReplaceTagByDescription(Application.GetAtomText("WAR_PARENT_PK_IN_CHILD", AtomType.eErrMsg), frmMain.UseOldHierarchy), strGrpName) + strLstOfPKColumns;
+                    strWarnings += string.Format(HierarchyTranslator.ReplaceTagByDescription(Application.GetAtomText("WAR_PARENT_PK_IN_CHILD", AtomType.ErrorMessage), frmMain.UseOldHierarchy), strGrpName) + strLstOfPKColumns;
                     bRet = true;
                 }
             }
@@ -907,7 +893,7 @@ namespace sollazo
             // Only the root call (nodeParent null) adds the closing text, so it appears once.
             if (nodeParent == null && !string.IsNullOrEmpty(strWarnings))
             {
-                strWarnings += Application.GetAtomText("txtCorrectBeforeRuntime", AtomType.eText);
+                strWarnings += Application.GetAtomText("txtCorrectBeforeRuntime", AtomType.Message);
             }
             return bValid;
         }

@@ -32,8 +32,8 @@ namespace sollazo
 			this.ErrValidationInfos.Clear();
 			if (this.rsSection.fldSECTFULLNAME.IsNull())
 			{
-				string atomText = this.Application.GetAtomText("SECTFULLNAME_CANT_BE_NULL", AtomType.atMSG);
-				this.Application.Errors.Add(0, ErrorLevel.ERRLVL_GMES, atomText, this.rsSection.fldSECTFULLNAME.FieldDef.Prompt, ObjType.OBJ_RSDEFTREE, this.rsSection.fldSECTFULLNAME.FieldDef);
+				string atomText = this.Application.GetAtomText("SECTFULLNAME_CANT_BE_NULL", AtomType.ErrorMessage);
+				this.Application.Errors.Add(0, ErrorLevel.errLevelNormal, atomText, this.rsSection.fldSECTFULLNAME.FieldDef.Prompt, ObjType.objRowsetTree, this.rsSection.fldSECTFULLNAME.FieldDef);
 				this.ErrValidationInfos.SetError(atomText, this.rsSection.fldSECTFULLNAME.FieldDef);
 				flag = false;
 			}
@@ -47,8 +47,8 @@ namespace sollazo
 			strError = string.Empty;
 			// Both commands are formatted up front. The insert is tried first, and only the error
 			// code geECREATOR makes it fall back to the update.
-			string atomText = application.GetAtomText("InsertSectionVersion", AtomType.atSQL);
-			string atomText1 = application.GetAtomText("UpdateSectionVersion", AtomType.atSQL);
+			string atomText = application.GetAtomText("InsertSectionVersion", AtomType.SQLCOMMAND);
+			string atomText1 = application.GetAtomText("UpdateSectionVersion", AtomType.SQLCOMMAND);
 			// The values are put into the SQL text with single quotes doubled, so a name like
 			// O'Neil stays inside its literal.
 			atomText = string.Format(atomText, EscapeSqlLiteral(strSystemName), EscapeSqlLiteral(strSectFullPath), (int)eVersion);
@@ -56,7 +56,7 @@ namespace sollazo
 			ErrorCode errCode = (ErrorCode)application.DataConnection.Execute(atomText);
 			if (errCode != ErrorCode.geECREATOR)
 			{
-				if (errCode != ErrorCode.geOK)
+				if (errCode != ErrorCode.errNoError)
 				{
 					flag = false;
 				}
@@ -64,7 +64,7 @@ namespace sollazo
 			else
 			{
 				errCode = (ErrorCode)application.DataConnection.Execute(atomText1);
-				if (errCode != ErrorCode.geOK)
+				if (errCode != ErrorCode.errNoError)
 				{
 					flag = false;
 				}

@@ -37,7 +37,7 @@ namespace sollazo
             // The selector starts empty; BuildLangList fills it from the rowset.
             m_fldCtlDefinedLang.FieldDef.ChoiceList.List = "";
             m_lstMandatoryLang = lstMandatoryLang;
-            m_lstRemainingLang = m_app.CreateChoiceList(ChoiceType.SingleValue);
+            m_lstRemainingLang = m_app.CreateChoiceList(ChoiceType.CHOICE_TYPE_STRING);
             m_evLangLineSelected = new RowsetTreeDefNodeHandler.LineSelectedEventHandler(OnLangLineSelected);
             m_scNodeLanguage.LineSelected += m_evLangLineSelected;
 
@@ -153,7 +153,7 @@ namespace sollazo
                     rsLangage.SelectLine(intLine, false, false);
                     // Deleted lines are still in the rowset; validation passes true so a deleted
                     // mandatory language counts as missing, while the selector lists every line.
-                    if (!bIgnoreDel || rsLangage.LineState != LineState.Deleted)
+                    if (!bIgnoreDel || rsLangage.LineState != LineState.LineStateDeleted)
                     {
                         strCurLang = rsLangage.Fields[fdefLangage.Name].Value;
                         intAllLangPos = lstAllLang.FindCode(strCurLang);
@@ -205,11 +205,12 @@ namespace sollazo
             bool bValid = true;
             Rowset rsLanguage = m_scNodeLanguage.Rowset;
 
-            if (rsLanguage != null)
+            // the texts of a line deleted (a rowset's field removed) go with it: no language is missing
+            if (rsLanguage != null && (rsLanguage.FatherRowset == null || rsLanguage.FatherRowset.LineState != LineState.LineStateDeleted))
             {
                 int intOrigPos = rsLanguage.CurrentLine;
-                ChoiceList lstMissingLang = m_app.CreateChoiceList(ChoiceType.SingleValue, m_lstMandatoryLang.List);
-                ChoiceList lstDefLang = m_app.CreateChoiceList(ChoiceType.SingleValue);
+                ChoiceList lstMissingLang = m_app.CreateChoiceList(ChoiceType.CHOICE_TYPE_STRING, m_lstMandatoryLang.List);
+                ChoiceList lstDefLang = m_app.CreateChoiceList(ChoiceType.CHOICE_TYPE_STRING);
                 BuildLangList(lstDefLang, null, true);
                 // Missing languages are the mandatory list minus the defined, not deleted, ones;
                 // an empty List means none is missing.
@@ -232,10 +233,10 @@ namespace sollazo
                     strMsgText = m_app.GetAtomText("MISSING_LANGUAGES", AtomType.Message);
 
                     strMsgText = m_app.Tool.FormatMessage(strMsgText, new object[] { strMissingLangDesc });
-                    m_app.Errors.Add(0, ErrorLevel.Error,
+                    m_app.Errors.Add(0, ErrorLevel.EL_VALIDATION_ERROR,
                                     strMsgText,
                                     rsLanguage.RowsetDef.Name,
-                                    ObjType.Rowset, rsLanguage.RowsetDef);
+                                    ObjType.otyRowsetDef, rsLanguage.RowsetDef);
                 }
 
                 // The cursor is moved back only when validation passes; on failure the position
@@ -297,7 +298,7 @@ namespace sollazo
         private string GetFirstMandatoryLangCode()
         {
             string strCode = String.Empty;
-            using (ChoiceList lstMissingLang = m_app.CreateChoiceList(ChoiceType.SingleValue, m_lstMandatoryLang.List))
+            using (ChoiceList lstMissingLang = m_app.CreateChoiceList(ChoiceType.CHOICE_TYPE_STRING, m_lstMandatoryLang.List))
             {                
                 // The defined list here is the selector's, so lines marked deleted still count as
                 // defined.
@@ -332,11 +333,11 @@ namespace sollazo
             switch(e.Cmd)
             {
                 // Before Add command                
-                case sdToolbarCmd.Add:
+                case sdToolbarCmd.CMD_INSERT:
                     // The first mandatory language still missing is offered as the default choice;
                     // it is empty when all mandatory ones are defined.
                     m_strNewLangCode = m_lstRemainingLang.Popup(GetFirstMandatoryLangCode(), 
-                                        m_app.GetAtomText("TITLE_SELECT_LANGUAGE", AtomType.Text), 
+                                        m_app.GetAtomText("TITLE_SELECT_LANGUAGE", AtomType.SQLCOMMAND), 
                                         ChoiceCodeValueIndex.NoChange);
                     // Add is cancelled when the user closes the popup without a choice.
                     e.Cancel = (m_strNewLangCode == String.Empty);
@@ -348,8 +349,8 @@ namespace sollazo
                     // Ajouter tous les langages qui peuvent etre ajouter
                     //
                     fdefLangage = m_scNodeLanguage.Rowset.RowsetDef.FieldDefs[LANGUE_FLDNAME];
-                    lstDefinedLang = m_app.CreateChoiceList(ChoiceType.SingleValue, m_fldCtlDefinedLang.FieldDef.ChoiceList.List);
-                    ChoiceList lstRemainLang = m_app.CreateChoiceList(ChoiceType.SingleValue, fdefLangage.ChoiceList.List);
+                    lstDefinedLang = m_app.CreateChoiceList(ChoiceType.CHOICE_TYPE_STRING, m_fldCtlDefinedLang.FieldDef.ChoiceList.List);
+                    ChoiceList lstRemainLang = m_app.CreateChoiceList(ChoiceType.CHOICE_TYPE_STRING, fdefLangage.ChoiceList.List);
 
                     for (intLangIndex = 0; intLangIndex < lstDefinedLang.Count; intLangIndex++)
                     {
@@ -381,7 +382,7 @@ namespace sollazo
                     lstDefinedLang.MergeFrom(MergeTypeWithSort.AppendUniqueToList, m_lstRemainingLang);
 
                     m_strNewLangCode = lstDefinedLang.Popup(GetFirstMandatoryLangCode(), 
-                                        m_app.GetAtomText("TITLE_SELECT_LANGUAGE", AtomType.Text), 
+                                        m_app.GetAtomText("TITLE_SELECT_LANGUAGE", AtomType.SQLCOMMAND), 
                                         ChoiceCodeValueIndex.NoChange);
 
                     // A starred pick means the chosen language already has a line; the user must
@@ -390,8 +391,8 @@ namespace sollazo
                             lstDefinedLang.GetDesc(lstDefinedLang.FindCode(m_strNewLangCode)).IndexOf('*') != -1)
                     {
                         if (MessageBox.Show(
-                                m_app.GetAtomText("txtAskForReplaceLanguage", AtomType.Text),
-                                m_app.GetAtomText("txtPrgTitle", AtomType.Text),
+                                m_app.GetAtomText("txtAskForReplaceLanguage", AtomType.SQLCOMMAND),
+                                m_app.GetAtomText("txtPrgTitle", AtomType.SQLCOMMAND),
                                 MessageBoxButtons.YesNo,
                                 MessageBoxIcon.Exclamation,
                                 MessageBoxDefaultButton.Button2) == DialogResult.No)
@@ -407,7 +408,7 @@ namespace sollazo
                     break;                    
 
                 // Delete command
-                case sdToolbarCmd.Delete:
+                case sdToolbarCmd.sdDELETE_LINE:
                     strCurLang = CurrentLanguage;
                     // With no current language there is no line to delete.
                     if (String.IsNullOrEmpty(strCurLang))
@@ -456,7 +457,7 @@ namespace sollazo
         }
 
         /// <summary>
-        /// Each primary key field yields a name followed by Order.Ascend, e.g. two key fields give
+        /// Each primary key field yields a name followed by Order.Ascending, e.g. two key fields give
         /// four entries.
         /// </summary>
         private object[] GetSortArrayPK(RowsetDef rsDef)
@@ -466,7 +467,7 @@ namespace sollazo
             {
                 if (fdef.IsPrimaryKey)
                 {
-                    arrPkFlds.AddRange(new object[]{fdef.Name, Order.Ascend});
+                    arrPkFlds.AddRange(new object[]{fdef.Name, Order.Ascending});
                 }
             }
             return(arrPkFlds.ToArray());
@@ -479,7 +480,7 @@ namespace sollazo
             {
                 // Each line is marked New so that on save it is inserted rather than updated.
                 rs.SelectLine(i, true, false);
-                rs.LineState = LineState.New;
+                rs.LineState = LineState.LineState_Insert;
             }
             rs.RestoreLinePos(true);
         }
@@ -494,7 +495,7 @@ namespace sollazo
                 rsDest.AddBlankLine(true);
                 rsSrc.SelectLine(i, true, false);
                 rsDest.CopyLineFrom(rsSrc, CopyFieldOpt.PrimaryKeyOnly, true);
-                rsDest.LineState = LineState.NotModified;
+                rsDest.LineState = LineState.LineStateNormal;
                 rsDest.DeleteLine();
             }
             rsDest.RestoreLinePos(true);
@@ -512,13 +513,13 @@ namespace sollazo
         {
             switch (e.Cmd)
             {
-                case sdToolbarCmd.Add:
-                case sdToolbarCmd.Delete:
+                case sdToolbarCmd.CMD_INSERT:
+                case sdToolbarCmd.sdDELETE_LINE:
                 case sdToolbarCmd.Replace:
                     Rowset rsLangage = m_scNodeLanguage.Rowset;
                     Rowset rsChild1, rsChild2;
                     FieldDef fdefLangage = rsLangage.RowsetDef.FieldDefs[LANGUE_FLDNAME];
-                    if (e.Cmd == sdToolbarCmd.Add ||
+                    if (e.Cmd == sdToolbarCmd.CMD_INSERT ||
                         e.Cmd == sdToolbarCmd.Replace)
                     {
                         // The code picked in the before-command popup is written into the new or
@@ -538,7 +539,7 @@ namespace sollazo
                                 // Child rows of a line that is still New were never stored, so
                                 // only a stored duplicate needs its children rewritten.
                                 if (rsLangage.ChildRowsets.Count > 0 &&
-                                    ls != LineState.New)
+                                    ls != LineState.LineState_Insert)
                                 {
                                     for (int ichild = 0; ichild < rsLangage.ChildRowsets.Count; ichild++)
                                     {
@@ -562,7 +563,7 @@ namespace sollazo
                                 // The surviving line stays New if the duplicate was New, otherwise
                                 // it becomes Modified so it is saved as an update rather than an
                                 // insert.
-                                rsLangage.LineState = ls == LineState.New? LineState.New: LineState.Modified;
+                                rsLangage.LineState = ls == LineState.LineState_Insert? LineState.LineState_Insert: LineState.LS_Modified;
                                 m_scNodeLanguage.RaiseAdjustState();
                             }
                         }
@@ -572,7 +573,7 @@ namespace sollazo
                     BuildLangList();
                     // RefreshCtrlOnly updates the selector display without raising the change
                     // handler that would search the rowset again.
-                    m_fldCtlDefinedLang.FieldDef.SetValue(fdefLangage.Value, false, SetFieldOpt.RefreshCtrlOnly);
+                    m_fldCtlDefinedLang.FieldDef.SetValue(fdefLangage.Value, false, SetFieldOpt.NoEvent);
                     break;
             }
         }

@@ -312,7 +312,7 @@ namespace sollazo
 		private static void UpdateSB(DalteRia.Rowset rsSB, string[] arrSBFields, string strNewName)
 		{
 			DalteRia.FieldDefs flds = rsSB.RowsetDef.FieldDefs;
-			rsSB.LineState = DalteRia.LineState.LS_SYNCED;
+			rsSB.LineState = DalteRia.LineState.LineStateNormal;
 			DalteRia.FieldDef fld;
 			foreach (string inf in arrSBFields)
 			{
@@ -329,7 +329,7 @@ namespace sollazo
 					}
 				}
 			}
-			rsSB.LineState = DalteRia.LineState.LS_OLD;
+			rsSB.LineState = DalteRia.LineState.LineStateNormal;
 		}
 
 		public static bool RenameComponent(sdProtec.Security security, DalteRia.Rowset rs, string strOriginalName, string strNewName, 
@@ -359,14 +359,14 @@ namespace sollazo
 					bSuccess = EnsureUniqueName(rs, componentInfo.m_arrTableRenameInfo[0], strOriginalName, strNewName);
 					if (!bSuccess)
 					{
-						strErrorMessage = app.GetAtomText("errRenameExists", DalteRia.AtomType.AT_MSGBOX_TEXT);
+						strErrorMessage = app.GetAtomText("errRenameExists", DalteRia.AtomType.ErrorMessage);
 					}
 					else
 					{
 						bSuccess = IsNameValid(strNewName, eType);
 						if (!bSuccess)
 						{
-							strErrorMessage = app.GetAtomText("errRenameInvalid", DalteRia.AtomType.AT_MSGBOX_TEXT);
+							strErrorMessage = app.GetAtomText("errRenameInvalid", DalteRia.AtomType.ErrorMessage);
 						}
 						else
 						{
@@ -425,7 +425,7 @@ namespace sollazo
 										bSuccess = SetPKFieldValue(rs, fldRename, strNewName, ref strOldValue, tableInfo.m_bToUpper);
 										if (!bSuccess)
 										{
-											strErrorMessage = app.GetAtomText("errRenameInvalid", DalteRia.AtomType.AT_MSGBOX_TEXT);
+											strErrorMessage = app.GetAtomText("errRenameInvalid", DalteRia.AtomType.ErrorMessage);
 											break;
 										}
 
@@ -733,7 +733,7 @@ namespace sollazo
 					ineState = rs.LineState;
 					// The line state is forced to synced while the key changes, then restored, so
 					// that events do not mark the line as modified.
-					rs.LineState = DalteRia.LineState.LS_SYNCED;
+					rs.LineState = DalteRia.LineState.LineStateNormal;
 
                     // The value is kept so the field can be reset if SetValue rejects the new
                     // name.
@@ -1077,7 +1077,7 @@ namespace sollazo
 			DalteRia.Application app = rs.Application;
 			string strBaseTagName = "txtConfirmRename";
 
-			if (app.IsAtomExist(strBaseTagName + rs.RowsetDef.Name, AtomType.AT_TEXT))
+			if (app.IsAtomExist(strBaseTagName + rs.RowsetDef.Name, AtomType.Message))
 			{
 				strBaseTagName = strBaseTagName + rs.RowsetDef.Name;
 			}
@@ -1112,15 +1112,15 @@ namespace sollazo
 			RCRowset rsCurrentRowset;
 			string strAppName, strModName, strSecFullPath;
 			string strUpdateCmd;
-			int i;
+			string i;
 			string[] arrFieldsToRename = new string[] { "APPDEFQV", "APPDEFQH", "APPDEFIMP", "APPDEFLST" };
 
 			bFoundRefs = false;
 
 			app = rs.Application;
-			string strSubCmd = app.GetAtomText("Rename_UpdateStandardRowsetValue", AtomType.AT_SUBSTITUTE);
+			string strSubCmd = app.GetAtomText("Rename_UpdateStandardRowsetValue", AtomType.SQLCOMMAND);
 			// Quotes are doubled before the name is formatted into SQL from the atom text.
-			string strSelCmd = string.Format(app.GetAtomText("Rename_SelectPrograms", AtomType.AT_SUBSTITUTE), QuoteLiteral(strOldName));
+			string strSelCmd = string.Format(app.GetAtomText("Rename_SelectPrograms", AtomType.SQLCOMMAND), QuoteLiteral(strOldName));
 
 			rsCurrentRowset = rs as RCRowset;
 			if (rsCurrentRowset != null)

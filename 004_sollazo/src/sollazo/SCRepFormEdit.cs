@@ -82,7 +82,7 @@ namespace sollazo
                             fldPath        = m_app.FieldDef( "MODGRP",  "SECTFULLPATH" );
                             // The dialog is pre-filled from the current record's attribute value,
                             // application name and section path, in the folder category.
-                            m_frmUDA.SelectItemV( fldAttrsVal.Value, fldAppSystName.Value, fldPath.Value, DalteRia.UDA.frmUserDefAttr.AttrCategoryE.attrcatFolds );
+                            m_frmUDA.SelectItemV( fldAttrsVal.Value, fldAppSystName.Value, fldPath.Value, DalteRia.UDA.frmUserDefAttr.AttrCategoryE.Form );
 
                             // The field is written only on OK; cancelling leaves the record
                             // unchanged.

@@ -5,9 +5,8 @@ using Drawing = System.Drawing;
 using System.Windows.Forms;
 using DalteRia;
 using DalteRia.Framework.Window;
-using DalteRia.Internal;
 using DalteRia.Toolkit.Window;
-using StudioFactory;
+using static sollazo.StudioFactory;
 using System.Net.Mime;
 
 namespace sollazo
@@ -178,7 +177,7 @@ namespace sollazo
                     m_choiceListNodeType =
                         m_app.CreateChoiceList(ChoiceType.CT_USERDEFINE) as StudioChoiceList;
                     m_choiceListNodeType.IsTranslationActive = true;
-                    m_choiceListNodeType.List = m_app.GetAtomText("NodeType", AtomType.ANT_OTHER);
+                    m_choiceListNodeType.List = m_app.GetAtomText("NodeType", AtomType.Message);
                 }
             }
 			get{return m_app;}
@@ -280,7 +279,7 @@ namespace sollazo
                     case "TREESYS":
                         // Appended rows are skipped, so a system that has not been saved yet gets
                         // no chaining node.
-                        if (m_bSQLDesignMode && nodeRST.Rowset.LineState != LineState.LS_APPEND)
+                        if (m_bSQLDesignMode && nodeRST.Rowset.LineState != LineState.LineState_Insert)
                         {
                             nodeRST.Nodes.Add(CreateListViewNode(SCRepTreeView.NodeTypeE.CHAINING, 19, "LISTVIEWCHAINING"));
                         }
@@ -432,7 +431,7 @@ namespace sollazo
                             // The tooltip is extended, not replaced, so OnSetNodeInfo must set the
                             // code and label text before this runs. Each further call adds another
                             // line.
-                            node.Tooltip = String.Format("{0}\r\n{1} {2}", node.Tooltip, m_app.GetAtomText("txtCheckOutBy", AtomType.ANT_OTHER), strCheckOutBy);
+                            node.Tooltip = String.Format("{0}\r\n{1} {2}", node.Tooltip, m_app.GetAtomText("txtCheckOutBy", AtomType.Message), strCheckOutBy);
                         }
                         break;
                     case "TREEMOD":
@@ -458,7 +457,7 @@ namespace sollazo
                         }
                         if (!String.IsNullOrEmpty(strCheckOutBy))
                         {
-                            node.Tooltip = String.Format("{0}\r\n{1} {2}", node.Tooltip, m_app.GetAtomText("txtCheckOutBy", AtomType.ANT_OTHER), strCheckOutBy);
+                            node.Tooltip = String.Format("{0}\r\n{1} {2}", node.Tooltip, m_app.GetAtomText("txtCheckOutBy", AtomType.Message), strCheckOutBy);
                         }
                         break;
 

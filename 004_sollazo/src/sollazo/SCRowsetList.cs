@@ -36,8 +36,8 @@ namespace sollazo
 				aryExistingKeys = null;
 				Clear();
 			}
-			strSql = m_conn.Application.GetAtomText("GET_GRP_LIST", AtomType.SQL_SELECT);
-			cmdGetItemList = m_conn.SqlCommands.Open(strSql, SqlOptimization.SQLOPT_TIME);
+			strSql = m_conn.Application.GetAtomText("GET_GRP_LIST", AtomType.SQLCOMMAND);
+			cmdGetItemList = m_conn.SqlCommands.Open(strSql, SqlOptimization.LongRequest);
 			using (cmdGetItemList)
 			{
 				cmdGetItemList.SetParameterValue("APPSYSTNAME", m_strSysName, DalteRia.FieldType.FIELDTYPE_VARCHAR);

@@ -12,7 +12,6 @@ using System.Runtime.InteropServices;
 
 using DalteRia;
 using DalteRia.Toolkit.Window;
-using DalteRia.Ext.Internal;
 using DalteRia.IntegrityCheckEngine;
 using DalteRia.Framework.Window.Ext;
 namespace sollazo
@@ -71,9 +70,15 @@ namespace sollazo
          CT_Table = 2,
          CT_Field = 3,
          CT_Rowset = 4,
-         CT_PUBMOD = 5,
-         CT_GLBMOD = 6,
+         SCPUBLICMODULE = 5,
+         SCGLOBALMODULE = 6,
          CT_PRG = 7
+      }
+
+      // How an error atom is shown: the value is the atom type read for it (error messages).
+      public enum ErrorVisibility
+      {
+         VisibilityMsgBox = 2
       }
       #endregion "Enum"
       #endregion News Listview
@@ -116,7 +121,7 @@ namespace sollazo
          }
       }
  
-      public static void SetControlText(DalteRia.Application app, object[] arrObj)
+      public static void SetControlText(DalteRia.Application app, params object[] arrObj)
       {
          Control ctrl;
          string strAtom;
@@ -129,9 +134,9 @@ namespace sollazo
                strAtom = "txt" + ctrl.Name;
                // Only controls with an EdtTxt atom named "txt" plus the control name get a new
                // text; other objects and controls keep theirs.
-               if (app.IsAtomExist(strAtom, AtomType.EdtTxt))
+               if (app.IsAtomExist(strAtom, AtomType.Message))
                {
-                  ctrl.Text = HierarchyTranslator.ReplaceTagByDescription(app.GetAtomText("txt" + ctrl.Name, AtomType.EdtTxt), frmMain.UseOldHierarchy);
+                  ctrl.Text = HierarchyTranslator.ReplaceTagByDescription(app.GetAtomText("txt" + ctrl.Name, AtomType.Message), frmMain.UseOldHierarchy);
                }
             }
          }
@@ -141,7 +146,7 @@ namespace sollazo
       /// Enables or disables all Control
       /// </summary>
       /// <param name="bEnabled"></param>
-      public static void EnableControl(bool bEnabled, object[] arrObj)
+      public static void EnableControl(bool bEnabled, params object[] arrObj)
       {
          Control ctrl;
          ToolBarButton toolBtn;
@@ -204,11 +209,11 @@ namespace sollazo
          {
             DalteRia.Application app = lstLanguage.Application;
 
-            strSqlCmd = app.GetAtomText("GET_SYS_LANG", AtomType.Sql);
+            strSqlCmd = app.GetAtomText("GET_SYS_LANG", AtomType.SQLCOMMAND);
             // The LANGUAGES text is stored with CRLF line breaks, and these are turned into single
             // CR before it is parsed as a choice list.
-            lstAllLanguages = app.CreateChoiceList(ChoiceType.Whole, app.GetAtomText("LANGUAGES", AtomType.EdtTxt).Replace("\r\n", "\r"));
-            cmd = app.DataConnection.SqlCommands.Open(strSqlCmd, SqlOptimization.Default);
+            lstAllLanguages = app.CreateChoiceList(ChoiceType.CHOICE_TYPE_STRING, app.GetAtomText("LANGUAGES", AtomType.Message).Replace("\r\n", "\r"));
+            cmd = app.DataConnection.SqlCommands.Open(strSqlCmd, SqlOptimization.SQL_OPTIMIZE_FOR_DEFAULT);
             cmd.SetParameterValue("APPSYSTNAME", strSystemName);
 
             // A non-zero return from Execute means failure; the connection's message is thrown and
@@ -310,14 +315,14 @@ namespace sollazo
          FieldDef fldColName = rs.RowsetDef.FieldDefs[strFldName];
          FieldDef fldColFullName = rs.RowsetDef.FieldDefs["COLFULLNAME"];
 
-         lst = rs.Application.CreateChoiceList(ChoiceType.Whole);
+         lst = rs.Application.CreateChoiceList(ChoiceType.CHOICE_TYPE_STRING);
 
          for (int iLine = 0; iLine < rs.LineCount; iLine++)
          {
             // Deleted lines are skipped; the choice code is the chosen field and the description
             // COLFULLNAME.
             rs.SelectLine(iLine, false, false);
-            if (rs.LineState != LineState.Deleted )
+            if (rs.LineState != LineState.LineStateDeleted )
             {
                lst.AddChoice("", fldColName.Value, fldColFullName.Value, lst.Count);
             }
@@ -333,7 +338,7 @@ namespace sollazo
          {
             // Moving everything merges the whole source list, sorted, into the destination and
             // then empties the source list and value.
-            fldDest.ChoiceList.MergeFrom(MergeTypeWithSort.SortedAll, fldSrc.ChoiceList);
+            fldDest.ChoiceList.MergeFrom(MergeTypeWithSort.AddSorted, fldSrc.ChoiceList);
             fldSrc.ChoiceList.List = string.Empty;
             fldSrc.Value = string.Empty;
          }
@@ -363,7 +368,7 @@ namespace sollazo
       {
          string strVal = string.Empty;
 
-         ChoiceList lstSect = app.CreateChoiceList(ChoiceType.Whole);
+         ChoiceList lstSect = app.CreateChoiceList(ChoiceType.CHOICE_TYPE_STRING);
 
          SCUtil.BuildAncestorSectionListv(strSectFullPath, lstSect);
          // An empty section path gives no ancestors, and the method then returns an empty string
@@ -406,11 +411,11 @@ namespace sollazo
 
          if (bOnlyCode)
          {
-            strSqlCmd = app.GetAtomText("READ_UPSTREAM_COL_LST_ONLYCODE", AtomType.Sql);
+            strSqlCmd = app.GetAtomText("READ_UPSTREAM_COL_LST_ONLYCODE", AtomType.SQLCOMMAND);
          }
          else
          {
-            strSqlCmd = app.GetAtomText("READ_UPSTREAM_COL_LST", AtomType.Sql);
+            strSqlCmd = app.GetAtomText("READ_UPSTREAM_COL_LST", AtomType.SQLCOMMAND);
          }
 
          // Argument 1 receives the system name and 2 the section restriction built above.
@@ -456,7 +461,7 @@ namespace sollazo
 
          SqlCommand sqlCmdGetMaxPos = null;
 
-         sqlCmdGetMaxPos = con.SqlCommands.Open(con.Application.GetAtomText("GET_LAST_MENU_POS", AtomType.Sql));
+         sqlCmdGetMaxPos = con.SqlCommands.Open(con.Application.GetAtomText("GET_LAST_MENU_POS", AtomType.SQLCOMMAND));
 
          using (sqlCmdGetMaxPos)
          {
@@ -594,7 +599,7 @@ namespace sollazo
             }
             else
             {
-               app.Errors.Add(0, ErrorLevel.Error, strError);
+               app.Errors.Add(0, ErrorLevel.EL_VALIDATION_ERROR, strError);
             }
          }
 
@@ -624,7 +629,7 @@ namespace sollazo
                   // kept. NoCheck skips field validation on the copy.
                   if (fldCaseSensitive.IsNull(i))
                   {
-                     fldCaseSensitive.SetValue(i, false, SetFieldOpt.NoCheck, fldUpper.GetValue(i, false));
+                     fldCaseSensitive.SetValue(i, false, SetFieldOpt.NO_VALIDATECHANGE, fldUpper.GetValue(i, false));
                   }
                }
             }
@@ -642,7 +647,7 @@ namespace sollazo
             // Only the current line is filled, and only when the rowset holds at least one line.
             if (fldUpper != null && fldCaseSensitive != null && fldCaseSensitive.IsNull())
             {
-               fldCaseSensitive.SetValue(rs.CurrentLine, false, SetFieldOpt.NoCheck, fldUpper.Value);
+               fldCaseSensitive.SetValue(rs.CurrentLine, false, SetFieldOpt.NO_VALIDATECHANGE, fldUpper.Value);
             }
          }
       }
@@ -664,7 +669,7 @@ namespace sollazo
             {
                if (fldCaseSensitive.IsNull(iLineIndex))
                {
-                  fldCaseSensitive.SetValue(iLineIndex, false, SetFieldOpt.NoCheck, fldUpper.GetValue(iLineIndex, false));
+                  fldCaseSensitive.SetValue(iLineIndex, false, SetFieldOpt.NO_VALIDATECHANGE, fldUpper.GetValue(iLineIndex, false));
                }
             }
          }
@@ -700,13 +705,13 @@ namespace sollazo
                   // Falls Here if value is too Large for OLDSIZE
                   switch (security.GetSectionCompatbility(strSystemName, strSectFullPath))
                   {
-                     case sdProtec.CompatibilityLevelE.CL_None:
+                     case sdProtec.CompatibilityLevelE.COMPATIBILITY_LEVEL_FULL:
                         bDisplayMessage = true;
                         break;
                      case sdProtec.CompatibilityLevelE.CL_Warning:
                         bWarning = false;
                         break;
-                     case sdProtec.CompatibilityLevelE.CL_Ok:
+                     case sdProtec.CompatibilityLevelE.COMPATIBILITY_LEVEL_HARD:
                         break;
                      default:
                         break;
@@ -715,7 +720,7 @@ namespace sollazo
                   if (!bDisplayMessage)
                   {
                      //Create Message
-                     strText = app.GetAtomText("txtOldSizeWarning", AtomType.EdtTxt);
+                     strText = app.GetAtomText("txtOldSizeWarning", AtomType.Message);
 
                      strMessage = string.Format(strText, fld.Prompt, iOldSize);
 
@@ -744,7 +749,7 @@ namespace sollazo
          // cf "Synchronisation des données avec la base de données du référentiel"
          // Cela fait l'objet d'une méthode du framework : LoadDefsFromDb, mais elle charge UN peu plus que l'information demandée
 
-         string strSql = app.GetAtomText("GetAccessibleTables", AtomType.Sql);
+         string strSql = app.GetAtomText("GetAccessibleTables", AtomType.SQLCOMMAND);
          // Placeholder 0 receives the system name and 1 the section restriction.
          strSql = string.Format(strSql, strAppSystName, strSqlWhere);
 
@@ -943,8 +948,8 @@ namespace sollazo
       #region "Confirm"
       public static bool Confirm(DalteRia.Application app, string strAtomQuestion)
       {
-         string strText = HierarchyTranslator.ReplaceTagByDescription(app.GetAtomText(strAtomQuestion, AtomType.EdtTxt), frmMain.UseOldHierarchy);
-         string strTitle = app.GetAtomText("txtPrgTitle", AtomType.EdtTxt);
+         string strText = HierarchyTranslator.ReplaceTagByDescription(app.GetAtomText(strAtomQuestion, AtomType.Message), frmMain.UseOldHierarchy);
+         string strTitle = app.GetAtomText("txtPrgTitle", AtomType.Message);
 
          return MessageBox.Show(strText, strTitle, MessageBoxButtons.YesNo) == DialogResult.Yes;
       }
@@ -1385,7 +1390,7 @@ namespace sollazo
 
          if (!fld.IsNull())
          {
-            if (fldDef.Type == FieldType.Date || fldDef.Type == FieldType.MonthYear)
+            if (fldDef.Type == FieldType.FieldType_Date || fldDef.Type == FieldType.MonthYear)
             {
                dtVal = fld.ValueAsDateTime.Value;
                // Only Date and MonthYear fields are checked; values before 1900-01-01 or after
@@ -1397,8 +1402,8 @@ namespace sollazo
                if (dtVal < dtMin || dtVal > dtMax)
                {
                   app = fld.Application;
-                  MessageBox.Show(app.GetAtomText("errSearchInvalidRangeForDate", AtomType.InformationMessage),
-                                           app.GetAtomText("txtPrgTitle", AtomType.EdtTxt));
+                  MessageBox.Show(app.GetAtomText("errSearchInvalidRangeForDate", AtomType.ErrorMessage),
+                                           app.GetAtomText("txtPrgTitle", AtomType.Message));
                   bRetVal = false;
                }
             }
@@ -1434,7 +1439,7 @@ namespace sollazo
          //    in the same module:
          //
 
-         strSql = app.GetAtomText("GetCompInScope", AtomType.Sql);
+         strSql = app.GetAtomText("GetCompInScope", AtomType.SQLCOMMAND);
 
          strSectRestriction = BuildSectWherePartStr(app, strCurrentAppSystName, strCurrentSectFullPath);
 
@@ -1512,7 +1517,7 @@ namespace sollazo
          // a) another system, in a section accessible from the current one:
          //
 
-         strSql = app.GetAtomText("GetCompInScopeNoModule", AtomType.Sql);
+         strSql = app.GetAtomText("GetCompInScopeNoModule", AtomType.SQLCOMMAND);
 
          strSectRestriction = BuildSectWherePartStr(app, strCurrentAppSystName, strCurrentSectFullPath);
 
@@ -1728,12 +1733,12 @@ namespace sollazo
          string strRetVal = string.Empty;
          switch(conn.EngineId)
          {
-            case ConnectionEngineId.MsSql:
-            case ConnectionEngineId.Oracle:
-            case ConnectionEngineId.Sybase:
+            case ConnectionEngineId.EngineIdMSSQLServer:
+            case ConnectionEngineId.EngineIdOracle:
+            case ConnectionEngineId.EngineIdSybaseSQL:
             case ConnectionEngineId.Db2Cli:
             case ConnectionEngineId.Db2OleDb:
-            case ConnectionEngineId.ODBC:
+            case ConnectionEngineId.EngineIdOdbc:
                // These engines match with a LIKE on the parameter, so every stored path that is a
                // prefix of the parameter value qualifies.
                strRetVal = string.Format(":{0} LIKE SD_CONCAT({1}.SECTFULLPATH, '%')", strParamName, strSectionTableName);

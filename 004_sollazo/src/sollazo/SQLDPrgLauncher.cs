@@ -165,8 +165,8 @@ namespace sollazo
                     // goes ahead without a prompt.
                     if (!process.HasExited)
                     {
-                        answer = MessageBox.Show(m_app.GetAtomText("MsgAppAlreadyLaunched", AtomType.Warning),
-                                                 m_app.GetAtomText("txtPrgTitle", AtomType.Warning),
+                        answer = MessageBox.Show(m_app.GetAtomText("MsgAppAlreadyLaunched", AtomType.Message),
+                                                 m_app.GetAtomText("txtPrgTitle", AtomType.Message),
                                                  MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                         // The Exited handler may remove the entry while the message box is open;
                         // if so, the answer alone decides whether to launch.
@@ -193,8 +193,8 @@ namespace sollazo
                                         // Pumps pending messages so queued events such as Exited
                                         // can run before the next prompt.
                                         System.Windows.Forms.Application.DoEvents();
-                                        answer = MessageBox.Show(m_app.GetAtomText("MsgAppDoNotResponding", AtomType.Warning),
-                                                                 m_app.GetAtomText("txtPrgTitle", AtomType.Warning),
+                                        answer = MessageBox.Show(m_app.GetAtomText("MsgAppDoNotResponding", AtomType.Message),
+                                                                 m_app.GetAtomText("txtPrgTitle", AtomType.Message),
                                                                  MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                                  MessageBoxDefaultButton.Button2,
                                                                  MessageBoxOptions.ServiceNotification);

@@ -285,7 +285,7 @@ namespace sollazo
                 rs.Node.SetSelectSqlWhere(strWhere);
 
                 // Any read error gives an empty list instead of throwing.
-                if (rst.ReadFromDb() == (int)ErrorCode.geOK)
+                if (rst.ReadFromDb() == (int)ErrorCode.errNoError)
                 {
                     rs = rst.rsTableByColumn;
 

@@ -139,7 +139,7 @@ namespace sollazo
         {
             // Each editor gets its own independent rowset, so edits stay local until OK saves the
             // generated text into the field.
-            this.m_rsChoiceListEditor = this.m_app.RowsetDefs["CHOICELISTEDITOR"].Rowsets.Create(RowsetType.RT_INDEPENDENT, RowsetFlag.RF_NONE);
+            this.m_rsChoiceListEditor = this.m_app.RowsetDefs["CHOICELISTEDITOR"].Rowsets.Create(RowsetType.Temporary, RowsetFlag.RF_NONE);
         }
 
         /// <summary>
@@ -162,8 +162,8 @@ namespace sollazo
             if (! string.IsNullOrEmpty(strChoiceList) && strChoiceList[0] == '@')
             {
                 MessageBox.Show(m_app.GetAtomText("errCantEditChoiceListBoundToAtom", 
-                    AtomType.AT_MESSAGE), 
-                    m_app.GetAtomText("txtPrgTitle", AtomType.AT_ATOM),
+                    AtomType.ErrorMessage), 
+                    m_app.GetAtomText("txtPrgTitle", AtomType.Message),
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             else
@@ -422,7 +422,7 @@ namespace sollazo
                     if (FindElementFromChoiceList(choiceList, strValue, i + 1, ChoiceListElementTypeE.CLE_Code))
                     {
                         strRefErr = string.Format(app.GetAtomText("ERR_CHOICELIST_CODEALREADYEXIST",
-                            AtomType.AT_MESSAGE), strValue);
+                            AtomType.ErrorMessage), strValue);
                         bResult = false;
                         continue;
                     }
@@ -434,7 +434,7 @@ namespace sollazo
                     if (FindElementFromChoiceList(choiceList, strValue, i + 1, ChoiceListElementTypeE.CLE_Value))
                     {
                         strRefErr = string.Format(app.GetAtomText("ERR_CHOICELIST_VALUEALREADYEXIST",
-                            AtomType.AT_MESSAGE), strValue);
+                            AtomType.ErrorMessage), strValue);
                         bResult = false;
                         continue;
                     }
@@ -448,7 +448,7 @@ namespace sollazo
                         // A duplicate description only fills the message and leaves bResult true.
                         // ValidateChoiceList then shows it as a warning and saving goes on, while
                         // duplicate codes or values block the save.
-                        strRefErr = app.GetAtomText("ERR_CHOICELIST_DESCALREADYEXIST", AtomType.AT_MESSAGE);
+                        strRefErr = app.GetAtomText("ERR_CHOICELIST_DESCALREADYEXIST", AtomType.ErrorMessage);
                     }
                 }
             }
@@ -498,7 +498,7 @@ namespace sollazo
 
                 // If the line isn't the current line, and if the value isn't null, then check
                 // if the current value is contained by the reference
-                if (rsChoiceListLanguage.LineState != LineState.LS_DELETED &&
+                if (rsChoiceListLanguage.LineState != LineState.LineStateDeleted &&
                     rsChoiceListLanguage.CurrentLine != iCurrentLine &&
                     !fldValues.IsNull())
                 {
@@ -524,7 +524,7 @@ namespace sollazo
                                 fldLanguage.FieldDef.ChoiceList.FindValue(fldLanguage.Value));
 
                             strRefErr = string.Format(app.GetAtomText("ERR_CHOICELIST_VALUENOEXIST",
-                                AtomType.AT_MESSAGE), strCurrentLanguage);
+                                AtomType.ErrorMessage), strCurrentLanguage);
                             bResult = false;
                         }
                     }
@@ -581,7 +581,7 @@ namespace sollazo
 
                 // If the line isn't the current line, then check
                 // if the current list has the same number of items as the reference
-                if (rsChoiceListLanguage.LineState != LineState.LS_DELETED &&
+                if (rsChoiceListLanguage.LineState != LineState.LineStateDeleted &&
                     rsChoiceListLanguage.CurrentLine != iCurrentLine)
                 {
                     // Get the language code
@@ -599,7 +599,7 @@ namespace sollazo
                             fldLanguage.FieldDef.ChoiceList.FindValue(fldLanguage.Value));
                         strRefErr = 
                             string.Format(app.GetAtomText("ERR_CHOICELIST_COORDINALITY",
-                                AtomType.AT_MESSAGE), strCurrentLanguage);
+                                AtomType.ErrorMessage), strCurrentLanguage);
                         bResult = false;
                     }
                 }
@@ -634,14 +634,14 @@ namespace sollazo
                 if (!string.IsNullOrEmpty(strErrMsg))
                 {
                     MessageBox.Show(strErrMsg, 
-                        m_app.GetAtomText("txtPrgTitle", AtomType.AT_ATOM),
+                        m_app.GetAtomText("txtPrgTitle", AtomType.Message),
                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
             else
             {
                 MessageBox.Show(strErrMsg, 
-                    m_app.GetAtomText("txtPrgTitle", AtomType.AT_ATOM),
+                    m_app.GetAtomText("txtPrgTitle", AtomType.Message),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return result;
@@ -692,8 +692,8 @@ namespace sollazo
             // quotes.
             if (strChoiceList.Length > fldDef.MaxSize)
             {
-                MessageBox.Show(this.m_app.GetAtomText("ERR_CHOICELIST_EXCEEDSSIZE", AtomType.AT_MESSAGE),
-                    this.m_app.GetAtomText("txtPrgTitle", AtomType.AT_ATOM));
+                MessageBox.Show(this.m_app.GetAtomText("ERR_CHOICELIST_EXCEEDSSIZE", AtomType.ErrorMessage),
+                    this.m_app.GetAtomText("txtPrgTitle", AtomType.Message));
                 bResult = false;
             }
             return bResult;

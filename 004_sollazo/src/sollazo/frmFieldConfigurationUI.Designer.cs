@@ -114,8 +114,8 @@ namespace sollazo
             // staAdvice
             // 
             this.staAdvice.AtomName = "txtFieldConfigurationAdvice";
-            this.staAdvice.AtomType = DalteRia.AtomType.Text;
-            this.staAdvice.ControlType = DalteRia.CtlType.Static;
+            this.staAdvice.AtomType = DalteRia.AtomType.SQLCOMMAND;
+            this.staAdvice.ControlType = DalteRia.CtlType.StaticText;
             this.staAdvice.Location = new System.Drawing.Point(34, 207);
             this.staAdvice.Name = "staAdvice";
             this.staAdvice.Prefix = false;
@@ -137,8 +137,8 @@ namespace sollazo
             // staIntroduction
             // 
             this.staIntroduction.AtomName = "txtFieldConfigurationIntroduction";
-            this.staIntroduction.AtomType = DalteRia.AtomType.Text;
-            this.staIntroduction.ControlType = DalteRia.CtlType.Static;
+            this.staIntroduction.AtomType = DalteRia.AtomType.SQLCOMMAND;
+            this.staIntroduction.ControlType = DalteRia.CtlType.StaticText;
             this.staIntroduction.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.staIntroduction.Location = new System.Drawing.Point(12, 4);
             this.staIntroduction.Name = "staIntroduction";

@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
 using DalteRia;
-using SCUtilLib;
 using System.Collections;
 using sollazo.Internal;
 using DalteRia.Framework.Window;
-using sdProtec2;
 
 namespace sollazo
 {
@@ -100,7 +98,7 @@ namespace sollazo
 
                     // Marks the freshly filled line as unchanged, so ApplyFieldModification only
                     // writes back lines the user actually edits rather than every loaded line.
-                    fldConfig.LineState = LineState.Unchanged;
+                    fldConfig.LineState = LineState.LineStateNormal;
                 }
             }
 
@@ -127,7 +125,7 @@ namespace sollazo
                 // Makes line i current, because the fld* accessors read the current line.
                 fldConfig.SelectLine(i, false, false);
 
-                if (fldConfig.LineState == LineState.Modified)
+                if (fldConfig.LineState == LineState.LS_Modified)
                 {
                     Hashtable fields = this.m_fieldConfiguration.RowsetFields[fldConfig.fldRowsetName.Value] as Hashtable;                    
                     fields[fldConfig.fldFieldName.Value] = fldConfig.fldState.ValueAsInt;                    

@@ -88,7 +88,7 @@ namespace sollazo
 			m_repEditor = repEditor;
 			m_bManualNodeChecked = false;
 			m_bManualListviewItemSelected = false;
-			m_rsForm = app.RowsetDefs["CREATEFIELD"].Rowsets.Create(RowsetType.Form);
+			m_rsForm = app.RowsetDefs["CREATEFIELD"].Rowsets.Create(RowsetType.Default);
 			m_rsLvColumnList = app.RowsetDefs["LvCreateField"].Rowsets.Create();
 			m_rsTvColumnList = app.RowsetDefs["TvCreateField"].Rowsets.Create();
 			m_evFldChange = OnFldChange;
@@ -282,11 +282,11 @@ namespace sollazo
 			{
 				// The query atom name is built from the view prefix and the mode, for example
 				// "GetLvOrphanColumns" or "GetTvAllColumns".
-				atomText = m_app.GetAtomText($"Get{arg}OrphanColumns", AtomType.Query);
+				atomText = m_app.GetAtomText($"Get{arg}OrphanColumns", AtomType.SQLCOMMAND);
 			}
 			else
 			{
-				atomText = m_app.GetAtomText($"Get{arg}AllColumns", AtomType.Query);
+				atomText = m_app.GetAtomText($"Get{arg}AllColumns", AtomType.SQLCOMMAND);
 			}
 			rowset.ReadFromDb(m_app.DataConnection, atomText, SqlOptimization.FirstRow, false, false);
 		}
@@ -352,9 +352,13 @@ namespace sollazo
 				lvColumn.SelectedIndices.Clear();
 				ReadColumnList(bReadLV: true);
 				lvColumn.VirtualListSize = m_rsLvColumnList.LineCount;
-				// A width of -2 sizes each column to fit both the header and its contents.
-				colName.Width = -2;
-				colDesc.Width = -2;
+				// A width of -2 sizes each column to fit both the header and its contents (an empty
+				// list keeps its widths: Mono measures a virtual list's items by enumerating them).
+				if (lvColumn.VirtualListSize > 0)
+				{
+					colName.Width = -2;
+					colDesc.Width = -2;
+				}
 				if (tabControlFilterCol.SelectedTab == tabByTable)
 				{
 					BuildTreeViewColumnList();
@@ -380,7 +384,7 @@ namespace sollazo
 			// FindValue must return 0 for CurrentLine to point at the matching row; any other
 			// result means the column is not in the list view rowset and nothing is mirrored. The
 			// flag check stops a tree change that the list view itself started from echoing back.
-			if (m_bManualNodeChecked || m_rsLvColumnList.FindValue(caseSense: true, "ColNameCase", strColName) != 0)
+			if (m_bManualNodeChecked || m_rsLvColumnList.FindValue(0, false, caseSense: true, "ColNameCase", strColName) != 0)
 			{
 				return;
 			}
@@ -572,7 +576,7 @@ namespace sollazo
 			tabByTable.SuspendLayout();
 			SuspendLayout();
 			fldAPPSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
-			fldAPPSYSTNAME.ControlType = CtlType.ChoiceList;
+			fldAPPSYSTNAME.ControlType = CtlType.IndependentComboBox;
 			fldAPPSYSTNAME.DropDownWidth = 200;
 			fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			fldAPPSYSTNAME.Location = new System.Drawing.Point(124, 16);
@@ -586,7 +590,7 @@ namespace sollazo
 			linklblAPPSYSTNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			linklblAPPSYSTNAME.Location = new System.Drawing.Point(12, 16);
 			linklblAPPSYSTNAME.Name = "linklblAPPSYSTNAME";
-			linklblAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.NULL;
+			linklblAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.NotRequired;
 			linklblAPPSYSTNAME.Size = new System.Drawing.Size(104, 16);
 			linklblAPPSYSTNAME.TabIndex = 82;
 			linklblAPPSYSTNAME.TabStop = true;
@@ -596,7 +600,7 @@ namespace sollazo
 			linkLblSECTFULLPATHDEST.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			linkLblSECTFULLPATHDEST.Location = new System.Drawing.Point(12, 45);
 			linkLblSECTFULLPATHDEST.Name = "linkLblSECTFULLPATHDEST";
-			linkLblSECTFULLPATHDEST.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.NULL;
+			linkLblSECTFULLPATHDEST.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.NotRequired;
 			linkLblSECTFULLPATHDEST.Size = new System.Drawing.Size(104, 16);
 			linkLblSECTFULLPATHDEST.TabIndex = 83;
 			linkLblSECTFULLPATHDEST.TabStop = true;
@@ -606,14 +610,14 @@ namespace sollazo
 			linkLblSECTFULLPATHSRC.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			linkLblSECTFULLPATHSRC.Location = new System.Drawing.Point(12, 74);
 			linkLblSECTFULLPATHSRC.Name = "linkLblSECTFULLPATHSRC";
-			linkLblSECTFULLPATHSRC.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.NULL;
+			linkLblSECTFULLPATHSRC.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.NotRequired;
 			linkLblSECTFULLPATHSRC.Size = new System.Drawing.Size(104, 16);
 			linkLblSECTFULLPATHSRC.TabIndex = 84;
 			linkLblSECTFULLPATHSRC.TabStop = true;
 			linkLblSECTFULLPATHSRC.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(OnLinkSrcSectionClicked);
 			fldSECTFULLPATHDEST.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			fldSECTFULLPATHDEST.BackColor = System.Drawing.SystemColors.Window;
-			fldSECTFULLPATHDEST.ControlType = CtlType.ChoiceList;
+			fldSECTFULLPATHDEST.ControlType = CtlType.IndependentComboBox;
 			fldSECTFULLPATHDEST.DropDownWidth = 500;
 			fldSECTFULLPATHDEST.FieldName = "SECTFULLPATHDEST";
 			fldSECTFULLPATHDEST.Location = new System.Drawing.Point(124, 45);
@@ -625,7 +629,7 @@ namespace sollazo
 			fldSECTFULLPATHSRC.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			fldSECTFULLPATHSRC.BackColor = System.Drawing.SystemColors.Window;
 			fldSECTFULLPATHSRC.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			fldSECTFULLPATHSRC.ControlType = CtlType.MultiChoice;
+			fldSECTFULLPATHSRC.ControlType = CtlType.edMultiSelectListBox;
 			fldSECTFULLPATHSRC.DropDownWidth = 500;
 			fldSECTFULLPATHSRC.FieldName = "SECTFULLPATHSRC";
 			fldSECTFULLPATHSRC.Location = new System.Drawing.Point(124, 74);
@@ -653,7 +657,7 @@ namespace sollazo
 			linkLblCOLUMN_LIST.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			linkLblCOLUMN_LIST.Location = new System.Drawing.Point(12, 128);
 			linkLblCOLUMN_LIST.Name = "linkLblCOLUMN_LIST";
-			linkLblCOLUMN_LIST.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.NULL;
+			linkLblCOLUMN_LIST.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.NotRequired;
 			linkLblCOLUMN_LIST.Size = new System.Drawing.Size(104, 16);
 			linkLblCOLUMN_LIST.TabIndex = 92;
 			linkLblCOLUMN_LIST.TabStop = true;

@@ -43,8 +43,8 @@ namespace sollazo
             InitializeComponent();
             base.DialogResult = DialogResult.OK;
 
-            btnOK.Text = m_app.GetAtomText("Yes", DalteRia.AtomType.atomSplash);
-            butCancel.Text = m_app.GetAtomText("No", DalteRia.AtomType.atomSplash);
+            btnOK.Text = m_app.GetAtomText("Yes", DalteRia.AtomType.Message);
+            butCancel.Text = m_app.GetAtomText("No", DalteRia.AtomType.Message);
         }
 
 

@@ -150,14 +150,14 @@ namespace sollazo
 			switch( eType )
 			{
 				case TypeE.Table :
-					sqlCmd = m_app.DataConnection.SqlCommands.Open ( m_app.GetAtomText ( "GET_COUNT_COLUMNS_FROM_TABLE", AtomType.Sql ) ) ;
+					sqlCmd = m_app.DataConnection.SqlCommands.Open ( m_app.GetAtomText ( "GET_COUNT_COLUMNS_FROM_TABLE", AtomType.SQLCOMMAND ) ) ;
 					break ;
 				case TypeE.Index :
-					sqlCmd = m_app.DataConnection.SqlCommands.Open ( m_app.GetAtomText ( "GET_COUNT_COLUMNS_FROM_INDEX", AtomType.Sql ) ) ;
+					sqlCmd = m_app.DataConnection.SqlCommands.Open ( m_app.GetAtomText ( "GET_COUNT_COLUMNS_FROM_INDEX", AtomType.SQLCOMMAND ) ) ;
 					sqlCmd.SetParameterValue ( "INDEXNAME", strIndexName )  ;
 					break ;
 				case TypeE.ForeignKey :
-					sqlCmd = m_app.DataConnection.SqlCommands.Open ( m_app.GetAtomText ( "GET_COUNT_COLUMNS_FROM_FOREIGNKEY", AtomType.Sql ) ) ;
+					sqlCmd = m_app.DataConnection.SqlCommands.Open ( m_app.GetAtomText ( "GET_COUNT_COLUMNS_FROM_FOREIGNKEY", AtomType.SQLCOMMAND ) ) ;
 					sqlCmd.SetParameterValue ( "FKNAME", strForeignKeyName )  ;
 					break ;
 				default :

@@ -100,8 +100,8 @@ namespace sollazo
 			if (IntegrityFoundCount > 1)
 			{
 				MessageBox.Show(
-					m_app.GetAtomText("errFieldAttachedMacro", AtomType.Error),
-					m_app.GetAtomText("txtPrgTitle", AtomType.App),
+					m_app.GetAtomText("errFieldAttachedMacro", AtomType.ErrorMessage),
+					m_app.GetAtomText("txtPrgTitle", AtomType.Message),
 					MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				Close();
 			}

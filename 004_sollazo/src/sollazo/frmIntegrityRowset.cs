@@ -59,7 +59,7 @@ namespace sollazo
 
 			// Open an sql command to get the count.
 			//
-			sqlGetCountCommand = m_app.DataConnection.SqlCommands.Open(m_app.GetAtomText("GetCountRowsetAfterRemove", AtomType.Sql));
+			sqlGetCountCommand = m_app.DataConnection.SqlCommands.Open(m_app.GetAtomText("GetCountRowsetAfterRemove", AtomType.SQLCOMMAND));
 			try
 			{
 				sqlGetCountCommand.SetParameterValue("APPSYSTNAME", strSystemName);
@@ -109,9 +109,9 @@ namespace sollazo
 			{
 				// WARNING: your're gonna delete the last rowset for
 				if (MessageBox.Show(String.Format(
-										m_bFormEditor ? m_app.GetAtomText("msgAskToConfirmDeleteFormAndCard", AtomType.App) : HierarchyTranslator.ReplaceTagByDescription(m_app.GetAtomText("msgAskToConfirmDeleteGroupAndCard", AtomType.App), frmMain.UseOldHierarchy),
+										m_bFormEditor ? m_app.GetAtomText("msgAskToConfirmDeleteFormAndCard", AtomType.Message) : HierarchyTranslator.ReplaceTagByDescription(m_app.GetAtomText("msgAskToConfirmDeleteGroupAndCard", AtomType.Message), frmMain.UseOldHierarchy),
 										fldDefRowsetTreeName.Value),
-										m_app.GetAtomText("msgAskTitleWarningGrp", AtomType.App),
+										m_app.GetAtomText("msgAskTitleWarningGrp", AtomType.Message),
 									MessageBoxButtons.OKCancel, MessageBoxIcon.Warning)
 					== DialogResult.OK)
 				{
@@ -228,9 +228,9 @@ namespace sollazo
 					{
 						// The message is formatted with the card name of the blocked group.
 						MessageBox.Show(String.Format(
-											m_bFormEditor ? m_app.GetAtomText("msgUnableToDeleteFormIntegrity", AtomType.Error) : HierarchyTranslator.ReplaceTagByDescription(m_app.GetAtomText("msgUnableToDeleteGroupIntegrity", AtomType.Error), frmMain.UseOldHierarchy),
+											m_bFormEditor ? m_app.GetAtomText("msgUnableToDeleteFormIntegrity", AtomType.ErrorMessage) : HierarchyTranslator.ReplaceTagByDescription(m_app.GetAtomText("msgUnableToDeleteGroupIntegrity", AtomType.ErrorMessage), frmMain.UseOldHierarchy),
 											rsCurr.RowsetDef.FieldDefs["CARDNAME"].Value),
-											m_app.GetAtomText("msgAskTitleErrorGrp", AtomType.App),
+											m_app.GetAtomText("msgAskTitleErrorGrp", AtomType.Message),
 										MessageBoxButtons.OK, MessageBoxIcon.Stop);
 						bError = true;
 					}

@@ -118,13 +118,13 @@ namespace sollazo
             this.fldQUSUBST.BackColor = System.Drawing.SystemColors.Window;
             this.fldQUSUBST.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldQUSUBST.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.fldQUSUBST.ControlType = DalteRia.CtlType.SizeForContent;
+            this.fldQUSUBST.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.fldQUSUBST.DropDownWidth = 424;
             this.fldQUSUBST.FieldName = "QUSUBST";
             this.fldQUSUBST.RowsetName = "QUSUBST_RENAME";
             this.fldQUSUBST.Location = new System.Drawing.Point(8, 46);
             this.fldQUSUBST.Name = "fldQUSUBST";
-            this.fldQUSUBST.Placement = DalteRia.Placement.AfterPrologAndBeforePrefix;
+            this.fldQUSUBST.Placement = DalteRia.Placement.OnLeft;
             this.fldQUSUBST.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.fldQUSUBST.Size = new System.Drawing.Size(346, 22);
             this.fldQUSUBST.TabIndex = 11;
@@ -134,7 +134,7 @@ namespace sollazo
             // lblQUSUBST
             // 
             this.lblQUSUBST.AtomName = "";
-            this.lblQUSUBST.AtomType = DalteRia.AtomType.FISH;
+            this.lblQUSUBST.AtomType = DalteRia.AtomType.UNDEFINED;
             this.lblQUSUBST.ControlType = DalteRia.CtlType.NoControl;
             this.lblQUSUBST.FieldName = "QUSUBST";
             this.lblQUSUBST.RowsetName = "QUSUBST_RENAME";

@@ -338,11 +338,11 @@ namespace sollazo
                 }
             }
             cmdHolder.AddCmd("ToolsRepEditor", new CmdHolder.OnCommand(this.OnToolsRepEditorClick),
-                Security.IsRepUser() ? CmdHolder.CmdStateE.Enabled : CmdHolder.CmdStateE.Disabled);
+                Security.IsRepUser() ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED);
             cmdHolder.AddCmd("ToolsSecEditor", new CmdHolder.OnCommand(this.OnToolsSecEditorClick),
-                Security.IsProtecUser() ? CmdHolder.CmdStateE.Enabled : CmdHolder.CmdStateE.Disabled);
+                Security.IsProtecUser() ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED);
             cmdHolder.AddCmd("ToolsUDAEditor", new CmdHolder.OnCommand(this.OnToolsUDAEditorClick),
-                Security.IsUDAUser() ? CmdHolder.CmdStateE.Enabled : CmdHolder.CmdStateE.Disabled);
+                Security.IsUDAUser() ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED);
             if (miToolsRepEditor != null)
             {
                 cmdHolder.AddTrigger(null, "ToolsRepEditor", miToolsRepEditor);
@@ -392,9 +392,9 @@ namespace sollazo
 
             // Initialization of the commands and bind them with the associated controls
 
-            this.m_cmdHolder.AddCmd("FileExit", new CmdHolder.OnCommand(this.OnFileExitClick), CmdHolder.CmdStateE.Enabled);
-            this.m_cmdHolder.AddCmd("HelpContent", new CmdHolder.OnCommand(this.OnHelpContentClick), CmdHolder.CmdStateE.Enabled);
-            this.m_cmdHolder.AddCmd("HelpAbout", new CmdHolder.OnCommand(this.OnHelpAboutClick), CmdHolder.CmdStateE.Enabled);
+            this.m_cmdHolder.AddCmd("FileExit", new CmdHolder.OnCommand(this.OnFileExitClick), CmdHolder.CmdStateE.CMD_ENABLED);
+            this.m_cmdHolder.AddCmd("HelpContent", new CmdHolder.OnCommand(this.OnHelpContentClick), CmdHolder.CmdStateE.CMD_ENABLED);
+            this.m_cmdHolder.AddCmd("HelpAbout", new CmdHolder.OnCommand(this.OnHelpAboutClick), CmdHolder.CmdStateE.CMD_ENABLED);
 
             this.m_cmdHolder.AddTrigger(null, "FileExit", miFileExit);
             this.m_cmdHolder.AddTrigger(null, "HelpContent", miHelpContent);
@@ -421,7 +421,7 @@ namespace sollazo
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message + ex.StackTrace,
-                    this.m_app.GetAtomText("TITLE_CONFIGURATION_NOT_SAVED", DalteRia.AtomType.FORMAT_ATOM_Message),
+                    this.m_app.GetAtomText("TITLE_CONFIGURATION_NOT_SAVED", DalteRia.AtomType.Message),
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -835,16 +835,16 @@ namespace sollazo
                                     bIsStudioUpdatedToCurrentVersion = IsCorrectStudioVersion(app);
                                     if (!bIsStudioUpdatedToCurrentVersion)
                                     {
-                                        error = app.IsAtomExist("errCantImportNewRep", DalteRia.AtomType.FORMAT_ATOM_Message) ?
-                                            app.GetAtomText("errCantImportNewRep", DalteRia.AtomType.FORMAT_ATOM_Message) :
+                                        error = app.IsAtomExist("errCantImportNewRep", DalteRia.AtomType.Message) ?
+                                            app.GetAtomText("errCantImportNewRep", DalteRia.AtomType.Message) :
                                             "The misavia system is not up to date. " +
                                             "Please contacts misavia admin to reimport the latest version of misavia in your repository.";
                                     }
                                 }
                                 else
                                 {
-                                    error = app.IsAtomExist("errImportNewRep", DalteRia.AtomType.FORMAT_ATOM_Message) ?
-                                        app.GetAtomText("errImportNewRep", DalteRia.AtomType.FORMAT_ATOM_Message) :
+                                    error = app.IsAtomExist("errImportNewRep", DalteRia.AtomType.Message) ?
+                                        app.GetAtomText("errImportNewRep", DalteRia.AtomType.Message) :
                                         "Error during update the system. " +
                                         "Please contacts misavia admin to try to " +
                                         "reimport the latest version of misavia in your repository.";
@@ -852,8 +852,8 @@ namespace sollazo
                             }
                             else
                             {
-                                error = app.IsAtomExist("errUnableFindNewRep", DalteRia.AtomType.FORMAT_ATOM_Message) ?
-                                    app.GetAtomText("errUnableFindNewRep", DalteRia.AtomType.FORMAT_ATOM_Message) :
+                                error = app.IsAtomExist("errUnableFindNewRep", DalteRia.AtomType.Message) ?
+                                    app.GetAtomText("errUnableFindNewRep", DalteRia.AtomType.Message) :
                                     "Unable to find the misavia file to import it. " +
                                     "Please contacts misavia admin to " +
                                     "reimport the latest version of misavia in your repository.";
@@ -862,8 +862,8 @@ namespace sollazo
                     }
                     else
                     {
-                        error = app.IsAtomExist("errCantImportNewRep", DalteRia.AtomType.FORMAT_ATOM_Message) ?
-                            app.GetAtomText("errCantImportNewRep", DalteRia.AtomType.FORMAT_ATOM_Message) :
+                        error = app.IsAtomExist("errCantImportNewRep", DalteRia.AtomType.Message) ?
+                            app.GetAtomText("errCantImportNewRep", DalteRia.AtomType.Message) :
                             "The misavia system is not up to date. " +
                             "Please contacts misavia admin to reimport the latest version of misavia in your repository.";
                     }
@@ -888,8 +888,8 @@ namespace sollazo
             {
                 // Check version
                 currentStudioVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
-                dbStudioVersion = app.IsAtomExist("Version", DalteRia.AtomType.FORMAT_ATOM_String)
-                    ? app.GetAtomText("Version", DalteRia.AtomType.FORMAT_ATOM_String) + ".0.0"
+                dbStudioVersion = app.IsAtomExist("Version", DalteRia.AtomType.Message)
+                    ? app.GetAtomText("Version", DalteRia.AtomType.Message) + ".0.0"
                     : "0.0.0.0";
                 myVersion = new Version(dbStudioVersion);
                 bIsStudioUpdatedToCurrentVersion = currentStudioVersion == myVersion ? true : false;
@@ -920,8 +920,8 @@ namespace sollazo
                     {
                         throw;
                     }
-                    error = app != null && app.IsAtomExist("errAnormalRepository", DalteRia.AtomType.FORMAT_ATOM_Message)
-                        ? app.GetAtomText("errAnormalRepository", DalteRia.AtomType.FORMAT_ATOM_Message)
+                    error = app != null && app.IsAtomExist("errAnormalRepository", DalteRia.AtomType.Message)
+                        ? app.GetAtomText("errAnormalRepository", DalteRia.AtomType.Message)
                         : "The misavia system is not set correctly with your application. " +
                         "Please contacts technical support !";
                     MessageBox.Show(error, app != null && app.IsAtomExist("txtPrgTitle")
@@ -995,7 +995,7 @@ namespace sollazo
                         // Only numbers between LANGUAGE_DEFAULT and LANGUAGE_ENGLISH are kept. Any
                         // other number falls back to the default, and text that is not a number
                         // leaves iLang at 0.
-                        if (iLang < DalteRia.LanguageCode.LANGUAGE_DEFAULT || iLang > DalteRia.LanguageCode.LANGUAGE_ENGLISH)
+                        if (iLang < DalteRia.LanguageCode.LANGUAGE_DEFAULT || iLang > DalteRia.LanguageCode.LangEnglishAmericanAnsi)
                         {
                             iLang = DalteRia.LanguageCode.LANGUAGE_DEFAULT;
                         }

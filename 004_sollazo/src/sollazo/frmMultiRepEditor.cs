@@ -13,7 +13,6 @@ using DalteRia.HtmlReportPreview;
 using System.Diagnostics;
 using System.IO;
 using System.ComponentModel;
-using DalteRia.IntegrityCheck;
 
 
 namespace sollazo
@@ -98,6 +97,8 @@ namespace sollazo
 
 			// Put the same image list everywhere.
 			lvSB.SmallImageList = tv.ImageList;
+            // The context menu the tree and list share is built with its texts from here.
+            this.CreateControlTextTranslator("txtfrmRepEditor");
 			RowsetTree = m_rstTreeRep;
 
             // This is a per-user settings file in the configuration folder. For example, user
@@ -111,7 +112,6 @@ namespace sollazo
             m_fieldConfiguration = new FieldConfiguration(m_app,cfgPath);
             SetEditorFactoryV(m_editorFactory);
 
-            this.CreateControlTextTranslator("txtfrmRepEditor");
             // The normalization wizard is offered when the update wizard closes. See
             // OnWizardClosing.
             WizCallback.WizardClosing += new WizCallback.WizardEventHandler(OnWizardClosing);
@@ -425,8 +425,9 @@ namespace sollazo
         void CmdCreateRuntime()
         {
             Process proc = null;
-            string exeName = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
-            exeName = string.Format(@"{0}\sdCreateRTwf.exe", exeName);
+            // The program beside the studio's assemblies (as the runtime launcher sdrun is found),
+            // its path made of parts so it holds on any system.
+            string exeName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sdCreateRTwf.exe");
  
             // With UseShellExecute false, a missing executable makes Process.Start throw.
             proc = Process.Start(
@@ -1164,7 +1165,7 @@ namespace sollazo
             frmRepEditorChild.RepEditorChildTypeE iEditorType;
             RowsetTreeDefHandlerBase rst = this.BaseSBEditor.CurrentEditor.RowsetTreeDefFramework;
 
-            bCanEdit = (rst.AllowUpdate != sdAllow.sdNO
+            bCanEdit = (rst.AllowUpdate != sdAllow.NOT_ALLOWED
                 && rst.SaveChangeB() == true);
             
             //Check if the item is locked and if we need to rename the parameter accross the end_user apps
@@ -1230,6 +1231,8 @@ namespace sollazo
                 bool bSuccess;
 
                 Rowset rs = this.SCTreeViewSBEditor.CurrentEditor.RowsetTree.RootRowset;
+                // the node's line is the one the rename's selection buffer fields stand for
+                node.Rowset.SelectLine(node.Rowset.LineFromBookmark(node.LineBookmark), false, false);
 
 				if (SCRenameHelper.ConfirmRename(rs))
 				{
@@ -1341,7 +1344,7 @@ namespace sollazo
                         {
                             if (destNode is SCRepTreeView.RepTreeNodeListView)
                             {
-                                SCRepTreeView.NodeTypeE nodeType = ((SCRepTreeView.RepTreeNodeListView)destNode).NodeType;
+                                SCRepTreeView.NodeTypeE nodeType = (SCRepTreeView.NodeTypeE)((SCRepTreeView.RepTreeNodeListView)destNode).NodeType;
                                 frmRepEditorChild.RepEditorChildTypeE editorNeeded = GetEditorTypeFromNodeTypeE(nodeType);
                                 if (editorNeeded == (frmRepEditorChild.RepEditorChildTypeE)m_treeViewSBEditor.CurrentEditor.EditorType)
                                 {

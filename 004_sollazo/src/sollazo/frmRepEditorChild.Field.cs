@@ -130,7 +130,7 @@ namespace sollazo
             m_frmUserDefAttr.AttachToForm(tabPageUDA);
 
             //Language management
-            m_lstSystemLang = m_app.CreateChoiceList(ChoiceType.LC_System);
+            m_lstSystemLang = m_app.CreateChoiceList(ChoiceType.RepDBDefinitionSystemLang);
             m_langHandler = new SCMultiLangHandler(m_app, tbFieldLang.RowsetTreeDefNodeHandler,
                 fldLANGLIST, m_lstSystemLang);
             // The field gets the same language handler the language toolbar uses.
@@ -260,8 +260,8 @@ namespace sollazo
 
             contextMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { moveToMnu, sep, genFieldMnu });
 
-            m_repEditor.m_cmdHolder.AddCmd(CMD_GEN_FIELD, new DalteRia.Toolkit.Window.CmdHolder.OnCommand(this.CmdGenField), DalteRia.Toolkit.Window.CmdHolder.CmdStateE.Enabled);
-            m_repEditor.m_cmdHolder.AddCmd(CMD_MOVE_TO, new DalteRia.Toolkit.Window.CmdHolder.OnCommand(this.CmdMoveTo), DalteRia.Toolkit.Window.CmdHolder.CmdStateE.Enabled);
+            m_repEditor.m_cmdHolder.AddCmd(CMD_GEN_FIELD, new DalteRia.Toolkit.Window.CmdHolder.OnCommand(this.CmdGenField), DalteRia.Toolkit.Window.CmdHolder.CmdStateE.CMD_ENABLED);
+            m_repEditor.m_cmdHolder.AddCmd(CMD_MOVE_TO, new DalteRia.Toolkit.Window.CmdHolder.OnCommand(this.CmdMoveTo), DalteRia.Toolkit.Window.CmdHolder.CmdStateE.CMD_ENABLED);
             // Each command is tied to both its toolbar item and its context-menu item, so enabling
             // or disabling it affects both.
             m_repEditor.m_cmdHolder.AddTrigger(null, CMD_GEN_FIELD, new object[] { genFieldBtnItem, genFieldMnu });
@@ -303,11 +303,13 @@ namespace sollazo
             
             switch (eMode)
             {
-                case OpenItemModeE.Duplicate:
+                case OpenItemModeE.ITEM_OPEN_MODE_INSERT_COPY:
 
                     // A duplicate gets one language line per system language and then rebinds the
-                    // language toolbar; binding to null first forces a refresh.
-                    AddLangChildv();
+                    // language toolbar; binding to null first forces a refresh. A copy from another
+                    // field comes with its language lines.
+                    if (m_field.rsFieldLanguage.LineCount == 0)
+                        AddLangChildv();
                     FieldDef fldDef = SelectionBufferRowset.RowsetDef.FieldDefs["QUNAMECASE"];
                     fldQUNAMECASE.FieldDef.Value = fldDef.Value;
 
@@ -315,12 +317,12 @@ namespace sollazo
                     tbFieldLang.RowsetTreeDefNodeHandler.Rowset = m_field.rsFieldLanguage;
                     break;
 
-                case OpenItemModeE.New:
+                case OpenItemModeE.ITEM_OPEN_MODE_INSERT_START:
                     fldDef = SelectionBufferRowset.RowsetDef.FieldDefs["QUNAMECASE"];
                     fldQUNAMECASE.FieldDef.Value = fldDef.Value;
                     break;
 
-                case OpenItemModeE.Open:
+                case OpenItemModeE.ITEM_OPEN_MODE_EDIT:
                     RCField rcField = m_field.rsField;
                     // An existing field has its case-sensitive name and plain name aligned when it
                     // is opened.
@@ -339,7 +341,7 @@ namespace sollazo
                 m_langHandler.BuildLangList();
             }
             // Read Field Type
-            if (m_field.rsField.LineState != LineState.Delete)
+            if (m_field.rsField.LineState != LineState.LineStateDeleted)
             {
                 // Type-dependent controls are not refreshed for a line marked for deletion.
                 OnFldTypeChangev();
@@ -376,7 +378,7 @@ namespace sollazo
             // The SQL command choice can be selected only when updates are allowed, a line exists
             // and security is enforced.
             fldLISTSQLNAME.FieldDef.IsSelectable = 
-                (RowsetTreeDefFramework.AllowUpdate != sdAllow.No) &&
+                (RowsetTreeDefFramework.AllowUpdate != sdAllow.NOT_ALLOWED) &&
                                                     (m_field.rsField.LineCount != 0) && bEnforceSecurity;
         }
         //--------------------------------------------------------------------------
@@ -385,19 +387,19 @@ namespace sollazo
         {
             base.SetReadOnlyState(bEnabled);
 
-            CmdHolder.CmdStateE eCmose = bEnabled ? CmdHolder.CmdStateE.Enabled : CmdHolder.CmdStateE.Disabled;
+            CmdHolder.CmdStateE eCmose = bEnabled ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED;
             m_repEditor.m_cmdHolder.SetCmdState(CMD_GEN_FIELD, eCmose);
             m_repEditor.m_cmdHolder.SetCmdState(CMD_MOVE_TO, eCmose);
 
             // Développement des langues
             RowsetTreeDefNodeHandler hdl = tbFieldLang.RowsetTreeDefNodeHandler;
-            sdAllow eAllow = bEnabled ? sdAllow.Yes : sdAllow.No;
+            sdAllow eAllow = bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED;
             RowsetTreeDefFramework.AllowInsert = eAllow;
             hdl.AllowInsert = eAllow;
             // Insert follows the read-only state alone; update, delete and the help, attribute and
             // editor controls also need an existing line.
             bEnabled = bEnabled && (m_field.rsField.LineCount != 0);
-            eAllow = bEnabled ? sdAllow.Yes : sdAllow.No;
+            eAllow = bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED;
             RowsetTreeDefFramework.AllowUpdate = eAllow;
             hdl.AllowUpdate = eAllow;
             RowsetTreeDefFramework.AllowDelete = eAllow;
@@ -432,16 +434,16 @@ namespace sollazo
             {
                // Only the Boolean type is version-sensitive: partial compatibility gives a
                // warning, hard compatibility gives an error and blocks the save.
-               if (m_field.rsField.fldQUTYPE.ValueAsInt == (int)FieldType.Boolean)
+               if (m_field.rsField.fldQUTYPE.ValueAsInt == (int)FieldType.ptBooleanCompType)
                {
                    sdProtec.CompatibilityLevelE nCmp = StudioSecurity.GetSectionCompatbility(GetSystemFromEditor(), GetSectionFromEditor());
                    if (nCmp != sdProtec.CompatibilityLevelE.COMPATIBILITY_LEVEL_FULL)
                    {
-                       string strWarning = m_app.GetAtomText("txtBoolWarning", AtomType.CONTROLTEXT);
+                       string strWarning = m_app.GetAtomText("txtBoolWarning", AtomType.Message);
                        m_app.Errors.Add(0, 
                                        (nCmp == sdProtec.CompatibilityLevelE.COMPATIBILITY_LEVEL_HARD) ? 
-                                       ErrorLevel.Error : ErrorLevel.Warning, strWarning,
-                                       this.fldQUTYPE.FieldDef.Name, ObjType.Field, this.fldQUTYPE.FieldDef);
+                                       ErrorLevel.EL_VALIDATION_ERROR : ErrorLevel.ERROR_LEVEL_WARNING, strWarning,
+                                       this.fldQUTYPE.FieldDef.Name, ObjType.OBJTYPE_FIELD_DEF, this.fldQUTYPE.FieldDef);
                        if (nCmp == sdProtec.CompatibilityLevelE.COMPATIBILITY_LEVEL_HARD)
                        {
                            ret = false;
@@ -470,11 +472,11 @@ namespace sollazo
 
                 // A deleted field goes through delete validation instead of the normal save path;
                 // a new field starts with DISPFLG set to 0.
-                if (rcField.LineState == LineState.Delete)
+                if (rcField.LineState == LineState.LineStateDeleted)
                 {
                     bRetVal = m_field.ValidateBeforeDelete();
                 }
-                else if (rcField.LineState == LineState.New)
+                else if (rcField.LineState == LineState.LineState_Insert)
                 {
                     rcField.fldDISPFLG.ValueAsInt = 0;
                 }
@@ -501,7 +503,7 @@ namespace sollazo
                     // passed.
                     if (bRetVal == true && !string.IsNullOrEmpty(m_field.ErrValidationInfos.LastError))
                     {
-                        MessageBox.Show(m_field.ErrValidationInfos.LastError, m_app.GetAtomText("txtPrgTitle", AtomType.CONTROLTEXT), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(m_field.ErrValidationInfos.LastError, m_app.GetAtomText("txtPrgTitle", AtomType.Message), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                     }
                 }
@@ -537,7 +539,7 @@ namespace sollazo
         {
             FieldDef fldDef = base.RowsetTree.RootRowset.RowsetDef.FieldDefs["ATTRSVAL"];
             m_frmUserDefAttr.SelectItemV(fldDef.Value, fldAPPSYSTNAME.FieldDef.Value, 
-                fldSECTFULLPATH.FieldDef.Value, frmUserDefAttr.AttrCategoryE.Question);
+                fldSECTFULLPATH.FieldDef.Value, frmUserDefAttr.AttrCategoryE.Field);
         }
 
         //--------------------------------------------------------------------------
@@ -562,8 +564,8 @@ namespace sollazo
                         // comparison is done.
                         if (nMax < nMin)
                         {
-                            strErr = m_app.GetAtomText("MAX_LESS_THAN_MIN", AtomType.ERROR);
-                            m_app.Errors.Add(0, ErrorLevel.Error, strErr, this.fldANSMAXCHR.Name, ObjType.Field, fldANSMAXCHR.FieldDef);
+                            strErr = m_app.GetAtomText("MAX_LESS_THAN_MIN", AtomType.ErrorMessage);
+                            m_app.Errors.Add(0, ErrorLevel.EL_VALIDATION_ERROR, strErr, this.fldANSMAXCHR.Name, ObjType.OBJTYPE_FIELD_DEF, fldANSMAXCHR.FieldDef);
                             SelectField(fldANSMAXCHR.FieldDef);
                             // Cancel and Break together stop the change and any further handlers
                             // for this field.
@@ -606,8 +608,8 @@ namespace sollazo
                 e.FieldDef.RowsetDef.ActiveRowset != null &&
                 e.FieldDef.RowsetDef.ActiveRowset.RowsetTree == RowsetTree &&
                 RowsetTree.RootRowset.CurrentLine >= 0 &&
-                RowsetTree.RootRowset.LineState != LineState.Delete &&
-                e.FldEvent == FldEvent.Validate)
+                RowsetTree.RootRowset.LineState != LineState.LineStateDeleted &&
+                e.FldEvent == FldEvent.WhenValidate)
             {
                 if (e.FieldDef.Name == "QUTYPE")
                 {
@@ -652,7 +654,7 @@ namespace sollazo
                     case "LISTSQLNAME":
                         {
                             string strSysName, strSectPath, strQSTNAME;
-                            if (RepAtomMessage.FindAtom(m_app, fldAPPSYSTNAME.FieldDef.Value, fldSECTFULLPATH.FieldDef.Value, fldLISTSQLNAME.FieldDef.Value, AtomType.SQLCMD, out strSysName, out strSectPath, out strQSTNAME))
+                            if (RepAtomMessage.FindAtom(m_app, fldAPPSYSTNAME.FieldDef.Value, fldSECTFULLPATH.FieldDef.Value, fldLISTSQLNAME.FieldDef.Value, AtomType.SQLCOMMAND, out strSysName, out strSectPath, out strQSTNAME))
                             {
                                 frmSingleRepEditor.ShowSQLDialog(this.m_repEditor, this.m_repEditor, strSysName, strSectPath, strQSTNAME, fldLISTSQLNAME.FieldDef.Value);
                             }
@@ -707,7 +709,7 @@ namespace sollazo
 
             // When the framework forbids updates, the selectability of the value, decimal and mask
             // fields is left untouched.
-            bool bRSMlight = base.RowsetTreeDefFramework.AllowUpdate == sdAllow.No;
+            bool bRSMlight = base.RowsetTreeDefFramework.AllowUpdate == sdAllow.NOT_ALLOWED;
 
             if (!fldQUTYPE.FieldDef.IsNull)
             {
@@ -717,11 +719,11 @@ namespace sollazo
                 // below Money, so this depends on the order of the FieldType values.
                 bMaxValue = (int)qutype <= (int)(FieldType.Money);
                 bMinValue = bMaxValue;
-                bMask = ((qutype == FieldType.Money) || (qutype == FieldType.Numeric) || (qutype == FieldType.Calculated) || (qutype == FieldType.Identifier) || (qutype == FieldType.Percent));
-                bNumDec = ((qutype == FieldType.Money) || (qutype == FieldType.Calculated) || (qutype == FieldType.Percent));
+                bMask = ((qutype == FieldType.Money) || (qutype == FieldType.Integer) || (qutype == FieldType.FieldType_Decimal) || (qutype == FieldType.ptLongIntCompType) || (qutype == FieldType.ptPercentageCompType));
+                bNumDec = ((qutype == FieldType.Money) || (qutype == FieldType.FieldType_Decimal) || (qutype == FieldType.ptPercentageCompType));
                 // Default boolean choices are set only for a new line, so changing the type of an
                 // existing field keeps its choices.
-                if (qutype == FieldType.Boolean && this.m_field.rsField.LineState == LineState.New)
+                if (qutype == FieldType.ptBooleanCompType && this.m_field.rsField.LineState == LineState.LineState_Insert)
                 {
                     m_field.SetDefaultBooleanChoices();
                 }
@@ -729,13 +731,13 @@ namespace sollazo
                 // Bug 93191: text label is different for input mask type DateInline.
                 if (qutype == FieldType.DateInline)
                 {
-                    fldINPMASK.FieldDef.Prompt = this.m_app.GetAtomText("txtInputMask.Prompt", AtomType.CONTROLTEXT);
-                    fldINPMASK.FieldDef.HelpText = this.m_app.GetAtomText("txtInputMask.Help", AtomType.CONTROLTEXT);
+                    fldINPMASK.FieldDef.Prompt = this.m_app.GetAtomText("txtInputMask.Prompt", AtomType.Message);
+                    fldINPMASK.FieldDef.HelpText = this.m_app.GetAtomText("txtInputMask.Help", AtomType.Message);
                 }
                 else
                 {
-                    fldINPMASK.FieldDef.Prompt = this.m_app.GetAtomText("txtRegularExpression.Prompt", AtomType.CONTROLTEXT);
-                    fldINPMASK.FieldDef.HelpText = this.m_app.GetAtomText("txtRegularExpression.Help", AtomType.CONTROLTEXT);
+                    fldINPMASK.FieldDef.Prompt = this.m_app.GetAtomText("txtRegularExpression.Prompt", AtomType.Message);
+                    fldINPMASK.FieldDef.HelpText = this.m_app.GetAtomText("txtRegularExpression.Help", AtomType.Message);
                 }
             }
 
@@ -780,7 +782,7 @@ namespace sollazo
                         rcField.fldANSNUMDEC.Value = string.Empty;
                         break;
                     case RepColumn.ColTypeE.CT_DATE_TIME:
-                        rcField.fldQUTYPE.ValueAsInt = (int)FieldType.DateAndTime;
+                        rcField.fldQUTYPE.ValueAsInt = (int)FieldType.FieldType_DateTime;
                         // A date-time answer is fixed at 19 characters for both minimum and
                         // maximum.
                         rcField.fldANSMINCHR.ValueAsInt = 19;
@@ -793,14 +795,14 @@ namespace sollazo
                         bool bIntegerType = SCUtil.ConvertToInt(rcField.fldCOLNUMDEC.Value) == 0;
                         if(bIntegerType)
                         {
-                            rcField.fldQUTYPE.ValueAsInt = (int)FieldType.Numeric;
+                            rcField.fldQUTYPE.ValueAsInt = (int)FieldType.Integer;
                             rcField.fldANSMINCHR.Value = string.Empty;
                             rcField.fldANSMAXCHR.Value = rcField.fldCOLMAXSIZE.Value;
                             rcField.fldANSNUMDEC.ValueAsInt = 0;
                         }
                         else
                         {
-                            rcField.fldQUTYPE.ValueAsInt = (int)FieldType.Calculated;
+                            rcField.fldQUTYPE.ValueAsInt = (int)FieldType.FieldType_Decimal;
                             rcField.fldANSMINCHR.Value = string.Empty;
                             rcField.fldANSMAXCHR.Value = rcField.fldCOLMAXSIZE.Value;
                             rcField.fldANSNUMDEC.Value = rcField.fldCOLNUMDEC.Value;
@@ -815,7 +817,7 @@ namespace sollazo
                         // must exceed 240 characters with CT_OBJECT.
                         if (SCUtil.ConvertToInt(rcField.fldCOLMAXSIZE.Value) <= 240)
                         {
-                            rcField.fldQUTYPE.ValueAsInt = (int)FieldType.MultiTexto;
+                            rcField.fldQUTYPE.ValueAsInt = (int)FieldType.FieldType_Memo;
                         }
                         else
                         {
@@ -823,7 +825,7 @@ namespace sollazo
                         }
                         break;
                     case RepColumn.ColTypeE.CT_INTEGER_16:
-                        rcField.fldQUTYPE.ValueAsInt = (int)FieldType.Numeric;
+                        rcField.fldQUTYPE.ValueAsInt = (int)FieldType.Integer;
                         rcField.fldANSMINCHR.Value = string.Empty;
                         // A 16-bit integer column allows up to 6 answer characters and a 32-bit
                         // column up to 9.
@@ -831,33 +833,33 @@ namespace sollazo
                         rcField.fldANSNUMDEC.Value = string.Empty;
                         break;
                     case RepColumn.ColTypeE.CT_INTEGER_32:
-                        rcField.fldQUTYPE.ValueAsInt = (int)FieldType.Numeric;
+                        rcField.fldQUTYPE.ValueAsInt = (int)FieldType.Integer;
                         rcField.fldANSMINCHR.Value = string.Empty;
                         rcField.fldANSMAXCHR.ValueAsInt = 9;
                         rcField.fldANSNUMDEC.Value = string.Empty;
                         break;
                     case RepColumn.ColTypeE.CT_FLOAT:
-                        rcField.fldQUTYPE.ValueAsInt = (int)FieldType.Calculated;
+                        rcField.fldQUTYPE.ValueAsInt = (int)FieldType.FieldType_Decimal;
                         // A float column defaults to 10 characters with 2 decimals and leaves the
                         // minimum size unchanged.
                         rcField.fldANSMAXCHR.ValueAsInt = 10;
                         rcField.fldANSNUMDEC.ValueAsInt = 2;
                         break;
                     case RepColumn.ColTypeE.CT_TIME:
-                        rcField.fldQUTYPE.ValueAsInt = (int)FieldType.Time;
+                        rcField.fldQUTYPE.ValueAsInt = (int)FieldType.FieldType_Time;
                         rcField.fldANSMINCHR.ValueAsInt = 8;
                         rcField.fldANSMAXCHR.ValueAsInt = 8;
                         rcField.fldANSNUMDEC.Value = string.Empty;
                         break;
                     case RepColumn.ColTypeE.CT_DATE:
-                        rcField.fldQUTYPE.ValueAsInt = (int)FieldType.Date;
+                        rcField.fldQUTYPE.ValueAsInt = (int)FieldType.FieldType_Date;
                         rcField.fldANSMINCHR.ValueAsInt = 10;
                         rcField.fldANSMAXCHR.ValueAsInt = 10;
                         rcField.fldANSNUMDEC.Value = string.Empty;
                         break;
                     // bug 2504
                     case RepColumn.ColTypeE.CT_BOOL:
-                        rcField.fldQUTYPE.ValueAsInt = (int)FieldType.Boolean;
+                        rcField.fldQUTYPE.ValueAsInt = (int)FieldType.ptBooleanCompType;
                         rcField.fldANSMINCHR.ValueAsInt = 1;
                         rcField.fldANSMAXCHR.ValueAsInt = 1;
                         rcField.fldANSNUMDEC.Value = string.Empty;
@@ -908,10 +910,10 @@ namespace sollazo
                         case RepColumn.ColTypeE.CT_VAR_STRING:
                         case RepColumn.ColTypeE.CT_FIX_STRING:
                             bRetVal = (qutype == FieldType.Alpha || qutype == FieldType.IdentifierLink || qutype == FieldType.ExitPoint || qutype == FieldType.DateInline ||
-                                qutype == FieldType.Html || qutype == FieldType.SmallString || qutype == FieldType.Scan);
+                                qutype == FieldType.Html || qutype == FieldType.FIELDTYPE_VARCHAR || qutype == FieldType.Scan);
                             break;
                         case RepColumn.ColTypeE.CT_DATE_TIME:
-                            bRetVal = (qutype == FieldType.DateAndTime || qutype == FieldType.Date || qutype == FieldType.Time);
+                            bRetVal = (qutype == FieldType.FieldType_DateTime || qutype == FieldType.FieldType_Date || qutype == FieldType.FieldType_Time);
                             break;
                         case RepColumn.ColTypeE.CT_DECIMAL:
                         case RepColumn.ColTypeE.CT_INTEGER_16:
@@ -919,29 +921,29 @@ namespace sollazo
                         case RepColumn.ColTypeE.CT_FLOAT:
                             // Numeric columns also accept Alpha, IdentifierLink, DateInline and
                             // Color field types.
-                            bRetVal = (qutype == FieldType.Numeric || qutype == FieldType.Calculated || qutype == FieldType.Identifier || qutype == FieldType.Percent || qutype == FieldType.Money ||
-                                qutype == FieldType.TimeOperator || qutype == FieldType.Alpha || qutype == FieldType.IdentifierLink || qutype == FieldType.DateInline || qutype == FieldType.Color);
+                            bRetVal = (qutype == FieldType.Integer || qutype == FieldType.FieldType_Decimal || qutype == FieldType.ptLongIntCompType || qutype == FieldType.ptPercentageCompType || qutype == FieldType.Money ||
+                                qutype == FieldType.Duration || qutype == FieldType.Alpha || qutype == FieldType.IdentifierLink || qutype == FieldType.DateInline || qutype == FieldType.Color);
                             break;
                         case RepColumn.ColTypeE.CT_OBJECT:
                             bRetVal = (qutype == FieldType.Html);
                             break;
                         case RepColumn.ColTypeE.CT_DATE:
-                            bRetVal = (qutype == FieldType.Date);
+                            bRetVal = (qutype == FieldType.FieldType_Date);
                             break;
                         case RepColumn.ColTypeE.CT_TIME:
-                            bRetVal = (qutype == FieldType.Time);
+                            bRetVal = (qutype == FieldType.FieldType_Time);
                             break;
                         case RepColumn.ColTypeE.CT_BOOL:
-                            bRetVal = (qutype == FieldType.Boolean);
+                            bRetVal = (qutype == FieldType.ptBooleanCompType);
                             break;
                     }
                     if (!bRetVal)
                     {
-                        string strError = m_app.GetAtomText("TYPEINC", AtomType.ERROR);
-                        m_app.Errors.Add(0, ErrorLevel.Error, strError, this.fldQUTYPE.FieldDef.Name, ObjType.Field, this.fldQUTYPE.FieldDef);
+                        string strError = m_app.GetAtomText("TYPEINC", AtomType.ErrorMessage);
+                        m_app.Errors.Add(0, ErrorLevel.EL_VALIDATION_ERROR, strError, this.fldQUTYPE.FieldDef.Name, ObjType.OBJTYPE_FIELD_DEF, this.fldQUTYPE.FieldDef);
                         SelectField(fldQUTYPE.FieldDef);
                     }
-                    else if (qutype == FieldType.Numeric || qutype == FieldType.Identifier)
+                    else if (qutype == FieldType.Integer || qutype == FieldType.ptLongIntCompType)
                     {
                         // Numeric and Identifier types clear only the decimal count; the min and
                         // max values stay.
@@ -953,8 +955,8 @@ namespace sollazo
                         // every other accepted type clears all three.
                         switch (qutype)
                         {
-                            case FieldType.Calculated:
-                            case FieldType.Percent:
+                            case FieldType.FieldType_Decimal:
+                            case FieldType.ptPercentageCompType:
                             case FieldType.Money:
                                 break;
                             default:
@@ -997,7 +999,7 @@ namespace sollazo
             string strOrder = string.Empty;
             if (!fldSECTFULLPATH.FieldDef.IsNull)
             {
-                ChoiceList lstParent = m_app.CreateChoiceList(ChoiceType.LC_System);
+                ChoiceList lstParent = m_app.CreateChoiceList(ChoiceType.RepDBDefinitionSystemLang);
                 SCUtil.BuildAncestorSectionListv(fldSECTFULLPATH.FieldDef.Value, lstParent);
                 for (int i = 0; i < lstParent.Count; i++)
                 {
@@ -1010,7 +1012,7 @@ namespace sollazo
                     strCondition += " SECTFULLPATH = '" + lstParent.GetCode(i).Trim().Replace("'", "''") + "'";
                 }
 
-                strOrder = m_app.GetAtomText("READ_UPSTREAM_COL_LST", AtomType.SQLCMD);
+                strOrder = m_app.GetAtomText("READ_UPSTREAM_COL_LST", AtomType.SQLCOMMAND);
                 // The system name is null-coalesced to an empty string and its quotes doubled
                 // before being formatted into the query together with the section condition.
                 strOrder = m_app.Tool.FormatMessage(strOrder, (fldAPPSYSTNAME.FieldDef.Value ?? string.Empty).Replace("'", "''"), strCondition);
@@ -1034,7 +1036,7 @@ namespace sollazo
             // previous list is kept.
             if ((strCond != null) && (strCond != string.Empty))
             {
-                string strSql = this.m_app.GetAtomText("ChoiceSqlCmdInSection", AtomType.SQLCMD);
+                string strSql = this.m_app.GetAtomText("ChoiceSqlCmdInSection", AtomType.SQLCOMMAND);
                 strSql = string.Format(strSql, strCond);
 
                 this.fldLISTSQLNAME.FieldDef.ChoiceList.BuildFromDb(strSql);
@@ -1113,7 +1115,7 @@ namespace sollazo
             }
             else
             {
-                MessageBox.Show(m_app.GetAtomText("txtSaveBeforeMoveObject", AtomType.CONTROLTEXT), m_app.GetAtomText("txtPrgTitle", AtomType.CONTROLTEXT));
+                MessageBox.Show(m_app.GetAtomText("txtSaveBeforeMoveObject", AtomType.Message), m_app.GetAtomText("txtPrgTitle", AtomType.Message));
             }
         }
 
@@ -1192,7 +1194,7 @@ namespace sollazo
 
             switch (e.Cmd)
             {
-                case sdToolbarCmd.Delete:
+                case sdToolbarCmd.sdDELETE_LINE:
                 case sdToolbarCmd.CancelInsert:
                     // Delete and CancelInsert both rebuild the language list; only CancelInsert
                     // also reloads the user-defined attributes.
@@ -1332,7 +1334,7 @@ namespace sollazo
             using (rsdef)
             {
 
-                DalteRia.FieldDef fldDef = rsdef.FieldDefs.Create("TableName", 0, "", "", FieldType.SmallString, FieldOptions.None, 0, 255, 0, "", "", "", "");
+                DalteRia.FieldDef fldDef = rsdef.FieldDefs.Create("TableName", 0, "", "", FieldType.FIELDTYPE_VARCHAR, FieldOptions.Nothing, 0, 255, 0, "", "", "", "");
                 using (fldDef)
                 {
                     DalteRia.Rowset rs = rsdef.Rowsets.Create();
@@ -1343,13 +1345,13 @@ namespace sollazo
                         ChoiceList lstChoice = fldDef.ChoiceList;
                         string strWhere = SCUtil.GetWhereClauseForSection(m_app.DataConnection, strCurrentSection, "SYSTTABLECOL", "SYSTQUEST.SECTFULLPATH");
 
-                        lstChoice.BuildFromDb(m_app.DataConnection, string.Format(m_app.GetAtomText("ChoiceColumnTables", AtomType.SQLCMD), strWhere), SqlOptimization.Dynamic);
+                        lstChoice.BuildFromDb(m_app.DataConnection, string.Format(m_app.GetAtomText("ChoiceColumnTables", AtomType.SQLCOMMAND), strWhere), SqlOptimization.Dynamic);
 
                         // No table gives a message and an empty result; one table is returned
                         // directly; several tables make the user pick one.
                         if (lstChoice.Count == 0)
                         {
-                            MessageBox.Show(m_app.GetAtomText("errNoTableForTheColumn", AtomType.ERROR), m_app.GetAtomText("txtPrgTitle", AtomType.CONTROLTEXT), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            MessageBox.Show(m_app.GetAtomText("errNoTableForTheColumn", AtomType.ErrorMessage), m_app.GetAtomText("txtPrgTitle", AtomType.Message), MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         else if (lstChoice.Count == 1)
                         {
@@ -1357,10 +1359,10 @@ namespace sollazo
                         }
                         else
                         {
-                            MessageBox.Show(m_app.GetAtomText("msgAskSrcTableForSqlCmd", AtomType.CONTROLTEXT), m_app.GetAtomText("txtPrgTitle", AtomType.CONTROLTEXT), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            MessageBox.Show(m_app.GetAtomText("msgAskSrcTableForSqlCmd", AtomType.Message), m_app.GetAtomText("txtPrgTitle", AtomType.Message), MessageBoxButtons.OK, MessageBoxIcon.Information);
                             // A return value of 0 from the popup means the user picked a table,
                             // which is read from the temporary rowset.
-                            if (fldDef.PopupChoiceList(m_app.GetAtomText("msgSelectTable", AtomType.CONTROLTEXT)) == 0)
+                            if (fldDef.PopupChoiceList(m_app.GetAtomText("msgSelectTable", AtomType.Message)) == 0)
                             {
                                 strRet = rs.Fields[0].Value;
                             }
@@ -1408,7 +1410,7 @@ namespace sollazo
                             }
                         }
                         else
-                            MessageBox.Show(this.m_app.GetAtomText("errChoiceListNoCompliantTable", AtomType.ERROR), this.m_app.GetAtomText("txtPrgTitle", AtomType.CONTROLTEXT));
+                            MessageBox.Show(this.m_app.GetAtomText("errChoiceListNoCompliantTable", AtomType.ErrorMessage), this.m_app.GetAtomText("txtPrgTitle", AtomType.Message));
                     }
                 }
             }
@@ -1589,7 +1591,7 @@ namespace sollazo
             this.staLinkLISTSQLNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkLISTSQLNAME.Location = new System.Drawing.Point(11, 261);
             this.staLinkLISTSQLNAME.Name = "staLinkLISTSQLNAME";
-            this.staLinkLISTSQLNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Auto;
+            this.staLinkLISTSQLNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.AutomaticByAction;
             this.staLinkLISTSQLNAME.Size = new System.Drawing.Size(140, 16);
             this.staLinkLISTSQLNAME.TabIndex = 16;
             this.staLinkLISTSQLNAME.TabStop = true;
@@ -1598,7 +1600,7 @@ namespace sollazo
             // fldLISTSQLNAME
             // 
             this.fldLISTSQLNAME.BackColor = System.Drawing.SystemColors.Window;
-            this.fldLISTSQLNAME.ControlType = DalteRia.CtlType.ComboBox;
+            this.fldLISTSQLNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.fldLISTSQLNAME.DropDownWidth = 380;
             this.fldLISTSQLNAME.FieldName = "LISTSQLNAME";
             this.fldLISTSQLNAME.Location = new System.Drawing.Point(177, 261);
@@ -1622,13 +1624,13 @@ namespace sollazo
             // 
             // staPROPNAME
             // 
-            this.staPROPNAME.AtomType = DalteRia.AtomType.NONE;
-            this.staPROPNAME.ControlType = DalteRia.CtlType.Static;
+            this.staPROPNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staPROPNAME.ControlType = DalteRia.CtlType.StaticText;
             this.staPROPNAME.FieldName = "PROPNAME";
             this.staPROPNAME.Location = new System.Drawing.Point(11, 233);
             this.staPROPNAME.Name = "staPROPNAME";
             this.staPROPNAME.Prefix = false;
-            this.staPROPNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Auto;
+            this.staPROPNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staPROPNAME.RowsetName = "SYSTQUEST";
             this.staPROPNAME.Size = new System.Drawing.Size(90, 16);
             this.staPROPNAME.TabIndex = 14;
@@ -1649,13 +1651,13 @@ namespace sollazo
             // 
             // staQUSDESC
             // 
-            this.staQUSDESC.AtomType = DalteRia.AtomType.NONE;
-            this.staQUSDESC.ControlType = DalteRia.CtlType.Static;
+            this.staQUSDESC.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staQUSDESC.ControlType = DalteRia.CtlType.StaticText;
             this.staQUSDESC.FieldName = "QUSDESC";
             this.staQUSDESC.Location = new System.Drawing.Point(11, 205);
             this.staQUSDESC.Name = "staQUSDESC";
             this.staQUSDESC.Prefix = false;
-            this.staQUSDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Auto;
+            this.staQUSDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staQUSDESC.RowsetName = "SYSTQUEST";
             this.staQUSDESC.Size = new System.Drawing.Size(90, 16);
             this.staQUSDESC.TabIndex = 12;
@@ -1669,7 +1671,7 @@ namespace sollazo
             this.staLinkCOLNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkCOLNAME.Location = new System.Drawing.Point(8, 116);
             this.staLinkCOLNAME.Name = "staLinkCOLNAME";
-            this.staLinkCOLNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Auto;
+            this.staLinkCOLNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.AutomaticByAction;
             this.staLinkCOLNAME.Size = new System.Drawing.Size(90, 16);
             this.staLinkCOLNAME.TabIndex = 6;
             this.staLinkCOLNAME.TabStop = true;
@@ -1682,7 +1684,7 @@ namespace sollazo
             this.staLinkSECTFULLPATH.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkSECTFULLPATH.Location = new System.Drawing.Point(8, 60);
             this.staLinkSECTFULLPATH.Name = "staLinkSECTFULLPATH";
-            this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Auto;
+            this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.AutomaticByAction;
             this.staLinkSECTFULLPATH.Size = new System.Drawing.Size(90, 16);
             this.staLinkSECTFULLPATH.TabIndex = 2;
             this.staLinkSECTFULLPATH.TabStop = true;
@@ -1695,7 +1697,7 @@ namespace sollazo
             this.staLinkAPPSYSTNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkAPPSYSTNAME.Location = new System.Drawing.Point(8, 31);
             this.staLinkAPPSYSTNAME.Name = "staLinkAPPSYSTNAME";
-            this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Auto;
+            this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.AutomaticByAction;
             this.staLinkAPPSYSTNAME.Size = new System.Drawing.Size(90, 16);
             this.staLinkAPPSYSTNAME.TabIndex = 0;
             this.staLinkAPPSYSTNAME.TabStop = true;
@@ -1732,13 +1734,13 @@ namespace sollazo
             // 
             // staINPMASK
             // 
-            this.staINPMASK.AtomType = DalteRia.AtomType.NONE;
-            this.staINPMASK.ControlType = DalteRia.CtlType.Static;
+            this.staINPMASK.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staINPMASK.ControlType = DalteRia.CtlType.StaticText;
             this.staINPMASK.FieldName = "INPMASK";
             this.staINPMASK.Location = new System.Drawing.Point(3, 3);
             this.staINPMASK.Name = "staINPMASK";
             this.staINPMASK.Prefix = false;
-            this.staINPMASK.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Auto;
+            this.staINPMASK.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staINPMASK.RowsetName = "SYSTQUEST";
             this.staINPMASK.Size = new System.Drawing.Size(155, 16);
             this.staINPMASK.TabIndex = 0;
@@ -1759,13 +1761,13 @@ namespace sollazo
             // 
             // staOUTMASK
             // 
-            this.staOUTMASK.AtomType = DalteRia.AtomType.NONE;
-            this.staOUTMASK.ControlType = DalteRia.CtlType.Static;
+            this.staOUTMASK.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staOUTMASK.ControlType = DalteRia.CtlType.StaticText;
             this.staOUTMASK.FieldName = "OUTMASK";
             this.staOUTMASK.Location = new System.Drawing.Point(3, 31);
             this.staOUTMASK.Name = "staOUTMASK";
             this.staOUTMASK.Prefix = false;
-            this.staOUTMASK.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Auto;
+            this.staOUTMASK.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staOUTMASK.RowsetName = "SYSTQUEST";
             this.staOUTMASK.Size = new System.Drawing.Size(155, 16);
             this.staOUTMASK.TabIndex = 2;
@@ -1786,13 +1788,13 @@ namespace sollazo
             // 
             // staCDNCMD
             // 
-            this.staCDNCMD.AtomType = DalteRia.AtomType.NONE;
-            this.staCDNCMD.ControlType = DalteRia.CtlType.Static;
+            this.staCDNCMD.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staCDNCMD.ControlType = DalteRia.CtlType.StaticText;
             this.staCDNCMD.FieldName = "CDNCMD";
             this.staCDNCMD.Location = new System.Drawing.Point(3, 59);
             this.staCDNCMD.Name = "staCDNCMD";
             this.staCDNCMD.Prefix = false;
-            this.staCDNCMD.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Auto;
+            this.staCDNCMD.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staCDNCMD.RowsetName = "SYSTQUEST";
             this.staCDNCMD.Size = new System.Drawing.Size(155, 16);
             this.staCDNCMD.TabIndex = 4;
@@ -1815,7 +1817,7 @@ namespace sollazo
             // 
             this.fldCTLTYPE.BackColor = System.Drawing.SystemColors.Window;
             this.fldCTLTYPE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fldCTLTYPE.ControlType = DalteRia.CtlType.ComboBox;
+            this.fldCTLTYPE.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.fldCTLTYPE.DropDownWidth = 232;
             this.fldCTLTYPE.FieldName = "CTLTYPE";
             this.fldCTLTYPE.Location = new System.Drawing.Point(177, 177);
@@ -1826,13 +1828,13 @@ namespace sollazo
             // 
             // staCTLTYPE
             // 
-            this.staCTLTYPE.AtomType = DalteRia.AtomType.NONE;
-            this.staCTLTYPE.ControlType = DalteRia.CtlType.Static;
+            this.staCTLTYPE.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staCTLTYPE.ControlType = DalteRia.CtlType.StaticText;
             this.staCTLTYPE.FieldName = "CTLTYPE";
             this.staCTLTYPE.Location = new System.Drawing.Point(11, 177);
             this.staCTLTYPE.Name = "staCTLTYPE";
             this.staCTLTYPE.Prefix = false;
-            this.staCTLTYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Auto;
+            this.staCTLTYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staCTLTYPE.RowsetName = "SYSTQUEST";
             this.staCTLTYPE.Size = new System.Drawing.Size(90, 16);
             this.staCTLTYPE.TabIndex = 10;
@@ -1867,13 +1869,13 @@ namespace sollazo
             // 
             // staANSNUMDEC
             // 
-            this.staANSNUMDEC.AtomType = DalteRia.AtomType.NONE;
-            this.staANSNUMDEC.ControlType = DalteRia.CtlType.Static;
+            this.staANSNUMDEC.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staANSNUMDEC.ControlType = DalteRia.CtlType.StaticText;
             this.staANSNUMDEC.FieldName = "ANSNUMDEC";
             this.staANSNUMDEC.Location = new System.Drawing.Point(8, 74);
             this.staANSNUMDEC.Name = "staANSNUMDEC";
             this.staANSNUMDEC.Prefix = false;
-            this.staANSNUMDEC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Auto;
+            this.staANSNUMDEC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staANSNUMDEC.RowsetName = "SYSTQUEST";
             this.staANSNUMDEC.Size = new System.Drawing.Size(118, 16);
             this.staANSNUMDEC.TabIndex = 4;
@@ -1893,13 +1895,13 @@ namespace sollazo
             // 
             // staANSMAXCHR
             // 
-            this.staANSMAXCHR.AtomType = DalteRia.AtomType.NONE;
-            this.staANSMAXCHR.ControlType = DalteRia.CtlType.Static;
+            this.staANSMAXCHR.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staANSMAXCHR.ControlType = DalteRia.CtlType.StaticText;
             this.staANSMAXCHR.FieldName = "ANSMAXCHR";
             this.staANSMAXCHR.Location = new System.Drawing.Point(8, 45);
             this.staANSMAXCHR.Name = "staANSMAXCHR";
             this.staANSMAXCHR.Prefix = false;
-            this.staANSMAXCHR.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Auto;
+            this.staANSMAXCHR.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staANSMAXCHR.RowsetName = "SYSTQUEST";
             this.staANSMAXCHR.Size = new System.Drawing.Size(118, 16);
             this.staANSMAXCHR.TabIndex = 2;
@@ -1919,13 +1921,13 @@ namespace sollazo
             // 
             // staANSMINCHR
             // 
-            this.staANSMINCHR.AtomType = DalteRia.AtomType.NONE;
-            this.staANSMINCHR.ControlType = DalteRia.CtlType.Static;
+            this.staANSMINCHR.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staANSMINCHR.ControlType = DalteRia.CtlType.StaticText;
             this.staANSMINCHR.FieldName = "ANSMINCHR";
             this.staANSMINCHR.Location = new System.Drawing.Point(8, 16);
             this.staANSMINCHR.Name = "staANSMINCHR";
             this.staANSMINCHR.Prefix = false;
-            this.staANSMINCHR.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Auto;
+            this.staANSMINCHR.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staANSMINCHR.RowsetName = "SYSTQUEST";
             this.staANSMINCHR.Size = new System.Drawing.Size(118, 16);
             this.staANSMINCHR.TabIndex = 0;
@@ -1958,13 +1960,13 @@ namespace sollazo
             // 
             // staANSMAXVALUE
             // 
-            this.staANSMAXVALUE.AtomType = DalteRia.AtomType.NONE;
-            this.staANSMAXVALUE.ControlType = DalteRia.CtlType.Static;
+            this.staANSMAXVALUE.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staANSMAXVALUE.ControlType = DalteRia.CtlType.StaticText;
             this.staANSMAXVALUE.FieldName = "ANSMAXVALUE";
             this.staANSMAXVALUE.Location = new System.Drawing.Point(8, 45);
             this.staANSMAXVALUE.Name = "staANSMAXVALUE";
             this.staANSMAXVALUE.Prefix = false;
-            this.staANSMAXVALUE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Auto;
+            this.staANSMAXVALUE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staANSMAXVALUE.RowsetName = "SYSTQUEST";
             this.staANSMAXVALUE.Size = new System.Drawing.Size(94, 16);
             this.staANSMAXVALUE.TabIndex = 2;
@@ -1984,13 +1986,13 @@ namespace sollazo
             // 
             // staANSMINVALUE
             // 
-            this.staANSMINVALUE.AtomType = DalteRia.AtomType.NONE;
-            this.staANSMINVALUE.ControlType = DalteRia.CtlType.Static;
+            this.staANSMINVALUE.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staANSMINVALUE.ControlType = DalteRia.CtlType.StaticText;
             this.staANSMINVALUE.FieldName = "ANSMINVALUE";
             this.staANSMINVALUE.Location = new System.Drawing.Point(8, 16);
             this.staANSMINVALUE.Name = "staANSMINVALUE";
             this.staANSMINVALUE.Prefix = false;
-            this.staANSMINVALUE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Auto;
+            this.staANSMINVALUE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staANSMINVALUE.RowsetName = "SYSTQUEST";
             this.staANSMINVALUE.Size = new System.Drawing.Size(94, 16);
             this.staANSMINVALUE.TabIndex = 0;
@@ -2001,7 +2003,7 @@ namespace sollazo
             // 
             this.fldQUTYPE.BackColor = System.Drawing.SystemColors.Window;
             this.fldQUTYPE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fldQUTYPE.ControlType = DalteRia.CtlType.ComboBox;
+            this.fldQUTYPE.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.fldQUTYPE.DropDownWidth = 232;
             this.fldQUTYPE.FieldName = "QUTYPE";
             this.fldQUTYPE.Location = new System.Drawing.Point(177, 148);
@@ -2012,13 +2014,13 @@ namespace sollazo
             // 
             // staQUTYPE
             // 
-            this.staQUTYPE.AtomType = DalteRia.AtomType.NONE;
-            this.staQUTYPE.ControlType = DalteRia.CtlType.Static;
+            this.staQUTYPE.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staQUTYPE.ControlType = DalteRia.CtlType.StaticText;
             this.staQUTYPE.FieldName = "QUTYPE";
             this.staQUTYPE.Location = new System.Drawing.Point(11, 148);
             this.staQUTYPE.Name = "staQUTYPE";
             this.staQUTYPE.Prefix = false;
-            this.staQUTYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Auto;
+            this.staQUTYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staQUTYPE.RowsetName = "SYSTQUEST";
             this.staQUTYPE.Size = new System.Drawing.Size(90, 16);
             this.staQUTYPE.TabIndex = 8;
@@ -2029,7 +2031,7 @@ namespace sollazo
             // 
             this.fldCOLNAME.BackColor = System.Drawing.SystemColors.Window;
             this.fldCOLNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fldCOLNAME.ControlType = DalteRia.CtlType.ComboBox;
+            this.fldCOLNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.fldCOLNAME.DropDownWidth = 380;
             this.fldCOLNAME.FieldName = "COLNAME";
             this.fldCOLNAME.Location = new System.Drawing.Point(177, 116);
@@ -2053,13 +2055,13 @@ namespace sollazo
             // 
             // staQUNAMECASE
             // 
-            this.staQUNAMECASE.AtomType = DalteRia.AtomType.NONE;
-            this.staQUNAMECASE.ControlType = DalteRia.CtlType.Static;
+            this.staQUNAMECASE.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staQUNAMECASE.ControlType = DalteRia.CtlType.StaticText;
             this.staQUNAMECASE.FieldName = "QUNAMECASE";
             this.staQUNAMECASE.Location = new System.Drawing.Point(11, 88);
             this.staQUNAMECASE.Name = "staQUNAMECASE";
             this.staQUNAMECASE.Prefix = false;
-            this.staQUNAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Always;
+            this.staQUNAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staQUNAMECASE.RowsetName = "SYSTQUEST";
             this.staQUNAMECASE.Size = new System.Drawing.Size(90, 16);
             this.staQUNAMECASE.TabIndex = 4;
@@ -2069,7 +2071,7 @@ namespace sollazo
             // fldSECTFULLPATH
             // 
             this.fldSECTFULLPATH.BackColor = System.Drawing.SystemColors.Window;
-            this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.DropDownTree;
+            this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.fldSECTFULLPATH.DropDownWidth = 500;
             this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
             this.fldSECTFULLPATH.Location = new System.Drawing.Point(177, 60);
@@ -2082,7 +2084,7 @@ namespace sollazo
             // fldAPPSYSTNAME
             // 
             this.fldAPPSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
-            this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.DropDownTree;
+            this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.fldAPPSYSTNAME.DropDownWidth = 200;
             this.fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
             this.fldAPPSYSTNAME.Location = new System.Drawing.Point(177, 31);
@@ -2129,13 +2131,13 @@ namespace sollazo
             // 
             // staANSCHOICE
             // 
-            this.staANSCHOICE.AtomType = DalteRia.AtomType.NONE;
-            this.staANSCHOICE.ControlType = DalteRia.CtlType.Static;
+            this.staANSCHOICE.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staANSCHOICE.ControlType = DalteRia.CtlType.StaticText;
             this.staANSCHOICE.FieldName = "ANSCHOICE";
             this.staANSCHOICE.Location = new System.Drawing.Point(8, 213);
             this.staANSCHOICE.Name = "staANSCHOICE";
             this.staANSCHOICE.Prefix = false;
-            this.staANSCHOICE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Auto;
+            this.staANSCHOICE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staANSCHOICE.RowsetName = "SYSTQUESTTXT";
             this.staANSCHOICE.Size = new System.Drawing.Size(140, 16);
             this.staANSCHOICE.TabIndex = 9;
@@ -2172,7 +2174,7 @@ namespace sollazo
             // fldLANGLIST
             // 
             this.fldLANGLIST.BackColor = System.Drawing.SystemColors.Window;
-            this.fldLANGLIST.ControlType = DalteRia.CtlType.ListBox;
+            this.fldLANGLIST.ControlType = DalteRia.CtlType.ChoiceScrollList;
             this.fldLANGLIST.DropDownWidth = 172;
             this.fldLANGLIST.FieldName = "DEFINEDLANGLIST";
             this.fldLANGLIST.Location = new System.Drawing.Point(154, 32);
@@ -2203,13 +2205,13 @@ namespace sollazo
             // 
             // staANSDEFAULT
             // 
-            this.staANSDEFAULT.AtomType = DalteRia.AtomType.NONE;
-            this.staANSDEFAULT.ControlType = DalteRia.CtlType.Static;
+            this.staANSDEFAULT.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staANSDEFAULT.ControlType = DalteRia.CtlType.StaticText;
             this.staANSDEFAULT.FieldName = "ANSDEFAULT";
             this.staANSDEFAULT.Location = new System.Drawing.Point(8, 242);
             this.staANSDEFAULT.Name = "staANSDEFAULT";
             this.staANSDEFAULT.Prefix = false;
-            this.staANSDEFAULT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Auto;
+            this.staANSDEFAULT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staANSDEFAULT.RowsetName = "SYSTQUESTTXT";
             this.staANSDEFAULT.Size = new System.Drawing.Size(140, 16);
             this.staANSDEFAULT.TabIndex = 12;
@@ -2240,13 +2242,13 @@ namespace sollazo
             // 
             // staCOLDESC2
             // 
-            this.staCOLDESC2.AtomType = DalteRia.AtomType.NONE;
-            this.staCOLDESC2.ControlType = DalteRia.CtlType.Static;
+            this.staCOLDESC2.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staCOLDESC2.ControlType = DalteRia.CtlType.StaticText;
             this.staCOLDESC2.FieldName = "COLDESC2";
             this.staCOLDESC2.Location = new System.Drawing.Point(8, 184);
             this.staCOLDESC2.Name = "staCOLDESC2";
             this.staCOLDESC2.Prefix = false;
-            this.staCOLDESC2.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Auto;
+            this.staCOLDESC2.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staCOLDESC2.RowsetName = "SYSTQUESTTXT";
             this.staCOLDESC2.Size = new System.Drawing.Size(140, 16);
             this.staCOLDESC2.TabIndex = 7;
@@ -2266,13 +2268,13 @@ namespace sollazo
             // 
             // staCOLDESC1
             // 
-            this.staCOLDESC1.AtomType = DalteRia.AtomType.NONE;
-            this.staCOLDESC1.ControlType = DalteRia.CtlType.Static;
+            this.staCOLDESC1.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staCOLDESC1.ControlType = DalteRia.CtlType.StaticText;
             this.staCOLDESC1.FieldName = "COLDESC1";
             this.staCOLDESC1.Location = new System.Drawing.Point(8, 155);
             this.staCOLDESC1.Name = "staCOLDESC1";
             this.staCOLDESC1.Prefix = false;
-            this.staCOLDESC1.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Auto;
+            this.staCOLDESC1.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staCOLDESC1.RowsetName = "SYSTQUESTTXT";
             this.staCOLDESC1.Size = new System.Drawing.Size(140, 16);
             this.staCOLDESC1.TabIndex = 5;
@@ -2292,13 +2294,13 @@ namespace sollazo
             // 
             // staQUDESC
             // 
-            this.staQUDESC.AtomType = DalteRia.AtomType.NONE;
-            this.staQUDESC.ControlType = DalteRia.CtlType.Static;
+            this.staQUDESC.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staQUDESC.ControlType = DalteRia.CtlType.StaticText;
             this.staQUDESC.FieldName = "QUDESC";
             this.staQUDESC.Location = new System.Drawing.Point(8, 126);
             this.staQUDESC.Name = "staQUDESC";
             this.staQUDESC.Prefix = false;
-            this.staQUDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Auto;
+            this.staQUDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staQUDESC.RowsetName = "SYSTQUESTTXT";
             this.staQUDESC.Size = new System.Drawing.Size(140, 16);
             this.staQUDESC.TabIndex = 3;
@@ -2307,13 +2309,13 @@ namespace sollazo
             // 
             // staLANGUE
             // 
-            this.staLANGUE.AtomType = DalteRia.AtomType.NONE;
-            this.staLANGUE.ControlType = DalteRia.CtlType.Static;
+            this.staLANGUE.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staLANGUE.ControlType = DalteRia.CtlType.StaticText;
             this.staLANGUE.FieldName = "DEFINEDLANGLIST";
             this.staLANGUE.Location = new System.Drawing.Point(8, 32);
             this.staLANGUE.Name = "staLANGUE";
             this.staLANGUE.Prefix = false;
-            this.staLANGUE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Auto;
+            this.staLANGUE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staLANGUE.RowsetName = "SYSTQUEST";
             this.staLANGUE.Size = new System.Drawing.Size(78, 16);
             this.staLANGUE.TabIndex = 1;

@@ -6,15 +6,11 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DalteRia;
-using DalteRia.Ext.Internal;
-using DalteRia.Framework.SBEditorV1BHelper;
 using DalteRia.Framework.Window;
 using DalteRia.Framework.Window.Ext;
 using DalteRia.Toolkit.Window;
 using DalteRia.Toolkit.Window.Ext;
 using DalteRia.UDA;
-using frmSettings;
-using TestOppVCS;
 using sdProtec;
 using DevComponents.DotNetBar;
 
@@ -84,6 +80,8 @@ namespace sollazo
         protected frmUserDefAttr m_frmUserDefAttr;
         protected Bar m_barMainMenu;
         protected ContextMenu m_ctxMenu;
+        // the shared context menu's items before this editor added its own (they go with it)
+        private MenuItem[] m_arrCtxMenuBase;
         protected bool m_bReadOnlyEditor;
         private ImageList imageListStatic;
         protected bool m_bConfLoaded;
@@ -128,8 +126,8 @@ namespace sollazo
 
             // Erase-all and default-all stay disabled for every repository child. Subclasses must
             // re-enable them if needed.
-            m_repEditor.CommandHolder.SetCmdState("FieldEraseAll", CmdHolder.CmdStateE.Disabled);
-            m_repEditor.CommandHolder.SetCmdState("FieldDefaultAll", CmdHolder.CmdStateE.Disabled);
+            m_repEditor.CommandHolder.SetCmdState("FieldEraseAll", CmdHolder.CmdStateE.CMD_DISABLED);
+            m_repEditor.CommandHolder.SetCmdState("FieldDefaultAll", CmdHolder.CmdStateE.CMD_DISABLED);
         }
 
         /// <summary>
@@ -156,6 +154,11 @@ namespace sollazo
                     Bar bar = m_repEditor.MainBar.Bars["mnuMain"];
                     ButtonItem miTools = (ButtonItem)bar.Items["miTools"];
                     miTools.SubItems.Remove(CMD_COPY_FROM);
+                    if (m_arrCtxMenuBase != null)
+                    {
+                        m_ctxMenu.MenuItems.Clear();
+                        m_ctxMenu.MenuItems.AddRange(m_arrCtxMenuBase);
+                    }
                     m_repEditor.m_cmdHolder.RemoveCmd(CMD_COPY_FROM);
                     m_repEditor.m_cmdHolder.RemoveCmd(CMD_OPEN_IN_NEW_WINDOW);
 
@@ -525,6 +528,8 @@ namespace sollazo
             m_repEditor.Refresh();
 
             m_ctxMenu = m_repEditor.BaseContextMenu;
+            m_arrCtxMenuBase = new MenuItem[m_ctxMenu.MenuItems.Count];
+            m_ctxMenu.MenuItems.CopyTo(m_arrCtxMenuBase, 0);
             // The menu bar and context menu must be captured before InitMenuV, which adds items to
             // both.
             m_barMainMenu = m_repEditor.MainBar.Bars["mnuMain"];
@@ -595,11 +600,11 @@ namespace sollazo
             m_ctxMenu.MenuItems.Add(miSearchAndReplaceCtx);
             miSearchAndReplaceCtx.MenuItems.AddRange(new MenuItem[] { miFindCtx, miReplaceCtx, miAdminReplaceCtx });
 
-            m_repEditor.m_cmdHolder.AddCmd(CMD_OPEN_IN_NEW_WINDOW, new CmdHolder.OnCommand(CmdOpenInNewWindow), CmdHolder.CmdStateE.Enabled);
-            m_repEditor.m_cmdHolder.AddCmd(CMD_COPY_FROM, new CmdHolder.OnCommand(CmdCopyFrom), CmdHolder.CmdStateE.Enabled);
-            m_repEditor.m_cmdHolder.AddCmd(CMD_FIND, CmdFind, CmdHolder.CmdStateE.Enabled);
-            m_repEditor.m_cmdHolder.AddCmd(CMD_REPLACE, CmdReplace, CmdHolder.CmdStateE.Enabled);
-            m_repEditor.m_cmdHolder.AddCmd(CMD_ADMINREPLACE, CmdAdminReplace, CmdHolder.CmdStateE.Disabled);
+            m_repEditor.m_cmdHolder.AddCmd(CMD_OPEN_IN_NEW_WINDOW, new CmdHolder.OnCommand(CmdOpenInNewWindow), CmdHolder.CmdStateE.CMD_ENABLED);
+            m_repEditor.m_cmdHolder.AddCmd(CMD_COPY_FROM, new CmdHolder.OnCommand(CmdCopyFrom), CmdHolder.CmdStateE.CMD_ENABLED);
+            m_repEditor.m_cmdHolder.AddCmd(CMD_FIND, CmdFind, CmdHolder.CmdStateE.CMD_ENABLED);
+            m_repEditor.m_cmdHolder.AddCmd(CMD_REPLACE, CmdReplace, CmdHolder.CmdStateE.CMD_ENABLED);
+            m_repEditor.m_cmdHolder.AddCmd(CMD_ADMINREPLACE, CmdAdminReplace, CmdHolder.CmdStateE.CMD_DISABLED);
 
             m_repEditor.m_cmdHolder.AddTrigger(null, CMD_FIND, new object[] { miFind, miFindCtx });
             m_repEditor.m_cmdHolder.AddTrigger(null, CMD_REPLACE, new object[] { miReplace, miReplaceCtx });
@@ -616,8 +621,8 @@ namespace sollazo
                     _bAllowMultiSelect = true;
                 }
 
-                m_repEditor.m_cmdHolder.SetCmdState(SET_FILTER, _bAllowMultiSelect ? CmdHolder.CmdStateE.Enabled : CmdHolder.CmdStateE.Visible);
-                m_repEditor.m_cmdHolder.SetCmdState(RESET_FILTER, _bAllowMultiSelect ? CmdHolder.CmdStateE.Enabled : CmdHolder.CmdStateE.Visible);
+                m_repEditor.m_cmdHolder.SetCmdState(SET_FILTER, _bAllowMultiSelect ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_VISIBLE);
+                m_repEditor.m_cmdHolder.SetCmdState(RESET_FILTER, _bAllowMultiSelect ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_VISIBLE);
             }
         }
 
@@ -648,7 +653,7 @@ namespace sollazo
 
             // Field-level errors go to the error provider and the status bar. Any other error or
             // level, warnings included, pops up a message box.
-            if (e.Error.Level == ErrorLevel.Error && e.Error.ObjType == ObjType.Field && m_repEditor != null)
+            if (e.Error.Level == ErrorLevel.EL_VALIDATION_ERROR && e.Error.ObjType == ObjType.OBJTYPE_FIELD_DEF && m_repEditor != null)
             {
                 _fld = e.Error.Obj() as FieldDef;
                 if (_fld != null)
@@ -660,7 +665,7 @@ namespace sollazo
             }
             else
             {
-                MessageBox.Show(e.Error.Msg, "Rep++ Studio", MessageBoxButtons.OK, e.Error.Level == ErrorLevel.Warning ? MessageBoxIcon.Warning : MessageBoxIcon.Error);
+                MessageBox.Show(e.Error.Msg, "Rep++ Studio", MessageBoxButtons.OK, e.Error.Level == ErrorLevel.ERROR_LEVEL_WARNING ? MessageBoxIcon.Warning : MessageBoxIcon.Error);
             }
         }
 
@@ -700,7 +705,7 @@ namespace sollazo
             {
                 if (!SCUtil.CheckOldSizeCompatibility(StudioSecurity, CurrentSystemName, CurrentSectFullPath, e.FieldDef))
                 {
-                    e.EventState = EventState.Blocked | EventState.Waited;
+                    e.EventState = EventState.Break | EventState.Waited;
                 }
             }
         }
@@ -741,39 +746,39 @@ namespace sollazo
 
             switch (eFldType)
             {
-                case FieldType.Char:
-                case FieldType.VarChar:
+                case FieldType.Alpha:
+                case FieldType.FIELDTYPE_VARCHAR:
                 case FieldType.Integer:
-                case FieldType.PInteger:
+                case FieldType.ptSmallIntCompType:
                 case FieldType.NumString:
-                case FieldType.Float:
+                case FieldType.FieldType_Double:
                 case FieldType.NumerotedString:
                     _strCtrlList = bSqlDesignMode ? CHOICE_LST_SQLD_EDIT : CHOICE_LST_MISC;
                     break;
-                case FieldType.Boolean:
+                case FieldType.ptBooleanCompType:
                     _strCtrlList = CHOICE_LST_BOOLEAN;
                     break;
                 case FieldType.CharCount:
-                case FieldType.CharCountCase:
+                case FieldType.FT_ENHANCED_STRING:
                     _strCtrlList = bSqlDesignMode ? CHOICE_LST_SQLD_STRING : CHOICE_LST_MISC;
                     break;
-                case FieldType.Date:
-                case FieldType.DateTime:
+                case FieldType.FieldType_Date:
+                case FieldType.FieldType_DateTime:
                 case FieldType.Duration:
                     _strCtrlList = CHOICE_LST_DATE;
                     break;
                 case FieldType.FormatedString:
                     _strCtrlList = CHOICE_LST_FMT;
                     break;
-                case FieldType.Memo:
+                case FieldType.FieldType_Memo:
                     _strCtrlList =  CHOICE_LST_MEMO;
                     break;
-                case FieldType.CharWithList:
+                case FieldType.singleChoice:
                 case FieldType.NumStringWithList:
                     _strCtrlList = CHOICE_LST_SIMPLE;
                     break;
-                case FieldType.IntegerList:
-                case FieldType.CharList:
+                case FieldType.multiChoiceOrdered:
+                case FieldType.MultipleCheckboxes:
                     _strCtrlList = CHOICE_LST_MULTI;
                     break;
                 default:
@@ -798,14 +803,14 @@ namespace sollazo
 
             _eCtrlType = (CtlType)(Convert.ToInt32(fldCtlType.Value));
             _strAuthorizedCtrlType = GetAuthorizedCtrlList(eFldType, frmMain.SQLDesignMode);
-            _clAuthorizedCtrlType = m_app.CreateChoiceList(ChoiceType.Code, _strAuthorizedCtrlType);
+            _clAuthorizedCtrlType = m_app.CreateChoiceList(ChoiceType.CHOICE_TYPE_STRING, _strAuthorizedCtrlType);
             _iAuthorizedCtrlType = _clAuthorizedCtrlType.FindCode(((int)_eCtrlType).ToString());
 
             bool _bStateCtrl = _iAuthorizedCtrlType != -1;
             if (!_bStateCtrl)
             {
-                _strErr = m_app.GetAtomText("BAD_CTL_TYPE", AtomType.Application);
-                m_app.Errors.Add(0, ErrorLevel.Error, _strErr, fldCtlType.Name, ObjType.Field, fldCtlType);
+                _strErr = m_app.GetAtomText("BAD_CTL_TYPE", AtomType.Message);
+                m_app.Errors.Add(0, ErrorLevel.EL_VALIDATION_ERROR, _strErr, fldCtlType.Name, ObjType.OBJTYPE_FIELD_DEF, fldCtlType);
             }
 
             return _bStateCtrl;
@@ -957,7 +962,7 @@ namespace sollazo
 
                     // A program that is still New has no stored name yet, so the date is stamped
                     // at section level instead of under the program name.
-                    if (_curRowset.LineState != LineState.New)
+                    if (_curRowset.LineState != LineState.LineState_Insert)
                     {
                         _strModuleName = _curRowset.RowsetDef.FieldDefs["APPNAME"].Value;
 
@@ -1027,7 +1032,7 @@ namespace sollazo
         public virtual bool ModChgLastModifDateEx(string strSystemName, string strModulesSqlAtomName)
         {
             bool _bRet = true;
-            string _strSqlCmd = m_app.GetAtomText(strModulesSqlAtomName, AtomType.Sql);
+            string _strSqlCmd = m_app.GetAtomText(strModulesSqlAtomName, AtomType.SQLCOMMAND);
             SqlCursor _sqlCur;
             string _strModname;
 
@@ -1275,7 +1280,7 @@ namespace sollazo
                     // and the user is its version-control admin. If no system name can be
                     // resolved, the command keeps the Disabled state it was registered with in
                     // InitMenuV.
-                    m_repEditor.m_cmdHolder.SetCmdState(CMD_ADMINREPLACE, _studioSecurity.IsVCSControlled(_strSystem) && _studioSecurity.IsVCSAdmin(_strSystem) ? CmdHolder.CmdStateE.Enabled : CmdHolder.CmdStateE.Disabled);
+                    m_repEditor.m_cmdHolder.SetCmdState(CMD_ADMINREPLACE, _studioSecurity.IsVCSControlled(_strSystem) && _studioSecurity.IsVCSAdmin(_strSystem) ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED);
                 }
             }
 
@@ -1321,7 +1326,7 @@ namespace sollazo
                             // For macros, the editor stays writable only while the section's
                             // compatibility level is not Yes. For every other type in this group,
                             // _bCompatibilityMode keeps its initial true.
-                            _bCompatibilityMode = (_studioSecurity.GetSectionCompatbility(_strSystem, _strSection) != CompatibilityLevelE.Yes);
+                            _bCompatibilityMode = (_studioSecurity.GetSectionCompatbility(_strSystem, _strSection) != CompatibilityLevelE.COMPATIBILITY_LEVEL_HARD);
                         }
 
                         if (_bIsVCSControlled)
@@ -1367,7 +1372,7 @@ namespace sollazo
         /// </summary>
         protected virtual void SetReadOnlyState(bool bEnabled)
         {
-            m_repEditor.m_cmdHolder.SetCmdState(CMD_COPY_FROM, bEnabled ? CmdHolder.CmdStateE.Enabled : CmdHolder.CmdStateE.Visible);
+            m_repEditor.m_cmdHolder.SetCmdState(CMD_COPY_FROM, bEnabled ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_VISIBLE);
             if (m_repEditor is frmMultiRepEditor)
             {
                 (m_repEditor as frmMultiRepEditor).SetDragAndDropState(bEnabled);
@@ -1434,7 +1439,7 @@ namespace sollazo
                 _config.LoadConfFromForm(this, m_repEditor.ChildPanel, m_rowsetTreeDefHandler, false);
                 if (m_repEditor is frmMultiRepEditor)
                 {
-                    m_repEditor.m_cmdHolder.SetCmdState("EditorSettings", _config.RowsetFieldsCount > 0 ? CmdHolder.CmdStateE.Enabled : CmdHolder.CmdStateE.Visible);
+                    m_repEditor.m_cmdHolder.SetCmdState("EditorSettings", _config.RowsetFieldsCount > 0 ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_VISIBLE);
                 }
                 m_bConfLoaded = true;
             }
@@ -1536,8 +1541,8 @@ namespace sollazo
                 _fldTable = _rec.FieldDefs.Create("TableName", 0,
                                                            "",
                                                            "",
-                                                           FieldType.CharWithList,
-                                                           FieldOptions.Empty,
+                                                           FieldType.singleChoice,
+                                                           FieldOptions.Nothing,
                                                            0,
                                                            255,
                                                            0,
@@ -1595,7 +1600,7 @@ namespace sollazo
 
                 // Prompt user
                 string _strTableName;
-                using (frmRepEditorChildAtomPK _frmAtomPK = new frmRepEditorChildAtomPK(_rsAtomSqlCmd, AtomType.Sql, "TITLE_NEW_SQL"))
+                using (frmRepEditorChildAtomPK _frmAtomPK = new frmRepEditorChildAtomPK(_rsAtomSqlCmd, AtomType.SQLCOMMAND, "TITLE_NEW_SQL"))
                 {
                     // With several tables the user chooses one. With exactly one, that table is
                     // used. An empty dictionary throws from First().

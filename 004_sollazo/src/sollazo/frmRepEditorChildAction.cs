@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using MFActions;
 using DalteRia;
 using DalteRia.Framework.Window;
 using DalteRia.Framework.Window.Ext;
@@ -39,7 +38,7 @@ namespace sollazo
 				RowsetTree.RowsetTreeDef.FindNode("SYSTACTIONTXT"),
 				true);
 
-			m_lstSystemLang = m_app.CreateChoiceList(ChoiceType.SYSTEM_LANG);
+			m_lstSystemLang = m_app.CreateChoiceList(ChoiceType.RepDBDefinitionSystemLang);
 			// The handler links the text node, the language list box and the system-language list.
 			// It is also given to the action below.
 			m_langHandler = new SCMultiLangHandler(m_app, nodeSYSTACTIONTXT.RowsetTreeDefNodeHandler,
@@ -79,11 +78,11 @@ namespace sollazo
 
 			switch(eMode)
 			{
-				case OpenItemModeE.CREATE:
+				case OpenItemModeE.ITEM_OPEN_MODE_INSERT_START:
 					// Ajouter la langue systme obligatoire
 					AddMandatorySystemLangToActionv();
 					break;
-				case OpenItemModeE.DUPLICATE:
+				case OpenItemModeE.ITEM_OPEN_MODE_INSERT_COPY:
 					// A duplicated action gets its key field reset through the primary-key-change
 					// option, but only when the field holds a value.
 					if (!rs.fldACTIONID.IsNull())
@@ -120,7 +119,7 @@ namespace sollazo
 			// Cas spcial pour ACTION :
 			// Toujours dans l'tat insert, puisque une action pr dfinie doit toujours
 			// avoir une traduction en langue systme
-			sdAllow allAllow = bEnabled ? sdAllow.ALLOW : sdAllow.DISALLOW ;
+			sdAllow allAllow = bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED ;
 			// Insert stays allowed whenever the form is editable, even with no action line,
 			// because a predefined action must always have a system-language translation.
 			this.RowsetTreeDefFramework.AllowInsert = allAllow;
@@ -128,7 +127,7 @@ namespace sollazo
 
 			// Mais si pas de ligne dans SYSTACTIONTXT, rinit les tats update et delete
 			bEnabled = (bEnabled && m_action.rsAction.LineCount != 0);
-			allAllow = bEnabled ? sdAllow.ALLOW : sdAllow.DISALLOW ;
+			allAllow = bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED ;
 			this.RowsetTreeDefFramework.AllowUpdate = allAllow;
 			node.AllowUpdate = allAllow;
 			this.RowsetTreeDefFramework.AllowDelete = allAllow;
@@ -204,7 +203,7 @@ namespace sollazo
 
 			// Inserting or duplicating a line changes the defined languages, so the list is
 			// rebuilt.
-			if (e.Cmd == sdToolbarCmd.INSERTROW || e.Cmd == sdToolbarCmd.DUPLICATE)
+			if (e.Cmd == sdToolbarCmd.CMD_INSERT || e.Cmd == sdToolbarCmd.sdDUPLICATE_LINE)
 			{
 				m_langHandler.BuildLangList();
 			}
@@ -218,7 +217,7 @@ namespace sollazo
 			// gets delete validation, not save validation.
 			if (bRes)
 			{
-				if (m_action.rsAction.LineState == LineState.DELETE)
+				if (m_action.rsAction.LineState == LineState.LineStateDeleted)
 				{
 					bRes = m_action.ValidateBeforeDelete();
 				}
@@ -353,13 +352,13 @@ namespace sollazo
             // 
             // staACTIONCAT
             // 
-            this.staACTIONCAT.AtomType = DalteRia.AtomType.DOMAINVALUE;
-            this.staACTIONCAT.ControlType = DalteRia.CtlType.FIELDLABEL;
+            this.staACTIONCAT.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staACTIONCAT.ControlType = DalteRia.CtlType.StaticText;
             this.staACTIONCAT.FieldName = "ACTIONCAT";
             this.staACTIONCAT.Location = new System.Drawing.Point(8, 183);
             this.staACTIONCAT.Name = "staACTIONCAT";
             this.staACTIONCAT.Prefix = false;
-            this.staACTIONCAT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.OBLIGATOIRE;
+            this.staACTIONCAT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staACTIONCAT.RowsetName = "SYSTACTION";
             this.staACTIONCAT.Size = new System.Drawing.Size(78, 16);
             this.staACTIONCAT.TabIndex = 10;
@@ -379,13 +378,13 @@ namespace sollazo
             // 
             // staACTIONFULLNAME
             // 
-            this.staACTIONFULLNAME.AtomType = DalteRia.AtomType.DOMAINVALUE;
-            this.staACTIONFULLNAME.ControlType = DalteRia.CtlType.FIELDLABEL;
+            this.staACTIONFULLNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staACTIONFULLNAME.ControlType = DalteRia.CtlType.StaticText;
             this.staACTIONFULLNAME.FieldName = "ACTIONFULLNAME";
             this.staACTIONFULLNAME.Location = new System.Drawing.Point(8, 154);
             this.staACTIONFULLNAME.Name = "staACTIONFULLNAME";
             this.staACTIONFULLNAME.Prefix = false;
-            this.staACTIONFULLNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.OBLIGATOIRE;
+            this.staACTIONFULLNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staACTIONFULLNAME.RowsetName = "SYSTACTION";
             this.staACTIONFULLNAME.Size = new System.Drawing.Size(77, 16);
             this.staACTIONFULLNAME.TabIndex = 8;
@@ -405,13 +404,13 @@ namespace sollazo
             // 
             // staACTIONNAME
             // 
-            this.staACTIONNAME.AtomType = DalteRia.AtomType.DOMAINVALUE;
-            this.staACTIONNAME.ControlType = DalteRia.CtlType.FIELDLABEL;
+            this.staACTIONNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staACTIONNAME.ControlType = DalteRia.CtlType.StaticText;
             this.staACTIONNAME.FieldName = "ACTIONNAME";
             this.staACTIONNAME.Location = new System.Drawing.Point(8, 125);
             this.staACTIONNAME.Name = "staACTIONNAME";
             this.staACTIONNAME.Prefix = false;
-            this.staACTIONNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.OBLIGATOIRE;
+            this.staACTIONNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staACTIONNAME.RowsetName = "SYSTACTION";
             this.staACTIONNAME.Size = new System.Drawing.Size(96, 16);
             this.staACTIONNAME.TabIndex = 6;
@@ -458,7 +457,7 @@ namespace sollazo
             this.nodeSYSTACTION.Name = "nodeSYSTACTION";
             this.nodeSYSTACTION.Size = new System.Drawing.Size(673, 24);
             this.nodeSYSTACTION.TabIndex = 0;
-            this.nodeSYSTACTION.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.SMALL;
+            this.nodeSYSTACTION.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.Small_16x16;
             // 
             // panelLangue
             // 
@@ -487,7 +486,7 @@ namespace sollazo
             this.staLinkACTIONFULLHELP.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkACTIONFULLHELP.Location = new System.Drawing.Point(5, 217);
             this.staLinkACTIONFULLHELP.Name = "staLinkACTIONFULLHELP";
-            this.staLinkACTIONFULLHELP.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.OBLIGATOIRE;
+            this.staLinkACTIONFULLHELP.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.staLinkACTIONFULLHELP.Size = new System.Drawing.Size(82, 16);
             this.staLinkACTIONFULLHELP.TabIndex = 9;
             this.staLinkACTIONFULLHELP.TabStop = true;
@@ -510,13 +509,13 @@ namespace sollazo
             // 
             // staBUTTONTEXT
             // 
-            this.staBUTTONTEXT.AtomType = DalteRia.AtomType.DOMAINVALUE;
-            this.staBUTTONTEXT.ControlType = DalteRia.CtlType.FIELDLABEL;
+            this.staBUTTONTEXT.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staBUTTONTEXT.ControlType = DalteRia.CtlType.StaticText;
             this.staBUTTONTEXT.FieldName = "BUTTONTEXT";
             this.staBUTTONTEXT.Location = new System.Drawing.Point(8, 191);
             this.staBUTTONTEXT.Name = "staBUTTONTEXT";
             this.staBUTTONTEXT.Prefix = false;
-            this.staBUTTONTEXT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.OBLIGATOIRE;
+            this.staBUTTONTEXT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staBUTTONTEXT.RowsetName = "SYSTACTIONTXT";
             this.staBUTTONTEXT.Size = new System.Drawing.Size(81, 16);
             this.staBUTTONTEXT.TabIndex = 7;
@@ -536,13 +535,13 @@ namespace sollazo
             // 
             // staSTATUSBARTEXT
             // 
-            this.staSTATUSBARTEXT.AtomType = DalteRia.AtomType.DOMAINVALUE;
-            this.staSTATUSBARTEXT.ControlType = DalteRia.CtlType.FIELDLABEL;
+            this.staSTATUSBARTEXT.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staSTATUSBARTEXT.ControlType = DalteRia.CtlType.StaticText;
             this.staSTATUSBARTEXT.FieldName = "STATUSBARTEXT";
             this.staSTATUSBARTEXT.Location = new System.Drawing.Point(8, 162);
             this.staSTATUSBARTEXT.Name = "staSTATUSBARTEXT";
             this.staSTATUSBARTEXT.Prefix = false;
-            this.staSTATUSBARTEXT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.OBLIGATOIRE;
+            this.staSTATUSBARTEXT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staSTATUSBARTEXT.RowsetName = "SYSTACTIONTXT";
             this.staSTATUSBARTEXT.Size = new System.Drawing.Size(88, 16);
             this.staSTATUSBARTEXT.TabIndex = 5;
@@ -563,7 +562,7 @@ namespace sollazo
             // fldLANGLIST
             // 
             this.fldLANGLIST.BackColor = System.Drawing.SystemColors.Window;
-            this.fldLANGLIST.ControlType = DalteRia.CtlType.LISTBOX;
+            this.fldLANGLIST.ControlType = DalteRia.CtlType.ChoiceScrollList;
             this.fldLANGLIST.DropDownWidth = 96;
             this.fldLANGLIST.FieldName = "DEFINEDLANGLIST";
             this.fldLANGLIST.ImeMode = System.Windows.Forms.ImeMode.Off;
@@ -578,17 +577,17 @@ namespace sollazo
             this.nodeSYSTACTIONTXT.Name = "nodeSYSTACTIONTXT";
             this.nodeSYSTACTIONTXT.Size = new System.Drawing.Size(665, 28);
             this.nodeSYSTACTIONTXT.TabIndex = 0;
-            this.nodeSYSTACTIONTXT.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.SMALL;
+            this.nodeSYSTACTIONTXT.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.Small_16x16;
             // 
             // staTOOLTIPTEXT
             // 
-            this.staTOOLTIPTEXT.AtomType = DalteRia.AtomType.DOMAINVALUE;
-            this.staTOOLTIPTEXT.ControlType = DalteRia.CtlType.FIELDLABEL;
+            this.staTOOLTIPTEXT.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staTOOLTIPTEXT.ControlType = DalteRia.CtlType.StaticText;
             this.staTOOLTIPTEXT.FieldName = "TOOLTIPTEXT";
             this.staTOOLTIPTEXT.Location = new System.Drawing.Point(8, 133);
             this.staTOOLTIPTEXT.Name = "staTOOLTIPTEXT";
             this.staTOOLTIPTEXT.Prefix = false;
-            this.staTOOLTIPTEXT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.OBLIGATOIRE;
+            this.staTOOLTIPTEXT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staTOOLTIPTEXT.RowsetName = "SYSTACTIONTXT";
             this.staTOOLTIPTEXT.Size = new System.Drawing.Size(76, 16);
             this.staTOOLTIPTEXT.TabIndex = 3;
@@ -608,13 +607,13 @@ namespace sollazo
             // 
             // staLANGLIST
             // 
-            this.staLANGLIST.AtomType = DalteRia.AtomType.DOMAINVALUE;
-            this.staLANGLIST.ControlType = DalteRia.CtlType.FIELDLABEL;
+            this.staLANGLIST.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staLANGLIST.ControlType = DalteRia.CtlType.StaticText;
             this.staLANGLIST.FieldName = "DEFINEDLANGLIST";
             this.staLANGLIST.Location = new System.Drawing.Point(8, 35);
             this.staLANGLIST.Name = "staLANGLIST";
             this.staLANGLIST.Prefix = false;
-            this.staLANGLIST.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.OBLIGATOIRE;
+            this.staLANGLIST.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staLANGLIST.RowsetName = "SYSTACTION";
             this.staLANGLIST.Size = new System.Drawing.Size(62, 16);
             this.staLANGLIST.TabIndex = 1;
@@ -640,7 +639,7 @@ namespace sollazo
             this.staLinkAPPSYSTNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkAPPSYSTNAME.Location = new System.Drawing.Point(8, 38);
             this.staLinkAPPSYSTNAME.Name = "staLinkAPPSYSTNAME";
-            this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.OBLIGATOIRE;
+            this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.staLinkAPPSYSTNAME.Size = new System.Drawing.Size(96, 16);
             this.staLinkAPPSYSTNAME.TabIndex = 0;
             this.staLinkAPPSYSTNAME.TabStop = true;
@@ -653,7 +652,7 @@ namespace sollazo
             this.staLinkSECTFULLPATH.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkSECTFULLPATH.Location = new System.Drawing.Point(8, 67);
             this.staLinkSECTFULLPATH.Name = "staLinkSECTFULLPATH";
-            this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.OBLIGATOIRE;
+            this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.staLinkSECTFULLPATH.Size = new System.Drawing.Size(96, 16);
             this.staLinkSECTFULLPATH.TabIndex = 2;
             this.staLinkSECTFULLPATH.TabStop = true;
@@ -666,7 +665,7 @@ namespace sollazo
             this.staLinkMODNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkMODNAME.Location = new System.Drawing.Point(8, 96);
             this.staLinkMODNAME.Name = "staLinkMODNAME";
-            this.staLinkMODNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.OBLIGATOIRE;
+            this.staLinkMODNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.staLinkMODNAME.Size = new System.Drawing.Size(90, 16);
             this.staLinkMODNAME.TabIndex = 4;
             this.staLinkMODNAME.TabStop = true;

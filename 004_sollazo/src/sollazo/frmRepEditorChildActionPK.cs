@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using DalteRia;
-using sdProtec2;
 
 #endregion
 
@@ -106,7 +105,7 @@ namespace sollazo
 			this.fldAPPSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldAPPSYSTNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldAPPSYSTNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.TEXT_TYPE;
+			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.fldAPPSYSTNAME.Enabled = false;
 			this.fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.fldAPPSYSTNAME.RowsetName = "LISTVIEWACTION";
@@ -115,7 +114,7 @@ namespace sollazo
 			this.fldAPPSYSTNAME.Location = new System.Drawing.Point(104, 13);
 			this.fldAPPSYSTNAME.Multiline = false;
 			this.fldAPPSYSTNAME.Name = "fldAPPSYSTNAME";
-			this.fldAPPSYSTNAME.Placement = DalteRia.Placement.ColTitleChildMain;
+			this.fldAPPSYSTNAME.Placement = DalteRia.Placement.OnLeft;
 			this.fldAPPSYSTNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldAPPSYSTNAME.Size = new System.Drawing.Size(200, 22);
 			this.fldAPPSYSTNAME.TabIndex = 11;
@@ -125,9 +124,9 @@ namespace sollazo
 			// staAPPSYSTNAME
 			// 
 			this.staAPPSYSTNAME.AtomName = "";
-			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.AT_FIELD;
+			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
 			this.staAPPSYSTNAME.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.TITLE_TYPE;
+			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.staAPPSYSTNAME.RowsetName = "LISTVIEWACTION";
 			this.staAPPSYSTNAME.Location = new System.Drawing.Point(8, 16);
@@ -145,7 +144,7 @@ namespace sollazo
 			this.fldSECTFULLPATH.BackColor = System.Drawing.SystemColors.Window;
 			this.fldSECTFULLPATH.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldSECTFULLPATH.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.TEXT_TYPE;
+			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.fldSECTFULLPATH.Enabled = false;
 			this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.fldSECTFULLPATH.RowsetName = "LISTVIEWACTION";
@@ -154,7 +153,7 @@ namespace sollazo
 			this.fldSECTFULLPATH.Location = new System.Drawing.Point(104, 42);
 			this.fldSECTFULLPATH.Multiline = false;
 			this.fldSECTFULLPATH.Name = "fldSECTFULLPATH";
-			this.fldSECTFULLPATH.Placement = DalteRia.Placement.ColTitleChildMain;
+			this.fldSECTFULLPATH.Placement = DalteRia.Placement.OnLeft;
 			this.fldSECTFULLPATH.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldSECTFULLPATH.Size = new System.Drawing.Size(500, 22);
 			this.fldSECTFULLPATH.TabIndex = 14;
@@ -164,9 +163,9 @@ namespace sollazo
 			// staSECTFULLPATH
 			// 
 			this.staSECTFULLPATH.AtomName = "";
-			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.AT_FIELD;
+			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.UNDEFINED;
 			this.staSECTFULLPATH.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.TITLE_TYPE;
+			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.StaticText;
 			this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.staSECTFULLPATH.RowsetName = "LISTVIEWACTION";
 			this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 45);
@@ -184,7 +183,7 @@ namespace sollazo
 			this.fldACTIONNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldACTIONNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldACTIONNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			this.fldACTIONNAME.ControlType = DalteRia.CtlType.TEXT_TYPE;
+			this.fldACTIONNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.fldACTIONNAME.FieldName = "ACTIONNAME";
 			this.fldACTIONNAME.RowsetName = "LISTVIEWACTION";
 			this.fldACTIONNAME.HideSelection = true;
@@ -192,7 +191,7 @@ namespace sollazo
 			this.fldACTIONNAME.Location = new System.Drawing.Point(104, 100);
 			this.fldACTIONNAME.Multiline = false;
 			this.fldACTIONNAME.Name = "fldACTIONNAME";
-			this.fldACTIONNAME.Placement = DalteRia.Placement.ColTitleChildMain;
+			this.fldACTIONNAME.Placement = DalteRia.Placement.OnLeft;
 			this.fldACTIONNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldACTIONNAME.Size = new System.Drawing.Size(200, 22);
 			this.fldACTIONNAME.TabIndex = 0;
@@ -201,9 +200,9 @@ namespace sollazo
 			// staACTIONNAME
 			// 
 			this.staACTIONNAME.AtomName = "";
-			this.staACTIONNAME.AtomType = DalteRia.AtomType.AT_FIELD;
+			this.staACTIONNAME.AtomType = DalteRia.AtomType.UNDEFINED;
 			this.staACTIONNAME.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.staACTIONNAME.ControlType = DalteRia.CtlType.TITLE_TYPE;
+			this.staACTIONNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staACTIONNAME.FieldName = "ACTIONNAME";
 			this.staACTIONNAME.RowsetName = "LISTVIEWACTION";
 			this.staACTIONNAME.Location = new System.Drawing.Point(8, 103);
@@ -217,9 +216,9 @@ namespace sollazo
 			// staMODNAME
 			// 
 			this.staMODNAME.AtomName = "";
-			this.staMODNAME.AtomType = DalteRia.AtomType.AT_FIELD;
+			this.staMODNAME.AtomType = DalteRia.AtomType.UNDEFINED;
 			this.staMODNAME.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.staMODNAME.ControlType = DalteRia.CtlType.TITLE_TYPE;
+			this.staMODNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staMODNAME.FieldName = "MODNAME";
 			this.staMODNAME.RowsetName = "LISTVIEWACTION";
 			this.staMODNAME.Location = new System.Drawing.Point(8, 74);
@@ -237,7 +236,7 @@ namespace sollazo
 			this.fldMODNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldMODNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldMODNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			this.fldMODNAME.ControlType = DalteRia.CtlType.TEXT_TYPE;
+			this.fldMODNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.fldMODNAME.FieldName = "MODNAME";
 			this.fldMODNAME.RowsetName = "LISTVIEWACTION";
 			this.fldMODNAME.HideSelection = true;
@@ -245,7 +244,7 @@ namespace sollazo
 			this.fldMODNAME.Location = new System.Drawing.Point(104, 71);
 			this.fldMODNAME.Multiline = false;
 			this.fldMODNAME.Name = "fldMODNAME";
-			this.fldMODNAME.Placement = DalteRia.Placement.ColTitleChildMain;
+			this.fldMODNAME.Placement = DalteRia.Placement.OnLeft;
 			this.fldMODNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldMODNAME.Size = new System.Drawing.Size(200, 22);
 			this.fldMODNAME.TabIndex = 27;

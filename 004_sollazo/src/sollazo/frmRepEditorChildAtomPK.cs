@@ -76,7 +76,7 @@ namespace sollazo
 		protected override void OnFieldChanged(object sender, FieldGenEventArgs e)
         {
             if (e.Field != null && fldSTRNAMECASE != null &&
-                e.FldEvent == FldEvent.NewValue && e.FieldDef == fldSTRNAMECASE.FieldDef)
+                e.FldEvent == FldEvent.On_Field_Changed && e.FieldDef == fldSTRNAMECASE.FieldDef)
             {
                 // Keeps STRNAME as the upper-case copy of whatever is typed into STRNAMECASE, so
                 // the two never differ except in case; "MyItem" stores "MYITEM". Only a NewValue
@@ -159,8 +159,8 @@ namespace sollazo
             // staAPPSYSTNAME
             // 
             this.staAPPSYSTNAME.AtomName = "";
-            this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.Label;
-            this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.Prefix;
+            this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.Message;
+            this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.StaticText;
             this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
             this.staAPPSYSTNAME.RowsetName = "LISTVIEWMESSAGE";
             this.staAPPSYSTNAME.Location = new System.Drawing.Point(8, 16);
@@ -176,13 +176,13 @@ namespace sollazo
             this.fldAPPSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
             this.fldAPPSYSTNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldAPPSYSTNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.Field;
+            this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.fldAPPSYSTNAME.DropDownWidth = 200;
             this.fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
             this.fldAPPSYSTNAME.RowsetName = "LISTVIEWMESSAGE";
             this.fldAPPSYSTNAME.Location = new System.Drawing.Point(104, 13);
             this.fldAPPSYSTNAME.Name = "fldAPPSYSTNAME";
-            this.fldAPPSYSTNAME.Placement = DalteRia.Placement.Free;
+            this.fldAPPSYSTNAME.Placement = DalteRia.Placement.Default;
             this.fldAPPSYSTNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.fldAPPSYSTNAME.Size = new System.Drawing.Size(200, 22);
             this.fldAPPSYSTNAME.TabIndex = 3;
@@ -194,13 +194,13 @@ namespace sollazo
             this.fldSECTFULLPATH.BackColor = System.Drawing.SystemColors.Window;
             this.fldSECTFULLPATH.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldSECTFULLPATH.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.Field;
+            this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.fldSECTFULLPATH.DropDownWidth = 500;
             this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
             this.fldSECTFULLPATH.RowsetName = "LISTVIEWMESSAGE";
             this.fldSECTFULLPATH.Location = new System.Drawing.Point(104, 42);
             this.fldSECTFULLPATH.Name = "fldSECTFULLPATH";
-            this.fldSECTFULLPATH.Placement = DalteRia.Placement.Free;
+            this.fldSECTFULLPATH.Placement = DalteRia.Placement.Default;
             this.fldSECTFULLPATH.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.fldSECTFULLPATH.Size = new System.Drawing.Size(500, 24);
             this.fldSECTFULLPATH.TabIndex = 4;
@@ -210,8 +210,8 @@ namespace sollazo
             // staSECTFULLPATH
             // 
             this.staSECTFULLPATH.AtomName = "";
-            this.staSECTFULLPATH.AtomType = DalteRia.AtomType.Label;
-            this.staSECTFULLPATH.ControlType = DalteRia.CtlType.Prefix;
+            this.staSECTFULLPATH.AtomType = DalteRia.AtomType.Message;
+            this.staSECTFULLPATH.ControlType = DalteRia.CtlType.StaticText;
             this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
             this.staSECTFULLPATH.RowsetName = "LISTVIEWMESSAGE";
             this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 45);
@@ -227,13 +227,13 @@ namespace sollazo
             this.fldMODNAME.BackColor = System.Drawing.SystemColors.Window;
             this.fldMODNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldMODNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fldMODNAME.ControlType = DalteRia.CtlType.Field;
+            this.fldMODNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.fldMODNAME.DropDownWidth = 501;
             this.fldMODNAME.FieldName = "MODNAME";
             this.fldMODNAME.RowsetName = "LISTVIEWMESSAGE";
             this.fldMODNAME.Location = new System.Drawing.Point(104, 71);
             this.fldMODNAME.Name = "fldMODNAME";
-            this.fldMODNAME.Placement = DalteRia.Placement.Free;
+            this.fldMODNAME.Placement = DalteRia.Placement.Default;
             this.fldMODNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.fldMODNAME.Size = new System.Drawing.Size(501, 25);
             this.fldMODNAME.TabIndex = 6;
@@ -243,8 +243,8 @@ namespace sollazo
             // staMODNAME
             // 
             this.staMODNAME.AtomName = "";
-            this.staMODNAME.AtomType = DalteRia.AtomType.Label;
-            this.staMODNAME.ControlType = DalteRia.CtlType.Prefix;
+            this.staMODNAME.AtomType = DalteRia.AtomType.Message;
+            this.staMODNAME.ControlType = DalteRia.CtlType.StaticText;
             this.staMODNAME.FieldName = "MODNAME";
             this.staMODNAME.RowsetName = "LISTVIEWMESSAGE";
             this.staMODNAME.Location = new System.Drawing.Point(8, 74);
@@ -260,13 +260,13 @@ namespace sollazo
             this.fldSTRNAMECASE.BackColor = System.Drawing.SystemColors.Window;
             this.fldSTRNAMECASE.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldSTRNAMECASE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.fldSTRNAMECASE.ControlType = DalteRia.CtlType.Field;
+            this.fldSTRNAMECASE.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.fldSTRNAMECASE.DropDownWidth = 300;
             this.fldSTRNAMECASE.FieldName = "STRNAMECASE";
             this.fldSTRNAMECASE.RowsetName = "LISTVIEWMESSAGE";
             this.fldSTRNAMECASE.Location = new System.Drawing.Point(104, 100);
             this.fldSTRNAMECASE.Name = "fldSTRNAMECASE";
-            this.fldSTRNAMECASE.Placement = DalteRia.Placement.Free;
+            this.fldSTRNAMECASE.Placement = DalteRia.Placement.Default;
             this.fldSTRNAMECASE.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.fldSTRNAMECASE.Size = new System.Drawing.Size(300, 22);
             this.fldSTRNAMECASE.TabIndex = 0;
@@ -275,8 +275,8 @@ namespace sollazo
             // staSTRNAMECASE
             // 
             this.staSTRNAMECASE.AtomName = "";
-            this.staSTRNAMECASE.AtomType = DalteRia.AtomType.Label;
-            this.staSTRNAMECASE.ControlType = DalteRia.CtlType.Prefix;
+            this.staSTRNAMECASE.AtomType = DalteRia.AtomType.Message;
+            this.staSTRNAMECASE.ControlType = DalteRia.CtlType.StaticText;
             this.staSTRNAMECASE.FieldName = "STRNAMECASE";
             this.staSTRNAMECASE.RowsetName = "LISTVIEWMESSAGE";
             this.staSTRNAMECASE.Location = new System.Drawing.Point(8, 103);

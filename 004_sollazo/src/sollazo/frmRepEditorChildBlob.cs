@@ -183,7 +183,7 @@ public sealed class frmRepEditorChildBlob : frmRepEditorChild
 		nodeAPPSTRLANG.RowsetTreeDefNodeHandler = new DalteRia.Framework.Window.RowsetTreeDefNodeHandler((DalteRia.Framework.Window.RowsetTreeDefNodeHandler)RowsetTreeDefFramework, nodeAppBlobDesc, true);
 
 		// Build system language
-		m_lstSystemLang = m_app.CreateChoiceList(DalteRia.ChoiceType.Language);
+		m_lstSystemLang = m_app.CreateChoiceList(DalteRia.ChoiceType.RepDBDefinitionSystemLang);
 		
 		// Create a language handler
 		m_langHandler = new SCMultiLangHandler( m_app, nodeAPPSTRLANG.RowsetTreeDefNodeHandler, fldLANGLIST, m_lstSystemLang);
@@ -244,10 +244,10 @@ public sealed class frmRepEditorChildBlob : frmRepEditorChild
 
 		switch(eMode)
 			{
-			case DalteRia.Framework.Window.OpenItemModeE.Insert:
-			case DalteRia.Framework.Window.OpenItemModeE.CopyTo:
+			case DalteRia.Framework.Window.OpenItemModeE.ITEM_OPEN_MODE_INSERT_START:
+			case DalteRia.Framework.Window.OpenItemModeE.ITEM_OPEN_MODE_INSERT_COPY:
 				{
-				if(eMode == DalteRia.Framework.Window.OpenItemModeE.Insert)
+				if(eMode == DalteRia.Framework.Window.OpenItemModeE.ITEM_OPEN_MODE_INSERT_START)
 					{
 					AddMandatorySystemLangToAtom();
 					}
@@ -259,7 +259,7 @@ public sealed class frmRepEditorChildBlob : frmRepEditorChild
 
 				break;
 				}
-			case DalteRia.Framework.Window.OpenItemModeE.Update:
+			case DalteRia.Framework.Window.OpenItemModeE.ITEM_OPEN_MODE_EDIT:
 				SCUtil.EnsureCaseSensitiveName(rs.fldBLOBNAMECASE, rs.fldBLOBNAME);
 				break;
 			}
@@ -284,13 +284,13 @@ public sealed class frmRepEditorChildBlob : frmRepEditorChild
 		base.SetReadOnlyState(bEnabled);
 
 		DalteRia.Framework.Window.RowsetTreeDefNodeHandler nodeHandler = nodeAPPSTRLANG.RowsetTreeDefNodeHandler;
-		((DalteRia.Framework.Window.RowsetTreeDefNodeHandler)RowsetTreeDefFramework).AllowInsert = bEnabled ? DalteRia.Framework.Window.sdAllow.Allow : DalteRia.Framework.Window.sdAllow.Disallow;
+		((DalteRia.Framework.Window.RowsetTreeDefNodeHandler)RowsetTreeDefFramework).AllowInsert = bEnabled ? DalteRia.Framework.Window.sdAllow.ALLOW_TRUE : DalteRia.Framework.Window.sdAllow.NOT_ALLOWED;
 
 		// Update, delete and the blob edit controls require both write access and an existing
 		// APPBLOB row. Insert needs only write access, so a new item can still be created when the
 		// rowset is empty.
 		bEnabled = (bEnabled && m_blob.rsBlob.LineCount != 0) ? true : false;
-		DalteRia.Framework.Window.sdAllow allow = bEnabled ? DalteRia.Framework.Window.sdAllow.Allow : DalteRia.Framework.Window.sdAllow.Disallow;
+		DalteRia.Framework.Window.sdAllow allow = bEnabled ? DalteRia.Framework.Window.sdAllow.ALLOW_TRUE : DalteRia.Framework.Window.sdAllow.NOT_ALLOWED;
 		((DalteRia.Framework.Window.RowsetTreeDefNodeHandler)RowsetTreeDefFramework).AllowUpdate = allow;
 		((DalteRia.Framework.Window.RowsetTreeDefNodeHandler)RowsetTreeDefFramework).AllowDelete = allow;
 		nodeHandler.AllowUpdate = allow;
@@ -307,7 +307,7 @@ public sealed class frmRepEditorChildBlob : frmRepEditorChild
 		switch (e.Cmd)
 			{
 			case DalteRia.Framework.Window.sdToolbarCmd.Edit_DELETE_ABORT:
-			case DalteRia.Framework.Window.sdToolbarCmd.Edit_INSERT_ABORT:
+			case DalteRia.Framework.Window.sdToolbarCmd.CancelInsert:
 			case DalteRia.Framework.Window.sdToolbarCmd.Edit_UPDATE_ABORT:
 				// After an aborted edit, the language rows are back to their stored state, so the
 				// list shown in fldLANGLIST is rebuilt to match.
@@ -334,7 +334,7 @@ public sealed class frmRepEditorChildBlob : frmRepEditorChild
 
 			switch(rs.LineState)
 				{
-				case DalteRia.LineState.Deleted:
+				case DalteRia.LineState.LineStateDeleted:
 					bBeforeSaveB = m_blob.ValidateBeforeDelete();
 					break;
 				default:
@@ -419,7 +419,7 @@ public sealed class frmRepEditorChildBlob : frmRepEditorChild
 	/// </summary>
 	private void SetButtonState(BlobStateE eBlobState)
 		{
-		bool bEnableUpdate = ((DalteRia.Framework.Window.RowsetTreeDefNodeHandler)RowsetTreeDefFramework).AllowUpdate == DalteRia.Framework.Window.sdAllow.Disallow ? false : true;
+		bool bEnableUpdate = ((DalteRia.Framework.Window.RowsetTreeDefNodeHandler)RowsetTreeDefFramework).AllowUpdate == DalteRia.Framework.Window.sdAllow.NOT_ALLOWED ? false : true;
 
 		switch(eBlobState)
 			{
@@ -461,7 +461,7 @@ public sealed class frmRepEditorChildBlob : frmRepEditorChild
 
 		// A deleted language line still shows its blob, but in the Disabled state: copy and export
 		// stay available while paste and import are blocked.
-		bool bCtrlCanBeEnabled = m_blob.rsAppBlobDesc.LineState != DalteRia.LineState.Deleted;
+		bool bCtrlCanBeEnabled = m_blob.rsAppBlobDesc.LineState != DalteRia.LineState.LineStateDeleted;
 		blobCtl.Enabled = bCtrlCanBeEnabled;
 
 		if ( blob == null )
@@ -498,7 +498,7 @@ public sealed class frmRepEditorChildBlob : frmRepEditorChild
 		string strFilter = "All files (*.*)|*.*";
 		// Blob_Invalid is treated as a bitmap, so the save dialog offers ".bmp". A type not in the
 		// table keeps the all-files filter and an empty default extension.
-		if(eType == DalteRia.BlobType.Blob_Invalid)
+		if(eType == DalteRia.BlobType.Blob_Unknown)
 			eType = DalteRia.BlobType.Blob_BMP;
 		strDefExt = "";
 
@@ -674,7 +674,7 @@ public sealed class frmRepEditorChildBlob : frmRepEditorChild
 			this.tbMain.Name = "tbMain";
 			this.tbMain.Size = new System.Drawing.Size(698, 24);
 			this.tbMain.TabIndex = 0;
-			this.tbMain.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.LARGE;
+			this.tbMain.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.LARGE_ICONS;
 			// 
 			// tabControlMain
 			// 
@@ -721,13 +721,13 @@ public sealed class frmRepEditorChildBlob : frmRepEditorChild
 			// 
 			// staBLOBNAMECASE
 			// 
-			this.staBLOBNAMECASE.AtomType = DalteRia.AtomType.None;
-			this.staBLOBNAMECASE.ControlType = DalteRia.CtlType.TextBox;
+			this.staBLOBNAMECASE.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staBLOBNAMECASE.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staBLOBNAMECASE.FieldName = "BLOBNAMECASE";
 			this.staBLOBNAMECASE.Location = new System.Drawing.Point(11, 121);
 			this.staBLOBNAMECASE.Name = "staBLOBNAMECASE";
 			this.staBLOBNAMECASE.Prefix = false;
-			this.staBLOBNAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.MANDATORY;
+			this.staBLOBNAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
 			this.staBLOBNAMECASE.RowsetName = "APPBLOB";
 			this.staBLOBNAMECASE.Size = new System.Drawing.Size(96, 16);
 			this.staBLOBNAMECASE.TabIndex = 6;
@@ -774,7 +774,7 @@ public sealed class frmRepEditorChildBlob : frmRepEditorChild
 			this.staLinkMODNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.staLinkMODNAME.Location = new System.Drawing.Point(8, 93);
 			this.staLinkMODNAME.Name = "staLinkMODNAME";
-			this.staLinkMODNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Mandatory;
+			this.staLinkMODNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
 			this.staLinkMODNAME.Size = new System.Drawing.Size(90, 16);
 			this.staLinkMODNAME.TabIndex = 4;
 			this.staLinkMODNAME.TabStop = true;
@@ -787,7 +787,7 @@ public sealed class frmRepEditorChildBlob : frmRepEditorChild
 			this.staLinkAPPSYSTNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.staLinkAPPSYSTNAME.Location = new System.Drawing.Point(8, 35);
 			this.staLinkAPPSYSTNAME.Name = "staLinkAPPSYSTNAME";
-			this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Mandatory;
+			this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
 			this.staLinkAPPSYSTNAME.Size = new System.Drawing.Size(96, 16);
 			this.staLinkAPPSYSTNAME.TabIndex = 0;
 			this.staLinkAPPSYSTNAME.TabStop = true;
@@ -800,7 +800,7 @@ public sealed class frmRepEditorChildBlob : frmRepEditorChild
 			this.staLinkSECTFULLPATH.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.staLinkSECTFULLPATH.Location = new System.Drawing.Point(8, 64);
 			this.staLinkSECTFULLPATH.Name = "staLinkSECTFULLPATH";
-			this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Mandatory;
+			this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
 			this.staLinkSECTFULLPATH.Size = new System.Drawing.Size(96, 16);
 			this.staLinkSECTFULLPATH.TabIndex = 2;
 			this.staLinkSECTFULLPATH.TabStop = true;
@@ -845,13 +845,13 @@ public sealed class frmRepEditorChildBlob : frmRepEditorChild
 			// 
 			// staBLOBSDESC
 			// 
-			this.staBLOBSDESC.AtomType = DalteRia.AtomType.None;
-			this.staBLOBSDESC.ControlType = DalteRia.CtlType.TextBox;
+			this.staBLOBSDESC.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staBLOBSDESC.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staBLOBSDESC.FieldName = "BLOBSDESC";
 			this.staBLOBSDESC.Location = new System.Drawing.Point(8, 126);
 			this.staBLOBSDESC.Name = "staBLOBSDESC";
 			this.staBLOBSDESC.Prefix = false;
-			this.staBLOBSDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Unmandatory;
+			this.staBLOBSDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
 			this.staBLOBSDESC.RowsetName = "APPBLOBDESC";
 			this.staBLOBSDESC.Size = new System.Drawing.Size(96, 16);
 			this.staBLOBSDESC.TabIndex = 3;
@@ -861,7 +861,7 @@ public sealed class frmRepEditorChildBlob : frmRepEditorChild
 			// fldBLOBTYPE
 			// 
 			this.fldBLOBTYPE.BackColor = System.Drawing.SystemColors.Window;
-			this.fldBLOBTYPE.ControlType = DalteRia.CtlType.ComboBox;
+			this.fldBLOBTYPE.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldBLOBTYPE.DropDownWidth = 200;
 			this.fldBLOBTYPE.FieldName = "BLOBTYPE";
 			this.fldBLOBTYPE.Location = new System.Drawing.Point(154, 246);
@@ -884,13 +884,13 @@ public sealed class frmRepEditorChildBlob : frmRepEditorChild
 			// 
 			// staBLOBTYPE
 			// 
-			this.staBLOBTYPE.AtomType = DalteRia.AtomType.None;
-			this.staBLOBTYPE.ControlType = DalteRia.CtlType.TextBox;
+			this.staBLOBTYPE.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staBLOBTYPE.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staBLOBTYPE.FieldName = "BLOBTYPE";
 			this.staBLOBTYPE.Location = new System.Drawing.Point(8, 249);
 			this.staBLOBTYPE.Name = "staBLOBTYPE";
 			this.staBLOBTYPE.Prefix = false;
-			this.staBLOBTYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Unmandatory;
+			this.staBLOBTYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
 			this.staBLOBTYPE.RowsetName = "APPBLOBDESC";
 			this.staBLOBTYPE.Size = new System.Drawing.Size(80, 16);
 			this.staBLOBTYPE.TabIndex = 7;
@@ -899,13 +899,13 @@ public sealed class frmRepEditorChildBlob : frmRepEditorChild
 			// 
 			// staBLOBDESC
 			// 
-			this.staBLOBDESC.AtomType = DalteRia.AtomType.None;
-			this.staBLOBDESC.ControlType = DalteRia.CtlType.TextBox;
+			this.staBLOBDESC.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staBLOBDESC.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staBLOBDESC.FieldName = "BLOBDESC";
 			this.staBLOBDESC.Location = new System.Drawing.Point(8, 148);
 			this.staBLOBDESC.Name = "staBLOBDESC";
 			this.staBLOBDESC.Prefix = false;
-			this.staBLOBDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Unmandatory;
+			this.staBLOBDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
 			this.staBLOBDESC.RowsetName = "APPBLOBDESC";
 			this.staBLOBDESC.Size = new System.Drawing.Size(96, 16);
 			this.staBLOBDESC.TabIndex = 5;
@@ -979,7 +979,7 @@ public sealed class frmRepEditorChildBlob : frmRepEditorChild
 			this.nodeAPPSTRLANG.Name = "nodeAPPSTRLANG";
 			this.nodeAPPSTRLANG.Size = new System.Drawing.Size(684, 24);
 			this.nodeAPPSTRLANG.TabIndex = 0;
-			this.nodeAPPSTRLANG.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.LARGE;
+			this.nodeAPPSTRLANG.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.LARGE_ICONS;
 			// 
 			// fldLANGLIST
 			// 
@@ -995,13 +995,13 @@ public sealed class frmRepEditorChildBlob : frmRepEditorChild
 			// 
 			// staLANGLIST
 			// 
-			this.staLANGLIST.AtomType = DalteRia.AtomType.None;
-			this.staLANGLIST.ControlType = DalteRia.CtlType.TextBox;
+			this.staLANGLIST.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staLANGLIST.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staLANGLIST.FieldName = "DEFINEDLANGLIST";
 			this.staLANGLIST.Location = new System.Drawing.Point(8, 32);
 			this.staLANGLIST.Name = "staLANGLIST";
 			this.staLANGLIST.Prefix = false;
-			this.staLANGLIST.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Unmandatory;
+			this.staLANGLIST.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
 			this.staLANGLIST.RowsetName = "APPBLOB";
 			this.staLANGLIST.Size = new System.Drawing.Size(96, 16);
 			this.staLANGLIST.TabIndex = 1;

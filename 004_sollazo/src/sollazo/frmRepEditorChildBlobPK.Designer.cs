@@ -53,8 +53,8 @@ namespace sollazo {
             // 
             // staModName
             // 
-            this.staModName.AtomType = DalteRia.AtomType.UserText;
-            this.staModName.ControlType = DalteRia.CtlType.Static;
+            this.staModName.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staModName.ControlType = DalteRia.CtlType.StaticText;
             this.staModName.FieldName = "MODNAME";
             this.staModName.Location = new System.Drawing.Point(8, 74);
             this.staModName.Name = "staModName";
@@ -67,8 +67,8 @@ namespace sollazo {
             // 
             // staSectFullPath
             // 
-            this.staSectFullPath.AtomType = DalteRia.AtomType.UserText;
-            this.staSectFullPath.ControlType = DalteRia.CtlType.Static;
+            this.staSectFullPath.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staSectFullPath.ControlType = DalteRia.CtlType.StaticText;
             this.staSectFullPath.FieldName = "SECTFULLPATH";
             this.staSectFullPath.Location = new System.Drawing.Point(8, 45);
             this.staSectFullPath.Name = "staSectFullPath";
@@ -118,8 +118,8 @@ namespace sollazo {
             // 
             // staAppSystName
             // 
-            this.staAppSystName.AtomType = DalteRia.AtomType.UserText;
-            this.staAppSystName.ControlType = DalteRia.CtlType.Static;
+            this.staAppSystName.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staAppSystName.ControlType = DalteRia.CtlType.StaticText;
             this.staAppSystName.FieldName = "APPSYSTNAME";
             this.staAppSystName.Location = new System.Drawing.Point(8, 16);
             this.staAppSystName.Name = "staAppSystName";
@@ -132,8 +132,8 @@ namespace sollazo {
             // 
             // staBlobNameCase
             // 
-            this.staBlobNameCase.AtomType = DalteRia.AtomType.UserText;
-            this.staBlobNameCase.ControlType = DalteRia.CtlType.Static;
+            this.staBlobNameCase.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staBlobNameCase.ControlType = DalteRia.CtlType.StaticText;
             this.staBlobNameCase.FieldName = "BLOBNAMECASE";
             this.staBlobNameCase.Location = new System.Drawing.Point(8, 103);
             this.staBlobNameCase.Name = "staBlobNameCase";

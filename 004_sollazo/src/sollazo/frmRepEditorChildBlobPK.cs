@@ -27,7 +27,7 @@ namespace sollazo {
         protected override void OnFieldChanged(object sender, FieldGenEventArgs e) {
             // The null check covers events raised before InitializeComponent has created the
             // field.
-            if (fldBlobNameCase != null && e.FldEvent == FldEvent.Changed && e.FieldDef == fldBlobNameCase.FieldDef) {
+            if (fldBlobNameCase != null && e.FldEvent == FldEvent.On_Field_Changed && e.FieldDef == fldBlobNameCase.FieldDef) {
                 // BLOBNAME is kept as the upper-case copy of the typed name, so the stored key
                 // matches regardless of the case the user entered, e.g. "MyIcon" becomes "MYICON".
                 m_rs.RowsetDef.FieldDefs["BLOBNAME"].Value = e.FieldDef.Value.ToUpper();

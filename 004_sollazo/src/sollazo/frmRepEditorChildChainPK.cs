@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using DalteRia;
-using sdProtec2;
 
 namespace sollazo
 {
@@ -139,8 +138,8 @@ namespace sollazo
 			// 
 			// staAPPOWNSYSTNAME
 			// 
-			this.staAPPOWNSYSTNAME.AtomType = DalteRia.AtomType.Label;
-			this.staAPPOWNSYSTNAME.ControlType = DalteRia.CtlType.TextBox;
+			this.staAPPOWNSYSTNAME.AtomType = DalteRia.AtomType.Message;
+			this.staAPPOWNSYSTNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staAPPOWNSYSTNAME.FieldName = "APPOWNSYSTNAME";
 			this.staAPPOWNSYSTNAME.Location = new System.Drawing.Point(8, 16);
 			this.staAPPOWNSYSTNAME.Name = "staAPPOWNSYSTNAME";
@@ -153,8 +152,8 @@ namespace sollazo
 			// 
 			// staAPPSUBSYSTNAME
 			// 
-			this.staAPPSUBSYSTNAME.AtomType = DalteRia.AtomType.Label;
-			this.staAPPSUBSYSTNAME.ControlType = DalteRia.CtlType.TextBox;
+			this.staAPPSUBSYSTNAME.AtomType = DalteRia.AtomType.Message;
+			this.staAPPSUBSYSTNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staAPPSUBSYSTNAME.FieldName = "APPSUBSYSTNAME";
 			this.staAPPSUBSYSTNAME.Location = new System.Drawing.Point(8, 102);
 			this.staAPPSUBSYSTNAME.Name = "staAPPSUBSYSTNAME";
@@ -178,8 +177,8 @@ namespace sollazo
 			// 
 			// staMENUPOS
 			// 
-			this.staMENUPOS.AtomType = DalteRia.AtomType.Label;
-			this.staMENUPOS.ControlType = DalteRia.CtlType.TextBox;
+			this.staMENUPOS.AtomType = DalteRia.AtomType.Message;
+			this.staMENUPOS.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staMENUPOS.FieldName = "MENUPOS";
 			this.staMENUPOS.Location = new System.Drawing.Point(8, 132);
 			this.staMENUPOS.Name = "staMENUPOS";
@@ -192,8 +191,8 @@ namespace sollazo
 			// 
 			// staAPPSYSTNAME
 			// 
-			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.Label;
-			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.TextBox;
+			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.Message;
+			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.staAPPSYSTNAME.Location = new System.Drawing.Point(8, 71);
 			this.staAPPSYSTNAME.Name = "staAPPSYSTNAME";
@@ -206,8 +205,8 @@ namespace sollazo
 			// 
 			// staSECTFULLPATH
 			// 
-			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.Label;
-			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.TextBox;
+			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.Message;
+			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 44);
 			this.staSECTFULLPATH.Name = "staSECTFULLPATH";
@@ -221,7 +220,7 @@ namespace sollazo
 			// fldAPPSUBSYSTNAME
 			// 
 			this.fldAPPSUBSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
-			this.fldAPPSUBSYSTNAME.ControlType = DalteRia.CtlType.ComboBox;
+			this.fldAPPSUBSYSTNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldAPPSUBSYSTNAME.DropDownWidth = 496;
 			this.fldAPPSUBSYSTNAME.FieldName = "APPSUBSYSTNAME";
 			this.fldAPPSUBSYSTNAME.Location = new System.Drawing.Point(115, 99);
@@ -235,7 +234,7 @@ namespace sollazo
 			// 
 			this.fldAPPSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldAPPSYSTNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.ComboBox;
+			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldAPPSYSTNAME.DropDownWidth = 496;
 			this.fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.fldAPPSYSTNAME.Location = new System.Drawing.Point(115, 70);
@@ -251,7 +250,7 @@ namespace sollazo
 			// 
 			this.fldSECTFULLPATH.BackColor = System.Drawing.SystemColors.Window;
 			this.fldSECTFULLPATH.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.ComboBox;
+			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldSECTFULLPATH.DropDownWidth = 496;
 			this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.fldSECTFULLPATH.Location = new System.Drawing.Point(115, 41);

@@ -87,7 +87,7 @@ namespace sollazo
             // The system's languages must be loaded into m_lstSystemLang before AddLangChildv uses
             // them to create one text line per language.
             ReadSystemLangv();
-            if (eMode == OpenItemModeE.OIM_NEW)
+            if (eMode == OpenItemModeE.ITEM_OPEN_MODE_INSERT_START)
             {
                 AddLangChildv();
             }
@@ -108,9 +108,9 @@ namespace sollazo
             if (bHasLines && !m_bReadOnlyEditor && !m_chainingMenu.CheckIfCurrentProtectEntryIsValid())
             {
                 Field fldProtect = m_chainingMenu.rsChainingMenu.fldPROTECPRGID;
-                m_app.Errors.Add(0, ErrorLevel.ERL_ERROR,
-                    string.Format(m_app.GetAtomText("ENTRY_DOESNT_EXISTS", AtomType.ATM_MESSAGE), fldProtect.Value),
-                    fldProtect.FieldDef.Name, ObjType.OBJ_FIELD, fldProtect.FieldDef);
+                m_app.Errors.Add(0, ErrorLevel.EL_VALIDATION_ERROR,
+                    string.Format(m_app.GetAtomText("ENTRY_DOESNT_EXISTS", AtomType.Message), fldProtect.Value),
+                    fldProtect.FieldDef.Name, ObjType.OBJTYPE_FIELD_DEF, fldProtect.FieldDef);
                 this.RowsetTreeDefFramework.TriggerErrorsV();
             }
 
@@ -196,7 +196,7 @@ namespace sollazo
                     m_langHandler.BuildLangList();
                     break;
 
-                case sdToolbarCmd.CMD_DELETE:		// Delete
+                case sdToolbarCmd.sdDELETE_LINE:		// Delete
                     m_langHandler.BuildLangList();
                     break;
             }
@@ -208,12 +208,14 @@ namespace sollazo
             bool bIsValid = base.AfterValidateB();
             if (bIsValid)
             {
-                // New or changed lines get the full pre-save check, and all other lines only get
-                // the language check.
+                // New or changed lines get the full pre-save check, a deleted one none (its language
+                // lines go with it), and all other lines only get the language check.
                 switch (m_chainingMenu.rsChainingMenu.LineState)
                 {
-                    case LineState.LST_INSERTED:
-                    case LineState.LST_DIRTY:
+                    case LineState.LineStateDeleted:
+                        break;
+                    case LineState.LineState_Insert:
+                    case LineState.LS_Modified:
                         bIsValid = m_chainingMenu.ValidateBeforeSave();
 						// When validation fails, tab index 1, the language tab, is shown. For new
 						// or changed lines this happens only if the error is on LANGUE.
@@ -236,9 +238,12 @@ namespace sollazo
             bool bIsValid = base.BeforeSaveB();
             if (bIsValid)
             {
-                // Deleting a line is checked only after the base checks pass.
-                if (m_chainingMenu.rsChainingMenu.LineState == LineState.LST_DELETED)
+                // Deleting a line is checked only after the base checks pass; any other line is
+                // checked for saving (which also packs the item's target into MENUPROG).
+                if (m_chainingMenu.rsChainingMenu.LineState == LineState.LineStateDeleted)
                     bIsValid = m_chainingMenu.ValidateBeforeDelete();
+                else
+                    bIsValid = m_chainingMenu.ValidateBeforeSave();
             }
             return bIsValid;
         }
@@ -248,7 +253,7 @@ namespace sollazo
             base.SetReadOnlyState(bEnabled);
 
             var treeHdl = this.nodeSYSTMENULISTTXT.RowsetTreeDefNodeHandler;
-            var state = bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.ALLOW_FALSE;
+            var state = bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED;
             
             // des/habilitamos toolbar insert
             this.RowsetTreeDefFramework.AllowInsert = state;
@@ -259,7 +264,7 @@ namespace sollazo
             // Si no hay lineas en Chainingmenu, las opciones quedan descativadas
             bEnabled = bEnabled && m_chainingMenu.rsChainingMenu.LineCount != 0;
 
-            state = bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.ALLOW_FALSE;
+            state = bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED;
 
             // des/habilitamos toolbar modify
             this.RowsetTreeDefFramework.AllowUpdate = state;
@@ -487,13 +492,13 @@ namespace sollazo
             // 
             // staMENUPOS
             // 
-            this.staMENUPOS.AtomType = DalteRia.AtomType.ATM_BASE;
-            this.staMENUPOS.ControlType = DalteRia.CtlType.FT_DATE;
+            this.staMENUPOS.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staMENUPOS.ControlType = DalteRia.CtlType.StaticText;
             this.staMENUPOS.FieldName = "MENUPOS";
             this.staMENUPOS.Location = new System.Drawing.Point(11, 173);
             this.staMENUPOS.Name = "staMENUPOS";
             this.staMENUPOS.Prefix = false;
-            this.staMENUPOS.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+            this.staMENUPOS.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staMENUPOS.RowsetName = "SYSTMENULIST";
             this.staMENUPOS.Size = new System.Drawing.Size(61, 16);
             this.staMENUPOS.TabIndex = 4;
@@ -572,7 +577,7 @@ namespace sollazo
             this.staLinkSECTFULLPATH.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkSECTFULLPATH.Location = new System.Drawing.Point(8, 61);
             this.staLinkSECTFULLPATH.Name = "staLinkSECTFULLPATH";
-            this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Required;
+            this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.staLinkSECTFULLPATH.Size = new System.Drawing.Size(96, 16);
             this.staLinkSECTFULLPATH.TabIndex = 11;
             this.staLinkSECTFULLPATH.TabStop = true;
@@ -580,13 +585,13 @@ namespace sollazo
             // 
             // staMENUSDESC
             // 
-            this.staMENUSDESC.AtomType = DalteRia.AtomType.ATM_BASE;
-            this.staMENUSDESC.ControlType = DalteRia.CtlType.FT_DATE;
+            this.staMENUSDESC.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staMENUSDESC.ControlType = DalteRia.CtlType.StaticText;
             this.staMENUSDESC.FieldName = "MENUSDESC";
             this.staMENUSDESC.Location = new System.Drawing.Point(11, 203);
             this.staMENUSDESC.Name = "staMENUSDESC";
             this.staMENUSDESC.Prefix = false;
-            this.staMENUSDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+            this.staMENUSDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staMENUSDESC.RowsetName = "SYSTMENULIST";
             this.staMENUSDESC.Size = new System.Drawing.Size(60, 16);
             this.staMENUSDESC.TabIndex = 8;
@@ -597,7 +602,7 @@ namespace sollazo
             // 
             this.fldSECTFULLPATH.BackColor = System.Drawing.SystemColors.Window;
             this.fldSECTFULLPATH.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.FT_COMBOBOX;
+            this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.fldSECTFULLPATH.DropDownWidth = 478;
             this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
             this.fldSECTFULLPATH.Location = new System.Drawing.Point(109, 61);
@@ -644,13 +649,13 @@ namespace sollazo
             // 
             // staAPPSYSTNAME
             // 
-            this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.ATM_BASE;
-            this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.FT_DATE;
+            this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.StaticText;
             this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
             this.staAPPSYSTNAME.Location = new System.Drawing.Point(6, 18);
             this.staAPPSYSTNAME.Name = "staAPPSYSTNAME";
             this.staAPPSYSTNAME.Prefix = false;
-            this.staAPPSYSTNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+            this.staAPPSYSTNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staAPPSYSTNAME.RowsetName = "SYSTMENULIST";
             this.staAPPSYSTNAME.Size = new System.Drawing.Size(51, 16);
             this.staAPPSYSTNAME.TabIndex = 0;
@@ -659,13 +664,13 @@ namespace sollazo
             // 
             // staAPPSUBSYSTNAME
             // 
-            this.staAPPSUBSYSTNAME.AtomType = DalteRia.AtomType.ATM_BASE;
-            this.staAPPSUBSYSTNAME.ControlType = DalteRia.CtlType.FT_DATE;
+            this.staAPPSUBSYSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staAPPSUBSYSTNAME.ControlType = DalteRia.CtlType.StaticText;
             this.staAPPSUBSYSTNAME.FieldName = "APPSUBSYSTNAME";
             this.staAPPSUBSYSTNAME.Location = new System.Drawing.Point(6, 46);
             this.staAPPSUBSYSTNAME.Name = "staAPPSUBSYSTNAME";
             this.staAPPSUBSYSTNAME.Prefix = false;
-            this.staAPPSUBSYSTNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+            this.staAPPSUBSYSTNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staAPPSUBSYSTNAME.RowsetName = "SYSTMENULIST";
             this.staAPPSUBSYSTNAME.Size = new System.Drawing.Size(60, 16);
             this.staAPPSUBSYSTNAME.TabIndex = 2;
@@ -685,13 +690,13 @@ namespace sollazo
             // 
             // staACCESSCAT
             // 
-            this.staACCESSCAT.AtomType = DalteRia.AtomType.ATM_BASE;
-            this.staACCESSCAT.ControlType = DalteRia.CtlType.FT_DATE;
+            this.staACCESSCAT.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staACCESSCAT.ControlType = DalteRia.CtlType.StaticText;
             this.staACCESSCAT.FieldName = "ACCESSCAT";
             this.staACCESSCAT.Location = new System.Drawing.Point(392, 177);
             this.staACCESSCAT.Name = "staACCESSCAT";
             this.staACCESSCAT.Prefix = false;
-            this.staACCESSCAT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+            this.staACCESSCAT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staACCESSCAT.RowsetName = "SYSTMENULIST";
             this.staACCESSCAT.Size = new System.Drawing.Size(96, 16);
             this.staACCESSCAT.TabIndex = 6;
@@ -705,7 +710,7 @@ namespace sollazo
             this.staLinkAPPOWNSYSTNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkAPPOWNSYSTNAME.Location = new System.Drawing.Point(8, 31);
             this.staLinkAPPOWNSYSTNAME.Name = "staLinkAPPOWNSYSTNAME";
-            this.staLinkAPPOWNSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Required;
+            this.staLinkAPPOWNSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.staLinkAPPOWNSYSTNAME.Size = new System.Drawing.Size(66, 16);
             this.staLinkAPPOWNSYSTNAME.TabIndex = 0;
             this.staLinkAPPOWNSYSTNAME.TabStop = true;
@@ -937,7 +942,7 @@ namespace sollazo
             this.staLinkMENUDESC.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkMENUDESC.Location = new System.Drawing.Point(8, 124);
             this.staLinkMENUDESC.Name = "staLinkMENUDESC";
-            this.staLinkMENUDESC.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Required;
+            this.staLinkMENUDESC.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.staLinkMENUDESC.Size = new System.Drawing.Size(95, 34);
             this.staLinkMENUDESC.TabIndex = 3;
             this.staLinkMENUDESC.TabStop = true;
@@ -946,7 +951,7 @@ namespace sollazo
             // fldLANGLIST
             // 
             this.fldLANGLIST.BackColor = System.Drawing.SystemColors.Window;
-            this.fldLANGLIST.ControlType = DalteRia.CtlType.FT_MULTILINE;
+            this.fldLANGLIST.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.fldLANGLIST.DropDownWidth = 172;
             this.fldLANGLIST.FieldName = "DEFINEDLANGLIST";
             this.fldLANGLIST.ImeMode = System.Windows.Forms.ImeMode.Off;
@@ -966,13 +971,13 @@ namespace sollazo
             // 
             // staLANGUE
             // 
-            this.staLANGUE.AtomType = DalteRia.AtomType.ATM_BASE;
-            this.staLANGUE.ControlType = DalteRia.CtlType.FT_DATE;
+            this.staLANGUE.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staLANGUE.ControlType = DalteRia.CtlType.StaticText;
             this.staLANGUE.FieldName = "DEFINEDLANGLIST";
             this.staLANGUE.Location = new System.Drawing.Point(8, 32);
             this.staLANGUE.Name = "staLANGUE";
             this.staLANGUE.Prefix = false;
-            this.staLANGUE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+            this.staLANGUE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staLANGUE.RowsetName = "SYSTMENULIST";
             this.staLANGUE.Size = new System.Drawing.Size(62, 16);
             this.staLANGUE.TabIndex = 1;

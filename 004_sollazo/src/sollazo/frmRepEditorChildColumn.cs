@@ -172,7 +172,7 @@ namespace sollazo
             t_mi = new MenuItem("-");
             MenuItem t_miMoveTo = new MenuItem(t_biFileMoveTo.Text);
             t_mnuCtx.MenuItems.AddRange(new System.Windows.Forms.MenuItem[]{t_mi,t_miMoveTo});
-            m_repEditor.m_cmdHolder.AddCmd(CMD_MOVE_TO, this.CmdMoveTo, CmdHolder.CmdStateE.CS_ENABLED);
+            m_repEditor.m_cmdHolder.AddCmd(CMD_MOVE_TO, this.CmdMoveTo, CmdHolder.CmdStateE.CMD_ENABLED);
             m_repEditor.m_cmdHolder.AddTrigger(null, CMD_MOVE_TO, t_biFileMoveTo, t_miMoveTo);
         }
 
@@ -187,12 +187,12 @@ namespace sollazo
             {
                 // For a copy or a new document, the case-preserving name is taken from the
                 // selection buffer row.
-                case OpenItemModeE.COPY_WITH_NEW_DOCUMENT:
-                case OpenItemModeE.DOCUMENT_FROM_FORM:
+                case OpenItemModeE.ITEM_OPEN_MODE_INSERT_START:
+                case OpenItemModeE.ITEM_OPEN_MODE_INSERT_COPY:
                     FieldDef t_colnamecase = SelectionBufferRowset.RowsetDef.FieldDefs["COLNAMECASE"];
                     fldCOLNAMECASE.FieldDef.Value = t_colnamecase.Value;
                     break;
-                case OpenItemModeE.DOCUMENT_FROM_DATABASE:
+                case OpenItemModeE.ITEM_OPEN_MODE_EDIT:
                     RCColumn rsColumn = m_column.rsColumn;
                     // Records read from the database may lack the case-preserving name, so it is
                     // filled in from COLNAME.
@@ -213,14 +213,14 @@ namespace sollazo
             base.SetReadOnlyState(bEnabled);
 
             // m_repEditor bude mit zmeneny tlacidla  (SingleRepEditor)
-            CmdHolder.CmdStateE eCmdStateE = bEnabled ? CmdHolder.CmdStateE.CS_ENABLED : CmdHolder.CmdStateE.CS_DISABLED;
+            CmdHolder.CmdStateE eCmdStateE = bEnabled ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED;
             m_repEditor.m_cmdHolder.SetCmdState(CMD_MOVE_TO, eCmdStateE);
-            this.RowsetTreeDefFramework.AllowInsert = bEnabled ? sdAllow.ALLOW : sdAllow.DISALLOW;
+            this.RowsetTreeDefFramework.AllowInsert = bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED;
 
             // Insert follows read-only mode alone, but update and delete also need an existing
             // line. With an empty rowset only insert is allowed.
             bEnabled = (bEnabled && m_column.rsColumn.LineCount != 0);
-            sdAllow eAllow = bEnabled ? sdAllow.ALLOW : sdAllow.DISALLOW;
+            sdAllow eAllow = bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED;
             this.RowsetTreeDefFramework.AllowUpdate = eAllow;
             this.RowsetTreeDefFramework.AllowDelete = eAllow;
         }
@@ -235,7 +235,7 @@ namespace sollazo
             LineState t_line_state = m_column.rsColumn.LineState;
             // Deleted lines go through delete validation. All other lines have their case name
             // filled in first and then go through save validation.
-            if (LineState.DELETED == t_line_state )
+            if (LineState.LineStateDeleted == t_line_state )
             {
                 t_btmp = m_column.ValidateBeforeDelete();
             }
@@ -284,11 +284,11 @@ namespace sollazo
                         case RepColumn.ColTypeE.CT_DECIMAL:
                         case RepColumn.ColTypeE.CT_OBJECT:
                         case RepColumn.ColTypeE.CT_FIX_STRING:
-                            String text = m_app.GetAtomText("BAD_COL_MAX_SIZE", AtomType.LABEL);
-                            m_app.Errors.Add(0, ErrorLevel.ERR_ERROR, text, fldCOLMAXSIZE.Name, ObjType.FIELD, e.FieldDef);
+                            String text = m_app.GetAtomText("BAD_COL_MAX_SIZE", AtomType.Message);
+                            m_app.Errors.Add(0, ErrorLevel.EL_VALIDATION_ERROR, text, fldCOLMAXSIZE.Name, ObjType.OBJTYPE_FIELD_DEF, e.FieldDef);
 
                             this.fldCOLMAXSIZE.Select();
-                            e.EventState = EventState.CANCEL_CHANGE_ALLOW_VALID;
+                            e.EventState = EventState.Cancel;
                             break;
                         default:
                             break;
@@ -340,14 +340,14 @@ namespace sollazo
                 // change still goes through.
                 if (e.FieldDef.Value.Trim().Length > 16)
                 {
-                    String text = m_app.GetAtomText("WARNING_COL_SIZE", AtomType.LABEL);
-                    m_app.Errors.Add(0, ErrorLevel.ERR_WARNING, text, e.FieldDef.Name, ObjType.FIELD, e.FieldDef);
+                    String text = m_app.GetAtomText("WARNING_COL_SIZE", AtomType.Message);
+                    m_app.Errors.Add(0, ErrorLevel.ERROR_LEVEL_WARNING, text, e.FieldDef.Name, ObjType.OBJTYPE_FIELD_DEF, e.FieldDef);
                 }
             }
 
             // The base handler is skipped when a check above cancelled the change, so a rejected
             // value is not passed on for further processing.
-            if( e.EventState != EventState.CANCEL_CHANGE_ALLOW_VALID )
+            if( e.EventState != EventState.Cancel )
                 base.OnFldAfterValidAns(sender, e);
         }
         #endregion
@@ -365,13 +365,13 @@ namespace sollazo
         {
             RCColumn column = this.m_column.rsColumn;
             Rowset rs = column;
-            if( rs.CurrentLine >= 0  && rs.LineState != LineState.DELETED)
+            if( rs.CurrentLine >= 0  && rs.LineState != LineState.LineStateDeleted)
 			{
 				bool ts1 = true, ts2 = true;
 				// The name reads the wrong way round: this is true when updates are disallowed,
 				// and in that case selectability is left untouched so a read-only window stays
 				// read-only.
-				bool bEnableUpdate = this.RowsetTreeDefFramework.AllowUpdate == sdAllow.DISALLOW ;
+				bool bEnableUpdate = this.RowsetTreeDefFramework.AllowUpdate == sdAllow.NOT_ALLOWED ;
 				
 				RepColumn.ColTypeE eColType = (RepColumn.ColTypeE) SCUtil.ConvertToInt(this.fldCOLTYPE.FieldDef.Value);				
 				switch(eColType)
@@ -470,7 +470,7 @@ namespace sollazo
         protected override void OnAfterExecuteCmd(object sender, RowsetTreeDefNodeHandler.ExecuteCmdEventArgs e)
         {
             base.OnAfterExecuteCmd(sender, e);
-            if (e.Cmd == sdToolbarCmd.ADD)
+            if (e.Cmd == sdToolbarCmd.CMD_INSERT)
             {
                 // A new line starts with the default type, so the size fields are protected again,
                 // but their values are kept (setValue false).
@@ -501,7 +501,7 @@ namespace sollazo
             }
             else
             {
-                MessageBox.Show(m_app.GetAtomText("txtSaveBeforeMoveObject", AtomType.TEXT), m_app.GetAtomText("txtPrgTitle", AtomType.TEXT));
+                MessageBox.Show(m_app.GetAtomText("txtSaveBeforeMoveObject", AtomType.Message), m_app.GetAtomText("txtPrgTitle", AtomType.Message));
             }
 
         }

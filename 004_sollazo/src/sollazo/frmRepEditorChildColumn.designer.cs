@@ -98,14 +98,14 @@ namespace sollazo
 			// 
 			// staCOLVERSION
 			// 
-			this.staCOLVERSION.AtomType = DalteRia.AtomType.FIELD;
-			this.staCOLVERSION.ControlType = DalteRia.CtlType.LABEL;
+			this.staCOLVERSION.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staCOLVERSION.ControlType = DalteRia.CtlType.StaticText;
 			this.staCOLVERSION.FieldName = "COLVERSION";
 			this.staCOLVERSION.Location = new System.Drawing.Point(9, 230);
 			this.staCOLVERSION.Margin = new System.Windows.Forms.Padding(3, 5, 3, 0);
 			this.staCOLVERSION.Name = "staCOLVERSION";
 			this.staCOLVERSION.Prefix = false;
-			this.staCOLVERSION.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Optional;
+			this.staCOLVERSION.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
 			this.staCOLVERSION.RowsetName = "SYSTCOL";
 			this.staCOLVERSION.Size = new System.Drawing.Size(96, 16);
 			this.staCOLVERSION.TabIndex = 70;
@@ -126,14 +126,14 @@ namespace sollazo
 			// 
 			// staCOLAUTHOR
 			// 
-			this.staCOLAUTHOR.AtomType = DalteRia.AtomType.FIELD;
-			this.staCOLAUTHOR.ControlType = DalteRia.CtlType.LABEL;
+			this.staCOLAUTHOR.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staCOLAUTHOR.ControlType = DalteRia.CtlType.StaticText;
 			this.staCOLAUTHOR.FieldName = "COLAUTHOR";
 			this.staCOLAUTHOR.Location = new System.Drawing.Point(9, 202);
 			this.staCOLAUTHOR.Margin = new System.Windows.Forms.Padding(3, 5, 3, 0);
 			this.staCOLAUTHOR.Name = "staCOLAUTHOR";
 			this.staCOLAUTHOR.Prefix = false;
-			this.staCOLAUTHOR.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Optional;
+			this.staCOLAUTHOR.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
 			this.staCOLAUTHOR.RowsetName = "SYSTCOL";
 			this.staCOLAUTHOR.Size = new System.Drawing.Size(96, 16);
 			this.staCOLAUTHOR.TabIndex = 68;
@@ -155,14 +155,14 @@ namespace sollazo
 			// 
 			// staCOLSYNONYM
 			// 
-			this.staCOLSYNONYM.AtomType = DalteRia.AtomType.FIELD;
-			this.staCOLSYNONYM.ControlType = DalteRia.CtlType.LABEL;
+			this.staCOLSYNONYM.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staCOLSYNONYM.ControlType = DalteRia.CtlType.StaticText;
 			this.staCOLSYNONYM.FieldName = "COLSYNONYM";
 			this.staCOLSYNONYM.Location = new System.Drawing.Point(9, 174);
 			this.staCOLSYNONYM.Margin = new System.Windows.Forms.Padding(3, 5, 3, 0);
 			this.staCOLSYNONYM.Name = "staCOLSYNONYM";
 			this.staCOLSYNONYM.Prefix = false;
-			this.staCOLSYNONYM.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Optional;
+			this.staCOLSYNONYM.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
 			this.staCOLSYNONYM.RowsetName = "SYSTCOL";
 			this.staCOLSYNONYM.Size = new System.Drawing.Size(96, 16);
 			this.staCOLSYNONYM.TabIndex = 62;
@@ -186,14 +186,14 @@ namespace sollazo
 			// 
 			// staCOLTYPE
 			// 
-			this.staCOLTYPE.AtomType = DalteRia.AtomType.FIELD;
-			this.staCOLTYPE.ControlType = DalteRia.CtlType.LABEL;
+			this.staCOLTYPE.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staCOLTYPE.ControlType = DalteRia.CtlType.StaticText;
 			this.staCOLTYPE.FieldName = "COLTYPE";
 			this.staCOLTYPE.Location = new System.Drawing.Point(9, 148);
 			this.staCOLTYPE.Margin = new System.Windows.Forms.Padding(3, 5, 3, 0);
 			this.staCOLTYPE.Name = "staCOLTYPE";
 			this.staCOLTYPE.Prefix = false;
-			this.staCOLTYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Optional;
+			this.staCOLTYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
 			this.staCOLTYPE.RowsetName = "SYSTCOL";
 			this.staCOLTYPE.Size = new System.Drawing.Size(96, 16);
 			this.staCOLTYPE.TabIndex = 60;
@@ -214,14 +214,14 @@ namespace sollazo
 			// 
 			// staCOLFULLNAME
 			// 
-			this.staCOLFULLNAME.AtomType = DalteRia.AtomType.FIELD;
-			this.staCOLFULLNAME.ControlType = DalteRia.CtlType.LABEL;
+			this.staCOLFULLNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staCOLFULLNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staCOLFULLNAME.FieldName = "COLFULLNAME";
 			this.staCOLFULLNAME.Location = new System.Drawing.Point(9, 120);
 			this.staCOLFULLNAME.Margin = new System.Windows.Forms.Padding(3, 5, 3, 0);
 			this.staCOLFULLNAME.Name = "staCOLFULLNAME";
 			this.staCOLFULLNAME.Prefix = false;
-			this.staCOLFULLNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Optional;
+			this.staCOLFULLNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
 			this.staCOLFULLNAME.RowsetName = "SYSTCOL";
 			this.staCOLFULLNAME.Size = new System.Drawing.Size(96, 16);
 			this.staCOLFULLNAME.TabIndex = 58;
@@ -243,14 +243,14 @@ namespace sollazo
 			// 
 			// staCOLNAMECASE
 			// 
-			this.staCOLNAMECASE.AtomType = DalteRia.AtomType.FIELD;
-			this.staCOLNAMECASE.ControlType = DalteRia.CtlType.LABEL;
+			this.staCOLNAMECASE.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staCOLNAMECASE.ControlType = DalteRia.CtlType.StaticText;
 			this.staCOLNAMECASE.FieldName = "COLNAMECASE";
 			this.staCOLNAMECASE.Location = new System.Drawing.Point(9, 92);
 			this.staCOLNAMECASE.Margin = new System.Windows.Forms.Padding(3, 5, 3, 0);
 			this.staCOLNAMECASE.Name = "staCOLNAMECASE";
 			this.staCOLNAMECASE.Prefix = false;
-			this.staCOLNAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Optional;
+			this.staCOLNAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
 			this.staCOLNAMECASE.RowsetName = "SYSTCOL";
 			this.staCOLNAMECASE.Size = new System.Drawing.Size(96, 16);
 			this.staCOLNAMECASE.TabIndex = 56;
@@ -260,7 +260,7 @@ namespace sollazo
 			// fldSECTFULLPATH
 			// 
 			this.fldSECTFULLPATH.BackColor = System.Drawing.SystemColors.Window;
-			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.SELECTOR;
+			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldSECTFULLPATH.DropDownWidth = 500;
 			this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.flowLayoutPanel1.SetFlowBreak(this.fldSECTFULLPATH, true);
@@ -305,13 +305,13 @@ namespace sollazo
 			// 
 			// staCOLNUMDEC
 			// 
-			this.staCOLNUMDEC.AtomType = DalteRia.AtomType.FIELD;
-			this.staCOLNUMDEC.ControlType = DalteRia.CtlType.LABEL;
+			this.staCOLNUMDEC.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staCOLNUMDEC.ControlType = DalteRia.CtlType.StaticText;
 			this.staCOLNUMDEC.FieldName = "COLNUMDEC";
 			this.staCOLNUMDEC.Location = new System.Drawing.Point(16, 61);
 			this.staCOLNUMDEC.Name = "staCOLNUMDEC";
 			this.staCOLNUMDEC.Prefix = false;
-			this.staCOLNUMDEC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Optional;
+			this.staCOLNUMDEC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
 			this.staCOLNUMDEC.RowsetName = "SYSTCOL";
 			this.staCOLNUMDEC.Size = new System.Drawing.Size(78, 16);
 			this.staCOLNUMDEC.TabIndex = 68;
@@ -331,13 +331,13 @@ namespace sollazo
 			// 
 			// staCOLMAXSIZE
 			// 
-			this.staCOLMAXSIZE.AtomType = DalteRia.AtomType.FIELD;
-			this.staCOLMAXSIZE.ControlType = DalteRia.CtlType.LABEL;
+			this.staCOLMAXSIZE.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staCOLMAXSIZE.ControlType = DalteRia.CtlType.StaticText;
 			this.staCOLMAXSIZE.FieldName = "COLMAXSIZE";
 			this.staCOLMAXSIZE.Location = new System.Drawing.Point(16, 29);
 			this.staCOLMAXSIZE.Name = "staCOLMAXSIZE";
 			this.staCOLMAXSIZE.Prefix = false;
-			this.staCOLMAXSIZE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Optional;
+			this.staCOLMAXSIZE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
 			this.staCOLMAXSIZE.RowsetName = "SYSTCOL";
 			this.staCOLMAXSIZE.Size = new System.Drawing.Size(78, 16);
 			this.staCOLMAXSIZE.TabIndex = 66;
@@ -358,14 +358,14 @@ namespace sollazo
 			// 
 			// staCOLMODIF
 			// 
-			this.staCOLMODIF.AtomType = DalteRia.AtomType.FIELD;
-			this.staCOLMODIF.ControlType = DalteRia.CtlType.LABEL;
+			this.staCOLMODIF.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staCOLMODIF.ControlType = DalteRia.CtlType.StaticText;
 			this.staCOLMODIF.FieldName = "COLMODIF";
 			this.staCOLMODIF.Location = new System.Drawing.Point(9, 286);
 			this.staCOLMODIF.Margin = new System.Windows.Forms.Padding(3, 5, 3, 0);
 			this.staCOLMODIF.Name = "staCOLMODIF";
 			this.staCOLMODIF.Prefix = false;
-			this.staCOLMODIF.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Optional;
+			this.staCOLMODIF.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
 			this.staCOLMODIF.RowsetName = "SYSTCOL";
 			this.staCOLMODIF.Size = new System.Drawing.Size(96, 16);
 			this.staCOLMODIF.TabIndex = 76;
@@ -387,14 +387,14 @@ namespace sollazo
 			// 
 			// staCOLCREATION
 			// 
-			this.staCOLCREATION.AtomType = DalteRia.AtomType.FIELD;
-			this.staCOLCREATION.ControlType = DalteRia.CtlType.LABEL;
+			this.staCOLCREATION.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staCOLCREATION.ControlType = DalteRia.CtlType.StaticText;
 			this.staCOLCREATION.FieldName = "COLCREATION";
 			this.staCOLCREATION.Location = new System.Drawing.Point(9, 258);
 			this.staCOLCREATION.Margin = new System.Windows.Forms.Padding(3, 5, 3, 0);
 			this.staCOLCREATION.Name = "staCOLCREATION";
 			this.staCOLCREATION.Prefix = false;
-			this.staCOLCREATION.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Optional;
+			this.staCOLCREATION.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
 			this.staCOLCREATION.RowsetName = "SYSTCOL";
 			this.staCOLCREATION.Size = new System.Drawing.Size(96, 16);
 			this.staCOLCREATION.TabIndex = 74;
@@ -409,7 +409,7 @@ namespace sollazo
 			this.staLinkSECTFULLPATH.Location = new System.Drawing.Point(9, 64);
 			this.staLinkSECTFULLPATH.Margin = new System.Windows.Forms.Padding(3, 5, 3, 0);
 			this.staLinkSECTFULLPATH.Name = "staLinkSECTFULLPATH";
-			this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Optional;
+			this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.NotRequired;
 			this.staLinkSECTFULLPATH.Size = new System.Drawing.Size(96, 16);
 			this.staLinkSECTFULLPATH.TabIndex = 82;
 			this.staLinkSECTFULLPATH.TabStop = true;
@@ -491,7 +491,7 @@ namespace sollazo
 			this.staLinkAPPSYSTNAME.Location = new System.Drawing.Point(9, 36);
 			this.staLinkAPPSYSTNAME.Margin = new System.Windows.Forms.Padding(3, 5, 3, 0);
 			this.staLinkAPPSYSTNAME.Name = "staLinkAPPSYSTNAME";
-			this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Optional;
+			this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.NotRequired;
 			this.staLinkAPPSYSTNAME.Size = new System.Drawing.Size(96, 16);
 			this.staLinkAPPSYSTNAME.TabIndex = 81;
 			this.staLinkAPPSYSTNAME.TabStop = true;
@@ -500,7 +500,7 @@ namespace sollazo
 			// fldAPPSYSTNAME
 			// 
 			this.fldAPPSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
-			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.SELECTOR;
+			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldAPPSYSTNAME.DropDownWidth = 200;
 			this.fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.flowLayoutPanel1.SetFlowBreak(this.fldAPPSYSTNAME, true);

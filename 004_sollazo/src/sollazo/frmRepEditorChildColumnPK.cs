@@ -62,7 +62,7 @@ namespace sollazo
 			// so COLNAME always follows the last edit. The null check skips events raised before
 			// InitializeComponent has created the field.
 			if(fldCOLNAMECASE != null )
-				if(e.FldEvent == FldEvent.TEXTCHANGED && e.FieldDef == fldCOLNAMECASE.FieldDef)
+				if(e.FldEvent == FldEvent.On_Field_Changed && e.FieldDef == fldCOLNAMECASE.FieldDef)
 					m_rs.RowsetDef.FieldDefs["COLNAME"].Value = e.FieldDef.Value.ToUpper();
 
 			base.OnFieldChanged(sender,e);
@@ -110,7 +110,7 @@ namespace sollazo
 			this.staCOLNAMECASE.AtomName = "";
 			this.staCOLNAMECASE.AtomType = ((DalteRia.AtomType)(0));
 			this.staCOLNAMECASE.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.staCOLNAMECASE.ControlType = DalteRia.CtlType.datalabel;
+			this.staCOLNAMECASE.ControlType = DalteRia.CtlType.StaticText;
 			this.staCOLNAMECASE.FieldName = "COLNAMECASE";
 			this.staCOLNAMECASE.Location = new System.Drawing.Point(8, 74);
 			this.staCOLNAMECASE.Name = "staCOLNAMECASE";
@@ -126,7 +126,7 @@ namespace sollazo
 			this.staSECTFULLPATH.AtomName = "";
 			this.staSECTFULLPATH.AtomType = ((DalteRia.AtomType)(0));
 			this.staSECTFULLPATH.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.datalabel;
+			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.StaticText;
 			this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 45);
 			this.staSECTFULLPATH.Name = "staSECTFULLPATH";
@@ -144,14 +144,14 @@ namespace sollazo
 			this.fldCOLNAMECASE.BackColor = System.Drawing.SystemColors.Window;
 			this.fldCOLNAMECASE.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldCOLNAMECASE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			this.fldCOLNAMECASE.ControlType = DalteRia.CtlType.textbox;
+			this.fldCOLNAMECASE.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.fldCOLNAMECASE.FieldName = "COLNAMECASE";
 			this.fldCOLNAMECASE.HideSelection = true;
 			this.fldCOLNAMECASE.LeftText = false;
 			this.fldCOLNAMECASE.Location = new System.Drawing.Point(104, 71);
 			this.fldCOLNAMECASE.Multiline = false;
 			this.fldCOLNAMECASE.Name = "fldCOLNAMECASE";
-			this.fldCOLNAMECASE.Placement = DalteRia.Placement.standalone;
+			this.fldCOLNAMECASE.Placement = DalteRia.Placement.Default;
 			this.fldCOLNAMECASE.RowsetName = "LISTVIEWCOL";
 			this.fldCOLNAMECASE.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldCOLNAMECASE.Size = new System.Drawing.Size(380, 22);
@@ -165,14 +165,14 @@ namespace sollazo
 			this.fldSECTFULLPATH.BackColor = System.Drawing.SystemColors.Window;
 			this.fldSECTFULLPATH.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldSECTFULLPATH.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.combobox;
+			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.fldSECTFULLPATH.HideSelection = true;
 			this.fldSECTFULLPATH.LeftText = false;
 			this.fldSECTFULLPATH.Location = new System.Drawing.Point(104, 42);
 			this.fldSECTFULLPATH.Multiline = false;
 			this.fldSECTFULLPATH.Name = "fldSECTFULLPATH";
-			this.fldSECTFULLPATH.Placement = DalteRia.Placement.standalone;
+			this.fldSECTFULLPATH.Placement = DalteRia.Placement.Default;
 			this.fldSECTFULLPATH.RowsetName = "LISTVIEWCOL";
 			this.fldSECTFULLPATH.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldSECTFULLPATH.Size = new System.Drawing.Size(500, 22);
@@ -187,14 +187,14 @@ namespace sollazo
 			this.fldAPPSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldAPPSYSTNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldAPPSYSTNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.combobox;
+			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.fldAPPSYSTNAME.HideSelection = true;
 			this.fldAPPSYSTNAME.LeftText = false;
 			this.fldAPPSYSTNAME.Location = new System.Drawing.Point(104, 13);
 			this.fldAPPSYSTNAME.Multiline = false;
 			this.fldAPPSYSTNAME.Name = "fldAPPSYSTNAME";
-			this.fldAPPSYSTNAME.Placement = DalteRia.Placement.standalone;
+			this.fldAPPSYSTNAME.Placement = DalteRia.Placement.Default;
 			this.fldAPPSYSTNAME.RowsetName = "LISTVIEWCOL";
 			this.fldAPPSYSTNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldAPPSYSTNAME.Size = new System.Drawing.Size(200, 22);
@@ -207,7 +207,7 @@ namespace sollazo
 			this.staAPPSYSTNAME.AtomName = "";
 			this.staAPPSYSTNAME.AtomType = ((DalteRia.AtomType)(0));
 			this.staAPPSYSTNAME.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.datalabel;
+			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.staAPPSYSTNAME.Location = new System.Drawing.Point(8, 16);
 			this.staAPPSYSTNAME.Name = "staAPPSYSTNAME";

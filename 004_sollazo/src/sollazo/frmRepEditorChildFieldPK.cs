@@ -28,7 +28,7 @@ namespace sollazo
 		{
 			// The typed name is first converted to upper case and then written to the definition field;
 			// setting the definition field directly does not display the converted result.
-			if (( (object )fldFldNameCase != null ) && ( e.FldEvent == FldEvent.OnChange ) && ( e.FieldDef == fldFldNameCase.FieldDef )) {
+			if (( (object )fldFldNameCase != null ) && ( e.FldEvent == FldEvent.On_Field_Changed ) && ( e.FieldDef == fldFldNameCase.FieldDef )) {
 				// QUNAME always holds the upper-case form of the typed text, so "Total" is stored
 				// as "TOTAL".
 				m_rs.RowsetDef.FieldDefs["QUNAME"].Value = e.FieldDef.Value.ToUpper();
@@ -79,8 +79,8 @@ namespace sollazo
 		    butOk.Location = new System.Drawing.Point(442, 7);
 		    butCancel.Location = new System.Drawing.Point(529, 7);
 		    staFldNameCase.AtomName = "";
-		    staFldNameCase.AtomType = AtomType.AtomFields;
-		    staFldNameCase.ControlType = CtlType.Normal;
+		    staFldNameCase.AtomType = AtomType.UNDEFINED;
+		    staFldNameCase.ControlType = CtlType.StaticText;
 		    staFldNameCase.FieldName = "QUNAMECASE";
 		    staFldNameCase.RowsetName = "LISTVIEWFIELD";
 		    staFldNameCase.Location = new System.Drawing.Point(8, 74);
@@ -91,8 +91,8 @@ namespace sollazo
 		    staFldNameCase.TabStop = false;
 		    staFldNameCase.TextAlign = HorizontalAlignment.Left;
 		    staSectFullPath.AtomName = "";
-		    staSectFullPath.AtomType = AtomType.AtomFields;
-		    staSectFullPath.ControlType = CtlType.Normal;
+		    staSectFullPath.AtomType = AtomType.UNDEFINED;
+		    staSectFullPath.ControlType = CtlType.StaticText;
 		    staSectFullPath.FieldName = "SECTFULLPATH";
 		    staSectFullPath.RowsetName = "LISTVIEWFIELD";
 		    staSectFullPath.Location = new System.Drawing.Point(8, 45);
@@ -105,13 +105,13 @@ namespace sollazo
 		    fldFldNameCase.BackColor = SystemColors.Window;
 		    fldFldNameCase.BorderStyle = BorderStyle.Fixed3D;
 		    fldFldNameCase.ComboBoxStyle = ComboBoxStyle.DropDown;
-		    fldFldNameCase.ControlType = CtlType.Text;
+		    fldFldNameCase.ControlType = CtlType.SINGLE_LINE_EDIT;
 		    fldFldNameCase.DropDownWidth = 380;
 		    fldFldNameCase.FieldName = "QUNAMECASE";
 		    fldFldNameCase.RowsetName = "LISTVIEWFIELD";
 		    fldFldNameCase.Location = new System.Drawing.Point(104, 71);
 		    fldFldNameCase.Name = "fldFldNameCase";
-		    fldFldNameCase.Placement = Placement.Normal;
+		    fldFldNameCase.Placement = Placement.Default;
 		    fldFldNameCase.ScrollBars = ScrollBars.None;
 		    fldFldNameCase.Size = new System.Drawing.Size(380, 22);
 		    fldFldNameCase.TabIndex = 0;
@@ -119,13 +119,13 @@ namespace sollazo
 		    fldSectFullPath.BackColor = SystemColors.Window;
 		    fldSectFullPath.BorderStyle = BorderStyle.Fixed3D;
 		    fldSectFullPath.ComboBoxStyle = ComboBoxStyle.DropDownList;
-		    fldSectFullPath.ControlType = CtlType.Combo;
+		    fldSectFullPath.ControlType = CtlType.IndependentComboBox;
 		    fldSectFullPath.DropDownWidth = 500;
 		    fldSectFullPath.FieldName = "SECTFULLPATH";
 		    fldSectFullPath.RowsetName = "LISTVIEWFIELD";
 		    fldSectFullPath.Location = new System.Drawing.Point(104, 42);
 		    fldSectFullPath.Name = "fldSectFullPath";
-		    fldSectFullPath.Placement = Placement.Normal;
+		    fldSectFullPath.Placement = Placement.Default;
 		    fldSectFullPath.ScrollBars = ScrollBars.None;
 		    fldSectFullPath.Size = new System.Drawing.Size(500, 22);
 		    fldSectFullPath.TabIndex = 0;
@@ -134,21 +134,21 @@ namespace sollazo
 		    fldAppSystName.BackColor = SystemColors.Window;
 		    fldAppSystName.BorderStyle = BorderStyle.Fixed3D;
 		    fldAppSystName.ComboBoxStyle = ComboBoxStyle.DropDown;
-		    fldAppSystName.ControlType = CtlType.Combo;
+		    fldAppSystName.ControlType = CtlType.IndependentComboBox;
 		    fldAppSystName.DropDownWidth = 200;
 		    fldAppSystName.FieldName = "APPSYSTNAME";
 		    fldAppSystName.RowsetName = "LISTVIEWFIELD";
 		    fldAppSystName.Location = new System.Drawing.Point(104, 13);
 		    fldAppSystName.Name = "fldAppSystName";
-		    fldAppSystName.Placement = Placement.Normal;
+		    fldAppSystName.Placement = Placement.Default;
 		    fldAppSystName.ScrollBars = ScrollBars.None;
 		    fldAppSystName.Size = new System.Drawing.Size(200, 22);
 		    fldAppSystName.TabIndex = 0;
 		    fldAppSystName.TabStop = false;
             fldAppSystName.TextAlign = HorizontalAlignment.Left;
 		    staAppSystName.AtomName = "";
-		    staAppSystName.AtomType = AtomType.AtomFields;
-		    staAppSystName.ControlType = CtlType.Normal;
+		    staAppSystName.AtomType = AtomType.UNDEFINED;
+		    staAppSystName.ControlType = CtlType.StaticText;
 		    staAppSystName.FieldName = "APPSYSTNAME";
 		    staAppSystName.RowsetName = "LISTVIEWFIELD";
 		    staAppSystName.Location = new System.Drawing.Point(8, 16);

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using DalteRia;
 using DalteRia.IntegrityCheckEngine;
-using DalteRia.Ext.Internal;
 using DalteRia.UDA;
 
 using DalteRia.Toolkit;
@@ -96,7 +95,7 @@ namespace sollazo
                                                                             true);
 
 			// Get available languages
-			m_lstSystemLang = m_app.CreateChoiceList(ChoiceType.Language);
+			m_lstSystemLang = m_app.CreateChoiceList(ChoiceType.RepDBDefinitionSystemLang);
 
             // Managed
             m_langHandler = new SCMultiLangHandler(m_app,
@@ -186,7 +185,7 @@ namespace sollazo
 				RCForm rsForm = m_form.rsForm;
                 switch (eMode)
                 {
-					case DalteRia.Framework.Window.OpenItemModeE.New:
+					case DalteRia.Framework.Window.OpenItemModeE.ITEM_OPEN_MODE_INSERT_START:
 						// A new form gets one blank text line per language of the selected system.
 						AddLangChildv();
 
@@ -201,12 +200,12 @@ namespace sollazo
 						// the lines created for each system language.
 						this.tbLang.RowsetTreeDefNodeHandler.Rowset = (RCFormTxt)m_form.rsFormTxt;
 						break;
-					case DalteRia.Framework.Window.OpenItemModeE.Copy:
+					case DalteRia.Framework.Window.OpenItemModeE.ITEM_OPEN_MODE_INSERT_COPY:
 						// auto set de la zone ROWSETNAMECASE
 						field = base.SelectionBufferRowset.RowsetDef.FieldDefs["GRPNAMECASE"];
 						this.fldROWSETNAMECASE.FieldDef.Value = field.Value;
 						break;
-					case DalteRia.Framework.Window.OpenItemModeE.Open:
+					case DalteRia.Framework.Window.OpenItemModeE.ITEM_OPEN_MODE_EDIT:
 						// Opening an existing form makes sure the case-sensitive name field agrees
 						// with GRPNAME.
 						SCUtil.EnsureCaseSensitiveName(rsForm.fldGRPNAMECASE, rsForm.fldGRPNAME);
@@ -241,14 +240,14 @@ namespace sollazo
 
 			// la langue n'est pas éditable
 			RowsetTreeDefFramework.AllowInsert = 
-				rtdLANG.AllowInsert = (bEnabled ? sdAllow.Yes : sdAllow.No);
+				rtdLANG.AllowInsert = (bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED);
 
 			// au moins une langue? Sinon, on bloque l'édition
 			bEnabled = bEnabled && m_form.rsForm.LineCount != 0;
 			RowsetTreeDefFramework.AllowUpdate = 
 				rtdLANG.AllowUpdate = 
 				this.RowsetTreeDefFramework.AllowDelete = 
-				rtdLANG.AllowDelete = (bEnabled ? sdAllow.Yes : sdAllow.No);
+				rtdLANG.AllowDelete = (bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED);
 			
             SCUtil.EnableControl(bEnabled, staLinkROWSETHELP, butEditForm);
         }
@@ -359,7 +358,7 @@ namespace sollazo
 			bRetval = base.BeforeSaveB();
 
 			// Perform main table validation
-			if(bRetval && m_form.rsForm.LineState == LineState.Deleted)
+			if(bRetval && m_form.rsForm.LineState == LineState.LineStateDeleted)
 				bRetval = m_form.ValidateBeforeDelete();
 
 			return bRetval;
@@ -413,7 +412,7 @@ namespace sollazo
 				if (m_arrSavedCmdStates == null)
 				{
 					m_arrSavedCmdStates = m_repEditor.CommandHolder.GetStateSnapshot();
-					m_repEditor.CommandHolder.SetAllCmdState(CmdHolder.CmdStateE.Disabled, true);
+					m_repEditor.CommandHolder.SetAllCmdState(CmdHolder.CmdStateE.CMD_DISABLED, true);
 				}
 			}
 					
@@ -490,7 +489,7 @@ namespace sollazo
 			if(rsForm.IsModified())
 			{
 				bRetval = false;
-			    if (MessageBox.Show(m_app.GetAtomText("SAVE_BEFORE_CONTINUE", AtomType.WinMessage),
+			    if (MessageBox.Show(m_app.GetAtomText("SAVE_BEFORE_CONTINUE", AtomType.Message),
 					"Rep++ studio", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
 					bRetval = RowsetTreeDefFramework.SaveLine();
@@ -530,7 +529,7 @@ namespace sollazo
 			{
 				switch (e.Cmd)
 				{
-					case sdToolbarCmd.Insert:
+					case sdToolbarCmd.CMD_INSERT:
 					case sdToolbarCmd.Save:
 						// Inserting or saving the form can change its languages, so the list is
 						// rebuilt; a save also reloads the attribute values.
@@ -549,7 +548,7 @@ namespace sollazo
 			{
 				switch (e.Cmd)
 				{
-					case sdToolbarCmd.ReferenceDuplicate:	// Case #14138
+					case sdToolbarCmd.sdDUPLICATE_LINE:	// Case #14138
 						if (!this.fldLANGLIST.FieldDef.IsNull)
 						{
 							// The source language is captured before the duplicate runs, because
@@ -571,7 +570,7 @@ namespace sollazo
 				int iLang = int.Parse(this.fldLANGLIST.FieldDef.Value);
 				switch (e.Cmd)
 				{
-					case sdToolbarCmd.ReferenceDuplicate:	// Case #14138
+					case sdToolbarCmd.sdDUPLICATE_LINE:	// Case #14138
 						// Duplicate fields from src to target
 						if (this.fldLANGLIST.Tag != null)
 						{
@@ -620,7 +619,7 @@ namespace sollazo
 		{
 			// permettre le bouton EDIT
 			if (this.fldLANGLIST.FieldDef.IsNull ||
-				m_form.rsFormTxt.LineState == LineState.Deleted)
+				m_form.rsFormTxt.LineState == LineState.LineStateDeleted)
 			{
 				// This only disables the button; enabling is left to OnFldChange.
 				this.butEditForm.Enabled = false;
@@ -697,7 +696,7 @@ namespace sollazo
 						// FindValue returning 0 is treated as found; a match on a deleted control
 						// line does not count as a reference.
 						if (rsCtl.FindValue(false, "QUNAME", strField) == 0
-						&&  rsCtl.LineState != LineState.Deleted)
+						&&  rsCtl.LineState != LineState.LineStateDeleted)
 						{	// Found and not deleted
 							has = true;
 						}
@@ -885,13 +884,13 @@ namespace sollazo
 			// 
 			// staROWSETNAME
 			// 
-			this.staROWSETNAME.AtomType = DalteRia.AtomType.Prompt;
-			this.staROWSETNAME.ControlType = DalteRia.CtlType.Static;
+			this.staROWSETNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staROWSETNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staROWSETNAME.FieldName = "GRPNAME";
 			this.staROWSETNAME.Location = new System.Drawing.Point(11, 119);
 			this.staROWSETNAME.Name = "staROWSETNAME";
 			this.staROWSETNAME.Prefix = false;
-			this.staROWSETNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Auto;
+			this.staROWSETNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
 			this.staROWSETNAME.RowsetName = "MODGRP";
 			this.staROWSETNAME.Size = new System.Drawing.Size(96, 16);
 			this.staROWSETNAME.TabIndex = 6;
@@ -905,7 +904,7 @@ namespace sollazo
 			this.staLinkSECTFULLPATH.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.staLinkSECTFULLPATH.Location = new System.Drawing.Point(8, 61);
 			this.staLinkSECTFULLPATH.Name = "staLinkSECTFULLPATH";
-			this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Auto;
+			this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.AutomaticByAction;
 			this.staLinkSECTFULLPATH.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.staLinkSECTFULLPATH.Size = new System.Drawing.Size(90, 16);
 			this.staLinkSECTFULLPATH.TabIndex = 2;
@@ -919,7 +918,7 @@ namespace sollazo
 			this.staLinkAPPSYSTNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.staLinkAPPSYSTNAME.Location = new System.Drawing.Point(8, 32);
 			this.staLinkAPPSYSTNAME.Name = "staLinkAPPSYSTNAME";
-			this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Auto;
+			this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.AutomaticByAction;
 			this.staLinkAPPSYSTNAME.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.staLinkAPPSYSTNAME.Size = new System.Drawing.Size(96, 16);
 			this.staLinkAPPSYSTNAME.TabIndex = 0;
@@ -940,13 +939,13 @@ namespace sollazo
 			// 
 			// staMODNAME
 			// 
-			this.staMODNAME.AtomType = DalteRia.AtomType.Prompt;
-			this.staMODNAME.ControlType = DalteRia.CtlType.Static;
+			this.staMODNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staMODNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staMODNAME.FieldName = "MODNAME";
 			this.staMODNAME.Location = new System.Drawing.Point(11, 90);
 			this.staMODNAME.Name = "staMODNAME";
 			this.staMODNAME.Prefix = false;
-			this.staMODNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Auto;
+			this.staMODNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
 			this.staMODNAME.RowsetName = "MODGRP";
 			this.staMODNAME.Size = new System.Drawing.Size(96, 16);
 			this.staMODNAME.TabIndex = 4;
@@ -1034,7 +1033,7 @@ namespace sollazo
 			this.staLinkROWSETHELP.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.staLinkROWSETHELP.Location = new System.Drawing.Point(8, 124);
 			this.staLinkROWSETHELP.Name = "staLinkROWSETHELP";
-			this.staLinkROWSETHELP.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Auto;
+			this.staLinkROWSETHELP.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.AutomaticByAction;
 			this.staLinkROWSETHELP.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.staLinkROWSETHELP.Size = new System.Drawing.Size(80, 16);
 			this.staLinkROWSETHELP.TabIndex = 5;
@@ -1043,13 +1042,13 @@ namespace sollazo
 			// 
 			// staLANGUE
 			// 
-			this.staLANGUE.AtomType = DalteRia.AtomType.Prompt;
-			this.staLANGUE.ControlType = DalteRia.CtlType.Static;
+			this.staLANGUE.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staLANGUE.ControlType = DalteRia.CtlType.StaticText;
 			this.staLANGUE.FieldName = "DEFINEDLANGLIST";
 			this.staLANGUE.Location = new System.Drawing.Point(8, 32);
 			this.staLANGUE.Name = "staLANGUE";
 			this.staLANGUE.Prefix = false;
-			this.staLANGUE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Auto;
+			this.staLANGUE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
 			this.staLANGUE.RowsetName = "MODGRP";
 			this.staLANGUE.Size = new System.Drawing.Size(80, 16);
 			this.staLANGUE.TabIndex = 1;
@@ -1059,7 +1058,7 @@ namespace sollazo
 			// fldLANGLIST
 			// 
 			this.fldLANGLIST.BackColor = System.Drawing.SystemColors.Window;
-			this.fldLANGLIST.ControlType = DalteRia.CtlType.ListBox;
+			this.fldLANGLIST.ControlType = DalteRia.CtlType.ChoiceScrollList;
 			this.fldLANGLIST.DropDownWidth = 192;
 			this.fldLANGLIST.FieldName = "DEFINEDLANGLIST";
 			this.fldLANGLIST.Location = new System.Drawing.Point(109, 32);
@@ -1074,7 +1073,7 @@ namespace sollazo
 			this.tbLang.Name = "tbLang";
 			this.tbLang.Size = new System.Drawing.Size(752, 24);
 			this.tbLang.TabIndex = 0;
-			this.tbLang.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.Small;
+			this.tbLang.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.Small_16x16;
 			// 
 			// tabPageUDA
 			// 
@@ -1091,7 +1090,7 @@ namespace sollazo
 			this.tbForm.Name = "tbForm";
 			this.tbForm.Size = new System.Drawing.Size(760, 24);
 			this.tbForm.TabIndex = 0;
-			this.tbForm.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.Small;
+			this.tbForm.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.Small_16x16;
 			// 
 			// scFormEditToolBar
 			// 

@@ -49,7 +49,7 @@ namespace sollazo
 			// The null check covers events raised before InitializeComponent has created the
 			// field.
 			if ((fldROWSETNAMECase != null) &&
-				(e.FldEvent == FldEvent.changed) &&
+				(e.FldEvent == FldEvent.On_Field_Changed) &&
 				(e.FieldDef == fldROWSETNAMECase.FieldDef))
 			{
 				// The typed group name is copied upper-cased into GRPNAME, so GRPNAMECASE keeps
@@ -111,8 +111,8 @@ namespace sollazo
 			// staMODNAME
 			// 
 			staMODNAME.AtomName = "";
-			staMODNAME.AtomType = DalteRia.AtomType.None;
-			staMODNAME.ControlType = DalteRia.CtlType.UnMapped;
+			staMODNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			staMODNAME.ControlType = DalteRia.CtlType.NoControl;
 			staMODNAME.FieldName = "MODNAME";
 			staMODNAME.RowsetName = "LISTVIEWFORM";
 			staMODNAME.Location = new System.Drawing.Point(8, 74);
@@ -126,8 +126,8 @@ namespace sollazo
 			// staSECTFULLPATH
 			// 
 			staSECTFULLPATH.AtomName = "";
-			staSECTFULLPATH.AtomType = DalteRia.AtomType.None;
-			staSECTFULLPATH.ControlType = DalteRia.CtlType.UnMapped;
+			staSECTFULLPATH.AtomType = DalteRia.AtomType.UNDEFINED;
+			staSECTFULLPATH.ControlType = DalteRia.CtlType.NoControl;
 			staSECTFULLPATH.FieldName = "SECTFULLPATH";
 			staSECTFULLPATH.RowsetName = "LISTVIEWFORM";
 			staSECTFULLPATH.Location = new System.Drawing.Point(8, 45);
@@ -143,13 +143,13 @@ namespace sollazo
 			fldMODNAME.BackColor = System.Drawing.SystemColors.Window;
 			fldMODNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			fldMODNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			fldMODNAME.ControlType = DalteRia.CtlType.Normal;
+			fldMODNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			fldMODNAME.DropDownWidth = 380;
 			fldMODNAME.FieldName = "MODNAME";
 			fldMODNAME.RowsetName = "LISTVIEWFORM";
 			fldMODNAME.Location = new System.Drawing.Point(109, 71);
 			fldMODNAME.Name = "fldMODNAME";
-			fldMODNAME.Placement = DalteRia.Placement.WithinLeadText;
+			fldMODNAME.Placement = DalteRia.Placement.OnLeft;
 			fldMODNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			fldMODNAME.Size = new System.Drawing.Size(380, 22);
 			fldMODNAME.TabIndex = 2;
@@ -161,13 +161,13 @@ namespace sollazo
 			fldSECTFULLPATH.BackColor = System.Drawing.SystemColors.Window;
 			fldSECTFULLPATH.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			fldSECTFULLPATH.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			fldSECTFULLPATH.ControlType = DalteRia.CtlType.Normal;
+			fldSECTFULLPATH.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			fldSECTFULLPATH.DropDownWidth = 500;
 			fldSECTFULLPATH.FieldName = "SECTFULLPATH";
 			fldSECTFULLPATH.RowsetName = "LISTVIEWFORM";
 			fldSECTFULLPATH.Location = new System.Drawing.Point(109, 42);
 			fldSECTFULLPATH.Name = "fldSECTFULLPATH";
-			fldSECTFULLPATH.Placement = DalteRia.Placement.WithinLeadText;
+			fldSECTFULLPATH.Placement = DalteRia.Placement.OnLeft;
 			fldSECTFULLPATH.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			fldSECTFULLPATH.Size = new System.Drawing.Size(500, 22);
 			fldSECTFULLPATH.TabIndex = 1;
@@ -179,13 +179,13 @@ namespace sollazo
 			fldAPPSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
 			fldAPPSYSTNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			fldAPPSYSTNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			fldAPPSYSTNAME.ControlType = DalteRia.CtlType.Normal;
+			fldAPPSYSTNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			fldAPPSYSTNAME.DropDownWidth = 200;
 			fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			fldAPPSYSTNAME.RowsetName = "LISTVIEWFORM";
 			fldAPPSYSTNAME.Location = new System.Drawing.Point(109, 13);
 			fldAPPSYSTNAME.Name = "fldAPPSYSTNAME";
-			fldAPPSYSTNAME.Placement = DalteRia.Placement.WithinLeadText;
+			fldAPPSYSTNAME.Placement = DalteRia.Placement.OnLeft;
 			fldAPPSYSTNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			fldAPPSYSTNAME.Size = new System.Drawing.Size(200, 22);
 			fldAPPSYSTNAME.TabIndex = 0;
@@ -196,8 +196,8 @@ namespace sollazo
 			// staAPPSYSTNAME
 			// 
 			staAPPSYSTNAME.AtomName = "";
-			staAPPSYSTNAME.AtomType = DalteRia.AtomType.None;
-			staAPPSYSTNAME.ControlType = DalteRia.CtlType.UnMapped;
+			staAPPSYSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			staAPPSYSTNAME.ControlType = DalteRia.CtlType.NoControl;
 			staAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			staAPPSYSTNAME.RowsetName = "LISTVIEWFORM";
 			staAPPSYSTNAME.Location = new System.Drawing.Point(8, 16);
@@ -211,8 +211,8 @@ namespace sollazo
 			// staROWSETNAME
 			// 
 			staROWSETNAME.AtomName = "";
-			staROWSETNAME.AtomType = DalteRia.AtomType.None;
-			staROWSETNAME.ControlType = DalteRia.CtlType.UnMapped;
+			staROWSETNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			staROWSETNAME.ControlType = DalteRia.CtlType.NoControl;
 			staROWSETNAME.FieldName = "GRPNAME";
 			staROWSETNAME.RowsetName = "LISTVIEWFORM";
 			staROWSETNAME.Location = new System.Drawing.Point(8, 103);
@@ -228,13 +228,13 @@ namespace sollazo
 			fldROWSETNAMECase.BackColor = System.Drawing.SystemColors.Window;
 			fldROWSETNAMECase.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			fldROWSETNAMECase.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			fldROWSETNAMECase.ControlType = DalteRia.CtlType.Normal;
+			fldROWSETNAMECase.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			fldROWSETNAMECase.DropDownWidth = 380;
 			fldROWSETNAMECase.FieldName = "GRPNAMECASE";
 			fldROWSETNAMECase.RowsetName = "LISTVIEWFORM";
 			fldROWSETNAMECase.Location = new System.Drawing.Point(109, 100);
 			fldROWSETNAMECase.Name = "fldROWSETNAMECase";
-			fldROWSETNAMECase.Placement = DalteRia.Placement.WithinLeadText;
+			fldROWSETNAMECase.Placement = DalteRia.Placement.OnLeft;
 			fldROWSETNAMECase.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			fldROWSETNAMECase.Size = new System.Drawing.Size(380, 22);
 			fldROWSETNAMECase.TabIndex = 0;

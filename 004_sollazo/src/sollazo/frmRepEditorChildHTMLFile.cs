@@ -256,7 +256,7 @@ namespace sollazo
 			this.tbField.Name = "tbField";
 			this.tbField.Size = new System.Drawing.Size(712, 24);
 			this.tbField.TabIndex = 2;
-			this.tbField.ToolBarButtonSize = RowsetTreeDefNodeToolbar.ToolBarSize.Huge;
+			this.tbField.ToolBarButtonSize = RowsetTreeDefNodeToolbar.ToolBarSize.LARGE_ICONS;
 			// 
 			// tabPageDef
 			// 
@@ -287,7 +287,7 @@ namespace sollazo
 			this.staLinkMODNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.staLinkMODNAME.Location = new System.Drawing.Point(8, 90);
 			this.staLinkMODNAME.Name = "staLinkMODNAME";
-			this.staLinkMODNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Right;
+			this.staLinkMODNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.AutomaticByAction;
 			this.staLinkMODNAME.Size = new System.Drawing.Size(90, 16);
 			this.staLinkMODNAME.TabIndex = 21;
 			this.staLinkMODNAME.TabStop = true;
@@ -300,7 +300,7 @@ namespace sollazo
 			this.staLinkSECTFULLPATH.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.staLinkSECTFULLPATH.Location = new System.Drawing.Point(8, 61);
 			this.staLinkSECTFULLPATH.Name = "staLinkSECTFULLPATH";
-			this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Right;
+			this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.AutomaticByAction;
 			this.staLinkSECTFULLPATH.Size = new System.Drawing.Size(90, 16);
 			this.staLinkSECTFULLPATH.TabIndex = 20;
 			this.staLinkSECTFULLPATH.TabStop = true;
@@ -313,7 +313,7 @@ namespace sollazo
 			this.staLinkAPPSYSTNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.staLinkAPPSYSTNAME.Location = new System.Drawing.Point(8, 32);
 			this.staLinkAPPSYSTNAME.Name = "staLinkAPPSYSTNAME";
-			this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Right;
+			this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.AutomaticByAction;
 			this.staLinkAPPSYSTNAME.Size = new System.Drawing.Size(90, 16);
 			this.staLinkAPPSYSTNAME.TabIndex = 19;
 			this.staLinkAPPSYSTNAME.TabStop = true;
@@ -325,7 +325,7 @@ namespace sollazo
 			this.fldHTMLFILEDESC.AutoVScroll = true;
 			this.fldHTMLFILEDESC.BackColor = System.Drawing.SystemColors.Window;
 			this.fldHTMLFILEDESC.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldHTMLFILEDESC.ControlType = DalteRia.CtlType.Memo;
+			this.fldHTMLFILEDESC.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.fldHTMLFILEDESC.DropDownWidth = 500;
 			this.fldHTMLFILEDESC.FieldName = "HTMLFILEDESC";
 			this.fldHTMLFILEDESC.Location = new System.Drawing.Point(109, 177);
@@ -340,7 +340,7 @@ namespace sollazo
 			// 
 			this.fldISMULTILANGUAGE.BackColor = System.Drawing.Color.Transparent;
 			this.fldISMULTILANGUAGE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldISMULTILANGUAGE.ControlType = DalteRia.CtlType.Boolean;
+			this.fldISMULTILANGUAGE.ControlType = DalteRia.CtlType.CheckBox;
 			this.fldISMULTILANGUAGE.DropDownWidth = 192;
 			this.fldISMULTILANGUAGE.FieldName = "ISMULTILANGUAGE";
 			this.fldISMULTILANGUAGE.Location = new System.Drawing.Point(110, 152);
@@ -375,13 +375,13 @@ namespace sollazo
 			// 
 			// staHTMLFILEDESC
 			// 
-			this.staHTMLFILEDESC.AtomType = DalteRia.AtomType.Text;
-			this.staHTMLFILEDESC.ControlType = DalteRia.CtlType.Label;
+			this.staHTMLFILEDESC.AtomType = DalteRia.AtomType.SQLCOMMAND;
+			this.staHTMLFILEDESC.ControlType = DalteRia.CtlType.StaticText;
 			this.staHTMLFILEDESC.FieldName = "HTMLFILEDESC";
 			this.staHTMLFILEDESC.Location = new System.Drawing.Point(11, 177);
 			this.staHTMLFILEDESC.Name = "staHTMLFILEDESC";
 			this.staHTMLFILEDESC.Prefix = false;
-			this.staHTMLFILEDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Right;
+			this.staHTMLFILEDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
 			this.staHTMLFILEDESC.RowsetName = "HTMLFILE";
 			this.staHTMLFILEDESC.Size = new System.Drawing.Size(80, 22);
 			this.staHTMLFILEDESC.TabIndex = 12;
@@ -390,13 +390,13 @@ namespace sollazo
 			// 
 			// staISMULTILANGUAGE
 			// 
-			this.staISMULTILANGUAGE.AtomType = DalteRia.AtomType.Text;
-			this.staISMULTILANGUAGE.ControlType = DalteRia.CtlType.Label;
+			this.staISMULTILANGUAGE.AtomType = DalteRia.AtomType.SQLCOMMAND;
+			this.staISMULTILANGUAGE.ControlType = DalteRia.CtlType.StaticText;
 			this.staISMULTILANGUAGE.FieldName = "ISMULTILANGUAGE";
 			this.staISMULTILANGUAGE.Location = new System.Drawing.Point(11, 152);
 			this.staISMULTILANGUAGE.Name = "staISMULTILANGUAGE";
 			this.staISMULTILANGUAGE.Prefix = false;
-			this.staISMULTILANGUAGE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Right;
+			this.staISMULTILANGUAGE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
 			this.staISMULTILANGUAGE.RowsetName = "HTMLFILE";
 			this.staISMULTILANGUAGE.Size = new System.Drawing.Size(88, 22);
 			this.staISMULTILANGUAGE.TabIndex = 11;
@@ -405,13 +405,13 @@ namespace sollazo
 			// 
 			// staHTMLFILENAME
 			// 
-			this.staHTMLFILENAME.AtomType = DalteRia.AtomType.Text;
-			this.staHTMLFILENAME.ControlType = DalteRia.CtlType.Label;
+			this.staHTMLFILENAME.AtomType = DalteRia.AtomType.SQLCOMMAND;
+			this.staHTMLFILENAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staHTMLFILENAME.FieldName = "HTMLFILENAME";
 			this.staHTMLFILENAME.Location = new System.Drawing.Point(11, 119);
 			this.staHTMLFILENAME.Name = "staHTMLFILENAME";
 			this.staHTMLFILENAME.Prefix = false;
-			this.staHTMLFILENAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Right;
+			this.staHTMLFILENAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
 			this.staHTMLFILENAME.RowsetName = "HTMLFILE";
 			this.staHTMLFILENAME.Size = new System.Drawing.Size(88, 22);
 			this.staHTMLFILENAME.TabIndex = 10;
@@ -422,7 +422,7 @@ namespace sollazo
 			// 
 			this.fldSECTFULLPATH.BackColor = System.Drawing.SystemColors.Window;
 			this.fldSECTFULLPATH.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.Memo;
+			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.fldSECTFULLPATH.DropDownWidth = 192;
 			this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.fldSECTFULLPATH.Location = new System.Drawing.Point(109, 61);
@@ -436,7 +436,7 @@ namespace sollazo
 			// 
 			this.fldAPPSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldAPPSYSTNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.Memo;
+			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.fldAPPSYSTNAME.DropDownWidth = 192;
 			this.fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.fldAPPSYSTNAME.Location = new System.Drawing.Point(109, 32);
@@ -768,7 +768,7 @@ namespace sollazo
 			this.staLinkRowsetName.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.staLinkRowsetName.Location = new System.Drawing.Point(16, 308);
 			this.staLinkRowsetName.Name = "staLinkRowsetName";
-			this.staLinkRowsetName.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Right;
+			this.staLinkRowsetName.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.AutomaticByAction;
 			this.staLinkRowsetName.Size = new System.Drawing.Size(144, 16);
 			this.staLinkRowsetName.TabIndex = 1;
 			this.staLinkRowsetName.TabStop = true;
@@ -779,7 +779,7 @@ namespace sollazo
 			this.fldROWSETNAME.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 			this.fldROWSETNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldROWSETNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldROWSETNAME.ControlType = DalteRia.CtlType.Combo;
+			this.fldROWSETNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldROWSETNAME.DropDownWidth = 192;
 			this.fldROWSETNAME.FieldName = "GRPNAME";
 			this.fldROWSETNAME.Location = new System.Drawing.Point(164, 305);
@@ -794,7 +794,7 @@ namespace sollazo
 			this.fldFLDNAME.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 			this.fldFLDNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldFLDNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldFLDNAME.ControlType = DalteRia.CtlType.Combo;
+			this.fldFLDNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldFLDNAME.DropDownWidth = 192;
 			this.fldFLDNAME.FieldName = "FLDNAME";
 			this.fldFLDNAME.Location = new System.Drawing.Point(164, 334);
@@ -812,7 +812,7 @@ namespace sollazo
 			this.staLinkFldName.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.staLinkFldName.Location = new System.Drawing.Point(16, 334);
 			this.staLinkFldName.Name = "staLinkFldName";
-			this.staLinkFldName.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Right;
+			this.staLinkFldName.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.AutomaticByAction;
 			this.staLinkFldName.Size = new System.Drawing.Size(100, 23);
 			this.staLinkFldName.TabIndex = 3;
 			this.staLinkFldName.TabStop = true;
@@ -901,7 +901,7 @@ namespace sollazo
 			rsOld = scDef.ActiveRowset;
 			try
 			{
-				using(rsNew = scDef.Rowsets.Create(RowsetType.Transac))
+				using(rsNew = scDef.Rowsets.Create(RowsetType.Transaction))
 				{
 					// The active rowset is unselected while the new rowset works on the shared
 					// field definitions, and it is reselected in finally, even when reading or
@@ -1059,7 +1059,7 @@ namespace sollazo
 			base.OnAfterExecuteCmd(sender, e);
 			// Options and user attributes are reloaded only after Cancel, because they live in
 			// controls that the rowset rollback does not reset.
-			if(e.Cmd != sdToolbarCmd.Cancel)
+			if(e.Cmd != sdToolbarCmd.CancelInsert)
 			{
 				return;
 			}
@@ -1313,7 +1313,7 @@ namespace sollazo
 		/// </summary>
 		public override void AfterOpenV(OpenItemModeE eMode)
 		{
-			if(eMode == OpenItemModeE.oieDuplicate || eMode == OpenItemModeE.oiePaste)
+			if(eMode == OpenItemModeE.ITEM_OPEN_MODE_INSERT_COPY || eMode == OpenItemModeE.ITEM_OPEN_MODE_INSERT_START)
 			{
 				//Copy Mode
 				FieldDef scFDNameS = SelectionBufferRowset.RowsetDef.FieldDefs["HTMLFILENAME"];
@@ -1374,13 +1374,13 @@ namespace sollazo
 		{
 			base.SetReadOnlyState(bEnabled);
 			//File node
-			sdAllow allow = (bEnabled ? sdAllow.YES : sdAllow.NO);
+			sdAllow allow = (bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED);
 			RowsetTreeDefFramework.AllowInsert = allow;
 			m_scNodeAssign.AllowInsert = allow;
 
 			//Properties
 			bEnabled = bEnabled && (m_htmlFile.rsHtmlFile.LineCount != 0);
-			allow = (bEnabled ? sdAllow.YES : sdAllow.NO);
+			allow = (bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED);
 			RowsetTreeDefFramework.AllowUpdate = allow;
 			m_scNodeAssign.AllowUpdate = allow;
 			RowsetTreeDefFramework.AllowDelete = allow;
@@ -1402,7 +1402,7 @@ namespace sollazo
 			{
 				// A deleted line skips option and attribute saving, and base validation is not
 				// called.
-				case LineState.Deleted:
+				case LineState.LineStateDeleted:
 					ret = true;
 					break;
 				default:

@@ -47,7 +47,7 @@ namespace sollazo
             m_fileDialog = new OpenFileDialog();
 
             //HTML基準ディレクトリ
-            m_strBaseDir = String.Concat(new object[]{m_app.Tool.GetDir(DirType.HTML), fldAppSystName.FieldDef.Value, Path.DirectorySeparatorChar, fldModName.FieldDef.Value, Path.DirectorySeparatorChar});
+            m_strBaseDir = String.Concat(new object[]{m_app.Tool.GetDir(DirType.dtHTMLSRC), fldAppSystName.FieldDef.Value, Path.DirectorySeparatorChar, fldModName.FieldDef.Value, Path.DirectorySeparatorChar});
             
             //HTML基準ディレクトリを自動的に作成する場合
             if( !System.IO.Directory.Exists(m_strBaseDir) )
@@ -121,8 +121,8 @@ namespace sollazo
             // 
             // staModName
             // 
-            this.staModName.AtomType = DalteRia.AtomType.Field;
-            this.staModName.ControlType = DalteRia.CtlType.Label;
+            this.staModName.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staModName.ControlType = DalteRia.CtlType.StaticText;
             this.staModName.FieldName = "MODNAME";
             this.staModName.Location = new System.Drawing.Point(8, 74);
             this.staModName.Name = "staModName";
@@ -135,8 +135,8 @@ namespace sollazo
             // 
             // staSectFullPath
             // 
-            this.staSectFullPath.AtomType = DalteRia.AtomType.Field;
-            this.staSectFullPath.ControlType = DalteRia.CtlType.Label;
+            this.staSectFullPath.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staSectFullPath.ControlType = DalteRia.CtlType.StaticText;
             this.staSectFullPath.FieldName = "SECTFULLPATH";
             this.staSectFullPath.Location = new System.Drawing.Point(8, 45);
             this.staSectFullPath.Name = "staSectFullPath";
@@ -152,12 +152,12 @@ namespace sollazo
             this.fldModName.BackColor = System.Drawing.SystemColors.Window;
             this.fldModName.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldModName.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.fldModName.ControlType = DalteRia.CtlType.Auto;
+            this.fldModName.ControlType = DalteRia.CtlType.NoControl;
             this.fldModName.DropDownWidth = 200;
             this.fldModName.FieldName = "MODNAME";
             this.fldModName.Location = new System.Drawing.Point(104, 71);
             this.fldModName.Name = "fldModName";
-            this.fldModName.Placement = DalteRia.Placement.Left;
+            this.fldModName.Placement = DalteRia.Placement.OnLeft;
             this.fldModName.RowsetName = "LISTVIEWHTMLFILE";
             this.fldModName.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.fldModName.Size = new System.Drawing.Size(200, 22);
@@ -170,12 +170,12 @@ namespace sollazo
             this.fldSectFullPath.BackColor = System.Drawing.SystemColors.Window;
             this.fldSectFullPath.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldSectFullPath.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fldSectFullPath.ControlType = DalteRia.CtlType.Auto;
+            this.fldSectFullPath.ControlType = DalteRia.CtlType.NoControl;
             this.fldSectFullPath.DropDownWidth = 500;
             this.fldSectFullPath.FieldName = "SECTFULLPATH";
             this.fldSectFullPath.Location = new System.Drawing.Point(104, 42);
             this.fldSectFullPath.Name = "fldSectFullPath";
-            this.fldSectFullPath.Placement = DalteRia.Placement.Left;
+            this.fldSectFullPath.Placement = DalteRia.Placement.OnLeft;
             this.fldSectFullPath.RowsetName = "LISTVIEWHTMLFILE";
             this.fldSectFullPath.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.fldSectFullPath.Size = new System.Drawing.Size(500, 22);
@@ -188,12 +188,12 @@ namespace sollazo
             this.fldAppSystName.BackColor = System.Drawing.SystemColors.Window;
             this.fldAppSystName.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldAppSystName.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.fldAppSystName.ControlType = DalteRia.CtlType.Auto;
+            this.fldAppSystName.ControlType = DalteRia.CtlType.NoControl;
             this.fldAppSystName.DropDownWidth = 200;
             this.fldAppSystName.FieldName = "APPSYSTNAME";
             this.fldAppSystName.Location = new System.Drawing.Point(104, 13);
             this.fldAppSystName.Name = "fldAppSystName";
-            this.fldAppSystName.Placement = DalteRia.Placement.Left;
+            this.fldAppSystName.Placement = DalteRia.Placement.OnLeft;
             this.fldAppSystName.RowsetName = "LISTVIEWHTMLFILE";
             this.fldAppSystName.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.fldAppSystName.Size = new System.Drawing.Size(200, 22);
@@ -203,8 +203,8 @@ namespace sollazo
             // 
             // staAppSystName
             // 
-            this.staAppSystName.AtomType = DalteRia.AtomType.Field;
-            this.staAppSystName.ControlType = DalteRia.CtlType.Label;
+            this.staAppSystName.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staAppSystName.ControlType = DalteRia.CtlType.StaticText;
             this.staAppSystName.FieldName = "APPSYSTNAME";
             this.staAppSystName.Location = new System.Drawing.Point(8, 16);
             this.staAppSystName.Name = "staAppSystName";
@@ -217,8 +217,8 @@ namespace sollazo
             // 
             // staHTMLFileName
             // 
-            this.staHTMLFileName.AtomType = DalteRia.AtomType.Field;
-            this.staHTMLFileName.ControlType = DalteRia.CtlType.Label;
+            this.staHTMLFileName.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staHTMLFileName.ControlType = DalteRia.CtlType.StaticText;
             this.staHTMLFileName.FieldName = "HTMLFILENAME";
             this.staHTMLFileName.Location = new System.Drawing.Point(8, 103);
             this.staHTMLFileName.Name = "staHTMLFileName";
@@ -234,12 +234,12 @@ namespace sollazo
             this.fldHTMLFileName.BackColor = System.Drawing.SystemColors.Window;
             this.fldHTMLFileName.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldHTMLFileName.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.fldHTMLFileName.ControlType = DalteRia.CtlType.Auto;
+            this.fldHTMLFileName.ControlType = DalteRia.CtlType.NoControl;
             this.fldHTMLFileName.DropDownWidth = 360;
             this.fldHTMLFileName.FieldName = "HTMLFILENAME";
             this.fldHTMLFileName.Location = new System.Drawing.Point(104, 100);
             this.fldHTMLFileName.Name = "fldHTMLFileName";
-            this.fldHTMLFileName.Placement = DalteRia.Placement.Left;
+            this.fldHTMLFileName.Placement = DalteRia.Placement.OnLeft;
             this.fldHTMLFileName.RowsetName = "LISTVIEWHTMLFILE";
             this.fldHTMLFileName.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.fldHTMLFileName.Size = new System.Drawing.Size(370, 22);

@@ -73,7 +73,7 @@ namespace sollazo
             fldDefs["LANGUE"].DefaultValue = "1";
             fldDefs["STRTYPE"].DefaultValue = "5";      // #define RCD_METASCRIPT 5
 
-            m_lstSystemLang = m_app.CreateChoiceList(DalteRia.ChoiceType.STSYSTEMLANG);
+            m_lstSystemLang = m_app.CreateChoiceList(DalteRia.ChoiceType.RepDBDefinitionSystemLang);
 		}
 
 		#endregion
@@ -128,10 +128,10 @@ namespace sollazo
             miVCS.SubItems.Add(miVCSUndelete);
             miTools.SubItems.Add(miVCS);
 
-            m_repEditor.m_cmdHolder.AddCmd(CMD_VCS_ROOT, null, CmdHolder.CmdStateE.NORMAL);
+            m_repEditor.m_cmdHolder.AddCmd(CMD_VCS_ROOT, null, CmdHolder.CmdStateE.CMD_ENABLED);
             // Undelete starts FORCE_ENABLED. SetReadOnlyState then keeps it in step with the
             // entry's deleted state.
-            m_repEditor.m_cmdHolder.AddCmd(CMD_VCS_UNDELETE, new CmdHolder.OnCommand(CmdVCSUndelete), CmdHolder.CmdStateE.FORCE_ENABLED);
+            m_repEditor.m_cmdHolder.AddCmd(CMD_VCS_UNDELETE, new CmdHolder.OnCommand(CmdVCSUndelete), CmdHolder.CmdStateE.CMD_ENABLED);
 
             m_repEditor.m_cmdHolder.AddTrigger(null, CMD_FIND, new object[] { btnFind });
             m_repEditor.m_cmdHolder.AddTrigger(null, CMD_REPLACE, new object[] { btnReplace });
@@ -145,8 +145,8 @@ namespace sollazo
             FieldDef fldDef;
             switch (eMode)
             {
-                case OpenItemModeE.ADD:
-                case OpenItemModeE.SAVE_AS:
+                case OpenItemModeE.ITEM_OPEN_MODE_INSERT_START:
+                case OpenItemModeE.ITEM_OPEN_MODE_INSERT_COPY:
                     // copy the selection buffer's STRNAMECASE to fldSTRNAMECASE
                     fldDef = SelectionBufferRowset.RowsetDef.FieldDefs["STRNAMECASE"];
                     // A new or saved-as entry takes the case-sensitive name that was entered in
@@ -154,7 +154,7 @@ namespace sollazo
                     fldSTRNAMECASE.FieldDef.Value = fldDef.Value;
                     break;
 
-                case OpenItemModeE.SELECTED:
+                case OpenItemModeE.ITEM_OPEN_MODE_EDIT:
                     RCMetaScript rcMetaScript = m_metaScript.rsMetaScript;
                     // An existing entry may have no case-sensitive name. Here it is filled from
                     // STRNAME on open.
@@ -178,11 +178,11 @@ namespace sollazo
             // is disabled until an entry is loaded.
             if (this.StudioVCS.IsVCSControlled(this.GetSystemFromEditor()))
             {
-                cmdHolder.SetCmdState(CMD_VCS_ROOT, fLoaded ? CmdHolder.CmdStateE.NORMAL : CmdHolder.CmdStateE.DISABLED);
+                cmdHolder.SetCmdState(CMD_VCS_ROOT, fLoaded ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED);
             }
             else
             {
-                cmdHolder.SetCmdState(CMD_VCS_ROOT, CmdHolder.CmdStateE.HIDDEN);
+                cmdHolder.SetCmdState(CMD_VCS_ROOT, CmdHolder.CmdStateE.CMD_HIDDEN);
             }
 
             base.EnforceSecurity();
@@ -198,18 +198,18 @@ namespace sollazo
             bool isVCSDeleted = this.m_metaScript.IsVCSDeleted;
             bEnabled = bEnabled && !isVCSDeleted;
             base.SetReadOnlyState(bEnabled);
-            sdAllow state = bEnabled ? sdAllow.YES : sdAllow.NO;
+            sdAllow state = bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED;
 
             SCBarCmdHolder cmdHolder = this.m_repEditor.m_cmdHolder;
             this.RowsetTreeDefFramework.AllowUpdate = state;
             // A deleted entry still allows inserts, even though updates and deletes are blocked.
             // Undelete is only enabled on that same condition.
-            this.RowsetTreeDefFramework.AllowInsert = isVCSDeleted ? sdAllow.YES : state;
+            this.RowsetTreeDefFramework.AllowInsert = isVCSDeleted ? sdAllow.ALLOW_TRUE : state;
             this.RowsetTreeDefFramework.AllowDelete = state;
             this.staLinkSTRDESC.Enabled = bEnabled && m_metaScript.rsMetaScript.LineCount != 0;
             // Undelete is only enabled while the entry is VCS-deleted. Every read-only state
             // change recomputes it, so its state follows IsVCSDeleted.
-            cmdHolder.SetCmdState(CMD_VCS_UNDELETE, isVCSDeleted ? CmdHolder.CmdStateE.FORCE_ENABLED : CmdHolder.CmdStateE.DISABLED);
+            cmdHolder.SetCmdState(CMD_VCS_UNDELETE, isVCSDeleted ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED);
         }
 
         private void CmdVCSUndelete()
@@ -226,7 +226,7 @@ namespace sollazo
             RCMetaScript rcMetaScript = m_metaScript.rsMetaScript;
             // The case-sensitive name is only filled in for rows that are not in EDIT_IN_DB state.
             // This returns true, so it never blocks the save.
-            if (rcMetaScript.LineState != LineState.EDIT_IN_DB)
+            if (rcMetaScript.LineState != LineState.LineStateNormal)
             {
                 SCUtil.EnsureCaseSensitiveName(rcMetaScript.fldSTRNAMECASE, rcMetaScript.fldSTRNAME);
             }
@@ -238,7 +238,7 @@ namespace sollazo
 			bool fSuccess = false;
 
 			// The outcome depends on whether the primary-key dialog was closed with OK.
-			using (frmRepEditorChildAtomPK frmPK = new frmRepEditorChildAtomPK(rs, AtomType.METASCRIPT, "TITLE_NEW_MSCRIPT"))
+			using (frmRepEditorChildAtomPK frmPK = new frmRepEditorChildAtomPK(rs, AtomType.MetaScriptAtom, "TITLE_NEW_MSCRIPT"))
 			{
 				fSuccess = DialogResult.OK == frmPK.ShowDialog(m_repEditor);
 			}
@@ -298,7 +298,7 @@ namespace sollazo
 
 		protected override void CmdCopyFrom()
 		{
-            CopyFromForm = new frmRepEditorCopyFromAtom(m_app, this, AtomType.METASCRIPT);
+            CopyFromForm = new frmRepEditorCopyFromAtom(m_app, this, AtomType.MetaScriptAtom);
             m_repEditor.AddOwnedForm(CopyFromForm);
             CopyFromForm.Show();
 		}
@@ -424,13 +424,13 @@ namespace sollazo
             // 
             // staSTRNAMECASE
             // 
-            this.staSTRNAMECASE.AtomType = AtomType.XX_ERR;
-            this.staSTRNAMECASE.ControlType = CtlType.LABEL;
+            this.staSTRNAMECASE.AtomType = AtomType.UNDEFINED;
+            this.staSTRNAMECASE.ControlType = CtlType.StaticText;
             this.staSTRNAMECASE.FieldName = "STRNAMECASE";
             this.staSTRNAMECASE.Location = new Point(11, 143);
             this.staSTRNAMECASE.Name = "staSTRNAMECASE";
             this.staSTRNAMECASE.Prefix = false;
-            this.staSTRNAMECASE.RequiredMode = DalteRiaStat.RequiredModeE.AUTO;
+            this.staSTRNAMECASE.RequiredMode = DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staSTRNAMECASE.RowsetName = "APPSTRMSCRIPT";
             this.staSTRNAMECASE.Size = new Size(96, 16);
             this.staSTRNAMECASE.TabIndex = 7;
@@ -444,7 +444,7 @@ namespace sollazo
             this.staLinkSTRDESC.LinkBehavior = LinkBehavior.HoverUnderline;
             this.staLinkSTRDESC.Location = new Point(8, 198);
             this.staLinkSTRDESC.Name = "staLinkSTRDESC";
-            this.staLinkSTRDESC.RequiredMode = FldLabel.RequiredModeE.AUTO;
+            this.staLinkSTRDESC.RequiredMode = FldLabel.RequiredModeE.AutomaticByAction;
             this.staLinkSTRDESC.Size = new Size(96, 16);
             this.staLinkSTRDESC.TabIndex = 12;
             this.staLinkSTRDESC.TabStop = true;
@@ -473,7 +473,7 @@ namespace sollazo
             this.nodeAPPSTR.Name = "nodeAPPSTR";
             this.nodeAPPSTR.Size = new Size(640, 28);
             this.nodeAPPSTR.TabIndex = 0;
-            this.nodeAPPSTR.ToolBarButtonSize = RowsetTreeDefNodeToolbar.ToolBarSize.Small;
+            this.nodeAPPSTR.ToolBarButtonSize = RowsetTreeDefNodeToolbar.ToolBarSize.Small_16x16;
             // 
             // staLinkAPPSYSTNAME
             // 
@@ -482,7 +482,7 @@ namespace sollazo
             this.staLinkAPPSYSTNAME.LinkBehavior = LinkBehavior.HoverUnderline;
             this.staLinkAPPSYSTNAME.Location = new Point(8, 59);
             this.staLinkAPPSYSTNAME.Name = "staLinkAPPSYSTNAME";
-            this.staLinkAPPSYSTNAME.RequiredMode = FldLabel.RequiredModeE.AUTO;
+            this.staLinkAPPSYSTNAME.RequiredMode = FldLabel.RequiredModeE.AutomaticByAction;
             this.staLinkAPPSYSTNAME.Size = new Size(96, 16);
             this.staLinkAPPSYSTNAME.TabIndex = 1;
             this.staLinkAPPSYSTNAME.TabStop = true;
@@ -495,7 +495,7 @@ namespace sollazo
             this.staLinkSECTFULLPATH.LinkBehavior = LinkBehavior.HoverUnderline;
             this.staLinkSECTFULLPATH.Location = new Point(8, 88);
             this.staLinkSECTFULLPATH.Name = "staLinkSECTFULLPATH";
-            this.staLinkSECTFULLPATH.RequiredMode = FldLabel.RequiredModeE.AUTO;
+            this.staLinkSECTFULLPATH.RequiredMode = FldLabel.RequiredModeE.AutomaticByAction;
             this.staLinkSECTFULLPATH.Size = new Size(96, 16);
             this.staLinkSECTFULLPATH.TabIndex = 3;
             this.staLinkSECTFULLPATH.TabStop = true;
@@ -508,7 +508,7 @@ namespace sollazo
             this.staLinkMODNAME.LinkBehavior = LinkBehavior.HoverUnderline;
             this.staLinkMODNAME.Location = new Point(8, 117);
             this.staLinkMODNAME.Name = "staLinkMODNAME";
-            this.staLinkMODNAME.RequiredMode = FldLabel.RequiredModeE.AUTO;
+            this.staLinkMODNAME.RequiredMode = FldLabel.RequiredModeE.AutomaticByAction;
             this.staLinkMODNAME.Size = new Size(96, 16);
             this.staLinkMODNAME.TabIndex = 5;
             this.staLinkMODNAME.TabStop = true;

@@ -154,7 +154,7 @@ namespace sollazo
 
         private void OnNodeBeforeExecuteCmd(object sender, DalteRia.Framework.Window.RowsetTreeDefNodeHandler.ExecuteCmdEventArgs e)
         {
-            if (e.Cmd == DalteRia.Framework.Window.sdToolbarCmd.Performed || e.Cmd == DalteRia.Framework.Window.sdToolbarCmd.Insert)
+            if (e.Cmd == DalteRia.Framework.Window.sdToolbarCmd.Save || e.Cmd == DalteRia.Framework.Window.sdToolbarCmd.CMD_INSERT)
             {
                 this.nodeAPPMACROQUEST.RowsetTreeDefNodeHandler.Rowset = null;
                 this.nodeAPPMACROQUEST.RowsetTreeDefNodeHandler.Rowset = this.m_macro.rsMacroParameter;
@@ -166,10 +166,10 @@ namespace sollazo
             base.OnAfterExecuteCmd(sender, e);
             switch (e.Cmd)
             {
-                case DalteRia.Framework.Window.sdToolbarCmd.New:
+                case DalteRia.Framework.Window.sdToolbarCmd.CMD_INSERT:
                     this.m_langHandler.BuildLangList();
                     break;
-                case DalteRia.Framework.Window.sdToolbarCmd.Duplicate:
+                case DalteRia.Framework.Window.sdToolbarCmd.sdDUPLICATE_LINE:
                     this.m_langHandler.BuildLangList();
                     this.SetStateUsingMacroType();
                     break;
@@ -207,7 +207,7 @@ namespace sollazo
         public override void AfterOpenV(DalteRia.Framework.Window.OpenItemModeE eMode)
         {
             this.ReadSystemLangv(false);
-            if (eMode == DalteRia.Framework.Window.OpenItemModeE.New)
+            if (eMode == DalteRia.Framework.Window.OpenItemModeE.ITEM_OPEN_MODE_INSERT_START)
             {
                 this.AddDefaultLanguage();
                 this.tbMacroLang.RowsetTreeDefNodeHandler.Rowset = null;
@@ -250,16 +250,16 @@ namespace sollazo
             base.SetReadOnlyState(bEnabled);
             DalteRia.Framework.Window.RowsetTreeDefNodeHandler rowsetTreeDefNodeHandler = this.tbMacroLang.RowsetTreeDefNodeHandler;
             DalteRia.Framework.Window.RowsetTreeDefNodeHandler rowsetTreeDefNodeHandler2 = this.nodeAPPMACROQUEST.RowsetTreeDefNodeHandler;
-            DalteRia.Framework.Window.sdAllow allowInsert = bEnabled ? DalteRia.Framework.Window.sdAllow.All : DalteRia.Framework.Window.sdAllow.None;
+            DalteRia.Framework.Window.sdAllow allowInsert = bEnabled ? DalteRia.Framework.Window.sdAllow.ALLOW_TRUE : DalteRia.Framework.Window.sdAllow.NOT_ALLOWED;
             base.RowsetTreeDefFramework.AllowInsert = allowInsert;
             rowsetTreeDefNodeHandler.AllowInsert = allowInsert;
             rowsetTreeDefNodeHandler2.AllowInsert = allowInsert;
             bEnabled = (bEnabled && this.m_macro.rsMacro.LineCount != 0);
-            DalteRia.Framework.Window.sdAllow allowDelete = bEnabled ? DalteRia.Framework.Window.sdAllow.All : DalteRia.Framework.Window.sdAllow.None;
+            DalteRia.Framework.Window.sdAllow allowDelete = bEnabled ? DalteRia.Framework.Window.sdAllow.ALLOW_TRUE : DalteRia.Framework.Window.sdAllow.NOT_ALLOWED;
             base.RowsetTreeDefFramework.AllowDelete = allowDelete;
             rowsetTreeDefNodeHandler.AllowDelete = allowDelete;
             rowsetTreeDefNodeHandler2.AllowDelete = allowDelete;
-            DalteRia.Framework.Window.sdAllow allowUpdate = bEnabled ? DalteRia.Framework.Window.sdAllow.All : DalteRia.Framework.Window.sdAllow.None;
+            DalteRia.Framework.Window.sdAllow allowUpdate = bEnabled ? DalteRia.Framework.Window.sdAllow.ALLOW_TRUE : DalteRia.Framework.Window.sdAllow.NOT_ALLOWED;
             base.RowsetTreeDefFramework.AllowUpdate = allowUpdate;
             rowsetTreeDefNodeHandler.AllowUpdate = allowUpdate;
             rowsetTreeDefNodeHandler2.AllowUpdate = allowUpdate;
@@ -294,7 +294,7 @@ namespace sollazo
 
         protected override void OnFldChange(object sender, DalteRia.FieldGenEventArgs e)
         {
-            if (e.FldEvent == DalteRia.FldEvent.TextChanged && (e.FieldDef == this.fldROWSETTREENAME.FieldDef || e.FieldDef == this.fldMACROSQLCMD.FieldDef))
+            if (e.FldEvent == DalteRia.FldEvent.On_Field_Changed && (e.FieldDef == this.fldROWSETTREENAME.FieldDef || e.FieldDef == this.fldMACROSQLCMD.FieldDef))
             {
                 this.butValidCmd.Enabled = (this.fldMACROSQLCMD.Text != string.Empty && this.fldROWSETTREENAME.Text != string.Empty);
             }
@@ -359,9 +359,9 @@ namespace sollazo
                     }
                     else
                     {
-                        if (macroParameter.LineState == DalteRia.LineState.Deleted)
+                        if (macroParameter.LineState == DalteRia.LineState.LineStateDeleted)
                         {
-                            macroParameter.LineState = DalteRia.LineState.Modified;
+                            macroParameter.LineState = DalteRia.LineState.LS_Modified;
                         }
                     }
                 }
@@ -376,7 +376,7 @@ namespace sollazo
             int num2 = 0;
             do
             {
-                StringUtility.FindKeyword(text, num2, out num, ":", StringUtility.SearchType.Boundary | StringUtility.SearchType.NoOrder);
+                StringUtility.FindKeyword(text, num2, out num, ":", StringUtility.SearchType.Boundary | StringUtility.SearchType.SEARCH_DEFAULT);
                 if (num != -1)
                 {
                     num2 = text.IndexOfAny(new char[]
@@ -551,7 +551,7 @@ namespace sollazo
             LineState lineState = rsMacro.LineState;
             bool result = true;
             this.fldMACROSQLCMD.Leave -= this.OnAdjustParameters;
-            if (this.m_macro.IsModified && rsMacro.LineState != LineState.Deleted)
+            if (this.m_macro.IsModified && rsMacro.LineState != LineState.LineStateDeleted)
             {
                 if (!rsMacro.fldCARDNAME.IsNull() && rsMacro.fldCARDNAME.FieldDef.ChoiceList.FindValue(rsMacro.fldCARDNAME.Value) == -1)
                 {
@@ -584,13 +584,13 @@ namespace sollazo
             string text2 = string.Empty;
             int num = 0;
             int num2;
-            int num3 = StringUtility.FindKeyword(text, num, out num2, strOrg, StringUtility.SearchType.MatchCase | StringUtility.SearchType.Boundary | StringUtility.SearchType.NoOrder);
+            int num3 = StringUtility.FindKeyword(text, num, out num2, strOrg, StringUtility.SearchType.MatchCase | StringUtility.SearchType.Boundary | StringUtility.SearchType.SEARCH_DEFAULT);
             while (num3 != -1)
             {
                 text2 += text.Substring(num, num2 - num);
                 text2 += strNew;
                 num = num3;
-                num3 = StringUtility.FindKeyword(text, num, out num2, strOrg, StringUtility.SearchType.MatchCase | StringUtility.SearchType.Boundary | StringUtility.SearchType.NoOrder);
+                num3 = StringUtility.FindKeyword(text, num, out num2, strOrg, StringUtility.SearchType.MatchCase | StringUtility.SearchType.Boundary | StringUtility.SearchType.SEARCH_DEFAULT);
             }
             if (text2 != string.Empty)
             {
@@ -633,7 +633,7 @@ namespace sollazo
                     int lineCount = rsMacroParameter.LineCount;
                     for (int i = 0; i < lineCount; i++)
                     {
-                        if (rsMacroParameter.ThisLineState(i) != LineState.Deleted)
+                        if (rsMacroParameter.ThisLineState(i) != LineState.LineStateDeleted)
                         {
                             rsMacroParameter.SelectLine(i, false, true);
                             rsMacroParameter.DeleteLine();
@@ -763,7 +763,7 @@ namespace sollazo
             this.nodeAPPMACRO.Name = "nodeAPPMACRO";
             this.nodeAPPMACRO.Size = new System.Drawing.Size(638, 24);
             this.nodeAPPMACRO.TabIndex = 0;
-            this.nodeAPPMACRO.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.M;
+            this.nodeAPPMACRO.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.CX_24_CY_24;
             this.fldMACROACCESS.BackColor = System.Drawing.SystemColors.Window;
             this.fldMACROACCESS.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.fldMACROACCESS.DropDownWidth = 176;
@@ -773,13 +773,13 @@ namespace sollazo
             this.fldMACROACCESS.RowsetName = "Macro";
             this.fldMACROACCESS.Size = new System.Drawing.Size(196, 22);
             this.fldMACROACCESS.TabIndex = 1;
-            this.staMACROACCESS.AtomType = DalteRia.AtomType.Int;
-            this.staMACROACCESS.ControlType = DalteRia.CtlType.ComboBoxList;
+            this.staMACROACCESS.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staMACROACCESS.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.staMACROACCESS.FieldName = "MACROACCESS";
             this.staMACROACCESS.Location = new System.Drawing.Point(8, 18);
             this.staMACROACCESS.Name = "staMACROACCESS";
             this.staMACROACCESS.Prefix = false;
-            this.staMACROACCESS.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+            this.staMACROACCESS.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staMACROACCESS.RowsetName = "Macro";
             this.staMACROACCESS.Size = new System.Drawing.Size(78, 16);
             this.staMACROACCESS.TabIndex = 0;
@@ -795,13 +795,13 @@ namespace sollazo
             this.fldMACROTYPE.Size = new System.Drawing.Size(159, 22);
             this.fldMACROTYPE.TabIndex = 15;
             this.fldMACROTYPE.SelectedIndexChanged += this.OnTypeChanged;
-            this.staAPPNAME.AtomType = DalteRia.AtomType.Int;
-            this.staAPPNAME.ControlType = DalteRia.CtlType.ComboBoxList;
+            this.staAPPNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staAPPNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.staAPPNAME.FieldName = "APPNAME";
             this.staAPPNAME.Location = new System.Drawing.Point(11, 90);
             this.staAPPNAME.Name = "staAPPNAME";
             this.staAPPNAME.Prefix = false;
-            this.staAPPNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+            this.staAPPNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staAPPNAME.RowsetName = "Macro";
             this.staAPPNAME.Size = new System.Drawing.Size(96, 16);
             this.staAPPNAME.TabIndex = 4;
@@ -831,25 +831,25 @@ namespace sollazo
             this.fldAPPNAME.RowsetName = "Macro";
             this.fldAPPNAME.Size = new System.Drawing.Size(500, 22);
             this.fldAPPNAME.TabIndex = 5;
-            this.staMACROUNIQUENAME.AtomType = DalteRia.AtomType.Int;
-            this.staMACROUNIQUENAME.ControlType = DalteRia.CtlType.ComboBoxList;
+            this.staMACROUNIQUENAME.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staMACROUNIQUENAME.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.staMACROUNIQUENAME.FieldName = "MACROUNIQUENAME";
             this.staMACROUNIQUENAME.Location = new System.Drawing.Point(11, 119);
             this.staMACROUNIQUENAME.Name = "staMACROUNIQUENAME";
             this.staMACROUNIQUENAME.Prefix = false;
-            this.staMACROUNIQUENAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+            this.staMACROUNIQUENAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staMACROUNIQUENAME.RowsetName = "Macro";
             this.staMACROUNIQUENAME.Size = new System.Drawing.Size(96, 16);
             this.staMACROUNIQUENAME.TabIndex = 6;
             this.staMACROUNIQUENAME.TabStop = false;
             this.staMACROUNIQUENAME.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            this.staMACROTYPE.AtomType = DalteRia.AtomType.Int;
-            this.staMACROTYPE.ControlType = DalteRia.CtlType.ComboBoxList;
+            this.staMACROTYPE.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staMACROTYPE.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.staMACROTYPE.FieldName = "MACROTYPE";
             this.staMACROTYPE.Location = new System.Drawing.Point(11, 147);
             this.staMACROTYPE.Name = "staMACROTYPE";
             this.staMACROTYPE.Prefix = false;
-            this.staMACROTYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+            this.staMACROTYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staMACROTYPE.RowsetName = "Macro";
             this.staMACROTYPE.Size = new System.Drawing.Size(96, 16);
             this.staMACROTYPE.TabIndex = 14;
@@ -860,7 +860,7 @@ namespace sollazo
             this.staLinkAPPSYSTNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkAPPSYSTNAME.Location = new System.Drawing.Point(8, 32);
             this.staLinkAPPSYSTNAME.Name = "staLinkAPPSYSTNAME";
-            this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Required;
+            this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.staLinkAPPSYSTNAME.Size = new System.Drawing.Size(96, 16);
             this.staLinkAPPSYSTNAME.TabIndex = 0;
             this.staLinkAPPSYSTNAME.TabStop = true;
@@ -870,7 +870,7 @@ namespace sollazo
             this.staLinkSECTFULLPATH.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkSECTFULLPATH.Location = new System.Drawing.Point(8, 61);
             this.staLinkSECTFULLPATH.Name = "staLinkSECTFULLPATH";
-            this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Required;
+            this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.staLinkSECTFULLPATH.Size = new System.Drawing.Size(96, 16);
             this.staLinkSECTFULLPATH.TabIndex = 2;
             this.staLinkSECTFULLPATH.TabStop = true;
@@ -884,13 +884,13 @@ namespace sollazo
             this.fldMACRORELNAME.RowsetName = "Macro";
             this.fldMACRORELNAME.Size = new System.Drawing.Size(196, 22);
             this.fldMACRORELNAME.TabIndex = 3;
-            this.staMACRORELNAME.AtomType = DalteRia.AtomType.Int;
-            this.staMACRORELNAME.ControlType = DalteRia.CtlType.ComboBoxList;
+            this.staMACRORELNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staMACRORELNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.staMACRORELNAME.FieldName = "MACRORELNAME";
             this.staMACRORELNAME.Location = new System.Drawing.Point(8, 46);
             this.staMACRORELNAME.Name = "staMACRORELNAME";
             this.staMACRORELNAME.Prefix = false;
-            this.staMACRORELNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+            this.staMACRORELNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staMACRORELNAME.RowsetName = "Macro";
             this.staMACRORELNAME.Size = new System.Drawing.Size(108, 19);
             this.staMACRORELNAME.TabIndex = 2;
@@ -907,7 +907,7 @@ namespace sollazo
             this.grpAccess.TabStop = false;
             this.fldROWSETTREENAME.BackColor = System.Drawing.SystemColors.Window;
             this.fldROWSETTREENAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fldROWSETTREENAME.ControlType = DalteRia.CtlType.LineCombo;
+            this.fldROWSETTREENAME.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.fldROWSETTREENAME.DropDownWidth = 200;
             this.fldROWSETTREENAME.FieldName = "CARDNAME";
             this.fldROWSETTREENAME.Location = new System.Drawing.Point(109, 148);
@@ -915,13 +915,13 @@ namespace sollazo
             this.fldROWSETTREENAME.RowsetName = "Macro";
             this.fldROWSETTREENAME.Size = new System.Drawing.Size(159, 22);
             this.fldROWSETTREENAME.TabIndex = 17;
-            this.staROWSETTREENAME.AtomType = DalteRia.AtomType.Int;
-            this.staROWSETTREENAME.ControlType = DalteRia.CtlType.ComboBoxList;
+            this.staROWSETTREENAME.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staROWSETTREENAME.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.staROWSETTREENAME.FieldName = "CARDNAME";
             this.staROWSETTREENAME.Location = new System.Drawing.Point(11, 148);
             this.staROWSETTREENAME.Name = "staROWSETTREENAME";
             this.staROWSETTREENAME.Prefix = false;
-            this.staROWSETTREENAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+            this.staROWSETTREENAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staROWSETTREENAME.RowsetName = "Macro";
             this.staROWSETTREENAME.Size = new System.Drawing.Size(96, 16);
             this.staROWSETTREENAME.TabIndex = 16;
@@ -1001,13 +1001,13 @@ namespace sollazo
             this.ctlMACROACCKEY.Name = "ctlMACROACCKEY";
             this.ctlMACROACCKEY.Size = new System.Drawing.Size(286, 27);
             this.ctlMACROACCKEY.TabIndex = 0;
-            this.staMACRODESC.AtomType = DalteRia.AtomType.Int;
-            this.staMACRODESC.ControlType = DalteRia.CtlType.ComboBoxList;
+            this.staMACRODESC.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staMACRODESC.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.staMACRODESC.FieldName = "MACRODESC";
             this.staMACRODESC.Location = new System.Drawing.Point(8, 156);
             this.staMACRODESC.Name = "staMACRODESC";
             this.staMACRODESC.Prefix = false;
-            this.staMACRODESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+            this.staMACRODESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staMACRODESC.RowsetName = "MacroLang";
             this.staMACRODESC.Size = new System.Drawing.Size(78, 16);
             this.staMACRODESC.TabIndex = 16;
@@ -1022,13 +1022,13 @@ namespace sollazo
             this.fldMACRODESC.RowsetName = "MacroLang";
             this.fldMACRODESC.Size = new System.Drawing.Size(461, 22);
             this.fldMACRODESC.TabIndex = 17;
-            this.staMACRONAME.AtomType = DalteRia.AtomType.Int;
-            this.staMACRONAME.ControlType = DalteRia.CtlType.ComboBoxList;
+            this.staMACRONAME.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staMACRONAME.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.staMACRONAME.FieldName = "MACRONAME";
             this.staMACRONAME.Location = new System.Drawing.Point(8, 129);
             this.staMACRONAME.Name = "staMACRONAME";
             this.staMACRONAME.Prefix = false;
-            this.staMACRONAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+            this.staMACRONAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staMACRONAME.RowsetName = "MacroLang";
             this.staMACRONAME.Size = new System.Drawing.Size(78, 16);
             this.staMACRONAME.TabIndex = 14;
@@ -1059,7 +1059,7 @@ namespace sollazo
             this.staLinkMACROSQLCMD.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkMACROSQLCMD.Location = new System.Drawing.Point(6, 16);
             this.staLinkMACROSQLCMD.Name = "staLinkMACROSQLCMD";
-            this.staLinkMACROSQLCMD.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Required;
+            this.staLinkMACROSQLCMD.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.staLinkMACROSQLCMD.Size = new System.Drawing.Size(96, 17);
             this.staLinkMACROSQLCMD.TabIndex = 0;
             this.staLinkMACROSQLCMD.TabStop = true;
@@ -1144,7 +1144,7 @@ namespace sollazo
             this.nodeAPPMACROQUEST.Name = "nodeAPPMACROQUEST";
             this.nodeAPPMACROQUEST.Size = new System.Drawing.Size(595, 26);
             this.nodeAPPMACROQUEST.TabIndex = 0;
-            this.nodeAPPMACROQUEST.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.M;
+            this.nodeAPPMACROQUEST.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.CX_24_CY_24;
             this.butRename.Enabled = false;
             this.butRename.Image = ((System.Drawing.Image)(resources.GetObject("butRename.Image")));
             this.butRename.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1160,30 +1160,30 @@ namespace sollazo
             this.lnkQUNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.lnkQUNAME.Location = new System.Drawing.Point(8, 40);
             this.lnkQUNAME.Name = "lnkQUNAME";
-            this.lnkQUNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Required;
+            this.lnkQUNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.lnkQUNAME.Size = new System.Drawing.Size(76, 16);
             this.lnkQUNAME.TabIndex = 1;
             this.lnkQUNAME.TabStop = true;
             this.lnkQUNAME.LinkClicked += this.OnLinkClicked;
-            this.staQUSUBST.AtomType = DalteRia.AtomType.Int;
-            this.staQUSUBST.ControlType = DalteRia.CtlType.ComboBoxList;
+            this.staQUSUBST.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staQUSUBST.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.staQUSUBST.FieldName = "QUSUBST";
             this.staQUSUBST.Location = new System.Drawing.Point(8, 151);
             this.staQUSUBST.Name = "staQUSUBST";
             this.staQUSUBST.Prefix = false;
-            this.staQUSUBST.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+            this.staQUSUBST.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staQUSUBST.RowsetName = "MacroParameter";
             this.staQUSUBST.Size = new System.Drawing.Size(79, 27);
             this.staQUSUBST.TabIndex = 9;
             this.staQUSUBST.TabStop = false;
             this.staQUSUBST.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
-            this.staQUDEFANS.AtomType = DalteRia.AtomType.Int;
-            this.staQUDEFANS.ControlType = DalteRia.CtlType.ComboBoxList;
+            this.staQUDEFANS.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staQUDEFANS.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.staQUDEFANS.FieldName = "QUDEFANS";
             this.staQUDEFANS.Location = new System.Drawing.Point(8, 69);
             this.staQUDEFANS.Name = "staQUDEFANS";
             this.staQUDEFANS.Prefix = false;
-            this.staQUDEFANS.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+            this.staQUDEFANS.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staQUDEFANS.RowsetName = "MacroParameter";
             this.staQUDEFANS.Size = new System.Drawing.Size(81, 16);
             this.staQUDEFANS.TabIndex = 3;
@@ -1206,13 +1206,13 @@ namespace sollazo
             this.fldQUDEFANS.RowsetName = "MacroParameter";
             this.fldQUDEFANS.Size = new System.Drawing.Size(470, 22);
             this.fldQUDEFANS.TabIndex = 4;
-            this.staQUDESC.AtomType = DalteRia.AtomType.Int;
-            this.staQUDESC.ControlType = DalteRia.CtlType.ComboBoxList;
+            this.staQUDESC.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staQUDESC.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.staQUDESC.FieldName = "QUDESC";
             this.staQUDESC.Location = new System.Drawing.Point(8, 98);
             this.staQUDESC.Name = "staQUDESC";
             this.staQUDESC.Prefix = false;
-            this.staQUDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+            this.staQUDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staQUDESC.RowsetName = "MacroParameter";
             this.staQUDESC.Size = new System.Drawing.Size(81, 16);
             this.staQUDESC.TabIndex = 5;
@@ -1226,13 +1226,13 @@ namespace sollazo
             this.fldQUDESC.RowsetName = "MacroParameter";
             this.fldQUDESC.Size = new System.Drawing.Size(470, 22);
             this.fldQUDESC.TabIndex = 6;
-            this.staQUINDEX.AtomType = DalteRia.AtomType.Int;
-            this.staQUINDEX.ControlType = DalteRia.CtlType.ComboBoxList;
+            this.staQUINDEX.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staQUINDEX.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.staQUINDEX.FieldName = "QUINDEX";
             this.staQUINDEX.Location = new System.Drawing.Point(8, 127);
             this.staQUINDEX.Name = "staQUINDEX";
             this.staQUINDEX.Prefix = false;
-            this.staQUINDEX.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+            this.staQUINDEX.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staQUINDEX.RowsetName = "MacroParameter";
             this.staQUINDEX.Size = new System.Drawing.Size(88, 16);
             this.staQUINDEX.TabIndex = 7;
@@ -1248,7 +1248,7 @@ namespace sollazo
             this.fldQUINDEX.TabIndex = 8;
             this.fldQUNAME.BackColor = System.Drawing.SystemColors.Window;
             this.fldQUNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fldQUNAME.ControlType = DalteRia.CtlType.LineCombo;
+            this.fldQUNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.fldQUNAME.DropDownWidth = 424;
             this.fldQUNAME.FieldName = "QUNAME";
             this.fldQUNAME.Location = new System.Drawing.Point(109, 37);
@@ -1256,13 +1256,13 @@ namespace sollazo
             this.fldQUNAME.RowsetName = "MacroParameter";
             this.fldQUNAME.Size = new System.Drawing.Size(470, 22);
             this.fldQUNAME.TabIndex = 2;
-            this.dalteRiaStat1.AtomType = DalteRia.AtomType.Int;
-            this.dalteRiaStat1.ControlType = DalteRia.CtlType.ComboBoxList;
+            this.dalteRiaStat1.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.dalteRiaStat1.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.dalteRiaStat1.FieldName = "DEFINEDLANGLIST";
             this.dalteRiaStat1.Location = new System.Drawing.Point(8, 33);
             this.dalteRiaStat1.Name = "dalteRiaStat1";
             this.dalteRiaStat1.Prefix = false;
-            this.dalteRiaStat1.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+            this.dalteRiaStat1.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.dalteRiaStat1.RowsetName = "Macro";
             this.dalteRiaStat1.Size = new System.Drawing.Size(96, 16);
             this.dalteRiaStat1.TabIndex = 11;
@@ -1272,9 +1272,9 @@ namespace sollazo
             this.tbMacroLang.Name = "tbMacroLang";
             this.tbMacroLang.Size = new System.Drawing.Size(624, 24);
             this.tbMacroLang.TabIndex = 6;
-            this.tbMacroLang.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.M;
+            this.tbMacroLang.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.CX_24_CY_24;
             this.fldLANGLIST.BackColor = System.Drawing.SystemColors.Window;
-            this.fldLANGLIST.ControlType = DalteRia.CtlType.Radio;
+            this.fldLANGLIST.ControlType = DalteRia.CtlType.RadioButton;
             this.fldLANGLIST.DropDownWidth = 96;
             this.fldLANGLIST.FieldName = "DEFINEDLANGLIST";
             this.fldLANGLIST.Location = new System.Drawing.Point(154, 33);

@@ -32,7 +32,7 @@ namespace sollazo
             this.m_macro = (RepMacro)this.RowsetTree;
             this.m_macro.InitSqlCmds();
             this.tbMacroLang.RowsetTreeDefNodeHandler = new DalteRia.Framework.Window.RowsetTreeDefNodeHandler(this.RowsetTreeDefFramework, this.m_macro.RowsetTreeDef.FindNode("MacroLang"), true);
-            this.m_lstSystemLang = m_app.CreateChoiceList(DalteRia.ChoiceType.Language);
+            this.m_lstSystemLang = m_app.CreateChoiceList(DalteRia.ChoiceType.RepDBDefinitionSystemLang);
             // The same language list backs both the handler and ReadSystemLangv, which refills it
             // when the system name changes.
             this.m_langHandler = new SCMultiLangHandler(this.m_app, this.tbMacroLang.RowsetTreeDefNodeHandler, this.fldLANGLIST, this.m_lstSystemLang);

@@ -110,7 +110,7 @@ namespace sollazo
 			// 
 			// staAPPSYSTNAME
 			// 
-			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.Char;
+			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
 			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.CheckBox;
 			this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.staAPPSYSTNAME.Location = new System.Drawing.Point(8, 16);
@@ -138,7 +138,7 @@ namespace sollazo
 			// 
 			// staSECTFULLPATH
 			// 
-			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.Char;
+			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.UNDEFINED;
 			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.CheckBox;
 			this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 45);
@@ -163,7 +163,7 @@ namespace sollazo
 			// 
 			// staMACROUNIQUENAME
 			// 
-			this.staMACROUNIQUENAME.AtomType = DalteRia.AtomType.Char;
+			this.staMACROUNIQUENAME.AtomType = DalteRia.AtomType.UNDEFINED;
 			this.staMACROUNIQUENAME.ControlType = DalteRia.CtlType.CheckBox;
 			this.staMACROUNIQUENAME.FieldName = "MACROUNIQUENAME";
 			this.staMACROUNIQUENAME.Location = new System.Drawing.Point(8, 103);
@@ -177,7 +177,7 @@ namespace sollazo
 			// 
 			// staAPPNAME
 			// 
-			this.staAPPNAME.AtomType = DalteRia.AtomType.Char;
+			this.staAPPNAME.AtomType = DalteRia.AtomType.UNDEFINED;
 			this.staAPPNAME.ControlType = DalteRia.CtlType.CheckBox;
 			this.staAPPNAME.FieldName = "APPNAME";
 			this.staAPPNAME.Location = new System.Drawing.Point(8, 74);

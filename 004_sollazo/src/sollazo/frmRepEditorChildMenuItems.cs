@@ -7,7 +7,6 @@ using DalteRia.Framework.Window;
 using DalteRia.Framework.Window.Ext;
 using DalteRia.Toolkit.Window;
 using DalteRiaInternal;
-using sdProtec2;
 using DalteRia.UDA;
 
 namespace sollazo
@@ -81,7 +80,7 @@ namespace sollazo
 
          // Holds the languages of the current system. ReadSystemLangv refills it, and
          // AddMandatorySystemLangToMenuItemsv adds one text line per entry.
-         m_lstSystemLang = m_app.CreateChoiceList(ChoiceType.DEFINEDLANGLIST);
+         m_lstSystemLang = m_app.CreateChoiceList(ChoiceType.CHT_DEFINEDLANGUAGE);
 
          m_langHandler = new SCMultiLangHandler(m_app, nodeSYSTMITEMTXT.RowsetTreeDefNodeHandler, fldLANGLIST, m_lstSystemLang);
 
@@ -127,7 +126,7 @@ namespace sollazo
          // created from m_lstSystemLang, which this call fills.
          ReadSystemLangv();
 
-         if (eMode == OpenItemModeE.NEW_MODE)
+         if (eMode == OpenItemModeE.ITEM_OPEN_MODE_INSERT_START)
          {
             AddMandatorySystemLangToMenuItemsv();
          }
@@ -156,12 +155,12 @@ namespace sollazo
          RowsetTreeDefNodeHandler  m_rsTreeNodeSYSTMITEMTXT = this.nodeSYSTMITEMTXT.RowsetTreeDefNodeHandler;
          // Inserting depends only on the editor being writable, but update and delete also need a
          // loaded row. A read-write editor with zero lines allows insert and nothing else.
-         sdAllow   v = bEnabled ? sdAllow.ALLOW : sdAllow.NOT_ALLOWED;
+         sdAllow   v = bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED;
          RowsetTreeDefFramework.AllowInsert = v;
          m_rsTreeNodeSYSTMITEMTXT.AllowInsert = v;
 
          bEnabled = bEnabled && m_menuItem.rsMenuItem.LineCount != 0;
-         v = bEnabled ? sdAllow.ALLOW : sdAllow.NOT_ALLOWED;
+         v = bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED;
          RowsetTreeDefFramework.AllowUpdate = v;
          m_rsTreeNodeSYSTMITEMTXT.AllowUpdate = v;
          RowsetTreeDefFramework.AllowDelete = v;
@@ -201,8 +200,8 @@ namespace sollazo
          strModName = fldMODNAME.FieldDef.Value;
          SqlCursor sqlCursor;
 
-         ChoiceList lstMenuItemAction = m_app.CreateChoiceList(ChoiceType.DEFINEDLANGLIST);
-         ChoiceList lstMenuItemActionCur = m_app.CreateChoiceList(ChoiceType.DEFINEDLANGLIST);
+         ChoiceList lstMenuItemAction = m_app.CreateChoiceList(ChoiceType.CHT_DEFINEDLANGUAGE);
+         ChoiceList lstMenuItemActionCur = m_app.CreateChoiceList(ChoiceType.CHT_DEFINEDLANGUAGE);
          // When both system and module are empty, the combo keeps its previous list rather than
          // being cleared.
          if (strAppSystName != string.Empty || strModName != string.Empty)
@@ -228,8 +227,8 @@ namespace sollazo
             // This query takes bound parameters, while the other atoms are filled in by
             // FormatMessage and so need EscapeSqlLiteral.
             sqlCmd = m_app.DataConnection.SqlCommands.Open(strSQLQuery);
-            sqlCmd.SetParameterValue("APPSYSTNAME", strAppSystName, FieldType.STRING);
-            sqlCmd.SetParameterValue("MODNAME", strModName, FieldType.STRING);
+            sqlCmd.SetParameterValue("APPSYSTNAME", strAppSystName, FieldType.FIELDTYPE_VARCHAR);
+            sqlCmd.SetParameterValue("MODNAME", strModName, FieldType.FIELDTYPE_VARCHAR);
             using (sqlCmd)
             {
                sqlCmd.Execute(out sqlCursor);
@@ -269,8 +268,8 @@ namespace sollazo
 
          SqlCursor sqlCursor;
 
-         ChoiceList list = m_app.CreateChoiceList(ChoiceType.DEFINEDLANGLIST);
-         ChoiceList listCur = m_app.CreateChoiceList(ChoiceType.DEFINEDLANGLIST);
+         ChoiceList list = m_app.CreateChoiceList(ChoiceType.CHT_DEFINEDLANGUAGE);
+         ChoiceList listCur = m_app.CreateChoiceList(ChoiceType.CHT_DEFINEDLANGUAGE);
 
          if (strAppSystName != string.Empty || strModName != string.Empty)
          {
@@ -290,8 +289,8 @@ namespace sollazo
 
             strSQLQuery = m_app.GetAtomText("READ_MOD_LIST_OF_MOD");
             sqlCmd = m_app.DataConnection.SqlCommands.Open(strSQLQuery);
-            sqlCmd.SetParameterValue("APPSYSTNAME", strAppSystName, FieldType.STRING);
-            sqlCmd.SetParameterValue("MODNAME", strModName, FieldType.STRING);
+            sqlCmd.SetParameterValue("APPSYSTNAME", strAppSystName, FieldType.FIELDTYPE_VARCHAR);
+            sqlCmd.SetParameterValue("MODNAME", strModName, FieldType.FIELDTYPE_VARCHAR);
             using (sqlCmd)
             {
                sqlCmd.Execute(out sqlCursor);
@@ -381,7 +380,7 @@ namespace sollazo
       protected override void OnAfterExecuteCmd(object sender, RowsetTreeDefNodeHandler.ExecuteCmdEventArgs e)
       {
          base.OnAfterExecuteCmd(sender, e);
-         if (e.Cmd == sdToolbarCmd.R || e.Cmd == sdToolbarCmd.U)
+         if (e.Cmd == sdToolbarCmd.Read || e.Cmd == sdToolbarCmd.Save)
          {
             // After the R and U toolbar commands the text lines may have changed, so the language
             // checkboxes are rebuilt from them.
@@ -395,7 +394,7 @@ namespace sollazo
          // When the root line is marked deleted, the delete rules are checked in place of the save
          // rules.
          LineState eState = RowsetTree.RootRowset.LineState;
-         if (eState == LineState.DELETED)
+         if (eState == LineState.LineStateDeleted)
             bRet = m_menuItem.ValidateBeforeDelete();
          else
             bRet = m_menuItem.ValidateBeforeSave();
@@ -445,10 +444,10 @@ namespace sollazo
             // either the father or the type changes.
             if( ( this.fldMITEMTYPE.FieldDef.ChoiceList.GetValue(this.fldMITEMTYPE.SelectedIndex) != "1" ) && ( this.fldMITEMFATHER.FieldDef.Value == "" ) )
             {
-               string errMsgTxt =  m_app.GetAtomText("FATHER_CANT_BE_NULL",AtomType.MESSAGE);
+               string errMsgTxt =  m_app.GetAtomText("FATHER_CANT_BE_NULL",AtomType.Message);
 
-               m_app.Errors.Add(0,ErrorLevel.STOP,errMsgTxt,this.fldMITEMFATHER.Name,ObjType.FIELD_DEF,e.FieldDef);
-               e.EventState = EventState.ERROR;
+               m_app.Errors.Add(0,ErrorLevel.EL_VALIDATION_ERROR,errMsgTxt,this.fldMITEMFATHER.Name,ObjType.OBJTYPE_FIELD_DEF,e.FieldDef);
+               e.EventState = EventState.EventStateFatal;
             }
          }
       }
@@ -547,13 +546,13 @@ namespace sollazo
    		// 
    		// staMITEMNAME
    		// 
-   		this.staMITEMNAME.AtomType = DalteRia.AtomType.TEXT;
-   		this.staMITEMNAME.ControlType = DalteRia.CtlType.ANY_FIELD;
+   		this.staMITEMNAME.AtomType = DalteRia.AtomType.Message;
+   		this.staMITEMNAME.ControlType = DalteRia.CtlType.StaticText;
    		this.staMITEMNAME.FieldName = "MITEMNAME";
    		this.staMITEMNAME.Location = new System.Drawing.Point(11, 119);
    		this.staMITEMNAME.Name = "staMITEMNAME";
    		this.staMITEMNAME.Prefix = false;
-   		this.staMITEMNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.REQUIRED;
+   		this.staMITEMNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
    		this.staMITEMNAME.RowsetName = "SYSTMENUITEM";
    		this.staMITEMNAME.Size = new System.Drawing.Size(96, 16);
    		this.staMITEMNAME.TabIndex = 6;
@@ -599,7 +598,7 @@ namespace sollazo
    		this.nodeSYSTMITEM.Name = "nodeSYSTMITEM";
    		this.nodeSYSTMITEM.Size = new System.Drawing.Size(744, 24);
    		this.nodeSYSTMITEM.TabIndex = 0;
-   		this.nodeSYSTMITEM.ToolBarButtonSize = RowsetTreeDefNodeToolbar.ToolBarSize.BIG;
+   		this.nodeSYSTMITEM.ToolBarButtonSize = RowsetTreeDefNodeToolbar.ToolBarSize.LARGE_ICONS;
    		// 
    		// staLinkAPPSYSTNAME
    		// 
@@ -608,7 +607,7 @@ namespace sollazo
    		this.staLinkAPPSYSTNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
    		this.staLinkAPPSYSTNAME.Location = new System.Drawing.Point(8, 32);
    		this.staLinkAPPSYSTNAME.Name = "staLinkAPPSYSTNAME";
-   		this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.REQUIRED;
+   		this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
    		this.staLinkAPPSYSTNAME.Size = new System.Drawing.Size(96, 16);
    		this.staLinkAPPSYSTNAME.TabIndex = 0;
    		this.staLinkAPPSYSTNAME.TabStop = true;
@@ -621,7 +620,7 @@ namespace sollazo
    		this.staLinkSECTFULLPATH.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
    		this.staLinkSECTFULLPATH.Location = new System.Drawing.Point(8, 61);
    		this.staLinkSECTFULLPATH.Name = "staLinkSECTFULLPATH";
-   		this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.REQUIRED;
+   		this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
    		this.staLinkSECTFULLPATH.Size = new System.Drawing.Size(88, 16);
    		this.staLinkSECTFULLPATH.TabIndex = 2;
    		this.staLinkSECTFULLPATH.TabStop = true;
@@ -634,7 +633,7 @@ namespace sollazo
    		this.staLinkMODNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
    		this.staLinkMODNAME.Location = new System.Drawing.Point(8, 90);
    		this.staLinkMODNAME.Name = "staLinkMODNAME";
-   		this.staLinkMODNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.REQUIRED;
+   		this.staLinkMODNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
    		this.staLinkMODNAME.Size = new System.Drawing.Size(96, 23);
    		this.staLinkMODNAME.TabIndex = 4;
    		this.staLinkMODNAME.TabStop = true;
@@ -644,7 +643,7 @@ namespace sollazo
    		// 
    		this.fldMITEMFATHER.BackColor = System.Drawing.SystemColors.Window;
    		this.fldMITEMFATHER.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   		this.fldMITEMFATHER.ControlType = DalteRia.CtlType.COMBOBOX;
+   		this.fldMITEMFATHER.ControlType = DalteRia.CtlType.IndependentComboBox;
    		this.fldMITEMFATHER.DropDownWidth = 216;
    		this.fldMITEMFATHER.FieldName = "MITEMFATHER";
    		this.fldMITEMFATHER.Location = new System.Drawing.Point(451, 119);
@@ -659,7 +658,7 @@ namespace sollazo
    		// 
    		this.fldACTIONNAME.BackColor = System.Drawing.SystemColors.Window;
    		this.fldACTIONNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-   		this.fldACTIONNAME.ControlType = DalteRia.CtlType.COMBOBOX;
+   		this.fldACTIONNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
    		this.fldACTIONNAME.DropDownWidth = 504;
    		this.fldACTIONNAME.FieldName = "ACTIONNAME";
    		this.fldACTIONNAME.Location = new System.Drawing.Point(109, 148);
@@ -671,13 +670,13 @@ namespace sollazo
    		// 
    		// staMITEMFATHER
    		// 
-   		this.staMITEMFATHER.AtomType = DalteRia.AtomType.TEXT;
-   		this.staMITEMFATHER.ControlType = DalteRia.CtlType.ANY_FIELD;
+   		this.staMITEMFATHER.AtomType = DalteRia.AtomType.Message;
+   		this.staMITEMFATHER.ControlType = DalteRia.CtlType.StaticText;
    		this.staMITEMFATHER.FieldName = "MITEMFATHER";
    		this.staMITEMFATHER.Location = new System.Drawing.Point(383, 119);
    		this.staMITEMFATHER.Name = "staMITEMFATHER";
    		this.staMITEMFATHER.Prefix = false;
-   		this.staMITEMFATHER.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.REQUIRED;
+   		this.staMITEMFATHER.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
    		this.staMITEMFATHER.RowsetName = "SYSTMENUITEM";
    		this.staMITEMFATHER.Size = new System.Drawing.Size(73, 16);
    		this.staMITEMFATHER.TabIndex = 8;
@@ -698,13 +697,13 @@ namespace sollazo
    		// 
    		// staMITEMPOS
    		// 
-   		this.staMITEMPOS.AtomType = DalteRia.AtomType.TEXT;
-   		this.staMITEMPOS.ControlType = DalteRia.CtlType.ANY_FIELD;
+   		this.staMITEMPOS.AtomType = DalteRia.AtomType.Message;
+   		this.staMITEMPOS.ControlType = DalteRia.CtlType.StaticText;
    		this.staMITEMPOS.FieldName = "MITEMPOS";
    		this.staMITEMPOS.Location = new System.Drawing.Point(11, 269);
    		this.staMITEMPOS.Name = "staMITEMPOS";
    		this.staMITEMPOS.Prefix = false;
-   		this.staMITEMPOS.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.REQUIRED;
+   		this.staMITEMPOS.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
    		this.staMITEMPOS.RowsetName = "SYSTMENUITEM";
    		this.staMITEMPOS.Size = new System.Drawing.Size(89, 18);
    		this.staMITEMPOS.TabIndex = 16;
@@ -713,13 +712,13 @@ namespace sollazo
    		// 
    		// staMITEMACCEL
    		// 
-   		this.staMITEMACCEL.AtomType = DalteRia.AtomType.TEXT;
-   		this.staMITEMACCEL.ControlType = DalteRia.CtlType.ANY_FIELD;
+   		this.staMITEMACCEL.AtomType = DalteRia.AtomType.Message;
+   		this.staMITEMACCEL.ControlType = DalteRia.CtlType.StaticText;
    		this.staMITEMACCEL.FieldName = "MITEMACCEL";
    		this.staMITEMACCEL.Location = new System.Drawing.Point(11, 298);
    		this.staMITEMACCEL.Name = "staMITEMACCEL";
    		this.staMITEMACCEL.Prefix = false;
-   		this.staMITEMACCEL.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.REQUIRED;
+   		this.staMITEMACCEL.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
    		this.staMITEMACCEL.RowsetName = "SYSTMENUITEM";
    		this.staMITEMACCEL.Size = new System.Drawing.Size(92, 16);
    		this.staMITEMACCEL.TabIndex = 18;
@@ -766,7 +765,7 @@ namespace sollazo
    		// fldLANGLIST
    		// 
    		this.fldLANGLIST.BackColor = System.Drawing.SystemColors.Window;
-   		this.fldLANGLIST.ControlType = DalteRia.CtlType.CHECK_BOX_LIST;
+   		this.fldLANGLIST.ControlType = DalteRia.CtlType.edMultiSelectListBox;
    		this.fldLANGLIST.DropDownWidth = 172;
    		this.fldLANGLIST.FieldName = "DEFINEDLANGLIST";
    		this.fldLANGLIST.ImeMode = System.Windows.Forms.ImeMode.Off;
@@ -782,17 +781,17 @@ namespace sollazo
    		this.nodeSYSTMITEMTXT.Name = "nodeSYSTMITEMTXT";
    		this.nodeSYSTMITEMTXT.Size = new System.Drawing.Size(736, 28);
    		this.nodeSYSTMITEMTXT.TabIndex = 0;
-   		this.nodeSYSTMITEMTXT.ToolBarButtonSize = RowsetTreeDefNodeToolbar.ToolBarSize.BIG;
+   		this.nodeSYSTMITEMTXT.ToolBarButtonSize = RowsetTreeDefNodeToolbar.ToolBarSize.LARGE_ICONS;
    		// 
    		// staMITEMTEXT
    		// 
-   		this.staMITEMTEXT.AtomType = DalteRia.AtomType.TEXT;
-   		this.staMITEMTEXT.ControlType = DalteRia.CtlType.ANY_FIELD;
+   		this.staMITEMTEXT.AtomType = DalteRia.AtomType.Message;
+   		this.staMITEMTEXT.ControlType = DalteRia.CtlType.StaticText;
    		this.staMITEMTEXT.FieldName = "MITEMTEXT";
    		this.staMITEMTEXT.Location = new System.Drawing.Point(8, 131);
    		this.staMITEMTEXT.Name = "staMITEMTEXT";
    		this.staMITEMTEXT.Prefix = false;
-   		this.staMITEMTEXT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.REQUIRED;
+   		this.staMITEMTEXT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
    		this.staMITEMTEXT.RowsetName = "SYSTMENUITEMTXT";
    		this.staMITEMTEXT.Size = new System.Drawing.Size(31, 16);
    		this.staMITEMTEXT.TabIndex = 3;
@@ -801,13 +800,13 @@ namespace sollazo
    		// 
    		// staLANGLIST
    		// 
-   		this.staLANGLIST.AtomType = DalteRia.AtomType.TEXT;
-   		this.staLANGLIST.ControlType = DalteRia.CtlType.ANY_FIELD;
+   		this.staLANGLIST.AtomType = DalteRia.AtomType.Message;
+   		this.staLANGLIST.ControlType = DalteRia.CtlType.StaticText;
    		this.staLANGLIST.FieldName = "DEFINEDLANGLIST";
    		this.staLANGLIST.Location = new System.Drawing.Point(8, 37);
    		this.staLANGLIST.Name = "staLANGLIST";
    		this.staLANGLIST.Prefix = false;
-   		this.staLANGLIST.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.REQUIRED;
+   		this.staLANGLIST.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
    		this.staLANGLIST.RowsetName = "SYSTMENUITEM";
    		this.staLANGLIST.Size = new System.Drawing.Size(62, 16);
    		this.staLANGLIST.TabIndex = 1;
@@ -821,7 +820,7 @@ namespace sollazo
    		this.staLinkACTIONNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
    		this.staLinkACTIONNAME.Location = new System.Drawing.Point(8, 148);
    		this.staLinkACTIONNAME.Name = "staLinkACTIONNAME";
-   		this.staLinkACTIONNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.REQUIRED;
+   		this.staLinkACTIONNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
    		this.staLinkACTIONNAME.Size = new System.Drawing.Size(90, 16);
    		this.staLinkACTIONNAME.TabIndex = 10;
    		this.staLinkACTIONNAME.TabStop = true;
@@ -883,13 +882,13 @@ namespace sollazo
    		// 
    		// staMITEMSDESC
    		// 
-   		this.staMITEMSDESC.AtomType = DalteRia.AtomType.TEXT;
-   		this.staMITEMSDESC.ControlType = DalteRia.CtlType.ANY_FIELD;
+   		this.staMITEMSDESC.AtomType = DalteRia.AtomType.Message;
+   		this.staMITEMSDESC.ControlType = DalteRia.CtlType.StaticText;
    		this.staMITEMSDESC.FieldName = "MITEMSDESC";
    		this.staMITEMSDESC.Location = new System.Drawing.Point(11, 241);
    		this.staMITEMSDESC.Name = "staMITEMSDESC";
    		this.staMITEMSDESC.Prefix = false;
-   		this.staMITEMSDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.REQUIRED;
+   		this.staMITEMSDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
    		this.staMITEMSDESC.RowsetName = "SYSTMENUITEM";
    		this.staMITEMSDESC.Size = new System.Drawing.Size(96, 16);
    		this.staMITEMSDESC.TabIndex = 14;
@@ -910,12 +909,12 @@ namespace sollazo
    		// fldMITEMATTR
    		// 
    		this.fldMITEMATTR.BackColor = System.Drawing.Color.Transparent;
-   		this.fldMITEMATTR.ControlType = DalteRia.CtlType.CHECK_BOX;
+   		this.fldMITEMATTR.ControlType = DalteRia.CtlType.CheckBox;
    		this.fldMITEMATTR.DropDownWidth = 138;
    		this.fldMITEMATTR.FieldName = "MITEMATTR";
    		this.fldMITEMATTR.Location = new System.Drawing.Point(8, 32);
    		this.fldMITEMATTR.Name = "fldMITEMATTR";
-   		this.fldMITEMATTR.Placement = DalteRia.Placement.LEFT;
+   		this.fldMITEMATTR.Placement = DalteRia.Placement.OnLeft;
    		this.fldMITEMATTR.RowsetName = "SYSTMENUITEM";
    		this.fldMITEMATTR.Size = new System.Drawing.Size(138, 17);
    		this.fldMITEMATTR.TabIndex = 1;
@@ -924,12 +923,12 @@ namespace sollazo
    		// fldMITEMALIVE
    		// 
    		this.fldMITEMALIVE.BackColor = System.Drawing.Color.Transparent;
-   		this.fldMITEMALIVE.ControlType = DalteRia.CtlType.CHECK_BOX;
+   		this.fldMITEMALIVE.ControlType = DalteRia.CtlType.CheckBox;
    		this.fldMITEMALIVE.DropDownWidth = 85;
    		this.fldMITEMALIVE.FieldName = "MITEMALIVE";
    		this.fldMITEMALIVE.Location = new System.Drawing.Point(8, 16);
    		this.fldMITEMALIVE.Name = "fldMITEMALIVE";
-   		this.fldMITEMALIVE.Placement = DalteRia.Placement.LEFT;
+   		this.fldMITEMALIVE.Placement = DalteRia.Placement.OnLeft;
    		this.fldMITEMALIVE.RowsetName = "SYSTMENUITEM";
    		this.fldMITEMALIVE.Size = new System.Drawing.Size(85, 16);
    		this.fldMITEMALIVE.TabIndex = 0;
@@ -952,7 +951,7 @@ namespace sollazo
    		this.fldMITEMTYPE.FieldName = "MITEMTYPE";
    		this.fldMITEMTYPE.Location = new System.Drawing.Point(16, 20);
    		this.fldMITEMTYPE.Name = "fldMITEMTYPE";
-   		this.fldMITEMTYPE.Placement = DalteRia.Placement.LEFT;
+   		this.fldMITEMTYPE.Placement = DalteRia.Placement.OnLeft;
    		this.fldMITEMTYPE.RowsetName = "SYSTMENUITEM";
    		this.fldMITEMTYPE.Size = new System.Drawing.Size(247, 13);
    		this.fldMITEMTYPE.TabIndex = 0;

@@ -11,6 +11,7 @@ namespace sollazo
   using DalteRia;
   using DalteRia.Toolkit;
   using DalteRia.Toolkit.Window;
+  using DalteRia.Toolkit.Window.Ext;
   using DalteRia.Framework.Window;
     
   public sealed class frmRepEditorChildMessage : frmRepEditorChild
@@ -41,10 +42,15 @@ namespace sollazo
       m_atomMessage = (RepAtomMessage)RowsetTree;
       m_atomMessage.AttachVCS(StudioVCS, 
         (eType == RepEditorChildTypeE.RE_ERROR) ? 
-        AtomType.ERROR : AtomType.MESSAGE);
+        AtomType.ErrorMessage : AtomType.Message);
 
       // Toolbar
       InitSystemToolbarv(this.nodeAPPSTR.Items);
+      nodeAPPSTRLANG.RowsetTreeDefNodeHandler = new RowsetTreeDefNodeHandler(RowsetTreeDefFramework, RowsetTree.RowsetTreeDef.FindNode("APPSTRATOMLANG"), true);
+      m_lstSystemLang = m_app.CreateChoiceList(ChoiceType.RepDBDefinitionSystemLang);
+      m_langHandler = new SCMultiLangHandler(m_app, nodeAPPSTRLANG.RowsetTreeDefNodeHandler, fldLANGLIST, m_lstSystemLang);
+      m_langHandler.LanguageSelected += new System.EventHandler(OnLanguageSelected);
+      m_atomMessage.LanguageHandler = m_langHandler;
 
       if (eType == RepEditorChildTypeE.RE_ERROR)
       {
@@ -110,6 +116,9 @@ namespace sollazo
     public override void PostInitV()
     {
       base.PostInitV();
+      nodeAPPSTR.RowsetTreeDefNodeHandler = RowsetTreeDefFramework;
+      // a language line is written with the message's section and case-sensitive name
+      RowsetTree.RowsetTreeDef.FindNode("APPSTRATOMLANG").InsertSqlCommand = m_strInsertSqlCmd;
 
       RowsetTreeDefNodeHandler rtdNode;
       Bar mainBar;
@@ -119,7 +128,7 @@ namespace sollazo
       Image imgUndelete = images.Images["Undelete"];
 
       rtdNode = nodeAPPSTRLANG.RowsetTreeDefNodeHandler;
-      CommandBarManager cmdBarMgr = m_repEditor.BaseContextMenu;
+      ContextMenuBar cmdBarMgr = m_repEditor.BaseContextMenu;
 
       mainBar = m_repEditor.MainBar.Bars["mnuMain"];
 
@@ -203,7 +212,7 @@ namespace sollazo
 
       switch (eMode)
       {
-        case OpenItemModeE.NEW:
+        case OpenItemModeE.ITEM_OPEN_MODE_INSERT_START:
           //-- Auto-populate APPSTRATOM from Selection Buffer
           AddMandatorySystemLangToAtomv();
 
@@ -216,13 +225,13 @@ namespace sollazo
           Rowset rsLang = nodeAPPSTRLANG.RowsetTreeDefNodeHandler.Rowset;
           break;
 
-        case OpenItemModeE.COPY:
+        case OpenItemModeE.ITEM_OPEN_MODE_INSERT_COPY:
           fldSTRNAMECASE.FieldDef.Value = fldSBStrNameCase.Value;
           fldAPPSTRATOMStrName.Value = fldSTRNAMECASE.FieldDef.Value.ToUpper();
           fldAPPSTRATOMStrType.Value = (m_iType == 12) ? "3" : "2";
           break;
 
-        case OpenItemModeE.MODIFY:
+        case OpenItemModeE.ITEM_OPEN_MODE_EDIT:
           // Make sure the STRNAMECASE value is right
           RCAtomMessage rtMessage = m_atomMessage.rsAtomMessage;
           // Existing rows may hold a STRNAMECASE that differs from STRNAME; this realigns them
@@ -289,7 +298,7 @@ namespace sollazo
       RowsetTreeDefNodeHandler nodeHdr = this.nodeAPPSTRLANG.RowsetTreeDefNodeHandler;
       CmdHolder cmdLgH = nodeHdr.CommandHolder;
 
-      sdAllow eModify = bEnabled ? sdAllow.ALLOW : sdAllow.DENY;
+      sdAllow eModify = bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED;
 
       ((RowsetTreeDefNodeHandler)this.RowsetTreeDefFramework).AllowUpdate = eModify;
       nodeHdr.AllowUpdate = eModify;
@@ -302,7 +311,7 @@ namespace sollazo
       this.btnEditor.Enabled = staLinkSTRDESC.Enabled;
 
       // Undelete is offered only while the whole message is VCS-deleted.
-      cmdHolder.SetCmdState(CMD_VCS_UNDELETE, bDeleted ? CmdHolder.CmdStateE.CMD_VISIBLE : CmdHolder.CmdStateE.CMD_DISABLED);
+      cmdHolder.SetCmdState(CMD_VCS_UNDELETE, bDeleted ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED);
       // Outside VCS the language undelete button is hidden; under VCS it starts disabled and
       // RefreshVCSStateLang enables it for a deleted language.
       cmdLgH.SetCmdState(CMD_VCS_UNDELETE_LG, StudioVCS.IsVCSControlled(GetSystemFromEditor()) ? CmdHolder.CmdStateE.CMD_DISABLED : CmdHolder.CmdStateE.CMD_HIDDEN);
@@ -362,7 +371,7 @@ namespace sollazo
       AtomType iType;
       string sTitleID = "";
 
-      iType = (this.m_eType == RepEditorChildTypeE.RE_ERROR) ? AtomType.ERROR : AtomType.MESSAGE;
+      iType = (this.m_eType == RepEditorChildTypeE.RE_ERROR) ? AtomType.ErrorMessage : AtomType.Message;
 
       switch (this.m_eType)
       {
@@ -389,10 +398,10 @@ namespace sollazo
       base.OnAfterExecuteCmd(sender, e);
       // The language list is rebuilt when a language line is added or the selection moves, and VCS
       // rights are refreshed when one is deleted or undeleted.
-      if ((e.Cmd == sdToolbarCmd.TBC_ELN_INSERTED) || (e.Cmd == sdToolbarCmd.TBC_ELN_SELCHANGED))
+      if ((e.Cmd == sdToolbarCmd.CMD_INSERT) || (e.Cmd == sdToolbarCmd.TBC_ELN_SELCHANGED))
         m_langHandler.BuildLangList();
 
-      if ((e.Cmd == sdToolbarCmd.TBC_ELN_UNDELETED) || (e.Cmd == sdToolbarCmd.TBC_ELN_DELETED))
+      if ((e.Cmd == sdToolbarCmd.TBC_ELN_UNDELETED) || (e.Cmd == sdToolbarCmd.sdDELETE_LINE))
         RefreshVCSStateLang();
     }
     public override bool BeforeSaveB()
@@ -408,7 +417,7 @@ namespace sollazo
 
         // A row marked deleted is checked for deletion only; the name is realigned and the save
         // validated only for other rows.
-        if (ls == LineState.DELETED)
+        if (ls == LineState.LineStateDeleted)
         {
           bOK = m_atomMessage.ValidateBeforeDelete();
         }
@@ -459,7 +468,7 @@ namespace sollazo
     protected override void CmdCopyFrom()
     {
       AtomType eAtomType = (m_eType == RepEditorChildTypeE.RE_MESSAGE) ?
-        AtomType.MESSAGE : AtomType.ERROR;
+        AtomType.Message : AtomType.ErrorMessage;
 
       CopyFromForm = new frmRepEditorCopyFromAtom(m_app, this, eAtomType);
       this.m_repEditor.AddOwnedForm(CopyFromForm);
@@ -521,7 +530,7 @@ namespace sollazo
         // Rights follow the current language line: a VCS-deleted language can only be undeleted,
         // not edited, inserted or deleted.
         bool bLGDeleted = m_atomMessage.IsVCSLangDeleted(m_atomMessage.rsAtomMessageLanguage.CurrentLine);
-        sdAllow eModify = bLGDeleted ? sdAllow.DENY : sdAllow.ALLOW;
+        sdAllow eModify = bLGDeleted ? sdAllow.NOT_ALLOWED : sdAllow.ALLOW_TRUE;
 
         rtdNode.AllowDelete = eModify;
         rtdNode.AllowUpdate = eModify;
@@ -531,7 +540,7 @@ namespace sollazo
         this.btnEditor.Enabled = !bLGDeleted;
 
         // form is vcs controlled, can not delete, so show undelete link but check deleted state
-        cmdLgH.SetCmdState(CMD_VCS_UNDELETE_LG, bLGDeleted ? CmdHolder.CmdStateE.CMD_VISIBLE : CmdHolder.CmdStateE.CMD_DISABLED);
+        cmdLgH.SetCmdState(CMD_VCS_UNDELETE_LG, bLGDeleted ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED);
       }
     }
 
@@ -682,7 +691,7 @@ namespace sollazo
       // fldLANGLIST
       // 
       this.fldLANGLIST.BackColor = System.Drawing.SystemColors.Window;
-      this.fldLANGLIST.ControlType = DalteRia.CtlType.CTL_CHECKBOX_LIST;
+      this.fldLANGLIST.ControlType = DalteRia.CtlType.edMultiSelectListBox;
       this.fldLANGLIST.DropDownWidth = 96;
       this.fldLANGLIST.FieldName = "DEFINEDLANGLIST";
       this.fldLANGLIST.Location = new System.Drawing.Point(154, 32);
@@ -693,8 +702,8 @@ namespace sollazo
       // 
       // staLANGUE
       // 
-      this.staLANGUE.AtomType = DalteRia.AtomType.MANDATORY;
-      this.staLANGUE.ControlType = DalteRia.CtlType.CTL_LABEL;
+      this.staLANGUE.AtomType = DalteRia.AtomType.UNDEFINED;
+      this.staLANGUE.ControlType = DalteRia.CtlType.StaticText;
       this.staLANGUE.FieldName = "DEFINEDLANGLIST";
       this.staLANGUE.Location = new System.Drawing.Point(8, 32);
       this.staLANGUE.Name = "staLANGUE";
@@ -835,13 +844,13 @@ namespace sollazo
       // 
       // staSTRNAMECASE
       // 
-      this.staSTRNAMECASE.AtomType = DalteRia.AtomType.MANDATORY;
-      this.staSTRNAMECASE.ControlType = DalteRia.CtlType.CTL_LABEL;
+      this.staSTRNAMECASE.AtomType = DalteRia.AtomType.UNDEFINED;
+      this.staSTRNAMECASE.ControlType = DalteRia.CtlType.StaticText;
       this.staSTRNAMECASE.FieldName = "STRNAMECASE";
       this.staSTRNAMECASE.Location = new System.Drawing.Point(11, 119);
       this.staSTRNAMECASE.Name = "staSTRNAMECASE";
       this.staSTRNAMECASE.Prefix = false;
-      this.staSTRNAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.VALUE_REQUIRED;
+      this.staSTRNAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
       this.staSTRNAMECASE.RowsetName = "APPSTRATOM";
       this.staSTRNAMECASE.Size = new System.Drawing.Size(96, 16);
       this.staSTRNAMECASE.TabIndex = 6;

@@ -107,13 +107,13 @@ namespace sollazo
 			// 
 			// staLASTMODIFDATE
 			// 
-			this.staLASTMODIFDATE.AtomType = DalteRia.AtomType.ATOMTYPE_VOID;
-			this.staLASTMODIFDATE.ControlType = DalteRia.CtlType.CTLALPHA;
+			this.staLASTMODIFDATE.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staLASTMODIFDATE.ControlType = DalteRia.CtlType.StaticText;
 			this.staLASTMODIFDATE.FieldName = "LASTMODIFDATE";
 			this.staLASTMODIFDATE.Location = new System.Drawing.Point(11, 228);
 			this.staLASTMODIFDATE.Name = "staLASTMODIFDATE";
 			this.staLASTMODIFDATE.Prefix = false;
-			this.staLASTMODIFDATE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ReqLine;
+			this.staLASTMODIFDATE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
 			this.staLASTMODIFDATE.RowsetName = "SYSTMODULE";
 			this.staLASTMODIFDATE.Size = new System.Drawing.Size(78, 16);
 			this.staLASTMODIFDATE.TabIndex = 38;
@@ -134,13 +134,13 @@ namespace sollazo
 			// 
 			// staCREATIONDATE
 			// 
-			this.staCREATIONDATE.AtomType = DalteRia.AtomType.ATOMTYPE_VOID;
-			this.staCREATIONDATE.ControlType = DalteRia.CtlType.CTLALPHA;
+			this.staCREATIONDATE.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staCREATIONDATE.ControlType = DalteRia.CtlType.StaticText;
 			this.staCREATIONDATE.FieldName = "CREATIONDATE";
 			this.staCREATIONDATE.Location = new System.Drawing.Point(11, 200);
 			this.staCREATIONDATE.Name = "staCREATIONDATE";
 			this.staCREATIONDATE.Prefix = false;
-			this.staCREATIONDATE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ReqLine;
+			this.staCREATIONDATE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
 			this.staCREATIONDATE.RowsetName = "SYSTMODULE";
 			this.staCREATIONDATE.Size = new System.Drawing.Size(96, 16);
 			this.staCREATIONDATE.TabIndex = 36;
@@ -160,13 +160,13 @@ namespace sollazo
 			// 
 			// staAUTHOR
 			// 
-			this.staAUTHOR.AtomType = DalteRia.AtomType.ATOMTYPE_VOID;
-			this.staAUTHOR.ControlType = DalteRia.CtlType.CTLALPHA;
+			this.staAUTHOR.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staAUTHOR.ControlType = DalteRia.CtlType.StaticText;
 			this.staAUTHOR.FieldName = "AUTHOR";
 			this.staAUTHOR.Location = new System.Drawing.Point(11, 171);
 			this.staAUTHOR.Name = "staAUTHOR";
 			this.staAUTHOR.Prefix = false;
-			this.staAUTHOR.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ReqLine;
+			this.staAUTHOR.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
 			this.staAUTHOR.RowsetName = "SYSTMODULE";
 			this.staAUTHOR.Size = new System.Drawing.Size(96, 16);
 			this.staAUTHOR.TabIndex = 34;
@@ -176,7 +176,7 @@ namespace sollazo
 			// fldMODTYPE
 			// 
 			this.fldMODTYPE.BackColor = System.Drawing.Color.Transparent;
-			this.fldMODTYPE.ControlType = DalteRia.CtlType.CTLENUM;
+			this.fldMODTYPE.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldMODTYPE.DropDownWidth = 330;
 			this.fldMODTYPE.FieldName = "MODTYPE";
 			this.fldMODTYPE.Location = new System.Drawing.Point(109, 148);
@@ -188,13 +188,13 @@ namespace sollazo
 			// 
 			// staMODTYPE
 			// 
-			this.staMODTYPE.AtomType = DalteRia.AtomType.ATOMTYPE_VOID;
-			this.staMODTYPE.ControlType = DalteRia.CtlType.CTLALPHA;
+			this.staMODTYPE.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staMODTYPE.ControlType = DalteRia.CtlType.StaticText;
 			this.staMODTYPE.FieldName = "MODTYPE";
 			this.staMODTYPE.Location = new System.Drawing.Point(11, 148);
 			this.staMODTYPE.Name = "staMODTYPE";
 			this.staMODTYPE.Prefix = false;
-			this.staMODTYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ReqLine;
+			this.staMODTYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
 			this.staMODTYPE.RowsetName = "SYSTMODULE";
 			this.staMODTYPE.Size = new System.Drawing.Size(96, 16);
 			this.staMODTYPE.TabIndex = 32;
@@ -214,13 +214,13 @@ namespace sollazo
 			// 
 			// staMODFULLNAME
 			// 
-			this.staMODFULLNAME.AtomType = DalteRia.AtomType.ATOMTYPE_VOID;
-			this.staMODFULLNAME.ControlType = DalteRia.CtlType.CTLALPHA;
+			this.staMODFULLNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staMODFULLNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staMODFULLNAME.FieldName = "MODFULLNAME";
 			this.staMODFULLNAME.Location = new System.Drawing.Point(11, 119);
 			this.staMODFULLNAME.Name = "staMODFULLNAME";
 			this.staMODFULLNAME.Prefix = false;
-			this.staMODFULLNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ReqLine;
+			this.staMODFULLNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AutomaticByAction;
 			this.staMODFULLNAME.RowsetName = "SYSTMODULE";
 			this.staMODFULLNAME.Size = new System.Drawing.Size(96, 16);
 			this.staMODFULLNAME.TabIndex = 30;
@@ -241,13 +241,13 @@ namespace sollazo
 			// 
 			// staMODNAMECASE
 			// 
-			this.staMODNAMECASE.AtomType = DalteRia.AtomType.ATOMTYPE_VOID;
-			this.staMODNAMECASE.ControlType = DalteRia.CtlType.CTLALPHA;
+			this.staMODNAMECASE.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staMODNAMECASE.ControlType = DalteRia.CtlType.StaticText;
 			this.staMODNAMECASE.FieldName = "MODNAMECASE";
 			this.staMODNAMECASE.Location = new System.Drawing.Point(11, 90);
 			this.staMODNAMECASE.Name = "staMODNAMECASE";
 			this.staMODNAMECASE.Prefix = false;
-			this.staMODNAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ReqImport;
+			this.staMODNAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
 			this.staMODNAMECASE.RowsetName = "SYSTMODULE";
 			this.staMODNAMECASE.Size = new System.Drawing.Size(96, 16);
 			this.staMODNAMECASE.TabIndex = 28;
@@ -284,7 +284,7 @@ namespace sollazo
 			this.tbSystem.Name = "tbSystem";
 			this.tbSystem.Size = new System.Drawing.Size(640, 24);
 			this.tbSystem.TabIndex = 23;
-			this.tbSystem.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.Normal;
+			this.tbSystem.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.CX_24_CY_24;
             //
             // staLinkAPPSYSTNAME
             //
@@ -293,7 +293,7 @@ namespace sollazo
             this.staLinkAPPSYSTNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkAPPSYSTNAME.Location = new System.Drawing.Point(8, 32);
             this.staLinkAPPSYSTNAME.Name = "staLinkAPPSYSTNAME";
-            this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ReqLine;
+            this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.AutomaticByAction;
             this.staLinkAPPSYSTNAME.Size = new System.Drawing.Size(96, 16);
             this.staLinkAPPSYSTNAME.TabIndex = 82;
             this.staLinkAPPSYSTNAME.TabStop = true;
@@ -306,7 +306,7 @@ namespace sollazo
             this.staLinkSECTFULLPATH.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkSECTFULLPATH.Location = new System.Drawing.Point(8, 61);
             this.staLinkSECTFULLPATH.Name = "staLinkSECTFULLPATH";
-            this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ReqLine;
+            this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.AutomaticByAction;
             this.staLinkSECTFULLPATH.Size = new System.Drawing.Size(96, 16);
             this.staLinkSECTFULLPATH.TabIndex = 83;
             this.staLinkSECTFULLPATH.TabStop = true;

@@ -214,21 +214,21 @@ namespace sollazo
                                                          mnuChangeType, mnuMoveTo, mnuCopyAs, sep4,
                                                          mnuSec, sep5, mnuCompare } );
 
-			m_repEditor.m_cmdHolder.AddCmd( EXPORT_MODULE, new CmdHolder.OnCommand(CmdExportModule), CmdHolder.CmdStateE.Enabled );
-			m_repEditor.m_cmdHolder.AddCmd( IMPORT_MODULE, new CmdHolder.OnCommand(CmdImportModule), CmdHolder.CmdStateE.Enabled );
-			m_repEditor.m_cmdHolder.AddCmd( COPY_AS_PROGRAM, new CmdHolder.OnCommand(CmdCopyAsProgram), CmdHolder.CmdStateE.Enabled );
-			m_repEditor.m_cmdHolder.AddCmd( CHANGE_TYPE, new CmdHolder.OnCommand(CmdChangeType), CmdHolder.CmdStateE.Enabled );
-			m_repEditor.m_cmdHolder.AddCmd( CMD_MOVE_TO, new CmdHolder.OnCommand(CmdMoveTo), CmdHolder.CmdStateE.Enabled );
-			m_repEditor.m_cmdHolder.AddCmd( SECURITY, new CmdHolder.OnCommand(CmdSecurity), CmdHolder.CmdStateE.Enabled );
-			m_repEditor.m_cmdHolder.AddCmd( COMPARE_MODULE, new CmdHolder.OnCommand(CmdCompareModule), CmdHolder.CmdStateE.Enabled );
+			m_repEditor.m_cmdHolder.AddCmd( EXPORT_MODULE, new CmdHolder.OnCommand(CmdExportModule), CmdHolder.CmdStateE.CMD_ENABLED );
+			m_repEditor.m_cmdHolder.AddCmd( IMPORT_MODULE, new CmdHolder.OnCommand(CmdImportModule), CmdHolder.CmdStateE.CMD_ENABLED );
+			m_repEditor.m_cmdHolder.AddCmd( COPY_AS_PROGRAM, new CmdHolder.OnCommand(CmdCopyAsProgram), CmdHolder.CmdStateE.CMD_ENABLED );
+			m_repEditor.m_cmdHolder.AddCmd( CHANGE_TYPE, new CmdHolder.OnCommand(CmdChangeType), CmdHolder.CmdStateE.CMD_ENABLED );
+			m_repEditor.m_cmdHolder.AddCmd( CMD_MOVE_TO, new CmdHolder.OnCommand(CmdMoveTo), CmdHolder.CmdStateE.CMD_ENABLED );
+			m_repEditor.m_cmdHolder.AddCmd( SECURITY, new CmdHolder.OnCommand(CmdSecurity), CmdHolder.CmdStateE.CMD_ENABLED );
+			m_repEditor.m_cmdHolder.AddCmd( COMPARE_MODULE, new CmdHolder.OnCommand(CmdCompareModule), CmdHolder.CmdStateE.CMD_ENABLED );
 			// The VCS parent has no handler of its own; it only carries a visible state so that
 			// EnforceSecurity can show or hide the whole group.
-			m_repEditor.m_cmdHolder.AddCmd( VCS_MODULE, null, CmdHolder.CmdStateE.Visible );
+			m_repEditor.m_cmdHolder.AddCmd( VCS_MODULE, null, CmdHolder.CmdStateE.CMD_VISIBLE );
 			// The three version control commands start disabled, and EnforceSecurity enables them
 			// when rights and checkout state allow.
-			m_repEditor.m_cmdHolder.AddCmd( CHECKOUT_MODULE, new CmdHolder.OnCommand(CmdCheckOut), CmdHolder.CmdStateE.Disabled );
-			m_repEditor.m_cmdHolder.AddCmd( CHECKIN_MODULE, new CmdHolder.OnCommand(CmdCheckIn), CmdHolder.CmdStateE.Disabled );
-			m_repEditor.m_cmdHolder.AddCmd( UNDO_CHECKOUT_MODULE, new CmdHolder.OnCommand(CmdUndoCheckOut), CmdHolder.CmdStateE.Disabled );
+			m_repEditor.m_cmdHolder.AddCmd( CHECKOUT_MODULE, new CmdHolder.OnCommand(CmdCheckOut), CmdHolder.CmdStateE.CMD_DISABLED );
+			m_repEditor.m_cmdHolder.AddCmd( CHECKIN_MODULE, new CmdHolder.OnCommand(CmdCheckIn), CmdHolder.CmdStateE.CMD_DISABLED );
+			m_repEditor.m_cmdHolder.AddCmd( UNDO_CHECKOUT_MODULE, new CmdHolder.OnCommand(CmdUndoCheckOut), CmdHolder.CmdStateE.CMD_DISABLED );
 
 			// Add command to each subitem.
 			m_repEditor.m_cmdHolder.AddTrigger( null, EXPORT_MODULE, miExport, mnuExport, btnExport );
@@ -271,18 +271,18 @@ namespace sollazo
 
 			switch ( e.Cmd )
 			{
-			case sdToolbarCmd.tbcDelete:
-				if ( ( m_module != null ) && ( m_module.rsModule.LineState != LineState.LsNew ) )
+			case sdToolbarCmd.sdDELETE_LINE:
+				if ( ( m_module != null ) && ( m_module.rsModule.LineState != LineState.LineState_Insert ) )
 				{
 					// The $ALL module cannot be deleted; the error is logged and the toolbar
 					// command is cancelled.
 					if ( ModuleName == "$ALL" )
 					{
-						szText = m_app.GetAtomText( "UNABLE_TO_DELETE_$ALL", AtomType.ATOMTYPE_MESSAGE );
+						szText = m_app.GetAtomText( "UNABLE_TO_DELETE_$ALL", AtomType.ErrorMessage );
 						m_app.Errors.Add( 
-                            0, ErrorLevel.ERRLVL_ERROR, szText,
+                            0, ErrorLevel.EL_VALIDATION_ERROR, szText,
                             this.RowsetTree.RowsetTreeDef.Name,
-                            ObjType.TYP_RSTD, this.RowsetTree);
+                            ObjType.objRowsetTree, this.RowsetTree);
 						e.Cancel = true;
 						break;
 					}
@@ -294,9 +294,9 @@ namespace sollazo
 					if ( m_app.DataConnection.DeleteModule( fldAPPSYSTNAME.FieldDef.Value,
                                                         this.ModuleName,
                                                         DalteRia.Commit.COMMIT_FALSE,
-                                                        DalteRia.Rep.REP_MAX ) == 0 )
+                                                        DalteRia.Rep.YES ) == 0 )
 					{
-						m_module.rsModule.LineState = LineState.LsNew;
+						m_module.rsModule.LineState = LineState.LineState_Insert;
 						break;
 					}
 
@@ -324,8 +324,8 @@ namespace sollazo
 			}
 			else
 			{
-				MessageBox.Show( m_app.GetAtomText( "ERR_COMPLETE_EXPORT_MODULE", AtomType.ATOMTYPE_MESSAGE ),
-								m_app.GetAtomText( "txtPrgTitle", AtomType.ATOMTYPE_TXT ),
+				MessageBox.Show( m_app.GetAtomText( "ERR_COMPLETE_EXPORT_MODULE", AtomType.ErrorMessage ),
+								m_app.GetAtomText( "txtPrgTitle", AtomType.Message ),
                                 MessageBoxButtons.OK);
 			}
 		}
@@ -346,7 +346,7 @@ namespace sollazo
 			if (!rstdFwk.IsDirtyB())
 			{
 				// An empty file name is passed here, and replace mode is requested.
-				Int32 iReturn = app.DataConnection.ImportModule( "", DalteRia.Replace.REP_REPLACE, 
+				Int32 iReturn = app.DataConnection.ImportModule( "", DalteRia.Replace.REPLACE_SYSTEM, 
                                                     DalteRia.Rep.REP_MIN );
 				// test here the generic case
 				// then look at the others cases
@@ -356,8 +356,8 @@ namespace sollazo
 				}
                 else if (iReturn == 47) // integrity protection
                 {
-                    MessageBox.Show(app.GetAtomText("ERR_CANNOT_IMPORT_MDL_PROTEC_VIOLATION", AtomType.ATOMTYPE_MESSAGE),
-                                    app.GetAtomText("txtPrgTitle", AtomType.ATOMTYPE_TXT),
+                    MessageBox.Show(app.GetAtomText("ERR_CANNOT_IMPORT_MDL_PROTEC_VIOLATION", AtomType.ErrorMessage),
+                                    app.GetAtomText("txtPrgTitle", AtomType.Message),
                                     MessageBoxButtons.OK);
                 }
                 else
@@ -375,9 +375,9 @@ namespace sollazo
                         // A value of -1 also ends without a message.
                         if (iReturn != -1)
                         {
-						    MessageBox.Show(app.GetAtomText("ERR_IMPORT_FAILED", AtomType.ATOMTYPE_MESSAGE)
+						    MessageBox.Show(app.GetAtomText("ERR_IMPORT_FAILED", AtomType.ErrorMessage)
                                     + " " + SCUtil.GetErrorDescription(iReturn),
-									        app.GetAtomText("txtPrgTitle", AtomType.ATOMTYPE_TXT),
+									        app.GetAtomText("txtPrgTitle", AtomType.Message),
                                             MessageBoxButtons.OK);
 						
                         }
@@ -387,8 +387,8 @@ namespace sollazo
 			}
 			else
 			{
-				MessageBox.Show( app.GetAtomText( "ERR_COMPLETE_IMPORT_MODULE", AtomType.ATOMTYPE_MESSAGE ),
-                                app.GetAtomText( "txtPrgTitle", AtomType.ATOMTYPE_TXT ),
+				MessageBox.Show( app.GetAtomText( "ERR_COMPLETE_IMPORT_MODULE", AtomType.ErrorMessage ),
+                                app.GetAtomText( "txtPrgTitle", AtomType.Message ),
                                 MessageBoxButtons.OK);
 			}
 		}
@@ -424,8 +424,8 @@ namespace sollazo
 			}
 			else
 			{
-				MessageBox.Show( m_app.GetAtomText( "txtSaveBeforeMoveObject", AtomType.ATOMTYPE_TXT ),
-                    m_app.GetAtomText( "txtPrgTitle", AtomType.ATOMTYPE_TXT ) );
+				MessageBox.Show( m_app.GetAtomText( "txtSaveBeforeMoveObject", AtomType.Message ),
+                    m_app.GetAtomText( "txtPrgTitle", AtomType.Message ) );
 			}
 
 		}
@@ -443,15 +443,15 @@ namespace sollazo
 
 			if (this.RowsetTreeDefFramework.IsDirtyB())
 			{
-				MessageBox.Show(m_app.GetAtomText("ERR_COMPLETE_CHANGE_TYPE", AtomType.ATOMTYPE_MESSAGE),
-                                m_app.GetAtomText("txtPrgTitle", AtomType.ATOMTYPE_TXT));
+				MessageBox.Show(m_app.GetAtomText("ERR_COMPLETE_CHANGE_TYPE", AtomType.ErrorMessage),
+                                m_app.GetAtomText("txtPrgTitle", AtomType.Message));
 				return;
 			}
 
-            szSqlExtSysUsage = m_app.GetAtomText("CHECK_EXTSYS_USAGE", AtomType.ATOMTYPE_SRCSQL);
+            szSqlExtSysUsage = m_app.GetAtomText("CHECK_EXTSYS_USAGE", AtomType.SQLCOMMAND);
             // Both SQL texts are loaded before the type check, although the inclusions delete only
             // runs when a Public module becomes Global.
-            szSqlModInclusions = m_app.GetAtomText("DELETE_INCLUSIONS", AtomType.ATOMTYPE_SRCSQL);
+            szSqlModInclusions = m_app.GetAtomText("DELETE_INCLUSIONS", AtomType.SQLCOMMAND);
 
 			modType = (RepModule.ModuleTypeE) fldMODTYPE.FieldDef.ValueAsInt;
 			if ((modType == RepModule.ModuleTypeE.Public) ||
@@ -459,17 +459,17 @@ namespace sollazo
 			{
 				if (modType == RepModule.ModuleTypeE.Public)
 				{
-					szOldType = m_app.GetAtomText("txtPublicModule", AtomType.ATOMTYPE_TXT);
-					szNewType = m_app.GetAtomText("txtGlobalModule", AtomType.ATOMTYPE_TXT);
+					szOldType = m_app.GetAtomText("txtPublicModule", AtomType.Message);
+					szNewType = m_app.GetAtomText("txtGlobalModule", AtomType.Message);
 				}
 				else
 				{
-					szOldType = m_app.GetAtomText("txtGlobalModule", AtomType.ATOMTYPE_TXT);
-					szNewType = m_app.GetAtomText("txtPublicModule", AtomType.ATOMTYPE_TXT);
+					szOldType = m_app.GetAtomText("txtGlobalModule", AtomType.Message);
+					szNewType = m_app.GetAtomText("txtPublicModule", AtomType.Message);
 				}
 
-				if (MessageBox.Show(string.Format(m_app.GetAtomText("txtConfirmChangeModuleType", AtomType.ATOMTYPE_TXT), szOldType, szNewType), 
-					m_app.GetAtomText("txtPrgTitle", AtomType.ATOMTYPE_TXT),
+				if (MessageBox.Show(string.Format(m_app.GetAtomText("txtConfirmChangeModuleType", AtomType.Message), szOldType, szNewType), 
+					m_app.GetAtomText("txtPrgTitle", AtomType.Message),
 					MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
 				{
 					if (modType == RepModule.ModuleTypeE.Public)
@@ -485,15 +485,15 @@ namespace sollazo
 						{
 							noErrors = false;
 							MessageBox.Show(m_app.Tool.DBErrorMessage,
-								m_app.GetAtomText("txtPrgTitle", AtomType.ATOMTYPE_TXT));
+								m_app.GetAtomText("txtPrgTitle", AtomType.Message));
 						}
 
 						if (noErrors)
 						{
 							if (hasExtSysUsage)
 							{
-								eAnswer = MessageBox.Show(m_app.GetAtomText("CONFIRM_TYPE_CHANGE", AtomType.ATOMTYPE_TXT),
-								                          m_app.GetAtomText("txtPrgTitle", AtomType.ATOMTYPE_TXT),
+								eAnswer = MessageBox.Show(m_app.GetAtomText("CONFIRM_TYPE_CHANGE", AtomType.Message),
+								                          m_app.GetAtomText("txtPrgTitle", AtomType.Message),
                                                           MessageBoxButtons.YesNo, 
 								                          MessageBoxIcon.Question);
 							}
@@ -507,7 +507,7 @@ namespace sollazo
 								{
 									noErrors = false;
 									MessageBox.Show(m_app.Tool.DBErrorMessage,
-									m_app.GetAtomText("txtPrgTitle", AtomType.ATOMTYPE_TXT));
+									m_app.GetAtomText("txtPrgTitle", AtomType.Message));
 								}
 							}
 							else
@@ -545,13 +545,13 @@ namespace sollazo
 
 			if (RowsetTreeDefFramework.IsDirtyB())
 			{
-				MessageBox.Show(m_app.GetAtomText("ERR_COMPLETE_COPY_AS_PROGRAM", AtomType.ATOMTYPE_MESSAGE),
-					m_app.GetAtomText("txtPrgTitle", AtomType.ATOMTYPE_TXT));
+				MessageBox.Show(m_app.GetAtomText("ERR_COMPLETE_COPY_AS_PROGRAM", AtomType.ErrorMessage),
+					m_app.GetAtomText("txtPrgTitle", AtomType.Message));
 				return;
 			}
 
 			frmRepEditorChildProgramPK      pkForm;
-			szSqlPrivateFalse               = m_app.GetAtomText( "SET_MODULE_PRIVATE", AtomType.ATOMTYPE_SRCSQL );
+			szSqlPrivateFalse               = m_app.GetAtomText( "SET_MODULE_PRIVATE", AtomType.SQLCOMMAND );
 			rstd                            = m_app.RowsetTreeDefs["PROGRAM"];
 
 			using (repTreeNew = rstd.RowsetTrees.Create())
@@ -599,12 +599,12 @@ namespace sollazo
 					iRetCode = m_app.DataConnection.ExportModule(fldAPPSYSTNAME.FieldDef.Value,
 																 this.ModuleName,
                                                                  szExpFilename,
-																 DalteRia.Rep.REP_NONE);
+																 DalteRia.Rep.REP_NULL);
 
 					if (iRetCode != 0)
 					{
-						MessageBox.Show(m_app.GetAtomText("ERR_EXPORT_FAILED", AtomType.ATOMTYPE_MESSAGE) + iRetCode,
-							m_app.GetAtomText("txtPrgTitle", AtomType.ATOMTYPE_TXT));
+						MessageBox.Show(m_app.GetAtomText("ERR_EXPORT_FAILED", AtomType.ErrorMessage) + iRetCode,
+							m_app.GetAtomText("txtPrgTitle", AtomType.Message));
 					}
 					else
 					{
@@ -613,12 +613,12 @@ namespace sollazo
 																	 fldAPPNAME.Value,
 																	 fldSECTFULLPATH.FieldDef.Value,
 																	 DalteRia.Replace.REP_RENAME,
-																	 DalteRia.Rep.REP_NONE);
+																	 DalteRia.Rep.REP_NULL);
 
 						if (iRetCode != 0)
 						{
-							MessageBox.Show(m_app.GetAtomText("ERR_IMPORT_FAILED", AtomType.ATOMTYPE_MESSAGE) + iRetCode,
-								m_app.GetAtomText("txtPrgTitle", AtomType.ATOMTYPE_TXT));
+							MessageBox.Show(m_app.GetAtomText("ERR_IMPORT_FAILED", AtomType.ErrorMessage) + iRetCode,
+								m_app.GetAtomText("txtPrgTitle", AtomType.Message));
 						}
 						else
 						{
@@ -627,7 +627,7 @@ namespace sollazo
 							if (iRetCode != 0)
 							{
 								MessageBox.Show(m_app.Tool.DBErrorMessage,
-									m_app.GetAtomText("txtPrgTitle", AtomType.ATOMTYPE_TXT));
+									m_app.GetAtomText("txtPrgTitle", AtomType.Message));
 							}
 							else
 							{
@@ -636,7 +636,7 @@ namespace sollazo
 								if (iRetCode != 0)
 								{
 									MessageBox.Show(m_app.Tool.DBErrorMessage,
-										m_app.GetAtomText("txtPrgTitle", AtomType.ATOMTYPE_TXT));
+										m_app.GetAtomText("txtPrgTitle", AtomType.Message));
 								}
 								else
 								{
@@ -679,6 +679,8 @@ namespace sollazo
 
         private void RefreshStatus()
         {
+            // the commands and the editor's state follow the new version-control state
+            EnforceSecurity();
             if (m_repEditor is frmMultiRepEditor)
             {
                 (m_repEditor as frmMultiRepEditor).RepTreeView.Refresh();
@@ -730,15 +732,16 @@ namespace sollazo
 			// before super-class method, some extra code is needed
 			switch (eMode)
 			{
-			case OpenItemModeE.OpenDuplicate:
-			case OpenItemModeE.FindOrCreateAndOpen:
+			case OpenItemModeE.ITEM_OPEN_MODE_INSERT_COPY:
+			case OpenItemModeE.ITEM_OPEN_MODE_EDIT:
                 def = this.SelectionBufferRowset.RowsetDef.FieldDefs;
                 fldMODNAMECASE.FieldDef.Value = def["MODNAMECASE"].Value;
 				fldMODTYPE.FieldDef.Value = def["MODTYPECREATE"].Value;
 				break;
 
-			case OpenItemModeE.NewDefault:
+			case OpenItemModeE.ITEM_OPEN_MODE_INSERT_START:
 				SCUtil.EnsureCaseSensitiveName(rs.fldMODNAMECASE, rs.fldMODNAME);
+				fldMODTYPE.FieldDef.Value = this.SelectionBufferRowset.RowsetDef.FieldDefs["MODTYPECREATE"].Value;
 				break;
 			}
 
@@ -810,22 +813,22 @@ namespace sollazo
 							 || ( ( modType == RepModule.ModuleTypeE.Public ) && ( secMgr.CanAdminPubMod( szSystemName, szSectFullPath, szConditionName ) ) )
 							 || ( ( modType == RepModule.ModuleTypeE.System ) && ( isAdminAll ) ) ) ) )
 			{
-				m_repEditor.m_cmdHolder.SetCmdState( SECURITY, CmdHolder.CmdStateE.Enabled );
+				m_repEditor.m_cmdHolder.SetCmdState( SECURITY, CmdHolder.CmdStateE.CMD_ENABLED );
 			}
 			else
 			{
-				m_repEditor.m_cmdHolder.SetCmdState( SECURITY, CmdHolder.CmdStateE.Disabled );
+				m_repEditor.m_cmdHolder.SetCmdState( SECURITY, CmdHolder.CmdStateE.CMD_DISABLED );
 			}
 
 			if ( ( hasLines && ( ( ( modType == RepModule.ModuleTypeE.Global ) && ( secMgr.CanExportGlbMod( szSystemName, szSectFullPath, szConditionName ) ) )
 							 || ( ( modType == RepModule.ModuleTypeE.Public ) && ( secMgr.CanExportPubMod( szSystemName, szSectFullPath, szConditionName ) ) )
 							 || ( ( modType == RepModule.ModuleTypeE.System ) && ( isAdminAll ) ) ) ) )
 			{
-				cmdHolder.SetCmdState( EXPORT_MODULE, CmdHolder.CmdStateE.Enabled );
+				cmdHolder.SetCmdState( EXPORT_MODULE, CmdHolder.CmdStateE.CMD_ENABLED );
 			}
 			else
 			{
-				cmdHolder.SetCmdState( EXPORT_MODULE, CmdHolder.CmdStateE.Disabled );
+				cmdHolder.SetCmdState( EXPORT_MODULE, CmdHolder.CmdStateE.CMD_DISABLED );
 				// Without export rights Copy As Program is also denied, because that copy is done
 				// through an export of the module.
 				canEditAnything = false;
@@ -836,45 +839,45 @@ namespace sollazo
 				|| ( ( modType == RepModule.ModuleTypeE.Public ) && ( secMgr.CanImportPubMod( szSystemName, szSectFullPath, szConditionName ) ) )
 				|| ( ( modType == RepModule.ModuleTypeE.System ) && ( isAdminAll ) ) )
 			{
-				cmdHolder.SetCmdState( IMPORT_MODULE, CmdHolder.CmdStateE.Enabled );
+				cmdHolder.SetCmdState( IMPORT_MODULE, CmdHolder.CmdStateE.CMD_ENABLED );
 			}
 			else
 			{
-				cmdHolder.SetCmdState( IMPORT_MODULE, CmdHolder.CmdStateE.Disabled );
+				cmdHolder.SetCmdState( IMPORT_MODULE, CmdHolder.CmdStateE.CMD_DISABLED );
 			}
 
 			if ( vcsControlled )
 			{
 				// Under version control the VCS group is shown only when a module is loaded;
 				// otherwise it is disabled.
-				cmdHolder.SetCmdState( VCS_MODULE, ( hasLines ) ? CmdHolder.CmdStateE.Visible : CmdHolder.CmdStateE.Disabled );
+				cmdHolder.SetCmdState( VCS_MODULE, ( hasLines ) ? CmdHolder.CmdStateE.CMD_VISIBLE : CmdHolder.CmdStateE.CMD_DISABLED );
 
 				if ( ( hasLines ) && ( vcsMgr.CanCheckOut( szSystemName, szSectFullPath, szConditionName ) ) )
 				{
-					cmdHolder.SetCmdState( CHECKOUT_MODULE, CmdHolder.CmdStateE.Enabled );
+					cmdHolder.SetCmdState( CHECKOUT_MODULE, CmdHolder.CmdStateE.CMD_ENABLED );
 				}
 				else
 				{
-					cmdHolder.SetCmdState( CHECKOUT_MODULE, CmdHolder.CmdStateE.Disabled );
+					cmdHolder.SetCmdState( CHECKOUT_MODULE, CmdHolder.CmdStateE.CMD_DISABLED );
 				}
 
 				if ( ( hasLines ) && ( vcsMgr.CanCheckIn( szSystemName, szSectFullPath, szConditionName ) ) )
 				{
-					cmdHolder.SetCmdState( CHECKIN_MODULE, CmdHolder.CmdStateE.Enabled );
-					cmdHolder.SetCmdState( UNDO_CHECKOUT_MODULE, CmdHolder.CmdStateE.Enabled );
+					cmdHolder.SetCmdState( CHECKIN_MODULE, CmdHolder.CmdStateE.CMD_ENABLED );
+					cmdHolder.SetCmdState( UNDO_CHECKOUT_MODULE, CmdHolder.CmdStateE.CMD_ENABLED );
 				}
 				else
 				{
-					cmdHolder.SetCmdState( CHECKIN_MODULE, CmdHolder.CmdStateE.Disabled );
-					cmdHolder.SetCmdState( UNDO_CHECKOUT_MODULE, CmdHolder.CmdStateE.Disabled );
+					cmdHolder.SetCmdState( CHECKIN_MODULE, CmdHolder.CmdStateE.CMD_DISABLED );
+					cmdHolder.SetCmdState( UNDO_CHECKOUT_MODULE, CmdHolder.CmdStateE.CMD_DISABLED );
 				}
 			}
 			else
 			{
-				cmdHolder.SetCmdState( VCS_MODULE, CmdHolder.CmdStateE.Hidden );
-				cmdHolder.SetCmdState( CHECKOUT_MODULE, CmdHolder.CmdStateE.Hidden );
-				cmdHolder.SetCmdState( CHECKIN_MODULE, CmdHolder.CmdStateE.Hidden );
-				cmdHolder.SetCmdState( UNDO_CHECKOUT_MODULE, CmdHolder.CmdStateE.Hidden );
+				cmdHolder.SetCmdState( VCS_MODULE, CmdHolder.CmdStateE.CMD_HIDDEN );
+				cmdHolder.SetCmdState( CHECKOUT_MODULE, CmdHolder.CmdStateE.CMD_HIDDEN );
+				cmdHolder.SetCmdState( CHECKIN_MODULE, CmdHolder.CmdStateE.CMD_HIDDEN );
+				cmdHolder.SetCmdState( UNDO_CHECKOUT_MODULE, CmdHolder.CmdStateE.CMD_HIDDEN );
 			}
 
 			if ( !secMgr.CanCreatePrg( szSystemName, szSectFullPath ) )
@@ -884,11 +887,11 @@ namespace sollazo
 
 			if ( ( hasLines ) && ( canEditAnything ) )
 			{
-				cmdHolder.SetCmdState( COPY_AS_PROGRAM, CmdHolder.CmdStateE.Enabled );
+				cmdHolder.SetCmdState( COPY_AS_PROGRAM, CmdHolder.CmdStateE.CMD_ENABLED );
 			}
 			else
 			{
-				cmdHolder.SetCmdState( COPY_AS_PROGRAM, CmdHolder.CmdStateE.Disabled );
+				cmdHolder.SetCmdState( COPY_AS_PROGRAM, CmdHolder.CmdStateE.CMD_DISABLED );
 			}
 
 			// Changing the type requires update rights on the current type and create rights for
@@ -902,21 +905,21 @@ namespace sollazo
 							 && ( secMgr.CanCreatePubMod( szSystemName, szSectFullPath ) ) ) )
 						|| ( ( modType == RepModule.ModuleTypeE.Public ) && ( secMgr.CanCreateGlbMod( szSystemName, szSectFullPath ) ) ) )
 					{
-						cmdHolder.SetCmdState( CHANGE_TYPE, CmdHolder.CmdStateE.Enabled );
+						cmdHolder.SetCmdState( CHANGE_TYPE, CmdHolder.CmdStateE.CMD_ENABLED );
 					}
 					else
 					{
-						cmdHolder.SetCmdState( CHANGE_TYPE, CmdHolder.CmdStateE.Disabled );
+						cmdHolder.SetCmdState( CHANGE_TYPE, CmdHolder.CmdStateE.CMD_DISABLED );
 					}
 				}
 				else
 				{
-					cmdHolder.SetCmdState( CHANGE_TYPE, CmdHolder.CmdStateE.Disabled );
+					cmdHolder.SetCmdState( CHANGE_TYPE, CmdHolder.CmdStateE.CMD_DISABLED );
 				}
 			}
 			else
 			{
-				cmdHolder.SetCmdState( CHANGE_TYPE, CmdHolder.CmdStateE.Disabled );
+				cmdHolder.SetCmdState( CHANGE_TYPE, CmdHolder.CmdStateE.CMD_DISABLED );
 			}
 
 			if ( hasLines )
@@ -926,16 +929,16 @@ namespace sollazo
 				{
 					// A deletable $ALL is still blocked here, which matches the guard in
 					// OnBeforeExecuteCmd.
-					RowsetTreeDefFramework.AllowDelete = ( this.ModuleName != "$ALL" ) ? sdAllow.sdAuto : sdAllow.sdNo;
+					RowsetTreeDefFramework.AllowDelete = ( this.ModuleName != "$ALL" ) ? sdAllow.ALLOW_DEFAULT : sdAllow.NOT_ALLOWED;
 				}
 				else
 				{
-					RowsetTreeDefFramework.AllowDelete = sdAllow.sdNo;
+					RowsetTreeDefFramework.AllowDelete = sdAllow.NOT_ALLOWED;
 				}
 			}
 			else
 			{
-				RowsetTreeDefFramework.AllowDelete = sdAllow.sdNo;
+				RowsetTreeDefFramework.AllowDelete = sdAllow.NOT_ALLOWED;
 			}
 
 
@@ -943,16 +946,16 @@ namespace sollazo
 			{
 				if ( ( secMgr.CanCreatePubMod( szSystemName, szSectFullPath ) ) || ( secMgr.CanCreateGlbMod( szSystemName, szSectFullPath ) ) )
 				{
-					RowsetTreeDefFramework.AllowInsert = sdAllow.sdAuto;
+					RowsetTreeDefFramework.AllowInsert = sdAllow.ALLOW_DEFAULT;
 				}
 				else
 				{
-					RowsetTreeDefFramework.AllowInsert = sdAllow.sdNo;
+					RowsetTreeDefFramework.AllowInsert = sdAllow.NOT_ALLOWED;
 				}
 			}
 			else
 			{
-				RowsetTreeDefFramework.AllowInsert = sdAllow.sdNo;
+				RowsetTreeDefFramework.AllowInsert = sdAllow.NOT_ALLOWED;
 			}
 
 			bool updateAllowed = ( ( ( modType == RepModule.ModuleTypeE.Global ) && ( secMgr.CanUpdateGlbMod( szSystemName, szSectFullPath, szConditionName ) ) )
@@ -974,10 +977,10 @@ namespace sollazo
 		{
 			base.SetReadOnlyState(bEnabled);
 
-			RowsetTreeDefFramework.AllowUpdate = bEnabled ? sdAllow.sdYes : sdAllow.sdNo;
-			m_repEditor.m_cmdHolder.SetCmdState( CMD_MOVE_TO, bEnabled ? CmdHolder.CmdStateE.Enabled : CmdHolder.CmdStateE.Disabled );
+			RowsetTreeDefFramework.AllowUpdate = bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED;
+			m_repEditor.m_cmdHolder.SetCmdState( CMD_MOVE_TO, bEnabled ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED );
 			// Copy From is always disabled for modules, whatever the read-only state.
-			m_repEditor.m_cmdHolder.SetCmdState( CMD_COPY_FROM, CmdHolder.CmdStateE.Disabled );
+			m_repEditor.m_cmdHolder.SetCmdState( CMD_COPY_FROM, CmdHolder.CmdStateE.CMD_DISABLED );
 		}
 
 		#endregion
@@ -997,7 +1000,7 @@ namespace sollazo
 					// On new lines (for example after an import open) MODNAME is derived from the
 					// case-preserving name before the pair is synchronised. For example, "MyMod"
 					// becomes "MYMOD".
-					if (m_module.rsModule.LineState == LineState.LsNew)
+					if (m_module.rsModule.LineState == LineState.LineState_Insert)
 					{
 						// need to set MODNAME value in openmode Import...()
 						m_module.rsModule.fldMODNAME.Value = fldMODNAMECASE.FieldDef.Value.ToUpper();

@@ -179,9 +179,9 @@ namespace sollazo
 			// staMODNAMECASE
 			// 
 			this.staMODNAMECASE.AtomName = "";
-			this.staMODNAMECASE.AtomType = DalteRia.AtomType.Ctstat;
+			this.staMODNAMECASE.AtomType = DalteRia.AtomType.UNDEFINED;
 			this.staMODNAMECASE.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.staMODNAMECASE.ControlType = DalteRia.CtlType.Ctlstat;
+			this.staMODNAMECASE.ControlType = DalteRia.CtlType.StaticText;
 			this.staMODNAMECASE.FieldName = "MODNAMECASE";
 			this.staMODNAMECASE.Location = new System.Drawing.Point(8, 74);
 			this.staMODNAMECASE.Name = "staMODNAMECASE";
@@ -195,9 +195,9 @@ namespace sollazo
 			// staSECTFULLPATH
 			// 
 			this.staSECTFULLPATH.AtomName = "";
-			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.Ctstat;
+			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.UNDEFINED;
 			this.staSECTFULLPATH.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.Ctlstat;
+			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.StaticText;
 			this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 45);
 			this.staSECTFULLPATH.Name = "staSECTFULLPATH";
@@ -215,7 +215,7 @@ namespace sollazo
 			this.fldMODNAMECASE.BackColor = System.Drawing.SystemColors.Window;
 			this.fldMODNAMECASE.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldMODNAMECASE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			this.fldMODNAMECASE.ControlType = DalteRia.CtlType.Ctledit;
+			this.fldMODNAMECASE.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.fldMODNAMECASE.FieldName = "MODNAMECASE";
 			this.fldMODNAMECASE.HideSelection = true;
 			this.fldMODNAMECASE.LeftText = false;
@@ -236,7 +236,7 @@ namespace sollazo
 			this.fldSECTFULLPATH.BackColor = System.Drawing.SystemColors.Window;
 			this.fldSECTFULLPATH.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldSECTFULLPATH.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.Ctledit;
+			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.fldSECTFULLPATH.HideSelection = true;
 			this.fldSECTFULLPATH.LeftText = false;
@@ -258,7 +258,7 @@ namespace sollazo
 			this.fldAPPSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldAPPSYSTNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldAPPSYSTNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.Ctlcombo;
+			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.fldAPPSYSTNAME.HideSelection = true;
 			this.fldAPPSYSTNAME.LeftText = false;
@@ -276,9 +276,9 @@ namespace sollazo
 			// staAPPSYSTNAME
 			// 
 			this.staAPPSYSTNAME.AtomName = "";
-			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.Ctstat;
+			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
 			this.staAPPSYSTNAME.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.Ctlstat;
+			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.staAPPSYSTNAME.Location = new System.Drawing.Point(8, 16);
 			this.staAPPSYSTNAME.Name = "staAPPSYSTNAME";
@@ -296,7 +296,7 @@ namespace sollazo
 			this.fldMODTYPE.BackColor = System.Drawing.SystemColors.Window;
 			this.fldMODTYPE.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldMODTYPE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			this.fldMODTYPE.ControlType = DalteRia.CtlType.Ctlcombo;
+			this.fldMODTYPE.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldMODTYPE.FieldName = "MODTYPECREATE";
 			this.fldMODTYPE.HideSelection = true;
 			this.fldMODTYPE.LeftText = false;
@@ -313,9 +313,9 @@ namespace sollazo
 			// staMODTYPE
 			// 
 			this.staMODTYPE.AtomName = "";
-			this.staMODTYPE.AtomType = DalteRia.AtomType.Ctstat;
+			this.staMODTYPE.AtomType = DalteRia.AtomType.UNDEFINED;
 			this.staMODTYPE.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.staMODTYPE.ControlType = DalteRia.CtlType.Ctlstat;
+			this.staMODTYPE.ControlType = DalteRia.CtlType.StaticText;
 			this.staMODTYPE.FieldName = "MODTYPECREATE";
 			this.staMODTYPE.Location = new System.Drawing.Point(8, 103);
 			this.staMODTYPE.Name = "staMODTYPE";

@@ -85,15 +85,15 @@ namespace sollazo
 
                 // The title falls back to TXTPRIMARYKEY when the given atom is missing or is not a
                 // translation atom.
-                if ((strTitleAtomName == null) || (!m_app.IsAtomExist(strTitleAtomName, DalteRia.AtomType.Trl)))
+                if ((strTitleAtomName == null) || (!m_app.IsAtomExist(strTitleAtomName, DalteRia.AtomType.Message)))
                 {
                     strTitleAtomName = "TXTPRIMARYKEY";
                 }
 
                 tsChildEditor.Visible = false;
                 this.Text = HierarchyTranslator.ReplaceTagByDescription(m_app.GetAtomText(
-                    strTitleAtomName, DalteRia.AtomType.Trl), frmMain.UseOldHierarchy);
-                butCancel.Text = m_app.GetAtomText("CANCEL", DalteRia.AtomType.Trl);
+                    strTitleAtomName, DalteRia.AtomType.Message), frmMain.UseOldHierarchy);
+                butCancel.Text = m_app.GetAtomText("CANCEL", DalteRia.AtomType.Message);
 
                 InitMenuCommand();
             }
@@ -279,7 +279,7 @@ namespace sollazo
                 {
                     // A duplicate key keeps the dialog open and shows the error with the dialog
                     // title as caption.
-                    MessageBox.Show(m_app.GetAtomText("$RAD", DalteRia.AtomType.Err), this.Text);
+                    MessageBox.Show(m_app.GetAtomText("$RAD", DalteRia.AtomType.ErrorMessage), this.Text);
                 }
             }
             return(bReturn);
@@ -287,7 +287,7 @@ namespace sollazo
 
         protected virtual void OnFieldChanged(Object sender, DalteRia.FieldGenEventArgs e)
         {
-            if (e.FldEvent == DalteRia.FldEvent.Changed)
+            if (e.FldEvent == DalteRia.FldEvent.On_Field_Changed)
             {
                 if (e.FieldDef.IsSelectable)
                 {
@@ -318,7 +318,7 @@ namespace sollazo
             }
             if (!bValidChar)
             {
-                AddFieldError(fldDef, m_app.GetAtomText("errInvalidChar", AtomType.Err));
+                AddFieldError(fldDef, m_app.GetAtomText("errInvalidChar", AtomType.ErrorMessage));
             }
             return (bValidChar);
         }
@@ -334,7 +334,7 @@ namespace sollazo
             {
                 // Cancel together with Data rejects the typed character, so it never reaches the
                 // field.
-                e.EventState = DalteRia.EventState.Cancel | DalteRia.EventState.Data;
+                e.EventState = DalteRia.EventState.Cancel | DalteRia.EventState.InvalidValue;
             }
         }
         protected virtual void OnFieldValidChr(object sender, DalteRia.FieldGenEventArgs e)

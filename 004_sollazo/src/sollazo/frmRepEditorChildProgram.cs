@@ -149,7 +149,7 @@ namespace sollazo
 
             InitSystemToolbarv(nodeSYSTAPP.Items);
             nodeSYSTAPPTXT.RowsetTreeDefNodeHandler = new RowsetTreeDefNodeHandler((DalteRia.Framework.Window.RowsetTreeDefNodeHandler)RowsetTreeDefFramework, m_program.RowsetTreeDef.FindNode("SYSTAPPTXT"), true);
-            m_lstSystemLang = m_app.CreateChoiceList(DalteRia.ChoiceType.CT_SYSTEMLANGUAGE);
+            m_lstSystemLang = m_app.CreateChoiceList(DalteRia.ChoiceType.RepDBDefinitionSystemLang);
             m_langHandler = new SCMultiLangHandler(m_app, nodeSYSTAPPTXT.RowsetTreeDefNodeHandler, fldLANGLIST, m_lstSystemLang);
             m_program.LanguageHandler = m_langHandler;
 
@@ -251,13 +251,13 @@ namespace sollazo
         {
             switch (eMode)
             {
-                case OpenItemModeE.ADD:
-                case OpenItemModeE.COPY:
+                case OpenItemModeE.ITEM_OPEN_MODE_INSERT_START:
+                case OpenItemModeE.ITEM_OPEN_MODE_INSERT_COPY:
                     FieldDef fldFrom = SelectionBufferRowset.RowsetDef.FieldDefs["APPNAMECASE"];
                     string sAPPNAME = fldFrom.Value;
                     fldAPPNAMECASE.FieldDef.Value = sAPPNAME;
                     break;
-                case OpenItemModeE.OPEN:
+                case OpenItemModeE.ITEM_OPEN_MODE_EDIT:
                     {
                         RCProgram program = m_program.rsProgram;
                         SCUtil.EnsureCaseSensitiveName(program.fldAPPNAMECASE, program.fldAPPNAME);
@@ -289,7 +289,7 @@ namespace sollazo
             // Reads the system languages before AddMandatorySystemLangToProgramv uses them.
             ReadSystemLangv();
 
-            if (eMode == OpenItemModeE.ADD)
+            if (eMode == OpenItemModeE.ITEM_OPEN_MODE_INSERT_START)
             {
                 // Only a new program gets one text line per system language.
                 AddMandatorySystemLangToProgramv();
@@ -378,7 +378,7 @@ namespace sollazo
             }
             else
             {
-                m_repEditor.m_cmdHolder.SetCmdState(SECURITY, CmdHolder.CmdStateE.CS_DISABLED);
+                m_repEditor.m_cmdHolder.SetCmdState(SECURITY, CmdHolder.CmdStateE.CMD_DISABLED);
             }
 
             if (bItemExist && sec.CanExportPrg(strSysName, strSectName, strModule))
@@ -387,7 +387,7 @@ namespace sollazo
             }                                                                           // sd_T3012 +
             else
             {   // sd_T3012 +
-                cmdHolder.SetCmdState(EXPORT_PROGRAM, CmdHolder.CmdStateE.CS_DISABLED); // sd_T3012
+                cmdHolder.SetCmdState(EXPORT_PROGRAM, CmdHolder.CmdStateE.CMD_DISABLED); // sd_T3012
                 // A program that cannot be exported cannot be copied as a module either. bEnable
                 // carries this down to the copy-as-module check.
                 bEnable = false;                                                        // sd_T3012
@@ -399,21 +399,21 @@ namespace sollazo
             }                                                                           // sd_T3012 +
             else
             {   // sd_T3012 +
-                cmdHolder.SetCmdState(IMPORT_PROGRAM, CmdHolder.CmdStateE.CS_DISABLED); // sd_T3012
+                cmdHolder.SetCmdState(IMPORT_PROGRAM, CmdHolder.CmdStateE.CMD_DISABLED); // sd_T3012
             }                                                                           // sd_T3012 +
 
             // When the system is not under version control, all version-control commands are
             // hidden, not just disabled.
             if (bIsVSCControlled)
             {
-                cmdHolder.SetCmdState(VCS_PROGRAM, bItemExist ? CmdHolder.CmdStateE.CS_ENABLED : CmdHolder.CmdStateE.CS_DISABLED);
+                cmdHolder.SetCmdState(VCS_PROGRAM, bItemExist ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED);
                 if (bItemExist && vcs.CanCheckOut(strSysName, strSectName, strModule))
                 {
                     cmdHolder.SetCmdState(CHECKOUT_PROGRAM, CmdHolder.CmdStateE.CS_CLICKED);
                 }
                 else
                 {
-                    cmdHolder.SetCmdState(CHECKOUT_PROGRAM, CmdHolder.CmdStateE.CS_DISABLED);
+                    cmdHolder.SetCmdState(CHECKOUT_PROGRAM, CmdHolder.CmdStateE.CMD_DISABLED);
                 }
                 if (bItemExist && vcs.CanCheckIn(strSysName, strSectName, strModule))
                 {
@@ -422,16 +422,16 @@ namespace sollazo
                 }
                 else
                 {
-                    cmdHolder.SetCmdState(CHECKIN_PROGRAM, CmdHolder.CmdStateE.CS_DISABLED);
-                    cmdHolder.SetCmdState(UNDO_CHECKOUT_PROGRAM, CmdHolder.CmdStateE.CS_DISABLED);
+                    cmdHolder.SetCmdState(CHECKIN_PROGRAM, CmdHolder.CmdStateE.CMD_DISABLED);
+                    cmdHolder.SetCmdState(UNDO_CHECKOUT_PROGRAM, CmdHolder.CmdStateE.CMD_DISABLED);
                 }
             }
             else
             {
-                cmdHolder.SetCmdState(VCS_PROGRAM, CmdHolder.CmdStateE.CS_HIDE);
-                cmdHolder.SetCmdState(CHECKOUT_PROGRAM, CmdHolder.CmdStateE.CS_HIDE);
-                cmdHolder.SetCmdState(CHECKIN_PROGRAM, CmdHolder.CmdStateE.CS_HIDE);
-                cmdHolder.SetCmdState(UNDO_CHECKOUT_PROGRAM, CmdHolder.CmdStateE.CS_HIDE);
+                cmdHolder.SetCmdState(VCS_PROGRAM, CmdHolder.CmdStateE.CMD_HIDDEN);
+                cmdHolder.SetCmdState(CHECKOUT_PROGRAM, CmdHolder.CmdStateE.CMD_HIDDEN);
+                cmdHolder.SetCmdState(CHECKIN_PROGRAM, CmdHolder.CmdStateE.CMD_HIDDEN);
+                cmdHolder.SetCmdState(UNDO_CHECKOUT_PROGRAM, CmdHolder.CmdStateE.CMD_HIDDEN);
             }
 
             // Copy as module also needs the right to create either a global or a public module.
@@ -448,26 +448,26 @@ namespace sollazo
             }
             else
             {
-                cmdHolder.SetCmdState(COPY_AS_MODULE, CmdHolder.CmdStateE.CS_DISABLED);
+                cmdHolder.SetCmdState(COPY_AS_MODULE, CmdHolder.CmdStateE.CMD_DISABLED);
             }
 
             if (bItemExist && sec.CanDeletePrg(strSysName, strSectName, strModule))
             {
-                RowsetTreeDefFramework.AllowDelete = sdAllow.YES;
+                RowsetTreeDefFramework.AllowDelete = sdAllow.ALLOW_TRUE;
             }
             else
             {
-                RowsetTreeDefFramework.AllowDelete = sdAllow.NO;
+                RowsetTreeDefFramework.AllowDelete = sdAllow.NOT_ALLOWED;
             }
 
             bool bCanCreate = sec.CanCreatePrg(strSysName, strSectName);
             if (bCanCreate)
             {
-                RowsetTreeDefFramework.AllowInsert = sdAllow.YES;
+                RowsetTreeDefFramework.AllowInsert = sdAllow.ALLOW_TRUE;
             }
             else
             {
-                RowsetTreeDefFramework.AllowInsert = sdAllow.NO;
+                RowsetTreeDefFramework.AllowInsert = sdAllow.NOT_ALLOWED;
             }
 
             bool bCanEdit = sec.CanUpdatePrg(strSysName, strSectName, strModule);
@@ -491,7 +491,7 @@ namespace sollazo
 
             RowsetTreeDefNodeHandler nodeSysTxt = nodeSYSTAPPTXT.RowsetTreeDefNodeHandler;
 
-            RowsetTreeDefFramework.AllowUpdate = bEnabled ? (sdAllow.DEFAULT) : (sdAllow.NO);
+            RowsetTreeDefFramework.AllowUpdate = bEnabled ? (sdAllow.ALLOW_DEFAULT) : (sdAllow.NOT_ALLOWED);
             nodeSysTxt.AllowUpdate = RowsetTreeDefFramework.AllowUpdate;
 
             staLinkAPPDESC.Enabled = bEnabled;
@@ -516,14 +516,14 @@ namespace sollazo
 
             // In SQL design mode, execute and properties depend only on a program line existing,
             // not on the read-only state.
-            m_repEditor.m_cmdHolder.SetCmdState(CMD_MOVE_TO, bEnabled ? CmdHolder.CmdStateE.CS_CLICKED : CmdHolder.CmdStateE.CS_DISABLED); // sd_T3012
+            m_repEditor.m_cmdHolder.SetCmdState(CMD_MOVE_TO, bEnabled ? CmdHolder.CmdStateE.CS_CLICKED : CmdHolder.CmdStateE.CMD_DISABLED); // sd_T3012
             if (frmMain.SQLDesignMode)
             {
                 bEnabled = m_program.rsProgram.LineCount > 0;
-                m_repEditor.m_cmdHolder.SetCmdState(EXECUTE_PROGRAM, bEnabled ? CmdHolder.CmdStateE.CS_CLICKED : CmdHolder.CmdStateE.CS_DISABLED); // sd_T3012
-                m_repEditor.m_cmdHolder.SetCmdState(PROPERTIES_PROGRAM, bEnabled ? CmdHolder.CmdStateE.CS_CLICKED : CmdHolder.CmdStateE.CS_DISABLED); // sd_T3012
+                m_repEditor.m_cmdHolder.SetCmdState(EXECUTE_PROGRAM, bEnabled ? CmdHolder.CmdStateE.CS_CLICKED : CmdHolder.CmdStateE.CMD_DISABLED); // sd_T3012
+                m_repEditor.m_cmdHolder.SetCmdState(PROPERTIES_PROGRAM, bEnabled ? CmdHolder.CmdStateE.CS_CLICKED : CmdHolder.CmdStateE.CMD_DISABLED); // sd_T3012
             }
-            m_repEditor.m_cmdHolder.SetCmdState(CMD_COPY_FROM, CmdHolder.CmdStateE.CS_DISABLED);
+            m_repEditor.m_cmdHolder.SetCmdState(CMD_COPY_FROM, CmdHolder.CmdStateE.CMD_DISABLED);
         }
 
         void SetSubControlsReadonlyState(bool bEnable)
@@ -601,7 +601,7 @@ namespace sollazo
                 ((ListViewRowset)lvModule).RowsetDef = m_rsModule.RowsetDef;
 
                 // Sorted by SEQNO before filling, so the list order is the module order.
-                m_rsModule.Sort(new object[] { "SEQNO", Order.SORT_ASC });
+                m_rsModule.Sort(new object[] { "SEQNO", Order.Ascending });
 
                 lvModule.BeginUpdate();
 
@@ -799,10 +799,10 @@ namespace sollazo
             m_repEditor.m_cmdHolder.AddCmd(CMD_MOVE_TO, new CmdHolder.OnCommand(CmdMoveTo), CmdHolder.CmdStateE.CS_CLICKED); // sd_T3012
             m_repEditor.m_cmdHolder.AddCmd(SECURITY, new CmdHolder.OnCommand(CmdSecurity), CmdHolder.CmdStateE.CS_CLICKED);
             m_repEditor.m_cmdHolder.AddCmd(COMPARE_PROGRAM, new CmdHolder.OnCommand(CmdCompareProgram), CmdHolder.CmdStateE.CS_CLICKED);
-            m_repEditor.m_cmdHolder.AddCmd(VCS_PROGRAM, null, CmdHolder.CmdStateE.CS_ENABLED);
-            m_repEditor.m_cmdHolder.AddCmd(CHECKOUT_PROGRAM, new CmdHolder.OnCommand(CmdCheckOut), CmdHolder.CmdStateE.CS_DISABLED);
-            m_repEditor.m_cmdHolder.AddCmd(CHECKIN_PROGRAM, new CmdHolder.OnCommand(CmdCheckIn), CmdHolder.CmdStateE.CS_DISABLED);
-            m_repEditor.m_cmdHolder.AddCmd(UNDO_CHECKOUT_PROGRAM, new CmdHolder.OnCommand(CmdUndoCheckOut), CmdHolder.CmdStateE.CS_DISABLED);
+            m_repEditor.m_cmdHolder.AddCmd(VCS_PROGRAM, null, CmdHolder.CmdStateE.CMD_ENABLED);
+            m_repEditor.m_cmdHolder.AddCmd(CHECKOUT_PROGRAM, new CmdHolder.OnCommand(CmdCheckOut), CmdHolder.CmdStateE.CMD_DISABLED);
+            m_repEditor.m_cmdHolder.AddCmd(CHECKIN_PROGRAM, new CmdHolder.OnCommand(CmdCheckIn), CmdHolder.CmdStateE.CMD_DISABLED);
+            m_repEditor.m_cmdHolder.AddCmd(UNDO_CHECKOUT_PROGRAM, new CmdHolder.OnCommand(CmdUndoCheckOut), CmdHolder.CmdStateE.CMD_DISABLED);
 
             // ------------------------------------
             // Assignes menu & command
@@ -906,7 +906,7 @@ namespace sollazo
 
             // After a copy or duplicate, the language list, saved state and module list are
             // rebuilt for the new program.
-            if (e.Cmd == sdToolbarCmd.CMD_COPY || e.Cmd == sdToolbarCmd.CMD_DUP)
+            if (e.Cmd == sdToolbarCmd.CMD_INSERT || e.Cmd == sdToolbarCmd.sdDUPLICATE_LINE)
             {
                 m_langHandler.BuildLangList();
                 SaveConfigurationStateV();
@@ -918,15 +918,15 @@ namespace sollazo
         {
             switch (e.Cmd)
             {
-                case sdToolbarCmd.CMD_DELETE:
+                case sdToolbarCmd.sdDELETE_LINE:
                     if (m_program != null)
                     {
                         // A program never saved (ADDED) is not deleted in the repository. Only the
                         // in-memory line is removed.
-                        if (m_program.rsProgram.LineState != LineState.ADDED)
+                        if (m_program.rsProgram.LineState != LineState.LineState_Insert)
                         {
                             // A nonzero result cancels the delete.
-                            if (m_app.RepositoryConnection.DeleteProgram(fldAPPSYSTNAME.FieldDef.Value, ApplicationName, Commit.NO, Rep.YES) != 0)
+                            if (m_app.RepositoryConnection.DeleteProgram(fldAPPSYSTNAME.FieldDef.Value, ApplicationName, Commit.COMMIT_FALSE, Rep.YES) != 0)
                             {
                                 e.Cancel = true;
                             }
@@ -935,7 +935,7 @@ namespace sollazo
                                 // After a successful repository delete, the line is marked ADDED
                                 // so that the framework's own delete does not touch the database a
                                 // second time.
-                                m_program.rsProgram.LineState = LineState.ADDED;
+                                m_program.rsProgram.LineState = LineState.LineState_Insert;
                             }
                         }
                     }
@@ -988,7 +988,7 @@ namespace sollazo
                     // MENU_TAB text.
                     for (int i = 0; i < m_rsLang.LineCount; i++)
                     {
-                        strFullName = m_app.GetAtomText("MENU_TAB", AtomType.ERROR) +
+                        strFullName = m_app.GetAtomText("MENU_TAB", AtomType.ErrorMessage) +
                                       m_rsLang.GetFieldValue(fldAPPFULLNAME.FieldDef, i, false);
 
                         SCUtil.AddChainMenuItemTxtI(entTreeChaining,
@@ -1025,7 +1025,7 @@ namespace sollazo
                 LineState lsProgramState = this.RowsetTree.RootRowset.LineState;
 
                 // Extra creation steps run only for a program saved for the first time.
-                if (lsProgramState == LineState.ADDED)
+                if (lsProgramState == LineState.LineState_Insert)
                 {
                     // =================================================
                     // NEW CODE
@@ -1039,12 +1039,12 @@ namespace sollazo
                     // =================================================
                     try
                     {
-                        strMandModule = m_app.GetAtomText("INSERT_PRIVATE_MODULE", AtomType.SQL);
-                        sqlcMandatoryModule = m_app.DataConnection.SqlCommands.Open(strMandModule, SqlOptimization.OPTM_NATIVE); // remember: INSERT_PRIVATE_MODULE is native
+                        strMandModule = m_app.GetAtomText("INSERT_PRIVATE_MODULE", AtomType.SQLCOMMAND);
+                        sqlcMandatoryModule = m_app.DataConnection.SqlCommands.Open(strMandModule, SqlOptimization.SQL_OPTIMIZE_FOR_DEFAULT); // remember: INSERT_PRIVATE_MODULE is native
                         try
                         {
-                            strCol = m_app.GetAtomText("MOD_PRIVATE_NAME", AtomType.ERROR);
-                            strVal = m_app.GetAtomText("MOD_PRIVATE_DESC", AtomType.ERROR);
+                            strCol = m_app.GetAtomText("MOD_PRIVATE_NAME", AtomType.ErrorMessage);
+                            strVal = m_app.GetAtomText("MOD_PRIVATE_DESC", AtomType.ErrorMessage);
                             // Modulename may be too long
                             strCol = m_app.Tool.FormatMessage(strCol, new object[] { m_program.rsProgram.fldAPPNAME.Value });
                             sqlcMandatoryModule.SetParameterValue("SMODFULLNAME", strCol);
@@ -1062,8 +1062,8 @@ namespace sollazo
                                 // result replaces the return value.
                                 if (frmMain.SQLDesignMode)
                                 {
-                                    if (MessageBox.Show(m_app.GetAtomText("Ask_CreateChainMenu_Prg", AtomType.ERROR),
-                                                        m_app.GetAtomText("txtPrgTitle", AtomType.ERROR),
+                                    if (MessageBox.Show(m_app.GetAtomText("Ask_CreateChainMenu_Prg", AtomType.ErrorMessage),
+                                                        m_app.GetAtomText("txtPrgTitle", AtomType.ErrorMessage),
                                                         MessageBoxButtons.YesNo,
                                                         MessageBoxIcon.Question) == DialogResult.Yes)
                                     {
@@ -1124,7 +1124,7 @@ namespace sollazo
                     RCProgram rcPrg = m_program.rsProgram;
                     LineState lsProgram = rcPrg.LineState;
 
-                    if (lsProgram != LineState.DELETED)
+                    if (lsProgram != LineState.LineStateDeleted)
                     {
                         SCUtil.EnsureCaseSensitiveName(rcPrg.fldAPPNAMECASE, rcPrg.fldAPPNAME);
                         bRet = m_program.ValidateBeforeSave();
@@ -1156,8 +1156,8 @@ namespace sollazo
             }
             else
             {
-                MessageBox.Show(m_app.GetAtomText("ERR_COMPLETE_EXPORT_PROGRAM", AtomType.TABLE),
-                                m_app.GetAtomText("txtPrgTitle", AtomType.ERROR), MessageBoxButtons.OK);
+                MessageBox.Show(m_app.GetAtomText("ERR_COMPLETE_EXPORT_PROGRAM", AtomType.ErrorMessage),
+                                m_app.GetAtomText("txtPrgTitle", AtomType.ErrorMessage), MessageBoxButtons.OK);
             }
         }
 
@@ -1173,7 +1173,7 @@ namespace sollazo
             if (rstdFwk.IsDirtyB() == false)
             {
                 int iRet = app.DataConnection.ImportProgram("",
-                                                            Replace.FORCE,
+                                                            Replace.REPLACE_SYSTEM,
                                                             Rep.YES);
                 if (iRet == SyncServerConstants.RETVAL_SDPROTEC_OK)
                 {
@@ -1181,30 +1181,30 @@ namespace sollazo
                 }
                 else if (iRet == SyncServerConstants.RETVAL_SDPROTEC_WPROTECVIOL)    // sd_T2016
                 {
-                    MessageBox.Show(app.GetAtomText("ERR_CANNOT_IMPORT_PRG_PROTEC_VIOLATION", AtomType.TABLE),
-                                    app.GetAtomText("txtPrgTitle", AtomType.ERROR),
+                    MessageBox.Show(app.GetAtomText("ERR_CANNOT_IMPORT_PRG_PROTEC_VIOLATION", AtomType.ErrorMessage),
+                                    app.GetAtomText("txtPrgTitle", AtomType.ErrorMessage),
                                     MessageBoxButtons.OK);
                 }
                 else if (iRet == SyncServerConstants.RETVAL_SYSTEM_NOT_FOUND)
                 {
-                    MessageBox.Show(app.GetAtomText("ERR_CANNOT_IMPORT_PRG_SYSTEM_NOT_FOUND", AtomType.TABLE),
-                                    app.GetAtomText("txtPrgTitle", AtomType.ERROR),
+                    MessageBox.Show(app.GetAtomText("ERR_CANNOT_IMPORT_PRG_SYSTEM_NOT_FOUND", AtomType.ErrorMessage),
+                                    app.GetAtomText("txtPrgTitle", AtomType.ErrorMessage),
                                     MessageBoxButtons.OK);
                 }
                 else if (iRet != SyncServerConstants.RETVAL_SDPROTEC_OK && iRet != SyncServerConstants.RETVAL_SDPROTEC_BOOSTID && iRet != SyncServerConstants.RETVAL_SDPROTEC_MULTISADEL)
                 {
                     if (iRet != -1)
                     {
-                        MessageBox.Show(app.GetAtomText("ERR_CANNOT_IMPORT_PROGRAM", AtomType.TABLE) + " " + SCUtil.GetErrorDescription(iRet),
-                                        app.GetAtomText("txtPrgTitle", AtomType.ERROR),
+                        MessageBox.Show(app.GetAtomText("ERR_CANNOT_IMPORT_PROGRAM", AtomType.ErrorMessage) + " " + SCUtil.GetErrorDescription(iRet),
+                                        app.GetAtomText("txtPrgTitle", AtomType.ErrorMessage),
                                         MessageBoxButtons.OK);
                     }
                 }
             }
             else
             {
-                MessageBox.Show(app.GetAtomText("ERR_COMPLETE_IMPORT_PROGRAM", AtomType.TABLE),
-                                app.GetAtomText("txtPrgTitle", AtomType.ERROR),
+                MessageBox.Show(app.GetAtomText("ERR_COMPLETE_IMPORT_PROGRAM", AtomType.ErrorMessage),
+                                app.GetAtomText("txtPrgTitle", AtomType.ErrorMessage),
                                 MessageBoxButtons.OK);
             }
         }
@@ -1226,7 +1226,7 @@ namespace sollazo
             }
             else
             {
-                MessageBox.Show(m_app.GetAtomText("txtSaveBeforeMoveObject", AtomType.ERROR), m_app.GetAtomText("txtPrgTitle", AtomType.ERROR));
+                MessageBox.Show(m_app.GetAtomText("txtSaveBeforeMoveObject", AtomType.ErrorMessage), m_app.GetAtomText("txtPrgTitle", AtomType.ErrorMessage));
             }
         }
 
@@ -1241,11 +1241,11 @@ namespace sollazo
 
             if (RowsetTreeDefFramework.IsDirtyB())
             {
-                MessageBox.Show(m_app.GetAtomText("ERR_COMPLETE_COPY_AS_MODULE", AtomType.TABLE), m_app.GetAtomText("txtPrgTitle", AtomType.ERROR));
+                MessageBox.Show(m_app.GetAtomText("ERR_COMPLETE_COPY_AS_MODULE", AtomType.ErrorMessage), m_app.GetAtomText("txtPrgTitle", AtomType.ErrorMessage));
                 return;
             }
 
-            string strSQL = m_app.GetAtomText("SET_MODULE_TYPE", AtomType.SQL);
+            string strSQL = m_app.GetAtomText("SET_MODULE_TYPE", AtomType.SQLCOMMAND);
             rtCopyAsModuleDef = m_app.RowsetTreeDefs["MODULE"];
             using (rtCopyAsModule = rtCopyAsModuleDef.RowsetTrees.Create())
             {
@@ -1261,7 +1261,7 @@ namespace sollazo
                 fldDefs["APPSYSTNAME"].Value = fldAPPSYSTNAME.FieldDef.Value;
                 fldDefs["SECTFULLPATH"].Value = fldSECTFULLPATH.FieldDef.Value;
 
-                fldDefs["MODFULLNAME"].Value = m_app.GetAtomText("MOD_GENERATED_NAME", AtomType.ERROR);
+                fldDefs["MODFULLNAME"].Value = m_app.GetAtomText("MOD_GENERATED_NAME", AtomType.ErrorMessage);
                 fldDefs["MODTYPE"].Value = fldModtype.DefaultValue;
 
                 using (frmRepEditorChildModulePK dlgPK = new frmRepEditorChildModulePK(rsCopyAsModule, m_repEditor))
@@ -1291,11 +1291,11 @@ namespace sollazo
                     iResult = m_app.DataConnection.ExportModule(fldAPPSYSTNAME.FieldDef.Value,
                                                                 ApplicationName,
                                                                 strFile,
-                                                                Rep.NO);
+                                                                Rep.REP_NULL);
                     if (iResult != 0)
                     {
-                        MessageBox.Show(m_app.GetAtomText("ERR_EXPORT_FAILED", AtomType.TABLE) + iResult.ToString(),
-                                        m_app.GetAtomText("txtPrgTitle", AtomType.ERROR));
+                        MessageBox.Show(m_app.GetAtomText("ERR_EXPORT_FAILED", AtomType.ErrorMessage) + iResult.ToString(),
+                                        m_app.GetAtomText("txtPrgTitle", AtomType.ErrorMessage));
                     }
                     else
                     {
@@ -1304,13 +1304,13 @@ namespace sollazo
                                                                     fldModnamecase.Value,
                                                                     fldSECTFULLPATH.FieldDef.Value,
                                                                     Replace.DATA_CONFVERSION_NAMEC,
-                                                                    Rep.NO);
+                                                                    Rep.REP_NULL);
                         // The import must return RETVAL_SDPROTEC_OK. Any other code is reported
                         // with its number.
                         if (iResult != SyncServerConstants.RETVAL_SDPROTEC_OK)
                         {
-                            MessageBox.Show(m_app.GetAtomText("ERR_IMPORT_FAILED", AtomType.TABLE) + iResult.ToString(),
-                                            m_app.GetAtomText("txtPrgTitle", AtomType.ERROR));
+                            MessageBox.Show(m_app.GetAtomText("ERR_IMPORT_FAILED", AtomType.ErrorMessage) + iResult.ToString(),
+                                            m_app.GetAtomText("txtPrgTitle", AtomType.ErrorMessage));
                         }
                         else
                         {
@@ -1318,7 +1318,7 @@ namespace sollazo
                             if (iResult != 0)
                             {
                                 MessageBox.Show(m_app.Tool.DBErrorMessage,
-                                                m_app.GetAtomText("txtPrgTitle", AtomType.ERROR));
+                                                m_app.GetAtomText("txtPrgTitle", AtomType.ErrorMessage));
                             }
                             else
                             {
@@ -1357,6 +1357,8 @@ namespace sollazo
 
         void RefreshStatus()
         {
+            // the commands and the editor's state follow the new version-control state
+            EnforceSecurity();
             if (m_repEditor is frmMultiRepEditor)
             {
                 (m_repEditor as frmMultiRepEditor).RepTreeView.Refresh();
@@ -1432,7 +1434,7 @@ namespace sollazo
                 fldSeqNo.SetValue(iLine, false, ((i + 1) * 10).ToString());
             }
 
-            m_rsModule.Sort(new object[] { "SEQNO", Order.SORT_ASC });
+            m_rsModule.Sort(new object[] { "SEQNO", Order.Ascending });
             lvModule.Fill(m_rsModule, false);
             nodeSYSTAPP.RowsetTreeDefNodeHandler.RaiseAdjustState();
         }
@@ -1499,13 +1501,13 @@ namespace sollazo
             string strCaption = "";
             if (lvModule.SelectedItems.Count > 1)
             {
-                strMessage = String.Format(m_app.GetAtomText("ASK_TO_REMOVE_MODULE_MULTIPLE", AtomType.ERROR), lvModule.SelectedItems.Count);
+                strMessage = String.Format(m_app.GetAtomText("ASK_TO_REMOVE_MODULE_MULTIPLE", AtomType.ErrorMessage), lvModule.SelectedItems.Count);
             }
             else
             {
-                strMessage = m_app.GetAtomText("ASK_TO_REMOVE_MODULE", AtomType.ERROR);
+                strMessage = m_app.GetAtomText("ASK_TO_REMOVE_MODULE", AtomType.ErrorMessage);
             }
-            strCaption = m_app.GetAtomText("TITLE_ASK_TO_REMOVE_MODULE", AtomType.ERROR);
+            strCaption = m_app.GetAtomText("TITLE_ASK_TO_REMOVE_MODULE", AtomType.ErrorMessage);
             if (MessageBox.Show(ParentForm, strMessage, strCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 if (lvModule.Items.Count > 0)
@@ -1568,7 +1570,7 @@ namespace sollazo
             // selection follows the position the caller selects in the list afterwards.
             m_rsModule.SelectLine(iOtherIndex, false, false);
 
-            m_rsModule.Sort(new object[] { "SEQNO", Order.SORT_ASC });
+            m_rsModule.Sort(new object[] { "SEQNO", Order.Ascending });
             lvModule.Fill(m_rsModule, false);
             nodeSYSTAPP.RowsetTreeDefNodeHandler.RaiseAdjustState();
         }
@@ -1859,13 +1861,13 @@ namespace sollazo
             // 
             // staAPPMODIF
             // 
-            this.staAPPMODIF.AtomType = DalteRia.AtomType.TBCOLUMN;
-            this.staAPPMODIF.ControlType = DalteRia.CtlType.TEXTBOX;
+            this.staAPPMODIF.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staAPPMODIF.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staAPPMODIF.FieldName = "APPMODIF";
             this.staAPPMODIF.Location = new System.Drawing.Point(11, 231);
             this.staAPPMODIF.Name = "staAPPMODIF";
             this.staAPPMODIF.Prefix = false;
-            this.staAPPMODIF.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.READ_ONLY;
+            this.staAPPMODIF.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staAPPMODIF.RowsetName = "SYSTAPP";
             this.staAPPMODIF.Size = new System.Drawing.Size(62, 16);
             this.staAPPMODIF.TabIndex = 14;
@@ -1886,13 +1888,13 @@ namespace sollazo
             // 
             // staAPPCREATION
             // 
-            this.staAPPCREATION.AtomType = DalteRia.AtomType.TBCOLUMN;
-            this.staAPPCREATION.ControlType = DalteRia.CtlType.TEXTBOX;
+            this.staAPPCREATION.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staAPPCREATION.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staAPPCREATION.FieldName = "APPCREATION";
             this.staAPPCREATION.Location = new System.Drawing.Point(11, 203);
             this.staAPPCREATION.Name = "staAPPCREATION";
             this.staAPPCREATION.Prefix = false;
-            this.staAPPCREATION.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.READ_ONLY;
+            this.staAPPCREATION.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staAPPCREATION.RowsetName = "SYSTAPP";
             this.staAPPCREATION.Size = new System.Drawing.Size(62, 16);
             this.staAPPCREATION.TabIndex = 12;
@@ -1912,13 +1914,13 @@ namespace sollazo
             // 
             // staAPPVERSION
             // 
-            this.staAPPVERSION.AtomType = DalteRia.AtomType.TBCOLUMN;
-            this.staAPPVERSION.ControlType = DalteRia.CtlType.TEXTBOX;
+            this.staAPPVERSION.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staAPPVERSION.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staAPPVERSION.FieldName = "APPVERSION";
             this.staAPPVERSION.Location = new System.Drawing.Point(11, 175);
             this.staAPPVERSION.Name = "staAPPVERSION";
             this.staAPPVERSION.Prefix = false;
-            this.staAPPVERSION.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.READ_ONLY;
+            this.staAPPVERSION.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staAPPVERSION.RowsetName = "SYSTAPP";
             this.staAPPVERSION.Size = new System.Drawing.Size(62, 16);
             this.staAPPVERSION.TabIndex = 10;
@@ -1938,13 +1940,13 @@ namespace sollazo
             // 
             // staAPPAUTHOR
             // 
-            this.staAPPAUTHOR.AtomType = DalteRia.AtomType.TBCOLUMN;
-            this.staAPPAUTHOR.ControlType = DalteRia.CtlType.TEXTBOX;
+            this.staAPPAUTHOR.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staAPPAUTHOR.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staAPPAUTHOR.FieldName = "APPAUTHOR";
             this.staAPPAUTHOR.Location = new System.Drawing.Point(11, 147);
             this.staAPPAUTHOR.Name = "staAPPAUTHOR";
             this.staAPPAUTHOR.Prefix = false;
-            this.staAPPAUTHOR.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.READ_ONLY;
+            this.staAPPAUTHOR.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staAPPAUTHOR.RowsetName = "SYSTAPP";
             this.staAPPAUTHOR.Size = new System.Drawing.Size(62, 16);
             this.staAPPAUTHOR.TabIndex = 8;
@@ -1964,13 +1966,13 @@ namespace sollazo
             // 
             // staAPPNAMECASE
             // 
-            this.staAPPNAMECASE.AtomType = DalteRia.AtomType.TBCOLUMN;
-            this.staAPPNAMECASE.ControlType = DalteRia.CtlType.TEXTBOX;
+            this.staAPPNAMECASE.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staAPPNAMECASE.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staAPPNAMECASE.FieldName = "APPNAMECASE";
             this.staAPPNAMECASE.Location = new System.Drawing.Point(11, 90);
             this.staAPPNAMECASE.Name = "staAPPNAMECASE";
             this.staAPPNAMECASE.Prefix = false;
-            this.staAPPNAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.PRIMARY_KEY;
+            this.staAPPNAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staAPPNAMECASE.RowsetName = "SYSTAPP";
             this.staAPPNAMECASE.Size = new System.Drawing.Size(96, 16);
             this.staAPPNAMECASE.TabIndex = 4;
@@ -2005,7 +2007,7 @@ namespace sollazo
             this.nodeSYSTAPP.Name = "nodeSYSTAPP";
             this.nodeSYSTAPP.Size = new System.Drawing.Size(653, 24);
             this.nodeSYSTAPP.TabIndex = 0;
-            this.nodeSYSTAPP.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.SMALL_BUTTON;
+            this.nodeSYSTAPP.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.Small_16x16;
             // 
             // tabControlPrg
             // 
@@ -2166,13 +2168,13 @@ namespace sollazo
             // 
             // staAPPSDESC
             // 
-            this.staAPPSDESC.AtomType = DalteRia.AtomType.TBCOLUMN;
-            this.staAPPSDESC.ControlType = DalteRia.CtlType.TEXTBOX;
+            this.staAPPSDESC.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staAPPSDESC.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staAPPSDESC.FieldName = "APPSDESC";
             this.staAPPSDESC.Location = new System.Drawing.Point(11, 119);
             this.staAPPSDESC.Name = "staAPPSDESC";
             this.staAPPSDESC.Prefix = false;
-            this.staAPPSDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.READ_ONLY;
+            this.staAPPSDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staAPPSDESC.RowsetName = "SYSTAPP";
             this.staAPPSDESC.Size = new System.Drawing.Size(96, 16);
             this.staAPPSDESC.TabIndex = 6;
@@ -2197,7 +2199,7 @@ namespace sollazo
             this.staLinkAPPSYSTNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkAPPSYSTNAME.Location = new System.Drawing.Point(8, 35);
             this.staLinkAPPSYSTNAME.Name = "staLinkAPPSYSTNAME";
-            this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.READ_ONLY;
+            this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.NotRequired;
             this.staLinkAPPSYSTNAME.Size = new System.Drawing.Size(96, 16);
             this.staLinkAPPSYSTNAME.TabIndex = 0;
             this.staLinkAPPSYSTNAME.TabStop = true;
@@ -2210,7 +2212,7 @@ namespace sollazo
             this.staLinkSECTFULLPATH.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkSECTFULLPATH.Location = new System.Drawing.Point(8, 64);
             this.staLinkSECTFULLPATH.Name = "staLinkSECTFULLPATH";
-            this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.READ_ONLY;
+            this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.NotRequired;
             this.staLinkSECTFULLPATH.Size = new System.Drawing.Size(96, 16);
             this.staLinkSECTFULLPATH.TabIndex = 2;
             this.staLinkSECTFULLPATH.TabStop = true;
@@ -2294,7 +2296,7 @@ namespace sollazo
             this.lvModule.ShadeColor = System.Drawing.Color.WhiteSmoke;
             this.lvModule.Shaded = false;
             this.lvModule.Size = new System.Drawing.Size(486, 176);
-            this.lvModule.SizeMethod = DalteRia.Toolkit.Window.ListViewBase.SizeMethodE.RELATIVE;
+            this.lvModule.SizeMethod = DalteRia.Toolkit.Window.ListViewBase.SizeMethodE.Proportional;
             this.lvModule.SmallImageList = this.images;
             this.lvModule.TabIndex = 0;
             this.lvModule.UpButton = null;
@@ -2324,7 +2326,7 @@ namespace sollazo
             // fldLANGLIST
             // 
             this.fldLANGLIST.BackColor = System.Drawing.SystemColors.Window;
-            this.fldLANGLIST.ControlType = DalteRia.CtlType.LIST_BOX;
+            this.fldLANGLIST.ControlType = DalteRia.CtlType.ChoiceScrollList;
             this.fldLANGLIST.DropDownWidth = 96;
             this.fldLANGLIST.FieldName = "DEFINEDLANGLIST";
             this.fldLANGLIST.ImeMode = System.Windows.Forms.ImeMode.Off;
@@ -2340,17 +2342,17 @@ namespace sollazo
             this.nodeSYSTAPPTXT.Name = "nodeSYSTAPPTXT";
             this.nodeSYSTAPPTXT.Size = new System.Drawing.Size(645, 28);
             this.nodeSYSTAPPTXT.TabIndex = 0;
-            this.nodeSYSTAPPTXT.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.SMALL_BUTTON;
+            this.nodeSYSTAPPTXT.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.Small_16x16;
             // 
             // staAPPFULLNAME
             // 
-            this.staAPPFULLNAME.AtomType = DalteRia.AtomType.TBCOLUMN;
-            this.staAPPFULLNAME.ControlType = DalteRia.CtlType.TEXTBOX;
+            this.staAPPFULLNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staAPPFULLNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staAPPFULLNAME.FieldName = "APPFULLNAME";
             this.staAPPFULLNAME.Location = new System.Drawing.Point(8, 125);
             this.staAPPFULLNAME.Name = "staAPPFULLNAME";
             this.staAPPFULLNAME.Prefix = false;
-            this.staAPPFULLNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.READ_ONLY;
+            this.staAPPFULLNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staAPPFULLNAME.RowsetName = "SYSTAPPTXT";
             this.staAPPFULLNAME.Size = new System.Drawing.Size(95, 16);
             this.staAPPFULLNAME.TabIndex = 3;
@@ -2370,13 +2372,13 @@ namespace sollazo
             // 
             // staLANGLIST
             // 
-            this.staLANGLIST.AtomType = DalteRia.AtomType.TBCOLUMN;
-            this.staLANGLIST.ControlType = DalteRia.CtlType.TEXTBOX;
+            this.staLANGLIST.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staLANGLIST.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staLANGLIST.FieldName = "DEFINEDLANGLIST";
             this.staLANGLIST.Location = new System.Drawing.Point(8, 32);
             this.staLANGLIST.Name = "staLANGLIST";
             this.staLANGLIST.Prefix = false;
-            this.staLANGLIST.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.READ_ONLY;
+            this.staLANGLIST.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staLANGLIST.RowsetName = "SYSTAPP";
             this.staLANGLIST.Size = new System.Drawing.Size(62, 16);
             this.staLANGLIST.TabIndex = 1;
@@ -2406,7 +2408,7 @@ namespace sollazo
             this.staLinkAPPDESC.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkAPPDESC.Location = new System.Drawing.Point(8, 151);
             this.staLinkAPPDESC.Name = "staLinkAPPDESC";
-            this.staLinkAPPDESC.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.READ_ONLY;
+            this.staLinkAPPDESC.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.NotRequired;
             this.staLinkAPPDESC.Size = new System.Drawing.Size(62, 16);
             this.staLinkAPPDESC.TabIndex = 5;
             this.staLinkAPPDESC.TabStop = true;
@@ -2783,13 +2785,13 @@ namespace sollazo
             // 
             // staAPPDEFLST
             // 
-            this.staAPPDEFLST.AtomType = DalteRia.AtomType.TBCOLUMN;
-            this.staAPPDEFLST.ControlType = DalteRia.CtlType.TEXTBOX;
+            this.staAPPDEFLST.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staAPPDEFLST.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staAPPDEFLST.FieldName = "APPDEFLST";
             this.staAPPDEFLST.Location = new System.Drawing.Point(8, 114);
             this.staAPPDEFLST.Name = "staAPPDEFLST";
             this.staAPPDEFLST.Prefix = false;
-            this.staAPPDEFLST.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.READ_ONLY;
+            this.staAPPDEFLST.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staAPPDEFLST.RowsetName = "SYSTAPP";
             this.staAPPDEFLST.Size = new System.Drawing.Size(128, 16);
             this.staAPPDEFLST.TabIndex = 6;
@@ -2798,13 +2800,13 @@ namespace sollazo
             // 
             // staAPPDEFIMP
             // 
-            this.staAPPDEFIMP.AtomType = DalteRia.AtomType.TBCOLUMN;
-            this.staAPPDEFIMP.ControlType = DalteRia.CtlType.TEXTBOX;
+            this.staAPPDEFIMP.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staAPPDEFIMP.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staAPPDEFIMP.FieldName = "APPDEFIMP";
             this.staAPPDEFIMP.Location = new System.Drawing.Point(8, 85);
             this.staAPPDEFIMP.Name = "staAPPDEFIMP";
             this.staAPPDEFIMP.Prefix = false;
-            this.staAPPDEFIMP.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.READ_ONLY;
+            this.staAPPDEFIMP.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staAPPDEFIMP.RowsetName = "SYSTAPP";
             this.staAPPDEFIMP.Size = new System.Drawing.Size(96, 16);
             this.staAPPDEFIMP.TabIndex = 4;
@@ -2813,13 +2815,13 @@ namespace sollazo
             // 
             // staAPPDEFQH
             // 
-            this.staAPPDEFQH.AtomType = DalteRia.AtomType.TBCOLUMN;
-            this.staAPPDEFQH.ControlType = DalteRia.CtlType.TEXTBOX;
+            this.staAPPDEFQH.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staAPPDEFQH.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staAPPDEFQH.FieldName = "APPDEFQH";
             this.staAPPDEFQH.Location = new System.Drawing.Point(8, 56);
             this.staAPPDEFQH.Name = "staAPPDEFQH";
             this.staAPPDEFQH.Prefix = false;
-            this.staAPPDEFQH.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.READ_ONLY;
+            this.staAPPDEFQH.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staAPPDEFQH.RowsetName = "SYSTAPP";
             this.staAPPDEFQH.Size = new System.Drawing.Size(96, 16);
             this.staAPPDEFQH.TabIndex = 2;
@@ -2828,13 +2830,13 @@ namespace sollazo
             // 
             // staAPPDEFQV
             // 
-            this.staAPPDEFQV.AtomType = DalteRia.AtomType.TBCOLUMN;
-            this.staAPPDEFQV.ControlType = DalteRia.CtlType.TEXTBOX;
+            this.staAPPDEFQV.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staAPPDEFQV.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staAPPDEFQV.FieldName = "APPDEFQV";
             this.staAPPDEFQV.Location = new System.Drawing.Point(8, 27);
             this.staAPPDEFQV.Name = "staAPPDEFQV";
             this.staAPPDEFQV.Prefix = false;
-            this.staAPPDEFQV.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.READ_ONLY;
+            this.staAPPDEFQV.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staAPPDEFQV.RowsetName = "SYSTAPP";
             this.staAPPDEFQV.Size = new System.Drawing.Size(131, 13);
             this.staAPPDEFQV.TabIndex = 0;
@@ -2889,7 +2891,7 @@ namespace sollazo
             // 
             this.fldAPPSUBSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
             this.fldAPPSUBSYSTNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fldAPPSUBSYSTNAME.ControlType = DalteRia.CtlType.COMBO_BOX;
+            this.fldAPPSUBSYSTNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.fldAPPSUBSYSTNAME.DropDownWidth = 200;
             this.fldAPPSUBSYSTNAME.FieldName = "APPSUBSYSTNAME";
             this.fldAPPSUBSYSTNAME.Location = new System.Drawing.Point(80, 16);
@@ -2902,7 +2904,7 @@ namespace sollazo
             // fldAPPLOCK
             // 
             this.fldAPPLOCK.BackColor = System.Drawing.Color.Transparent;
-            this.fldAPPLOCK.ControlType = DalteRia.CtlType.MULTI_SELECT;
+            this.fldAPPLOCK.ControlType = DalteRia.CtlType.edMultiSelectListBox;
             this.fldAPPLOCK.DropDownWidth = 142;
             this.fldAPPLOCK.FieldName = "APPLOCK";
             this.fldAPPLOCK.Location = new System.Drawing.Point(80, 48);
@@ -2913,8 +2915,8 @@ namespace sollazo
             // 
             // staAPPSUBSYSTNAME
             // 
-            this.staAPPSUBSYSTNAME.AtomType = DalteRia.AtomType.TBCOLUMN;
-            this.staAPPSUBSYSTNAME.ControlType = DalteRia.CtlType.TEXTBOX;
+            this.staAPPSUBSYSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staAPPSUBSYSTNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staAPPSUBSYSTNAME.FieldName = "APPSUBSYSTNAME";
             this.staAPPSUBSYSTNAME.Location = new System.Drawing.Point(8, 16);
             this.staAPPSUBSYSTNAME.Name = "staAPPSUBSYSTNAME";

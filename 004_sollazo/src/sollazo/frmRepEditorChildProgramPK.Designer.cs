@@ -46,7 +46,7 @@ namespace sollazo
 			this.fldAPPSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldAPPSYSTNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldAPPSYSTNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.TextBox;
+			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.fldAPPSYSTNAME.Enabled = false;
 			this.fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.fldAPPSYSTNAME.RowsetName = "TREEPRG";
@@ -55,7 +55,7 @@ namespace sollazo
 			this.fldAPPSYSTNAME.Location = new System.Drawing.Point(104, 13);
 			this.fldAPPSYSTNAME.Multiline = false;
 			this.fldAPPSYSTNAME.Name = "fldAPPSYSTNAME";
-			this.fldAPPSYSTNAME.Placement = DalteRia.Placement.AFTER;
+			this.fldAPPSYSTNAME.Placement = DalteRia.Placement.OnLeft;
 			this.fldAPPSYSTNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldAPPSYSTNAME.Size = new System.Drawing.Size(200, 22);
 			this.fldAPPSYSTNAME.TabIndex = 11;
@@ -67,7 +67,7 @@ namespace sollazo
 			this.staAPPSYSTNAME.AtomName = "";
 			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
 			this.staAPPSYSTNAME.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.Text;
+			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.staAPPSYSTNAME.RowsetName = "TREEPRG";
 			this.staAPPSYSTNAME.Location = new System.Drawing.Point(8, 16);
@@ -85,7 +85,7 @@ namespace sollazo
 			this.fldSECTFULLPATH.BackColor = System.Drawing.SystemColors.Window;
 			this.fldSECTFULLPATH.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldSECTFULLPATH.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.TextBox;
+			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.fldSECTFULLPATH.Enabled = false;
 			this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.fldSECTFULLPATH.RowsetName = "TREEPRG";
@@ -94,7 +94,7 @@ namespace sollazo
 			this.fldSECTFULLPATH.Location = new System.Drawing.Point(104, 42);
 			this.fldSECTFULLPATH.Multiline = false;
 			this.fldSECTFULLPATH.Name = "fldSECTFULLPATH";
-			this.fldSECTFULLPATH.Placement = DalteRia.Placement.AFTER;
+			this.fldSECTFULLPATH.Placement = DalteRia.Placement.OnLeft;
 			this.fldSECTFULLPATH.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldSECTFULLPATH.Size = new System.Drawing.Size(500, 22);
 			this.fldSECTFULLPATH.TabIndex = 14;
@@ -106,7 +106,7 @@ namespace sollazo
 			this.staSECTFULLPATH.AtomName = "";
 			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.UNDEFINED;
 			this.staSECTFULLPATH.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.Text;
+			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.staSECTFULLPATH.RowsetName = "TREEPRG";
 			this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 45);
@@ -124,7 +124,7 @@ namespace sollazo
 			this.fldAPPNAMECASE.BackColor = System.Drawing.SystemColors.Window;
 			this.fldAPPNAMECASE.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldAPPNAMECASE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			this.fldAPPNAMECASE.ControlType = DalteRia.CtlType.TextBox;
+			this.fldAPPNAMECASE.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.fldAPPNAMECASE.FieldName = "APPNAMECASE";
 			this.fldAPPNAMECASE.RowsetName = "TREEPRG";
 			this.fldAPPNAMECASE.HideSelection = true;
@@ -132,7 +132,7 @@ namespace sollazo
 			this.fldAPPNAMECASE.Location = new System.Drawing.Point(104, 71);
 			this.fldAPPNAMECASE.Multiline = false;
 			this.fldAPPNAMECASE.Name = "fldAPPNAMECASE";
-			this.fldAPPNAMECASE.Placement = DalteRia.Placement.AFTER;
+			this.fldAPPNAMECASE.Placement = DalteRia.Placement.OnLeft;
 			this.fldAPPNAMECASE.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldAPPNAMECASE.Size = new System.Drawing.Size(200, 22);
 			this.fldAPPNAMECASE.TabIndex = 1;
@@ -143,7 +143,7 @@ namespace sollazo
 			this.staAPPNAMECASE.AtomName = "";
 			this.staAPPNAMECASE.AtomType = DalteRia.AtomType.UNDEFINED;
 			this.staAPPNAMECASE.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.staAPPNAMECASE.ControlType = DalteRia.CtlType.Text;
+			this.staAPPNAMECASE.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staAPPNAMECASE.FieldName = "APPNAMECASE";
 			this.staAPPNAMECASE.RowsetName = "TREEPRG";
 			this.staAPPNAMECASE.Location = new System.Drawing.Point(8, 74);

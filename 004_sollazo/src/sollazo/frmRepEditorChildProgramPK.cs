@@ -57,7 +57,7 @@ namespace sollazo
 		/// <param name="e">The event which fired.</param>
 		protected override void OnFieldChanged(System.Object sender, FieldGenEventArgs e)
 		{
-			if ((fldAPPNAMECASE != null) && e.FldEvent == DalteRia.FldEvent.FIELD_CHANGE &&
+			if ((fldAPPNAMECASE != null) && e.FldEvent == DalteRia.FldEvent.On_Field_Changed &&
 				(e.FieldDef == fldAPPNAMECASE.FieldDef))
 			{
 				// Only the case-preserving name is typed. The upper-case APPNAME is derived here
@@ -134,7 +134,7 @@ namespace sollazo
 		{
 			// The SQL text comes from the GET_MODULE_COUNT atom. Its {0} placeholder takes the
 			// rowset definition name, not the typed program name.
-			return String.Format(this.m_app.GetAtomText("GET_MODULE_COUNT", AtomType.SQL_STATEMENT), rs.RowsetDef.Name);
+			return String.Format(this.m_app.GetAtomText("GET_MODULE_COUNT", AtomType.SQLCOMMAND), rs.RowsetDef.Name);
 		} // end of buildPKSqlCommand
 		#endregion Build sql command used to determine if the entered code is in use.
 	} // end of frmRepEditorChildProgramPK

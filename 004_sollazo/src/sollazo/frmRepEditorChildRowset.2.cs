@@ -39,7 +39,7 @@ namespace sollazo
             }
 
             // Can't disable system item but set the state to disabled
-            m_repEditor.m_cmdHolder.SetCmdState(CMD_PASTE_FIELD, bEnabled ? CmdHolder.CmdStateE.ENABLED : CmdHolder.CmdStateE.DISABLED);
+            m_repEditor.m_cmdHolder.SetCmdState(CMD_PASTE_FIELD, bEnabled ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED);
         }
 
         /// <summary>
@@ -60,12 +60,12 @@ namespace sollazo
             // false.
             if (strTableName != string.Empty && strColName != string.Empty)
             {
-                strQuery = m_app.GetAtomText("IsColMandatory", DalteRia.AtomType.SQL);
-                cmd = m_app.DataConnection.SqlCommands.Open(strQuery, SqlOptimization.None);
+                strQuery = m_app.GetAtomText("IsColMandatory", DalteRia.AtomType.SQLCOMMAND);
+                cmd = m_app.DataConnection.SqlCommands.Open(strQuery, SqlOptimization.SQL_OPTIMIZE_FOR_DEFAULT);
                 using (cmd)
                 {
-                    cmd.SetParameterValue("TBLNAME", strTableName, FieldType.VarChar);
-                    cmd.SetParameterValue("COLNAME", strColName, FieldType.VarChar);
+                    cmd.SetParameterValue("TBLNAME", strTableName, FieldType.FIELDTYPE_VARCHAR);
+                    cmd.SetParameterValue("COLNAME", strColName, FieldType.FIELDTYPE_VARCHAR);
 
                     // The IsColMandatory query returns zero when it succeeds; any other code
                     // leaves every flag false.
@@ -90,12 +90,12 @@ namespace sollazo
                 // table keeps bIsPK false and skips a second round trip.
                 if (bIsTblCol == true)
                 {
-                    strQuery = m_app.GetAtomText("IsColPK", DalteRia.AtomType.SQL);
-                    cmd = m_app.DataConnection.SqlCommands.Open(strQuery, SqlOptimization.None);
+                    strQuery = m_app.GetAtomText("IsColPK", DalteRia.AtomType.SQLCOMMAND);
+                    cmd = m_app.DataConnection.SqlCommands.Open(strQuery, SqlOptimization.SQL_OPTIMIZE_FOR_DEFAULT);
                     using (cmd)
                     {
-                        cmd.SetParameterValue("TBLNAME", strTableName, FieldType.VarChar);
-                        cmd.SetParameterValue("COLNAME", strColName, FieldType.VarChar);
+                        cmd.SetParameterValue("TBLNAME", strTableName, FieldType.FIELDTYPE_VARCHAR);
+                        cmd.SetParameterValue("COLNAME", strColName, FieldType.FIELDTYPE_VARCHAR);
 
                         if (cmd.Execute(out cursor) == 0)
                         {
@@ -113,6 +113,34 @@ namespace sollazo
             }
         }
 
+
+        /// <summary>
+        /// Sets on the current field line what the rowset's read joins from the system's field
+        /// (SYSTQUEST): its column, type and sizes (atom GetGrpFieldSysInfo, columns named as the fields).
+        /// </summary>
+        private void ReadSysFieldInfo(Rowset rsField, string strSystem, string strFieldName)
+        {
+            SqlCursor cursor;
+            using (SqlCommand cmd = m_app.DataConnection.SqlCommands.Open(m_app.GetAtomText("GetGrpFieldSysInfo", DalteRia.AtomType.SQLCOMMAND), SqlOptimization.SQL_OPTIMIZE_FOR_DEFAULT))
+            {
+                cmd.SetParameterValue("SYSTNAME", strSystem, FieldType.FIELDTYPE_VARCHAR);
+                cmd.SetParameterValue("QUNAME", strFieldName, FieldType.FIELDTYPE_VARCHAR);
+                if (cmd.Execute(out cursor) != 0)
+                    return;
+                using (cursor)
+                {
+                    if (cursor.Fetch() != 0)
+                        return;
+                    string[] arrFields = { "COLNAME", "QUTYPE", "ANSMAXCHR", "ANSMINCHR", "ANSMINVALUE", "ANSNUMDEC" };
+                    for (int i = 0; i < arrFields.Length; i++)
+                    {
+                        FieldDef fld = rsField.RowsetDef.FieldDefs[arrFields[i]];
+                        if (fld != null)
+                            fld.Value = cursor.GetColumnValue(i);
+                    }
+                }
+            }
+        }
 
         private void SetFldLangDefValv()
         {
@@ -247,13 +275,13 @@ namespace sollazo
                 bool bIsPK;
                 bool bIsMandatory;
 
-                // COLNAME is read from the newly added blank line, so it holds whatever default
-                // that line starts with, not the name picked in the dialog.
+                // The field's column and type, which a rowset read joins from the system's field.
+                ReadSysFieldInfo(rsField, m_rowsetDef.rsRowset.fldAPPSYSTNAME.Value, strFieldName);
                 GetColInfo(fldTABLENAME.Value, fldCOLNAME.Value, out bIsTblCol, out bIsPK, out bIsMandatory);
 
                 RCRowsetField.FieldStateE state;
                 // A table column starts from None and collects the ValueRequired and PrimaryKey
-                // flags. A field that is not in the table gets Other with no flags.
+                // flags. A field that is not in the table is not a database field.
                 if (bIsTblCol)
                 {
                     state = RCRowsetField.FieldStateE.None;
@@ -269,7 +297,7 @@ namespace sollazo
                 }
                 else
                 {
-                    state = RCRowsetField.FieldStateE.Other;
+                    state = RCRowsetField.FieldStateE.NotDBField;
                 }
 
                 // The state is stored as the integer value of the combined flags.
@@ -498,7 +526,7 @@ namespace sollazo
                 }
 
                 // parent rowset have been updated
-                m_frmUserDefAttr.SelectItemV(rsRowset.fldATTRSVAL.FieldDef.Value, fldAPPSYSTNAME.FieldDef.Value, fldSECTFULLPATH.FieldDef.Value, frmUserDefAttr.AttrCategoryE.RSET); ;
+                m_frmUserDefAttr.SelectItemV(rsRowset.fldATTRSVAL.FieldDef.Value, fldAPPSYSTNAME.FieldDef.Value, fldSECTFULLPATH.FieldDef.Value, frmUserDefAttr.AttrCategoryE.Rowset); ;
 
                 bRefreshStaLink = true;
             }
@@ -533,14 +561,14 @@ namespace sollazo
             base.EnforceSecurity();
 
             this.btnSqlCmds.Enabled = m_rowsetDef.rsRowset.LineCount > 0 && 
-				StudioSecurity.GetSectionCompatbility(GetSystemFromEditor(), GetSectionFromEditor()) != CompatibilityLevelE.LEVEL_MINIMUM;
+				StudioSecurity.GetSectionCompatbility(GetSystemFromEditor(), GetSectionFromEditor()) != CompatibilityLevelE.COMPATIBILITY_LEVEL_HARD;
         }
 
         protected override void  SetReadOnlyState(Boolean bEnabled)
         {
             base.SetReadOnlyState(bEnabled);
 
-            sdAllow eAllowControl = bEnabled ? sdAllow.YES : sdAllow.NO;;
+            sdAllow eAllowControl = bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED;;
 
             this.RowsetTreeDefFramework.AllowInsert = eAllowControl;
             m_scNodeAPPQUEST.AllowInsert    = eAllowControl;
@@ -548,7 +576,7 @@ namespace sollazo
             // Update and delete also need a loaded rowset. Insert on the tree and field nodes
             // depends only on the read-only state.
             bEnabled &= m_rowsetDef.rsRowset.LineCount != 0;
-            eAllowControl = bEnabled ? sdAllow.YES : sdAllow.NO;
+            eAllowControl = bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED;
             this.RowsetTreeDefFramework.AllowUpdate = eAllowControl;
             m_scNodeAPPQUEST.AllowUpdate    = eAllowControl;
             m_scNodeAPPQUESTTXT.AllowUpdate = eAllowControl;
@@ -577,7 +605,7 @@ namespace sollazo
 
             // Quick creation of the rowset tree follows the same rule as update: writable, and a
             // row is loaded.
-            m_repEditor.m_cmdHolder.SetCmdState(CMD_QK_CREATE_ROWSETTREE, bEnabled ? CmdHolder.CmdStateE.ENABLED : CmdHolder.CmdStateE.DISABLED);
+            m_repEditor.m_cmdHolder.SetCmdState(CMD_QK_CREATE_ROWSETTREE, bEnabled ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED);
         }
 
         public override bool BeforeSaveB()
@@ -595,7 +623,7 @@ namespace sollazo
             LineState eLineState = rsRowset.LineState;
             // A rowset marked for deletion gets only delete checks. The name fix and the attribute
             // checks are skipped.
-            if (eLineState == LineState.LS_DELETED)
+            if (eLineState == LineState.LineStateDeleted)
             {
                 bRes = m_rowsetDef.ValidateBeforeDelete();
             }
@@ -611,7 +639,7 @@ namespace sollazo
                     // does not stop the save.
                     if (!string.IsNullOrEmpty(m_rowsetDef.ErrValidationInfos.LastError))
                     {
-                        MessageBox.Show(m_rowsetDef.ErrValidationInfos.LastError, m_app.GetAtomText("txtPrgTitle", DalteRia.AtomType.LOCALE), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(m_rowsetDef.ErrValidationInfos.LastError, m_app.GetAtomText("txtPrgTitle", DalteRia.AtomType.Message), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                     // The rowset attributes are checked before the field attributes, and the first
                     // failure stops the checks.
@@ -784,8 +812,8 @@ namespace sollazo
             ListViewLineItem item = this.listViewFields.SelectedItem as ListViewLineItem;
             if (item != null)
             {
-                string strMessage = HierarchyTranslator.ReplaceTagByDescription(m_app.GetAtomText("ASK_TO_REMOVE_FIELD", DalteRia.AtomType.LOCALE), frmMain.UseOldHierarchy);
-                string strMessageTitle = m_app.GetAtomText("TITLE_ASK_TO_REMOVE_FIELD", DalteRia.AtomType.LOCALE);
+                string strMessage = HierarchyTranslator.ReplaceTagByDescription(m_app.GetAtomText("ASK_TO_REMOVE_FIELD", DalteRia.AtomType.Message), frmMain.UseOldHierarchy);
+                string strMessageTitle = m_app.GetAtomText("TITLE_ASK_TO_REMOVE_FIELD", DalteRia.AtomType.Message);
                 
                 // Nothing is removed unless the user answers Yes.
                 if (MessageBox.Show(this.ParentForm, strMessage, strMessageTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -800,8 +828,8 @@ namespace sollazo
         {
             switch (e.Cmd)
             {
-                case sdToolbarCmd.CMD_DEF_NEXT:
-                case sdToolbarCmd.CMD_NEXT:
+                case sdToolbarCmd.CMD_INSERT:
+                case sdToolbarCmd.sdDUPLICATE_LINE:
                     {
                         // Add a new lang
                         FieldDef fldLangue = this.FieldTxtRowset.RowsetDef.FieldDefs["LANGUE"];
@@ -810,7 +838,7 @@ namespace sollazo
                         AddANewLangv(fldLangue.Value);
                         break;
                     }
-                case sdToolbarCmd.CMD_DEF_PREVIOUS:
+                case sdToolbarCmd.sdDELETE_LINE:
                     {
                         // A previous command counts as a delete. The language removed by the
                         // language handler is removed everywhere.
@@ -839,7 +867,7 @@ namespace sollazo
             
             //refresh user-defined attrvals in field panel
             m_frmUDAField.SelectItemV(this.FieldRowset.RowsetDef.FieldDefs["ATTRSVAL"].Value, fldAPPSYSTNAME.FieldDef.Value, 
-                                                                fldSECTFULLPATH.FieldDef.Value, frmUserDefAttr.AttrCategoryE.FLD);
+                                                                fldSECTFULLPATH.FieldDef.Value, frmUserDefAttr.AttrCategoryE.Field);
             
         }
 
@@ -875,7 +903,7 @@ namespace sollazo
             bool bFound = false;
             if (!string.IsNullOrEmpty(strError))
             {
-                MessageBox.Show(strError, m_app.GetAtomText("txtPrgTitle", DalteRia.AtomType.LOCALE), MessageBoxButtons.OK, bError ? MessageBoxIcon.Stop : MessageBoxIcon.Warning);
+                MessageBox.Show(strError, m_app.GetAtomText("txtPrgTitle", DalteRia.AtomType.Message), MessageBoxButtons.OK, bError ? MessageBoxIcon.Stop : MessageBoxIcon.Warning);
                 bFound = true;
             }
 
@@ -905,12 +933,12 @@ namespace sollazo
                             // A primary-key problem only gives a warning. A state error from
                             // ValidateFieldState makes the event fatal.
                             if(m_rowsetDef.rsRowsetField.CheckInvalidPrimaryKey(state))
-                                DisplayError(m_app.GetAtomText("QuStatePKInclude", DalteRia.AtomType.INTERNAL), false);
+                                DisplayError(m_app.GetAtomText("QuStatePKInclude", DalteRia.AtomType.ErrorMessage), false);
                         }
                         else
                         {
-                            strError = HierarchyTranslator.ReplaceTagByDescription(m_app.GetAtomText(strError, DalteRia.AtomType.INTERNAL), frmMain.UseOldHierarchy);
-                            e.EventState = EventState.FATAL;
+                            strError = HierarchyTranslator.ReplaceTagByDescription(m_app.GetAtomText(strError, DalteRia.AtomType.ErrorMessage), frmMain.UseOldHierarchy);
+                            e.EventState = EventState.EventStateFatal;
                             DisplayError(strError, true);
                         }
                         break;
@@ -923,7 +951,7 @@ namespace sollazo
                             // application, so ValidateOutputMask is expected to have recorded one
                             // when it fails.
                             strError = m_app.Errors[m_app.Errors.Count - 1].Msg;
-                            e.EventState = EventState.FATAL;
+                            e.EventState = EventState.EventStateFatal;
                             DisplayError(strError, true);
                         }
                         break;
@@ -963,7 +991,7 @@ namespace sollazo
             }
             else
             {
-                MessageBox.Show(m_app.GetAtomText("txtSaveBeforeMoveObject", DalteRia.AtomType.LOCALE), m_app.GetAtomText("txtPrgTitle", DalteRia.AtomType.LOCALE));
+                MessageBox.Show(m_app.GetAtomText("txtSaveBeforeMoveObject", DalteRia.AtomType.Message), m_app.GetAtomText("txtPrgTitle", DalteRia.AtomType.Message));
             }
         }
 

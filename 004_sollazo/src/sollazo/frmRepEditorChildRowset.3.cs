@@ -7,10 +7,6 @@ using DalteRia;
 using DalteRia.Framework.Window;
 using DalteRia.Toolkit;
 using DalteRia.Toolkit.Window;
-using DalteRia.Ext.Internal;
-using DalteRia.Ext.Internal.Process.XSharp4;
-using DalteRia.Ext.Internal.Process.Debug;
-using DalteRia.Ext.Internal.Tools;
 
 namespace sollazo
 {
@@ -30,7 +26,7 @@ namespace sollazo
                 if (!string.IsNullOrEmpty(error))
                 {
                     MessageBox.Show(HierarchyTranslator.ReplaceTagByDescription(
-                                m_app.GetAtomText(error, AtomType.MsgBox), frmMain.UseOldHierarchy));
+                                m_app.GetAtomText(error, AtomType.ErrorMessage), frmMain.UseOldHierarchy));
                     bEditSqlCmd = false;
                 }
             }
@@ -50,7 +46,7 @@ namespace sollazo
                     else
                     {
                         MessageBox.Show(HierarchyTranslator.ReplaceTagByDescription(
-                            m_app.GetAtomText("ERR_CANNOT_CREATE_DYNAMIC_GROUP", AtomType.MsgBox), frmMain.UseOldHierarchy), m_app.GetAtomText("txtPrgTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            m_app.GetAtomText("ERR_CANNOT_CREATE_DYNAMIC_GROUP", AtomType.ErrorMessage), frmMain.UseOldHierarchy), m_app.GetAtomText("txtPrgTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
@@ -165,14 +161,14 @@ namespace sollazo
             if (base.RowsetTree != null && e.FieldDef.RowsetDef.ActiveRowset != null &&
                 e.FieldDef.RowsetDef.ActiveRowset.RowsetTree == base.RowsetTree &&
                 base.RowsetTree.RootRowset.CurrentLine >= 0 &&  
-                base.RowsetTree.RootRowset.LineState != LineState.Delete && e.FldEvent == FldEvent.Leave)
+                base.RowsetTree.RootRowset.LineState != LineState.LineStateDeleted && e.FldEvent == FldEvent.Leave)
             {
                 string strFieldDefName = e.FieldDef.Name.ToUpper();
                 if (strFieldDefName == "QUTYPE" && !e.FieldDef.IsNull)
                 {
                     // With the Regexp type selected, the input mask prompt and help texts are
                     // shown; any other type gets the regular expression texts.
-                    if (e.FieldDef.ValueAsInt == (int)DalteRia.FieldType.Regexp)
+                    if (e.FieldDef.ValueAsInt == (int)DalteRia.FieldType.FormatedString)
                     {
                         fldINPMASK.FieldDef.Prompt = m_app.GetAtomText("txtInputMask.Prompt");
                         fldINPMASK.FieldDef.HelpText = m_app.GetAtomText("txtInputMask.Help");
@@ -345,7 +341,7 @@ namespace sollazo
                 // field list has the focus.
                 bHasFocus = m_repEditor.IsDirectSearchField(fldDef)&& this.listViewFields.Focused;
             }
-            m_repEditor.CommandHolder.SetCmdState("DirectSearch", bHasFocus? DalteRia.Toolkit.Window.CmdHolder.CmdStateE.CMDENABLED : DalteRia.Toolkit.Window.CmdHolder.CmdStateE.CMDDISABLED);
+            m_repEditor.CommandHolder.SetCmdState("DirectSearch", bHasFocus? DalteRia.Toolkit.Window.CmdHolder.CmdStateE.CMD_ENABLED : DalteRia.Toolkit.Window.CmdHolder.CmdStateE.CMD_DISABLED);
         }
 
         /// <summary>
@@ -422,7 +418,7 @@ namespace sollazo
         {
             string strTable = "";
             using (DalteRia.RowsetDef rsDef = m_app.RowsetDefs.Create("AskTable", "", false))
-            using (DalteRia.FieldDef fldDef = rsDef.FieldDefs.Create("TableName", 0, "", "", FieldType.Text, FieldOptions.None, 0, 255, 0, "", "", "", ""))
+            using (DalteRia.FieldDef fldDef = rsDef.FieldDefs.Create("TableName", 0, "", "", FieldType.FIELDTYPE_VARCHAR, FieldOptions.Nothing, 0, 255, 0, "", "", "", ""))
             using (DalteRia.Rowset rs = rsDef.Rowsets.Create())
             {
                 rs.AddBlankLine();
@@ -472,7 +468,7 @@ namespace sollazo
                 }
                 else
                 {
-                    MessageBox.Show(m_app.GetAtomText("errJoinSqlNoCompliantTable", AtomType.MsgBox), m_app.GetAtomText("txtPrgTitle"));
+                    MessageBox.Show(m_app.GetAtomText("errJoinSqlNoCompliantTable", AtomType.ErrorMessage), m_app.GetAtomText("txtPrgTitle"));
                 }
             }
         }
@@ -507,7 +503,7 @@ namespace sollazo
                 }
                 else
                 {
-                    MessageBox.Show(m_app.GetAtomText("errChoiceListNoCompliantTable", AtomType.MsgBox), m_app.GetAtomText("txtPrgTitle"));
+                    MessageBox.Show(m_app.GetAtomText("errChoiceListNoCompliantTable", AtomType.ErrorMessage), m_app.GetAtomText("txtPrgTitle"));
                 }
             }
         }

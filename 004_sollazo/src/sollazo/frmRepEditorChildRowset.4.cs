@@ -11,7 +11,6 @@ namespace sollazo
 	using DalteRia.Toolkit.Window;
 	using DalteRia.Framework.Window;
 
-    using dorveRix;
 
 
     public sealed partial class frmRepEditorChildRowset : frmRepEditorChild
@@ -272,13 +271,13 @@ namespace sollazo
             // 
             // staCLASSNAME
             // 
-            this.staCLASSNAME.AtomType = DalteRia.AtomType.STRING;
+            this.staCLASSNAME.AtomType = DalteRia.AtomType.UNDEFINED;
             this.staCLASSNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staCLASSNAME.FieldName = "CLASSNAME";
             this.staCLASSNAME.Location = new System.Drawing.Point(11, 204);
             this.staCLASSNAME.Name = "staCLASSNAME";
             this.staCLASSNAME.Prefix = false;
-            this.staCLASSNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.REQUIRED;
+            this.staCLASSNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staCLASSNAME.RowsetName = "GRPMODGRP";
             this.staCLASSNAME.Size = new System.Drawing.Size(96, 16);
             this.staCLASSNAME.TabIndex = 38;
@@ -299,13 +298,13 @@ namespace sollazo
             // 
             // staROWSETSDESC
             // 
-            this.staROWSETSDESC.AtomType = DalteRia.AtomType.STRING;
+            this.staROWSETSDESC.AtomType = DalteRia.AtomType.UNDEFINED;
             this.staROWSETSDESC.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staROWSETSDESC.FieldName = "GRPSDESC";
             this.staROWSETSDESC.Location = new System.Drawing.Point(11, 176);
             this.staROWSETSDESC.Name = "staROWSETSDESC";
             this.staROWSETSDESC.Prefix = false;
-            this.staROWSETSDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.REQUIRED;
+            this.staROWSETSDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staROWSETSDESC.RowsetName = "GRPMODGRP";
             this.staROWSETSDESC.Size = new System.Drawing.Size(96, 16);
             this.staROWSETSDESC.TabIndex = 36;
@@ -319,7 +318,7 @@ namespace sollazo
             this.staLinkTABLENAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkTABLENAME.Location = new System.Drawing.Point(8, 148);
             this.staLinkTABLENAME.Name = "staLinkTABLENAME";
-            this.staLinkTABLENAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.RequiredActivated;
+            this.staLinkTABLENAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.staLinkTABLENAME.Size = new System.Drawing.Size(90, 16);
             this.staLinkTABLENAME.TabIndex = 35;
             this.staLinkTABLENAME.TabStop = true;
@@ -332,7 +331,7 @@ namespace sollazo
             this.staLinkMODNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkMODNAME.Location = new System.Drawing.Point(8, 90);
             this.staLinkMODNAME.Name = "staLinkMODNAME";
-            this.staLinkMODNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.RequiredActivated;
+            this.staLinkMODNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.staLinkMODNAME.Size = new System.Drawing.Size(90, 16);
             this.staLinkMODNAME.TabIndex = 34;
             this.staLinkMODNAME.TabStop = true;
@@ -345,7 +344,7 @@ namespace sollazo
             this.staLinkSECTFULLPATH.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkSECTFULLPATH.Location = new System.Drawing.Point(8, 61);
             this.staLinkSECTFULLPATH.Name = "staLinkSECTFULLPATH";
-            this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.RequiredActivated;
+            this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.staLinkSECTFULLPATH.Size = new System.Drawing.Size(90, 16);
             this.staLinkSECTFULLPATH.TabIndex = 33;
             this.staLinkSECTFULLPATH.TabStop = true;
@@ -358,7 +357,7 @@ namespace sollazo
             this.staLinkAPPSYSTNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkAPPSYSTNAME.Location = new System.Drawing.Point(8, 32);
             this.staLinkAPPSYSTNAME.Name = "staLinkAPPSYSTNAME";
-            this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.RequiredActivated;
+            this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.staLinkAPPSYSTNAME.Size = new System.Drawing.Size(90, 16);
             this.staLinkAPPSYSTNAME.TabIndex = 32;
             this.staLinkAPPSYSTNAME.TabStop = true;
@@ -390,13 +389,13 @@ namespace sollazo
             // 
             // staROWSETNAMECASE
             // 
-            this.staROWSETNAMECASE.AtomType = DalteRia.AtomType.STRING;
+            this.staROWSETNAMECASE.AtomType = DalteRia.AtomType.UNDEFINED;
             this.staROWSETNAMECASE.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staROWSETNAMECASE.FieldName = "GRPNAMECASE";
             this.staROWSETNAMECASE.Location = new System.Drawing.Point(11, 119);
             this.staROWSETNAMECASE.Name = "staROWSETNAMECASE";
             this.staROWSETNAMECASE.Prefix = false;
-            this.staROWSETNAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.REQUIRED_ACTIVATED;
+            this.staROWSETNAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staROWSETNAMECASE.RowsetName = "GRPMODGRP";
             this.staROWSETNAMECASE.Size = new System.Drawing.Size(96, 16);
             this.staROWSETNAMECASE.TabIndex = 24;
@@ -1228,7 +1227,7 @@ namespace sollazo
             // fldLISTSQLNAME
             // 
             this.fldLISTSQLNAME.BackColor = System.Drawing.SystemColors.Window;
-            this.fldLISTSQLNAME.ControlType = DalteRia.CtlType.STATIC;
+            this.fldLISTSQLNAME.ControlType = DalteRia.CtlType.StaticText;
             this.fldLISTSQLNAME.DropDownWidth = 208;
             this.fldLISTSQLNAME.FieldName = "LISTSQLNAME";
             this.fldLISTSQLNAME.Location = new System.Drawing.Point(183, 42);
@@ -1240,7 +1239,7 @@ namespace sollazo
             // fldSQLNAME
             // 
             this.fldSQLNAME.BackColor = System.Drawing.SystemColors.Window;
-            this.fldSQLNAME.ControlType = DalteRia.CtlType.STATIC;
+            this.fldSQLNAME.ControlType = DalteRia.CtlType.StaticText;
             this.fldSQLNAME.DropDownWidth = 208;
             this.fldSQLNAME.FieldName = "SQLNAME";
             this.fldSQLNAME.Location = new System.Drawing.Point(183, 13);
@@ -1262,13 +1261,13 @@ namespace sollazo
             // 
             // staPROPNAME
             // 
-            this.staPROPNAME.AtomType = DalteRia.AtomType.STRING;
+            this.staPROPNAME.AtomType = DalteRia.AtomType.UNDEFINED;
             this.staPROPNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staPROPNAME.FieldName = "PROPNAME";
             this.staPROPNAME.Location = new System.Drawing.Point(429, 71);
             this.staPROPNAME.Name = "staPROPNAME";
             this.staPROPNAME.Prefix = false;
-            this.staPROPNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.REQUIRED;
+            this.staPROPNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staPROPNAME.RowsetName = "GRPAPPQUEST";
             this.staPROPNAME.Size = new System.Drawing.Size(129, 16);
             this.staPROPNAME.TabIndex = 10;
@@ -1282,7 +1281,7 @@ namespace sollazo
             this.staLinkLISTSQLNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkLISTSQLNAME.Location = new System.Drawing.Point(8, 42);
             this.staLinkLISTSQLNAME.Name = "staLinkLISTSQLNAME";
-            this.staLinkLISTSQLNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.RequiredActivated;
+            this.staLinkLISTSQLNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.staLinkLISTSQLNAME.Size = new System.Drawing.Size(157, 16);
             this.staLinkLISTSQLNAME.TabIndex = 2;
             this.staLinkLISTSQLNAME.TabStop = true;
@@ -1295,7 +1294,7 @@ namespace sollazo
             this.staLinkSQLNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkSQLNAME.Location = new System.Drawing.Point(8, 13);
             this.staLinkSQLNAME.Name = "staLinkSQLNAME";
-            this.staLinkSQLNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.RequiredActivated;
+            this.staLinkSQLNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.staLinkSQLNAME.Size = new System.Drawing.Size(157, 16);
             this.staLinkSQLNAME.TabIndex = 0;
             this.staLinkSQLNAME.TabStop = true;
@@ -1303,13 +1302,13 @@ namespace sollazo
             // 
             // staCDNCMD
             // 
-            this.staCDNCMD.AtomType = DalteRia.AtomType.STRING;
+            this.staCDNCMD.AtomType = DalteRia.AtomType.UNDEFINED;
             this.staCDNCMD.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staCDNCMD.FieldName = "CDNCMD";
             this.staCDNCMD.Location = new System.Drawing.Point(11, 71);
             this.staCDNCMD.Name = "staCDNCMD";
             this.staCDNCMD.Prefix = false;
-            this.staCDNCMD.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.REQUIRED;
+            this.staCDNCMD.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staCDNCMD.RowsetName = "GRPAPPQUEST";
             this.staCDNCMD.Size = new System.Drawing.Size(154, 16);
             this.staCDNCMD.TabIndex = 4;
@@ -1318,13 +1317,13 @@ namespace sollazo
             // 
             // staOUTMASK
             // 
-            this.staOUTMASK.AtomType = DalteRia.AtomType.STRING;
+            this.staOUTMASK.AtomType = DalteRia.AtomType.UNDEFINED;
             this.staOUTMASK.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staOUTMASK.FieldName = "OUTMASK";
             this.staOUTMASK.Location = new System.Drawing.Point(429, 42);
             this.staOUTMASK.Name = "staOUTMASK";
             this.staOUTMASK.Prefix = false;
-            this.staOUTMASK.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.REQUIRED;
+            this.staOUTMASK.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staOUTMASK.RowsetName = "GRPAPPQUEST";
             this.staOUTMASK.Size = new System.Drawing.Size(129, 16);
             this.staOUTMASK.TabIndex = 8;
@@ -1333,13 +1332,13 @@ namespace sollazo
             // 
             // staINPMASK
             // 
-            this.staINPMASK.AtomType = DalteRia.AtomType.STRING;
+            this.staINPMASK.AtomType = DalteRia.AtomType.UNDEFINED;
             this.staINPMASK.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staINPMASK.FieldName = "INPMASK";
             this.staINPMASK.Location = new System.Drawing.Point(429, 13);
             this.staINPMASK.Name = "staINPMASK";
             this.staINPMASK.Prefix = false;
-            this.staINPMASK.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.REQUIRED;
+            this.staINPMASK.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staINPMASK.RowsetName = "GRPAPPQUEST";
             this.staINPMASK.Size = new System.Drawing.Size(129, 16);
             this.staINPMASK.TabIndex = 6;
@@ -1400,7 +1399,7 @@ namespace sollazo
             // 
             // staLANGUE
             // 
-            this.staLANGUE.AtomType = DalteRia.AtomType.STRING;
+            this.staLANGUE.AtomType = DalteRia.AtomType.UNDEFINED;
             this.staLANGUE.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staLANGUE.FieldName = "DEFINEDLANGLIST";
             this.staLANGUE.Location = new System.Drawing.Point(11, 30);
@@ -1415,7 +1414,7 @@ namespace sollazo
             // fldDEFINEDLANGLIST
             // 
             this.fldDEFINEDLANGLIST.BackColor = System.Drawing.SystemColors.Window;
-            this.fldDEFINEDLANGLIST.ControlType = DalteRia.CtlType.LIST_OPEN;
+            this.fldDEFINEDLANGLIST.ControlType = DalteRia.CtlType.ChoiceScrollList;
             this.fldDEFINEDLANGLIST.DropDownWidth = 172;
             this.fldDEFINEDLANGLIST.FieldName = "DEFINEDLANGLIST";
             this.fldDEFINEDLANGLIST.Location = new System.Drawing.Point(128, 30);
@@ -1472,7 +1471,7 @@ namespace sollazo
             // 
             // staANSDEFAULT
             // 
-            this.staANSDEFAULT.AtomType = DalteRia.AtomType.STRING;
+            this.staANSDEFAULT.AtomType = DalteRia.AtomType.UNDEFINED;
             this.staANSDEFAULT.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staANSDEFAULT.FieldName = "ANSDEFAULT";
             this.staANSDEFAULT.Location = new System.Drawing.Point(11, 149);
@@ -1497,7 +1496,7 @@ namespace sollazo
             // 
             // staQUDESC
             // 
-            this.staQUDESC.AtomType = DalteRia.AtomType.STRING;
+            this.staQUDESC.AtomType = DalteRia.AtomType.UNDEFINED;
             this.staQUDESC.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staQUDESC.FieldName = "QUDESC";
             this.staQUDESC.Location = new System.Drawing.Point(11, 120);
@@ -1586,7 +1585,7 @@ namespace sollazo
             this.listViewFields.ShadeColor = System.Drawing.Color.WhiteSmoke;
             this.listViewFields.Shaded = false;
             this.listViewFields.Size = new System.Drawing.Size(625, 160);
-            this.listViewFields.SizeMethod = DalteRia.Toolkit.Window.ListViewBase.SizeMethodE.Percentage;
+            this.listViewFields.SizeMethod = DalteRia.Toolkit.Window.ListViewBase.SizeMethodE.Proportional;
             this.listViewFields.SmallImageList = this.images;
             this.listViewFields.TabIndex = 100;
             this.listViewFields.UpButton = null;

@@ -12,7 +12,6 @@ using DalteRia;
 using DalteRia.Toolkit.Window;
 using DalteRia.Framework.Window;
 
-using LanguageSupport;
 
 namespace sollazo
 {
@@ -191,7 +190,7 @@ namespace sollazo
 			// selected field.
 			m_scNodeAPPQUESTTXT = new RowsetTreeDefNodeHandler(m_scNodeAPPQUEST, nodeAppQuestTxt, true);
 
-			m_lstMandatoryLang = m_app.CreateChoiceList(ChoiceType.CodeText);
+			m_lstMandatoryLang = m_app.CreateChoiceList(ChoiceType.CHOICE_TYPE_STRING);
 			m_langHandler = new SCMultiLangHandler(m_app, m_scNodeAPPQUESTTXT, fldDEFINEDLANGLIST, m_lstMandatoryLang);
 			// The rowset definition uses this handler for its language lists.
 			m_rowsetDef.LanguageHandler = m_langHandler;
@@ -234,7 +233,7 @@ namespace sollazo
 				fldCBDefAnsSql.Tag = "HIDE";
 				fldCBInsTrgr.Tag = "HIDE";
 				FieldDef fldDefState = nodeAppQuest.RowsetDef.FieldDefs["QUSTATERowset"];
-				fldDefState.ChoiceList.List = m_app.GetAtomText("QUSTATERowset_ChoiceListRep", AtomType.Text);
+				fldDefState.ChoiceList.List = m_app.GetAtomText("QUSTATERowset_ChoiceListRep", AtomType.SQLCOMMAND);
 			}
 			else
 			{
@@ -483,15 +482,15 @@ namespace sollazo
 
 			string strSql;
 			string strSectWhere = SCUtil.BuildSectWherePartStr(m_app, fldAPPSYSTNAME.FieldDef.Value, fldSECTFULLPATH.FieldDef.Value);
-			ChoiceList lstSqlInc = m_app.CreateChoiceList(ChoiceType.CodeText);
+			ChoiceList lstSqlInc = m_app.CreateChoiceList(ChoiceType.CHOICE_TYPE_STRING);
 
-			strSql = m_app.GetAtomText("ChoiceSqlCmdInMod", AtomType.Sql);
+			strSql = m_app.GetAtomText("ChoiceSqlCmdInMod", AtomType.SQLCOMMAND);
 			// The shared section filter is prefixed with the alias A so that it refers to the
 			// joined table in the ChoiceSqlCmdInMod query.
 			strSql = m_app.Tool.FormatMessage(strSql, new object[] { strSectWhere.Replace("SECTFULLPATH =", "A.SECTFULLPATH =") });
 			fldSQLNAME.FieldDef.ChoiceList.BuildFromDb(strSql);
 
-			strSql = m_app.GetAtomText("ChoiceSqlIncInMod", AtomType.Sql);
+			strSql = m_app.GetAtomText("ChoiceSqlIncInMod", AtomType.SQLCOMMAND);
 			lstSqlInc.BuildFromDb(strSql);
 			// The include commands are merged in sorted order into the command list, and the list
 			// SQL choice reuses the same merged list.
@@ -530,7 +529,7 @@ namespace sollazo
 
 		public override void TranslateControlText()
 		{
-			tsMenuCopyFld.Text = m_app.GetAtomText("txtPasteFromField", AtomType.Text);
+			tsMenuCopyFld.Text = m_app.GetAtomText("txtPasteFromField", AtomType.SQLCOMMAND);
 			tsMenuNewCmdFromFK.Text = m_txtTranslator.GetItemText("tsMenuNewCmdFromFK.Text");
 			base.TranslateControlText();
 		}
@@ -580,9 +579,9 @@ namespace sollazo
 			System.Windows.Forms.MenuItem ctxQkCreate = new System.Windows.Forms.MenuItem(miQkCreate.Text);
 			ctxMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { ctxSeparator, ctxQkCreate });
 
-			m_repEditor.m_cmdHolder.AddCmd(CMD_QK_CREATE_ROWSETTREE, new CmdHolder.OnCommand(CmdQuickCreateRowsetTreeDef), CmdHolder.CmdStateE.Enabled);
+			m_repEditor.m_cmdHolder.AddCmd(CMD_QK_CREATE_ROWSETTREE, new CmdHolder.OnCommand(CmdQuickCreateRowsetTreeDef), CmdHolder.CmdStateE.CMD_ENABLED);
 			m_repEditor.m_cmdHolder.AddTrigger((DalteRia.Application)null, CMD_QK_CREATE_ROWSETTREE, new object[] { miQkCreate, ctxQkCreate });
-			m_repEditor.m_cmdHolder.AddCmd(CMD_PASTE_FIELD, new CmdHolder.OnCommand(CmdPasteField), CmdHolder.CmdStateE.Disabled);
+			m_repEditor.m_cmdHolder.AddCmd(CMD_PASTE_FIELD, new CmdHolder.OnCommand(CmdPasteField), CmdHolder.CmdStateE.CMD_DISABLED);
 			m_repEditor.m_cmdHolder.AddTrigger((DalteRia.Application)null, CMD_PASTE_FIELD, new object[] { miPasteField });
 		}
 
@@ -607,8 +606,8 @@ namespace sollazo
 					m_frmUserDefAttr.SelectItemV(m_rowsetDef.rsRowset.fldATTRSVAL.FieldDef.Value, fldAPPSYSTNAME.FieldDef.Value, fldSECTFULLPATH.FieldDef.Value, DalteRia.UDA.frmUserDefAttr.AttrCategoryE.Rowset);
 					UpdateSpicingIndicator();
 					break;
-				case sdToolbarCmd.Insert:
-				case sdToolbarCmd.Update:
+				case sdToolbarCmd.CMD_INSERT:
+				case sdToolbarCmd.Save:
 					if (listViewFields.GetItemCount() != 0)
 						m_langHandler.BuildLangList();
 					break;

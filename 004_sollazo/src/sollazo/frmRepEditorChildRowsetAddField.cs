@@ -100,7 +100,7 @@ public class frmRepEditorChildRowsetAddField : System.Windows.Forms.Form {
 		// m_rsWork is the ADDFIELD rowset that the radio buttons and the table combo are bound to.
 		// It must exist before the values below are set, and the query reads :ADDFIELD.TABLENAME
 		// from it.
-		m_rsWork = rowsetDefWork.Rowsets.Create (RowsetType.AUTO);		
+		m_rsWork = rowsetDefWork.Rowsets.Create (RowsetType.Default);		
 		m_rsAv = rowsetDefList.Rowsets.Create ();
 		m_rsSel = rowsetDefList.Rowsets.Create ();
 		m_rsInDest = rowsetDefList.Rowsets.Create ();
@@ -122,7 +122,7 @@ public class frmRepEditorChildRowsetAddField : System.Windows.Forms.Form {
 			m_rsInDest.AddBlankLine ();
 			// Copies the accepted field values of rsDest's current undeleted line into the line
 			// just added to m_rsInDest. An empty destination leaves m_rsInDest empty.
-			m_rsInDest.RowsetDef.CopyFieldsFrom (rsDest.RowsetDef, CopyFieldOpt.ACCEPTED);
+			m_rsInDest.RowsetDef.CopyFieldsFrom (rsDest.RowsetDef, CopyFieldOpt.sdCopyAll);
 		}
 		// Build FLDORCOL field values in m_rsInDest.
 		// ie: FLDORCOL field will have the following contents:
@@ -254,14 +254,14 @@ public class frmRepEditorChildRowsetAddField : System.Windows.Forms.Form {
 
 		// A nonzero result throws. When the rebuild comes from OnFldChange, the exception leaves
 		// through the event handler.
-		if (m_rsAv.ReadFromDb (m_app.DataConnection, strQuery, SqlOptimization.KEEP_CONNECTION, false) != 0) {
+		if (m_rsAv.ReadFromDb (m_app.DataConnection, strQuery, SqlOptimization.CacheData, false) != 0) {
 			throw new ApplicationException ("Cannot Load the List of Field for this table !!!");
 		}
 
 		// Each MATCHONLY/DELETE pair is keyed on QUNAME ascending. The pairs drop from the
 		// available list the fields already selected and those already in the destination, so
 		// neither is offered again.
-		object[] arrayOrderField = new object [] {"QUNAME", Order.ASCENDING};
+		object[] arrayOrderField = new object [] {"QUNAME", Order.Ascending};
 		m_rsAv.MergeFrom (MergeType.MATCHONLY, m_rsSel, false, arrayOrderField);
 		m_rsAv.MergeFrom (MergeType.DELETE, m_rsSel, false, arrayOrderField);
 		m_rsAv.MergeFrom (MergeType.MATCHONLY, m_rsInDest, false, arrayOrderField);
@@ -270,7 +270,7 @@ public class frmRepEditorChildRowsetAddField : System.Windows.Forms.Form {
 		// The merges use QUNAME order. The table-column mode is re-sorted by COLPOS here so its
 		// fields show in column order again.
 		if (m_strCurAllFldOrTblFld == "2") {
-			arrayOrderField = new object [] {"COLPOS", Order.ASCENDING};
+			arrayOrderField = new object [] {"COLPOS", Order.Ascending};
 			m_rsAv.Sort (arrayOrderField);
 		}
 
@@ -311,7 +311,7 @@ public class frmRepEditorChildRowsetAddField : System.Windows.Forms.Form {
 
 		// FldChange is raised application-wide, so only a CHANGE of this dialog's two FieldDefs is
 		// handled.
-		if (e.FldEvent == FldEvent.CHANGE		) {
+		if (e.FldEvent == FldEvent.On_Field_Changed		) {
 			if (e.FieldDef == fldAllField.FieldDef || e.FieldDef == fldTableName.FieldDef) {
 
 				// The table combo is usable only outside the "1" (all fields) mode, where the
@@ -534,7 +534,7 @@ public class frmRepEditorChildRowsetAddField : System.Windows.Forms.Form {
         //
         this.fldTableName.BackColor = System.Drawing.SystemColors.Window;
         this.fldTableName.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-        this.fldTableName.ControlType = DalteRia.CtlType.COMBOBOX;
+        this.fldTableName.ControlType = DalteRia.CtlType.IndependentComboBox;
         this.fldTableName.DropDownWidth = 312;
         this.fldTableName.FieldName = "TABLENAME";
         this.fldTableName.Location = new System.Drawing.Point(141, 38);

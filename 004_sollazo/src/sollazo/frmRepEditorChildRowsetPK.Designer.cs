@@ -63,8 +63,8 @@ namespace sollazo
             // staModName
             // 
             this.staModName.AtomName = "";
-            this.staModName.AtomType = DalteRia.AtomType.ST_REG;
-            this.staModName.ControlType = DalteRia.CtlType.LABEL;
+            this.staModName.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staModName.ControlType = DalteRia.CtlType.StaticText;
             this.staModName.FieldName = "MODNAME";
             this.staModName.RowsetName = "LISTVIEWGROUP";
             this.staModName.Location = new System.Drawing.Point(8, 74);
@@ -78,8 +78,8 @@ namespace sollazo
             // staSectFullPath
             // 
             this.staSectFullPath.AtomName = "";
-            this.staSectFullPath.AtomType = DalteRia.AtomType.ST_REG;
-            this.staSectFullPath.ControlType = DalteRia.CtlType.LABEL;
+            this.staSectFullPath.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staSectFullPath.ControlType = DalteRia.CtlType.StaticText;
             this.staSectFullPath.FieldName = "SECTFULLPATH";
             this.staSectFullPath.RowsetName = "LISTVIEWGROUP";
             this.staSectFullPath.Location = new System.Drawing.Point(8, 45);
@@ -95,13 +95,13 @@ namespace sollazo
             this.fldModName.BackColor = System.Drawing.SystemColors.Window;
             this.fldModName.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldModName.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.fldModName.ControlType = DalteRia.CtlType.COMBO;
+            this.fldModName.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.fldModName.DropDownWidth = 200;
             this.fldModName.FieldName = "MODNAME";
             this.fldModName.RowsetName = "LISTVIEWGROUP";
             this.fldModName.Location = new System.Drawing.Point(128, 71);
             this.fldModName.Name = "fldModName";
-            this.fldModName.Placement = DalteRia.Placement.Center;
+            this.fldModName.Placement = DalteRia.Placement.OnLeft;
             this.fldModName.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.fldModName.Size = new System.Drawing.Size(200, 22);
             this.fldModName.TabIndex = 0;
@@ -113,13 +113,13 @@ namespace sollazo
             this.fldSectFullPath.BackColor = System.Drawing.SystemColors.Window;
             this.fldSectFullPath.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldSectFullPath.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fldSectFullPath.ControlType = DalteRia.CtlType.COMBO;
+            this.fldSectFullPath.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.fldSectFullPath.DropDownWidth = 472;
             this.fldSectFullPath.FieldName = "SECTFULLPATH";
             this.fldSectFullPath.RowsetName = "LISTVIEWGROUP";
             this.fldSectFullPath.Location = new System.Drawing.Point(128, 42);
             this.fldSectFullPath.Name = "fldSectFullPath";
-            this.fldSectFullPath.Placement = DalteRia.Placement.Center;
+            this.fldSectFullPath.Placement = DalteRia.Placement.OnLeft;
             this.fldSectFullPath.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.fldSectFullPath.Size = new System.Drawing.Size(472, 22);
             this.fldSectFullPath.TabIndex = 0;
@@ -131,13 +131,13 @@ namespace sollazo
             this.fldAppSystName.BackColor = System.Drawing.SystemColors.Window;
             this.fldAppSystName.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldAppSystName.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.fldAppSystName.ControlType = DalteRia.CtlType.COMBO;
+            this.fldAppSystName.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.fldAppSystName.DropDownWidth = 200;
             this.fldAppSystName.FieldName = "APPSYSTNAME";
             this.fldAppSystName.RowsetName = "LISTVIEWGROUP";
             this.fldAppSystName.Location = new System.Drawing.Point(128, 13);
             this.fldAppSystName.Name = "fldAppSystName";
-            this.fldAppSystName.Placement = DalteRia.Placement.Center;
+            this.fldAppSystName.Placement = DalteRia.Placement.OnLeft;
             this.fldAppSystName.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.fldAppSystName.Size = new System.Drawing.Size(200, 22);
             this.fldAppSystName.TabIndex = 0;
@@ -147,8 +147,8 @@ namespace sollazo
             // staAppSystName
             // 
             this.staAppSystName.AtomName = "";
-            this.staAppSystName.AtomType = DalteRia.AtomType.ST_REG;
-            this.staAppSystName.ControlType = DalteRia.CtlType.LABEL;
+            this.staAppSystName.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staAppSystName.ControlType = DalteRia.CtlType.StaticText;
             this.staAppSystName.FieldName = "APPSYSTNAME";
             this.staAppSystName.RowsetName = "LISTVIEWGROUP";
             this.staAppSystName.Location = new System.Drawing.Point(8, 16);
@@ -162,8 +162,8 @@ namespace sollazo
             // staRowsetNameCase
             // 
             this.staRowsetNameCase.AtomName = "";
-            this.staRowsetNameCase.AtomType = DalteRia.AtomType.ST_REG;
-            this.staRowsetNameCase.ControlType = DalteRia.CtlType.LABEL;
+            this.staRowsetNameCase.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staRowsetNameCase.ControlType = DalteRia.CtlType.StaticText;
             this.staRowsetNameCase.FieldName = "GRPNAMECASE";
             this.staRowsetNameCase.RowsetName = "LISTVIEWGROUP";
             this.staRowsetNameCase.Location = new System.Drawing.Point(8, 103);
@@ -179,13 +179,13 @@ namespace sollazo
             this.fldRowsetNameCase.BackColor = System.Drawing.SystemColors.Window;
             this.fldRowsetNameCase.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldRowsetNameCase.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.fldRowsetNameCase.ControlType = DalteRia.CtlType.COMBO;
+            this.fldRowsetNameCase.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.fldRowsetNameCase.DropDownWidth = 328;
             this.fldRowsetNameCase.FieldName = "GRPNAMECASE";
             this.fldRowsetNameCase.RowsetName = "LISTVIEWGROUP";
             this.fldRowsetNameCase.Location = new System.Drawing.Point(128, 100);
             this.fldRowsetNameCase.Name = "fldRowsetNameCase";
-            this.fldRowsetNameCase.Placement = DalteRia.Placement.Center;
+            this.fldRowsetNameCase.Placement = DalteRia.Placement.OnLeft;
             this.fldRowsetNameCase.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.fldRowsetNameCase.Size = new System.Drawing.Size(328, 22);
             this.fldRowsetNameCase.TabIndex = 0;
@@ -196,13 +196,13 @@ namespace sollazo
             this.fldTableName.BackColor = System.Drawing.SystemColors.Window;
             this.fldTableName.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldTableName.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.fldTableName.ControlType = DalteRia.CtlType.HCT;
+            this.fldTableName.ControlType = DalteRia.CtlType.NoControl;
             this.fldTableName.DropDownWidth = 328;
             this.fldTableName.FieldName = "TABLENAME";
             this.fldTableName.RowsetName = "LISTVIEWGROUP";
             this.fldTableName.Location = new System.Drawing.Point(128, 129);
             this.fldTableName.Name = "fldTableName";
-            this.fldTableName.Placement = DalteRia.Placement.Center;
+            this.fldTableName.Placement = DalteRia.Placement.OnLeft;
             this.fldTableName.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.fldTableName.Size = new System.Drawing.Size(328, 22);
             this.fldTableName.TabIndex = 1;
@@ -211,8 +211,8 @@ namespace sollazo
             // staTableName
             // 
             this.staTableName.AtomName = "";
-            this.staTableName.AtomType = DalteRia.AtomType.ST_REG;
-            this.staTableName.ControlType = DalteRia.CtlType.LABEL;
+            this.staTableName.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staTableName.ControlType = DalteRia.CtlType.StaticText;
             this.staTableName.FieldName = "TABLENAME";
             this.staTableName.RowsetName = "LISTVIEWGROUP";
             this.staTableName.Location = new System.Drawing.Point(8, 132);

@@ -27,7 +27,7 @@ namespace sollazo
             {
                 // Only Execute events on the typed name copy it, upper-cased, into GRPNAME; other
                 // events leave the stored name unchanged.
-                if (e.FldEvent == FldEvent.Execute && e.FieldDef == fldRowsetNameCase.FieldDef)
+                if (e.FldEvent == FldEvent.On_Field_Changed && e.FieldDef == fldRowsetNameCase.FieldDef)
                     this.m_rs.RowsetDef.FieldDefs["GRPNAME"].Value = e.FieldDef.Value.ToUpper();
             }
 

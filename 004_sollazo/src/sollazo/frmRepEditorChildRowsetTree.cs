@@ -158,7 +158,7 @@ namespace sollazo
 
 			if (frmMain.SQLDesignMode) //Do not log this change.
 			{
-                fldROWSETOPT.FieldDef.DefaultValue = m_app.GetAtomText("GrpInstOptDefValSqld", AtomType.FLD);
+                fldROWSETOPT.FieldDef.DefaultValue = m_app.GetAtomText("GrpInstOptDefValSqld", AtomType.Message);
 			}
 			
 		}
@@ -318,13 +318,13 @@ namespace sollazo
 			{
 				switch (eMode)
 				{
-					case OpenItemModeE.OPEN_ITEM_NEW_FROM:
-					case OpenItemModeE.OPEN_ITEM_IMPORT:
+					case OpenItemModeE.ITEM_OPEN_MODE_INSERT_START:
+					case OpenItemModeE.ITEM_OPEN_MODE_INSERT_COPY:
 						//Propagate double hierarchy
 						FieldDef fldCard = base.SelectionBufferRowset.RowsetDef.FieldDefs["CARDNAMECASE"];
                         this.fldROWSETTREENAMECASE.FieldDef.Value = fldCard.Value;
                         break;
-					case OpenItemModeE.OPEN_ITEM_OPEN:
+					case OpenItemModeE.ITEM_OPEN_MODE_EDIT:
                         SCUtil.EnsureCaseSensitiveName(rsAdmControlDef.fldCARDNAMECASE, rsAdmControlDef.fldCARDNAME);
 						break;
 					default:
@@ -333,7 +333,7 @@ namespace sollazo
 				
 				
 				//OPEN, IMPORT
-				if ((eMode == OpenItemModeE.OPEN_ITEM_OPEN) || (eMode == OpenItemModeE.OPEN_ITEM_IMPORT))
+				if ((eMode == OpenItemModeE.ITEM_OPEN_MODE_EDIT) || (eMode == OpenItemModeE.ITEM_OPEN_MODE_INSERT_COPY))
 				{
 					// Only for trees that were read or imported. New trees have no stored value to
 					// convert.
@@ -344,7 +344,7 @@ namespace sollazo
 				
 				// A NEW_FROM tree gets a root line with father 0 and ID 10, which is the same
 				// start ID used by inserts.
-				if (eMode == OpenItemModeE.OPEN_ITEM_NEW_FROM) //NEW_FROM
+				if (eMode == OpenItemModeE.ITEM_OPEN_MODE_INSERT_START) //NEW_FROM
 				{
 					this.m_scNode.Rowset.AddBlankLine(true);
 					this.fldROWSETNAME.FieldDef.Value = m_strRootRowsetName;
@@ -382,7 +382,7 @@ namespace sollazo
         {
             base.EnforceSecurity();
             this.btnSqlCmds.Enabled = m_rowsetTree.rsRowsetTree.LineCount > 0 &&
-                                      (StudioSecurity.GetSectionCompatbility(GetSystemFromEditor(), GetSectionFromEditor()) != sdProtec.CompatibilityLevelE.SectionSD51xCompat);
+                                      (StudioSecurity.GetSectionCompatbility(GetSystemFromEditor(), GetSectionFromEditor()) != sdProtec.CompatibilityLevelE.COMPATIBILITY_LEVEL_HARD);
 
             // The field can be made selectable by the security level, so the root-node rule is
             // applied again here.
@@ -399,11 +399,11 @@ namespace sollazo
 
             // Insert follows the read-only state alone. Update and delete also need a loaded tree
             // line.
-            sdAllow enabled = (bEnabled) ? sdAllow.Yes : sdAllow.No;
+            sdAllow enabled = (bEnabled) ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED;
 
 			((RowsetTreeDefNodeHandler) base.RowsetTreeDefFramework).AllowInsert = enabled;
 			bEnabled &= (m_rowsetTree.rsRowsetTree.LineCount != 0);
-            enabled = (bEnabled) ? sdAllow.Yes : sdAllow.No;
+            enabled = (bEnabled) ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED;
 
 			((RowsetTreeDefNodeHandler) base.RowsetTreeDefFramework).AllowUpdate = enabled;
 			((RowsetTreeDefNodeHandler) base.RowsetTreeDefFramework).AllowDelete = enabled;
@@ -428,7 +428,7 @@ namespace sollazo
             if (valid)
             {
                 rs = m_rowsetTree.rsRowsetTree;
-                if (m_scNode.GetItemState() == LineState.Deleted)
+                if (m_scNode.GetItemState() == LineState.LineStateDeleted)
                 {
                     valid = m_rowsetTree.ValidateBeforeDelete();
                 }
@@ -450,7 +450,7 @@ namespace sollazo
                         valid = m_rowsetTree.ValidateNodes(treeViewRowsetTree.Nodes[0], null, ref strMsg);
                         if (valid && strMsg != String.Empty)
                         {
-                            MessageBox.Show(strMsg, m_app.GetAtomText("txtPrgTitle", AtomType.FLD), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(strMsg, m_app.GetAtomText("txtPrgTitle", AtomType.Message), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                     }
 
@@ -507,7 +507,7 @@ namespace sollazo
 				for (int iLine = 0; iLine < iLineCount; iLine++)
 				{
 					int? iFather = rs.fldFATHERCARDGRPID.GetValueAsInt(iLine);
-					if (iFather == iFatherNodeId && iFather!=null && rs.ThisLineState(iLine) != LineState.Deleted)
+					if (iFather == iFatherNodeId && iFather!=null && rs.ThisLineState(iLine) != LineState.LineStateDeleted)
 					{
 						newNode = InsertNode(nodes, rs.LineBookmark(iLine), rs.fldGRPNAME.GetValue(iLine, false));
 						iNodeId = rs.fldCARDGRPID.GetValueAsInt(iLine).Value;
@@ -723,7 +723,7 @@ namespace sollazo
 
                     // Setting the value as FromUser does not recompute the height, because the
                     // re-sort done by the copy below already does that.
-                    fldNODEID.FieldDef.SetValue(iNodeId.ToString(), true, SetFieldOpt.FromUser); //no se calcula la altura porque el ReSort tambien lo hace
+                    fldNODEID.FieldDef.SetValue(iNodeId.ToString(), true, SetFieldOpt.Normal); //no se calcula la altura porque el ReSort tambien lo hace
                     // Writing FATHERCARDGRPID back to itself marks it as set on this line before
                     // the line is copied.
                     fldFATHERNODEID.FieldDef.Value = fldFATHERNODEID.FieldDef.Value;
@@ -731,8 +731,7 @@ namespace sollazo
                     // The line is re-created with a copy and the old one is deleted, so the rowset
                     // places it by its new ID. The node's bookmark must then point to the copy,
                     // which is the last line.
-                    rs.AddBlankLine(true);
-                    rs.CopyLineFrom(rs, CopyFieldOpt.NoAutoIncrFields, false, true);
+                    rs.CopyLineFrom(rs, CopyFieldOpt.NoAutoIncrFields, true, true);
                     node.Tag = rs.LineBookmark(rs.LineCount - 1);
                     rs.SelectLine(iTemp);
                     rs.DeleteLine();
@@ -808,7 +807,7 @@ namespace sollazo
 		protected override void OnFldChange(object sender, FieldGenEventArgs e)
 		{
             // Check that there is no other rowset in this rowset tree with the same name.
-			if (e.FldEvent == FldEvent.Change && e.FieldDef.Name == "GRPNAME" && e.FieldDef.IsChanged && !e.FieldDef.IsNull && e.FieldDef.RowsetDef.Name == "MODCARDGRP")
+			if (e.FldEvent == FldEvent.On_Field_Changed && e.FieldDef.Name == "GRPNAME" && e.FieldDef.IsChanged && !e.FieldDef.IsNull && e.FieldDef.RowsetDef.Name == "MODCARDGRP")
 			{
                 TreeNode node = this.treeViewRowsetTree.SelectedNode;
 
@@ -826,7 +825,7 @@ namespace sollazo
 			Rowset rs = m_scNode.Rowset;
 			
 			//Desabilita cancela la insercion de un nuevo nodo hasta se escoja un punto de insercion.
-			if (e.Cmd == sdToolbarCmd.ItemInsert)
+			if (e.Cmd == sdToolbarCmd.CMD_INSERT)
 			{
                 if (rs.ValidActiveLine() != 0)
                 {
@@ -858,7 +857,7 @@ namespace sollazo
 		{
 			switch ((e.Cmd))
 			{
-				case sdToolbarCmd.ItemDelete:
+				case sdToolbarCmd.sdDELETE_LINE:
 					DeleteNode(treeViewRowsetTree.SelectedNode);
 		            this.m_scNode.RaiseAdjustState();
 					break;
@@ -898,7 +897,7 @@ namespace sollazo
 			
 			switch (e.Cmd)
 			{
-				case sdToolbarCmd.ItemDuplicate:
+				case sdToolbarCmd.sdDUPLICATE_LINE:
 					BeginFillTreeView();
                     m_frmUserDefAttr.SelectItemV(m_rowsetTree.rsRowsetTree.fldATTRSVAL.Value, fldAPPSYSTNAME.FieldDef.Value, fldSECTFULLPATH.FieldDef.Value, frmUserDefAttr.AttrCategoryE.UDA_RowsetTreeDef);
                     m_rowsetTree.rsRowsetTreeDefNode.SetIsSelectiveUpdateValue();
@@ -1005,7 +1004,7 @@ namespace sollazo
 						// itself. On a match the caller clears the field.
 						if (rs.CurrentUndelLine != i && rs.GetFieldValue(fld, i, false) == fld.Value)
 						{
-							MessageBox.Show(sollazo.HierarchyTranslator.ReplaceTagByDescription(m_app.GetAtomText("ERR_GROUP_ALREADY_IN_CARD", AtomType.MSG), frmMain.UseOldHierarchy), m_app.GetAtomText("txtPrgTitle", AtomType.FLD), MessageBoxButtons.OK, MessageBoxIcon.Error);
+							MessageBox.Show(sollazo.HierarchyTranslator.ReplaceTagByDescription(m_app.GetAtomText("ERR_GROUP_ALREADY_IN_CARD", AtomType.ErrorMessage), frmMain.UseOldHierarchy), m_app.GetAtomText("txtPrgTitle", AtomType.Message), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
 							bRetVal = true;
 							break;
@@ -1020,7 +1019,7 @@ namespace sollazo
 		{
             if (this.m_rowsetTree.rsRowsetTreeDefNode.fldGRPNAME.IsNull())
             {
-                MessageBox.Show(sollazo.HierarchyTranslator.ReplaceTagByDescription(m_app.GetAtomText("ERR_GROUP_NAME_NOT_SET", AtomType.MSG), frmMain.UseOldHierarchy), m_app.GetAtomText("txtPrgTitle", AtomType.FLD), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(sollazo.HierarchyTranslator.ReplaceTagByDescription(m_app.GetAtomText("ERR_GROUP_NAME_NOT_SET", AtomType.ErrorMessage), frmMain.UseOldHierarchy), m_app.GetAtomText("txtPrgTitle", AtomType.Message), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -1033,7 +1032,7 @@ namespace sollazo
                 }
                 else
                 {
-                    MessageBox.Show(sollazo.HierarchyTranslator.ReplaceTagByDescription(m_app.GetAtomText("ERR_CANNOT_CREATE_DYNAMIC_CARD", AtomType.MSG), frmMain.UseOldHierarchy), m_app.GetAtomText("txtPrgTitle", AtomType.FLD), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(sollazo.HierarchyTranslator.ReplaceTagByDescription(m_app.GetAtomText("ERR_CANNOT_CREATE_DYNAMIC_CARD", AtomType.ErrorMessage), frmMain.UseOldHierarchy), m_app.GetAtomText("txtPrgTitle", AtomType.Message), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -1050,7 +1049,7 @@ namespace sollazo
 			// state. The record is re-selected afterwards.
 			if (EnsureSavedState())
 			{
-				ShowRowsetTree.frmShowRowsetTree.ShowRowsetTree(m_repEditor as Form, this.m_rowsetTree.rsRowsetTree.fldAPPSYSTNAME.Value, this.m_rowsetTree.rsRowsetTree.fldSECTFULLPATH.Value, this.m_rowsetTree.rsRowsetTree.fldMODNAME.Value, this.m_rowsetTree.rsRowsetTree.fldCARDNAME.Value, null, this.DataConnection);
+				ShowRowsetTree.frmShowRowsetTree.ShowRowsetTree(m_repEditor, this.m_rowsetTree.rsRowsetTree.fldAPPSYSTNAME.Value, this.m_rowsetTree.rsRowsetTree.fldSECTFULLPATH.Value, this.m_rowsetTree.rsRowsetTree.fldMODNAME.Value, this.m_rowsetTree.rsRowsetTree.fldCARDNAME.Value, null, this.DataConnection);
 				this.m_rowsetTree.rsRowsetTree.Select(true);
 			}//End if
 		}

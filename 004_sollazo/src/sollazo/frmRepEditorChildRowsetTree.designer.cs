@@ -118,7 +118,7 @@ namespace sollazo
             this.tbSystem.Name = "tbSystem";
             this.tbSystem.Size = new System.Drawing.Size(827, 24);
             this.tbSystem.TabIndex = 78;
-            this.tbSystem.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.Small;
+            this.tbSystem.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.Small_16x16;
             // 
             // tabControlRowsetTree
             // 
@@ -274,7 +274,7 @@ namespace sollazo
             this.staLinkROWSETNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkROWSETNAME.Location = new System.Drawing.Point(11, 12);
             this.staLinkROWSETNAME.Name = "staLinkROWSETNAME";
-            this.staLinkROWSETNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Always;
+            this.staLinkROWSETNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.staLinkROWSETNAME.Size = new System.Drawing.Size(161, 16);
             this.staLinkROWSETNAME.TabIndex = 0;
             this.staLinkROWSETNAME.TabStop = true;
@@ -284,7 +284,7 @@ namespace sollazo
             // 
             this.fldROWSETNAME.BackColor = System.Drawing.SystemColors.Window;
             this.fldROWSETNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fldROWSETNAME.ControlType = DalteRia.CtlType.ComboBox;
+            this.fldROWSETNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.fldROWSETNAME.DropDownWidth = 208;
             this.fldROWSETNAME.FieldName = "GRPNAME";
             this.flPnlMain.SetFlowBreak(this.fldROWSETNAME, true);
@@ -296,13 +296,13 @@ namespace sollazo
             // 
             // staNODESDESC
             // 
-            this.staNODESDESC.AtomType = DalteRia.AtomType.LBL;
-            this.staNODESDESC.ControlType = DalteRia.CtlType.TextBox;
+            this.staNODESDESC.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staNODESDESC.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staNODESDESC.FieldName = "CARDGRPSDESC";
             this.staNODESDESC.Location = new System.Drawing.Point(11, 43);
             this.staNODESDESC.Name = "staNODESDESC";
             this.staNODESDESC.Prefix = false;
-            this.staNODESDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Never;
+            this.staNODESDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staNODESDESC.RowsetName = "MODCARDGRP";
             this.staNODESDESC.Size = new System.Drawing.Size(161, 16);
             this.staNODESDESC.TabIndex = 2;
@@ -323,13 +323,13 @@ namespace sollazo
             // 
             // staNODECLASSNAME
             // 
-            this.staNODECLASSNAME.AtomType = DalteRia.AtomType.LBL;
-            this.staNODECLASSNAME.ControlType = DalteRia.CtlType.TextBox;
+            this.staNODECLASSNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staNODECLASSNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staNODECLASSNAME.FieldName = "CLASSNAME";
             this.staNODECLASSNAME.Location = new System.Drawing.Point(11, 71);
             this.staNODECLASSNAME.Name = "staNODECLASSNAME";
             this.staNODECLASSNAME.Prefix = false;
-            this.staNODECLASSNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Never;
+            this.staNODECLASSNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staNODECLASSNAME.RowsetName = "MODCARDGRP";
             this.staNODECLASSNAME.Size = new System.Drawing.Size(161, 25);
             this.staNODECLASSNAME.TabIndex = 4;
@@ -350,13 +350,13 @@ namespace sollazo
             // 
             // staROWSETTYPE
             // 
-            this.staROWSETTYPE.AtomType = DalteRia.AtomType.LBL;
-            this.staROWSETTYPE.ControlType = DalteRia.CtlType.TextBox;
+            this.staROWSETTYPE.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staROWSETTYPE.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staROWSETTYPE.FieldName = "GRPTYPE";
             this.staROWSETTYPE.Location = new System.Drawing.Point(11, 102);
             this.staROWSETTYPE.Name = "staROWSETTYPE";
             this.staROWSETTYPE.Prefix = false;
-            this.staROWSETTYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Never;
+            this.staROWSETTYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staROWSETTYPE.RowsetName = "MODCARDGRP";
             this.staROWSETTYPE.Size = new System.Drawing.Size(161, 16);
             this.staROWSETTYPE.TabIndex = 6;
@@ -379,13 +379,13 @@ namespace sollazo
             // 
             // staDELAYREADING
             // 
-            this.staDELAYREADING.AtomType = DalteRia.AtomType.LBL;
-            this.staDELAYREADING.ControlType = DalteRia.CtlType.TextBox;
+            this.staDELAYREADING.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staDELAYREADING.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staDELAYREADING.FieldName = "DELAYREADING";
             this.staDELAYREADING.Location = new System.Drawing.Point(11, 141);
             this.staDELAYREADING.Name = "staDELAYREADING";
             this.staDELAYREADING.Prefix = false;
-            this.staDELAYREADING.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Never;
+            this.staDELAYREADING.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staDELAYREADING.RowsetName = "MODCARDGRP";
             this.staDELAYREADING.Size = new System.Drawing.Size(161, 16);
             this.staDELAYREADING.TabIndex = 8;
@@ -407,13 +407,13 @@ namespace sollazo
             // 
             // staISPKBROKEN
             // 
-            this.staISPKBROKEN.AtomType = DalteRia.AtomType.LBL;
-            this.staISPKBROKEN.ControlType = DalteRia.CtlType.TextBox;
+            this.staISPKBROKEN.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staISPKBROKEN.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staISPKBROKEN.FieldName = "ISPKBROKEN";
             this.staISPKBROKEN.Location = new System.Drawing.Point(11, 179);
             this.staISPKBROKEN.Name = "staISPKBROKEN";
             this.staISPKBROKEN.Prefix = false;
-            this.staISPKBROKEN.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Never;
+            this.staISPKBROKEN.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staISPKBROKEN.RowsetName = "MODCARDGRP";
             this.staISPKBROKEN.Size = new System.Drawing.Size(161, 32);
             this.staISPKBROKEN.TabIndex = 10;
@@ -435,13 +435,13 @@ namespace sollazo
             // 
             // staISSELECTIVEUPDATE
             // 
-            this.staISSELECTIVEUPDATE.AtomType = DalteRia.AtomType.LBL;
-            this.staISSELECTIVEUPDATE.ControlType = DalteRia.CtlType.TextBox;
+            this.staISSELECTIVEUPDATE.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staISSELECTIVEUPDATE.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staISSELECTIVEUPDATE.FieldName = "ISSELECTIVEUPDATE";
             this.staISSELECTIVEUPDATE.Location = new System.Drawing.Point(11, 217);
             this.staISSELECTIVEUPDATE.Name = "staISSELECTIVEUPDATE";
             this.staISSELECTIVEUPDATE.Prefix = false;
-            this.staISSELECTIVEUPDATE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Never;
+            this.staISSELECTIVEUPDATE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staISSELECTIVEUPDATE.RowsetName = "MODCARDGRP";
             this.staISSELECTIVEUPDATE.Size = new System.Drawing.Size(161, 16);
             this.staISSELECTIVEUPDATE.TabIndex = 12;
@@ -463,13 +463,13 @@ namespace sollazo
             // 
             // staSQLCACHEOPT
             // 
-            this.staSQLCACHEOPT.AtomType = DalteRia.AtomType.LBL;
-            this.staSQLCACHEOPT.ControlType = DalteRia.CtlType.TextBox;
+            this.staSQLCACHEOPT.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staSQLCACHEOPT.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staSQLCACHEOPT.FieldName = "SQLCACHEOPT";
             this.staSQLCACHEOPT.Location = new System.Drawing.Point(11, 255);
             this.staSQLCACHEOPT.Name = "staSQLCACHEOPT";
             this.staSQLCACHEOPT.Prefix = false;
-            this.staSQLCACHEOPT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Never;
+            this.staSQLCACHEOPT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staSQLCACHEOPT.RowsetName = "MODCARDGRP";
             this.staSQLCACHEOPT.Size = new System.Drawing.Size(158, 16);
             this.staSQLCACHEOPT.TabIndex = 14;
@@ -480,7 +480,7 @@ namespace sollazo
             // 
             this.fldSQLCACHEOPT.BackColor = System.Drawing.SystemColors.Window;
             this.fldSQLCACHEOPT.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fldSQLCACHEOPT.ControlType = DalteRia.CtlType.ComboBox;
+            this.fldSQLCACHEOPT.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.fldSQLCACHEOPT.DropDownWidth = 208;
             this.fldSQLCACHEOPT.FieldName = "SQLCACHEOPT";
             this.flPnlMain.SetFlowBreak(this.fldSQLCACHEOPT, true);
@@ -559,13 +559,13 @@ namespace sollazo
             // 
             // staROWSETOPT
             // 
-            this.staROWSETOPT.AtomType = DalteRia.AtomType.LBL;
-            this.staROWSETOPT.ControlType = DalteRia.CtlType.TextBox;
+            this.staROWSETOPT.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staROWSETOPT.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staROWSETOPT.FieldName = "GRPINSTOPT";
             this.staROWSETOPT.Location = new System.Drawing.Point(11, 15);
             this.staROWSETOPT.Name = "staROWSETOPT";
             this.staROWSETOPT.Prefix = false;
-            this.staROWSETOPT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Never;
+            this.staROWSETOPT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staROWSETOPT.RowsetName = "MODCARDGRP";
             this.staROWSETOPT.Size = new System.Drawing.Size(167, 32);
             this.staROWSETOPT.TabIndex = 0;
@@ -587,13 +587,13 @@ namespace sollazo
             // 
             // staDATACACHESIZE
             // 
-            this.staDATACACHESIZE.AtomType = DalteRia.AtomType.LBL;
-            this.staDATACACHESIZE.ControlType = DalteRia.CtlType.TextBox;
+            this.staDATACACHESIZE.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staDATACACHESIZE.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staDATACACHESIZE.FieldName = "DATACACHESIZE";
             this.staDATACACHESIZE.Location = new System.Drawing.Point(11, 102);
             this.staDATACACHESIZE.Name = "staDATACACHESIZE";
             this.staDATACACHESIZE.Prefix = false;
-            this.staDATACACHESIZE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Never;
+            this.staDATACACHESIZE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staDATACACHESIZE.RowsetName = "MODCARDGRP";
             this.staDATACACHESIZE.Size = new System.Drawing.Size(167, 16);
             this.staDATACACHESIZE.TabIndex = 2;
@@ -614,13 +614,13 @@ namespace sollazo
             // 
             // staDELCACHESIZE
             // 
-            this.staDELCACHESIZE.AtomType = DalteRia.AtomType.LBL;
-            this.staDELCACHESIZE.ControlType = DalteRia.CtlType.TextBox;
+            this.staDELCACHESIZE.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staDELCACHESIZE.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staDELCACHESIZE.FieldName = "DELCACHESIZE";
             this.staDELCACHESIZE.Location = new System.Drawing.Point(11, 130);
             this.staDELCACHESIZE.Name = "staDELCACHESIZE";
             this.staDELCACHESIZE.Prefix = false;
-            this.staDELCACHESIZE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Never;
+            this.staDELCACHESIZE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staDELCACHESIZE.RowsetName = "MODCARDGRP";
             this.staDELCACHESIZE.Size = new System.Drawing.Size(167, 16);
             this.staDELCACHESIZE.TabIndex = 4;
@@ -641,13 +641,13 @@ namespace sollazo
             // 
             // staAUTOINCMODE
             // 
-            this.staAUTOINCMODE.AtomType = DalteRia.AtomType.LBL;
-            this.staAUTOINCMODE.ControlType = DalteRia.CtlType.TextBox;
+            this.staAUTOINCMODE.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staAUTOINCMODE.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staAUTOINCMODE.FieldName = "AUTOINCMODE";
             this.staAUTOINCMODE.Location = new System.Drawing.Point(11, 158);
             this.staAUTOINCMODE.Name = "staAUTOINCMODE";
             this.staAUTOINCMODE.Prefix = false;
-            this.staAUTOINCMODE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Never;
+            this.staAUTOINCMODE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staAUTOINCMODE.RowsetName = "MODCARDGRP";
             this.staAUTOINCMODE.Size = new System.Drawing.Size(167, 21);
             this.staAUTOINCMODE.TabIndex = 6;
@@ -669,13 +669,13 @@ namespace sollazo
             // 
             // staSEQNAME
             // 
-            this.staSEQNAME.AtomType = DalteRia.AtomType.LBL;
-            this.staSEQNAME.ControlType = DalteRia.CtlType.TextBox;
+            this.staSEQNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staSEQNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staSEQNAME.FieldName = "SEQNAME";
             this.staSEQNAME.Location = new System.Drawing.Point(11, 186);
             this.staSEQNAME.Name = "staSEQNAME";
             this.staSEQNAME.Prefix = false;
-            this.staSEQNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Never;
+            this.staSEQNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staSEQNAME.RowsetName = "MODCARDGRP";
             this.staSEQNAME.Size = new System.Drawing.Size(167, 16);
             this.staSEQNAME.TabIndex = 8;
@@ -712,7 +712,7 @@ namespace sollazo
             this.scNodeCtlModNode.Name = "scNodeCtlModNode";
             this.scNodeCtlModNode.Size = new System.Drawing.Size(819, 28);
             this.scNodeCtlModNode.TabIndex = 0;
-            this.scNodeCtlModNode.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.Small;
+            this.scNodeCtlModNode.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.Small_16x16;
             // 
             // panelTop
             // 
@@ -751,13 +751,13 @@ namespace sollazo
             // 
             // staCLASSNAME
             // 
-            this.staCLASSNAME.AtomType = DalteRia.AtomType.LBL;
-            this.staCLASSNAME.ControlType = DalteRia.CtlType.TextBox;
+            this.staCLASSNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staCLASSNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staCLASSNAME.FieldName = "CLASSNAME";
             this.staCLASSNAME.Location = new System.Drawing.Point(378, 119);
             this.staCLASSNAME.Name = "staCLASSNAME";
             this.staCLASSNAME.Prefix = false;
-            this.staCLASSNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Never;
+            this.staCLASSNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staCLASSNAME.RowsetName = "MODCARD";
             this.staCLASSNAME.Size = new System.Drawing.Size(76, 25);
             this.staCLASSNAME.TabIndex = 101;
@@ -788,13 +788,13 @@ namespace sollazo
             // 
             // staROWSETTREESDESC
             // 
-            this.staROWSETTREESDESC.AtomType = DalteRia.AtomType.LBL;
-            this.staROWSETTREESDESC.ControlType = DalteRia.CtlType.TextBox;
+            this.staROWSETTREESDESC.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staROWSETTREESDESC.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staROWSETTREESDESC.FieldName = "CARDSDESC";
             this.staROWSETTREESDESC.Location = new System.Drawing.Point(378, 90);
             this.staROWSETTREESDESC.Name = "staROWSETTREESDESC";
             this.staROWSETTREESDESC.Prefix = false;
-            this.staROWSETTREESDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Never;
+            this.staROWSETTREESDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staROWSETTREESDESC.RowsetName = "MODCARD";
             this.staROWSETTREESDESC.Size = new System.Drawing.Size(76, 16);
             this.staROWSETTREESDESC.TabIndex = 99;
@@ -803,13 +803,13 @@ namespace sollazo
             // 
             // staROWSETTREEOPT
             // 
-            this.staROWSETTREEOPT.AtomType = DalteRia.AtomType.LBL;
-            this.staROWSETTREEOPT.ControlType = DalteRia.CtlType.TextBox;
+            this.staROWSETTREEOPT.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staROWSETTREEOPT.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staROWSETTREEOPT.FieldName = "CARDOPT";
             this.staROWSETTREEOPT.Location = new System.Drawing.Point(11, 148);
             this.staROWSETTREEOPT.Name = "staROWSETTREEOPT";
             this.staROWSETTREEOPT.Prefix = false;
-            this.staROWSETTREEOPT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Never;
+            this.staROWSETTREEOPT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staROWSETTREEOPT.RowsetName = "MODCARD";
             this.staROWSETTREEOPT.Size = new System.Drawing.Size(88, 28);
             this.staROWSETTREEOPT.TabIndex = 89;
@@ -834,7 +834,7 @@ namespace sollazo
             this.staLinkSECTFULLPATH.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkSECTFULLPATH.Location = new System.Drawing.Point(8, 61);
             this.staLinkSECTFULLPATH.Name = "staLinkSECTFULLPATH";
-            this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Always;
+            this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.staLinkSECTFULLPATH.Size = new System.Drawing.Size(90, 16);
             this.staLinkSECTFULLPATH.TabIndex = 96;
             this.staLinkSECTFULLPATH.TabStop = true;
@@ -847,7 +847,7 @@ namespace sollazo
             this.staLinkAPPSYSTNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkAPPSYSTNAME.Location = new System.Drawing.Point(8, 32);
             this.staLinkAPPSYSTNAME.Name = "staLinkAPPSYSTNAME";
-            this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Always;
+            this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.staLinkAPPSYSTNAME.Size = new System.Drawing.Size(90, 16);
             this.staLinkAPPSYSTNAME.TabIndex = 95;
             this.staLinkAPPSYSTNAME.TabStop = true;
@@ -872,7 +872,7 @@ namespace sollazo
             this.staLinkMODNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkMODNAME.Location = new System.Drawing.Point(8, 90);
             this.staLinkMODNAME.Name = "staLinkMODNAME";
-            this.staLinkMODNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Always;
+            this.staLinkMODNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.staLinkMODNAME.Size = new System.Drawing.Size(90, 16);
             this.staLinkMODNAME.TabIndex = 97;
             this.staLinkMODNAME.TabStop = true;
@@ -893,13 +893,13 @@ namespace sollazo
             // 
             // staROWSETTREENAMECASE
             // 
-            this.staROWSETTREENAMECASE.AtomType = DalteRia.AtomType.LBL;
-            this.staROWSETTREENAMECASE.ControlType = DalteRia.CtlType.TextBox;
+            this.staROWSETTREENAMECASE.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staROWSETTREENAMECASE.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.staROWSETTREENAMECASE.FieldName = "CARDNAMECASE";
             this.staROWSETTREENAMECASE.Location = new System.Drawing.Point(11, 119);
             this.staROWSETTREENAMECASE.Name = "staROWSETTREENAMECASE";
             this.staROWSETTREENAMECASE.Prefix = false;
-            this.staROWSETTREENAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.AlwaysExceptNull;
+            this.staROWSETTREENAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staROWSETTREENAMECASE.RowsetName = "MODCARD";
             this.staROWSETTREENAMECASE.Size = new System.Drawing.Size(96, 16);
             this.staROWSETTREENAMECASE.TabIndex = 87;

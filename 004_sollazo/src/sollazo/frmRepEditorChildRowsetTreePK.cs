@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using DalteRiaExt;
 using DalteRia;
 using sollazo.Internal;
-using sdProtec2;
 
 namespace sollazo
 {
@@ -105,8 +103,8 @@ namespace sollazo
             // 
             // staSECTFULLPATH
             // 
-            this.staSECTFULLPATH.AtomType = AtomType.atomLabel;
-            this.staSECTFULLPATH.ControlType = CtlType.ctlLabel;
+            this.staSECTFULLPATH.AtomType = AtomType.UNDEFINED;
+            this.staSECTFULLPATH.ControlType = CtlType.StaticText;
             this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
             this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 45);
             this.staSECTFULLPATH.Name = "staSECTFULLPATH";
@@ -144,8 +142,8 @@ namespace sollazo
             // 
             // staAPPSYSTNAME
             // 
-            this.staAPPSYSTNAME.AtomType = AtomType.atomLabel;
-            this.staAPPSYSTNAME.ControlType = CtlType.ctlLabel;
+            this.staAPPSYSTNAME.AtomType = AtomType.UNDEFINED;
+            this.staAPPSYSTNAME.ControlType = CtlType.StaticText;
             this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
             this.staAPPSYSTNAME.Location = new System.Drawing.Point(8, 16);
             this.staAPPSYSTNAME.Name = "staAPPSYSTNAME";
@@ -170,8 +168,8 @@ namespace sollazo
             // 
             // staMODNAME
             // 
-            this.staMODNAME.AtomType = AtomType.atomLabel;
-            this.staMODNAME.ControlType = CtlType.ctlLabel;
+            this.staMODNAME.AtomType = AtomType.UNDEFINED;
+            this.staMODNAME.ControlType = CtlType.StaticText;
             this.staMODNAME.FieldName = "MODNAME";
             this.staMODNAME.Location = new System.Drawing.Point(8, 74);
             this.staMODNAME.Name = "staMODNAME";
@@ -195,8 +193,8 @@ namespace sollazo
             // 
             // staROWSETTREENAMECASE
             // 
-            this.staROWSETTREENAMECASE.AtomType = AtomType.atomLabel;
-            this.staROWSETTREENAMECASE.ControlType = CtlType.ctlLabel;
+            this.staROWSETTREENAMECASE.AtomType = AtomType.UNDEFINED;
+            this.staROWSETTREENAMECASE.ControlType = CtlType.StaticText;
             this.staROWSETTREENAMECASE.FieldName = "CARDNAMECASE";
             this.staROWSETTREENAMECASE.Location = new System.Drawing.Point(8, 103);
             this.staROWSETTREENAMECASE.Name = "staROWSETTREENAMECASE";
@@ -211,7 +209,7 @@ namespace sollazo
             // 
             this.fldROWSETNAME.BackColor = System.Drawing.SystemColors.Window;
             this.fldROWSETNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fldROWSETNAME.ControlType = CtlType.ctlComboBox;
+            this.fldROWSETNAME.ControlType = CtlType.IndependentComboBox;
             this.fldROWSETNAME.DropDownWidth = 200;
             this.fldROWSETNAME.FieldName = "GRPNAME";
             this.fldROWSETNAME.Location = new System.Drawing.Point(104, 129);
@@ -222,8 +220,8 @@ namespace sollazo
             // 
             // staROWSETNAME
             // 
-            this.staROWSETNAME.AtomType = AtomType.atomLabel;
-            this.staROWSETNAME.ControlType = CtlType.ctlLabel;
+            this.staROWSETNAME.AtomType = AtomType.UNDEFINED;
+            this.staROWSETNAME.ControlType = CtlType.StaticText;
             this.staROWSETNAME.FieldName = "GRPNAME";
             this.staROWSETNAME.Location = new System.Drawing.Point(8, 132);
             this.staROWSETNAME.Name = "staROWSETNAME";
@@ -272,7 +270,7 @@ namespace sollazo
         {
             // Only user edits are mirrored, so a value set from code does not rewrite CARDNAME;
             // CARDNAME always holds the upper-case copy of what was typed.
-            if (fldROWSETTREENAMECASE != null && e.FldEvent == FldEvent.feUserUpd && e.FieldDef == fldROWSETTREENAMECASE.FieldDef)
+            if (fldROWSETTREENAMECASE != null && e.FldEvent == FldEvent.On_Field_Changed && e.FieldDef == fldROWSETTREENAMECASE.FieldDef)
                 // Segue la voce digitata da utente
                 m_rs.RowsetDef.FieldDefs["CARDNAME"].Value = e.FieldDef.Value.ToUpper();
 
@@ -383,7 +381,7 @@ namespace sollazo
                                     bOutcome = true;
                                 else
                                     MessageBox.Show(HierarchyTranslator.ReplaceTagByDescription(
-                                        app.GetAtomText("errUnableToSaveCardFromGroup", AtomType.atomMsg), frmMain.UseOldHierarchy));
+                                        app.GetAtomText("errUnableToSaveCardFromGroup", AtomType.ErrorMessage), frmMain.UseOldHierarchy));
                             }
                             finally
                             {

@@ -5,7 +5,6 @@ using System.Windows.Forms ;
 
 using DalteRia ;
 using DalteRia.Toolkit ;
-using DalteRia.Toolkit.Xml ;
 using DalteRia.Toolkit.Window ;
 using DalteRia.IntegrityCheckEngine;
 using DalteRia.Framework.Window ;
@@ -13,7 +12,6 @@ using DalteRia.Toolkit.Window.Ext ;
 using DalteRia.Framework.Window.Ext ;
 
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Rendering;
 using System.ComponentModel;
 
 namespace sollazo
@@ -158,10 +156,10 @@ namespace sollazo
 
 			/////////////////////////////////////////////////////////////////////////////////////////////////
 			// Commands
-			barCmdHolder.AddCmd(CMD_VCS_ROOT,					null, CmdHolder.CmdStateE.Enabled );
+			barCmdHolder.AddCmd(CMD_VCS_ROOT,					null, CmdHolder.CmdStateE.CMD_ENABLED );
 			// Undelete starts disabled; SetReadOnlyState decides its real state once the routine
 			// is known.
-			barCmdHolder.AddCmd(CMD_VCS_UNDELETE,				CmdVCSUndelete, CmdHolder.CmdStateE.Disabled );
+			barCmdHolder.AddCmd(CMD_VCS_UNDELETE,				CmdVCSUndelete, CmdHolder.CmdStateE.CMD_DISABLED );
 
 			barCmdHolder.AddTrigger(null, CMD_FIND,						new object[] { btnFind });
 			barCmdHolder.AddTrigger(null, CMD_REPLACE,					new object[] { btnReplace });
@@ -182,15 +180,15 @@ namespace sollazo
 			{
 			// When opened from settings, the case-sensitive name is taken from the selection
 			// buffer row rather than the loaded routine.
-			case OpenItemModeE.OpenSettings:
-			case OpenItemModeE.OpenSettingsCopy:
+			case OpenItemModeE.ITEM_OPEN_MODE_INSERT_START:
+			case OpenItemModeE.ITEM_OPEN_MODE_INSERT_COPY:
 				FieldDef		fldFrom;
 				fldFrom			= SelectionBufferRowset.RowsetDef.FieldDefs["STRNAMECASE"];
 				fldSTRNAMECASE.FieldDef.Value	= fldFrom.Value;
 				break;
 
 			// XML definitions may lack a case-sensitive name, so one is derived from STRNAME.
-			case OpenItemModeE.OpenXML:
+			case OpenItemModeE.ITEM_OPEN_MODE_EDIT:
 				// case sensitive の名前のない XML 定義の場合には、名前を作っておく。
 				SCUtil.EnsureCaseSensitiveName(rsOut.fldSTRNAMECASE, rsOut.fldSTRNAME);
 				break;
@@ -213,11 +211,11 @@ namespace sollazo
 			{
 				// For a VCS-controlled system, the VCS menu is shown but stays off until the
 				// routine has at least one line.
-				TreeCmdHolder.SetCmdState(CMD_VCS_ROOT,			bHasLines ? CmdHolder.CmdStateE.Enabled : CmdHolder.CmdStateE.AlwaysOff);
+				TreeCmdHolder.SetCmdState(CMD_VCS_ROOT,			bHasLines ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_HIDDEN);
 			}
 			else
 			{
-				TreeCmdHolder.SetCmdState(CMD_VCS_ROOT,			CmdHolder.CmdStateE.Invisible);
+				TreeCmdHolder.SetCmdState(CMD_VCS_ROOT,			CmdHolder.CmdStateE.CMD_HIDDEN);
 			}
 
 			base.EnforceSecurity();
@@ -242,19 +240,19 @@ namespace sollazo
 			base.SetReadOnlyState( bEnabled );
 
 			SCBarCmdHolder	TreeCmdHolder	= m_repEditor.m_cmdHolder;
-			sdAllow allowFlag = bEnabled ? sdAllow.Enable : sdAllow.Disable;
+			sdAllow allowFlag = bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED;
 
 			RowsetTreeDefFramework.AllowUpdate	= allowFlag;
 			// Insert stays enabled on a deleted routine even though update and delete are off, so
 			// a new routine can still be started from this page.
-			RowsetTreeDefFramework.AllowInsert	= bIsVCSDeleted ? sdAllow.Enable : allowFlag;
+			RowsetTreeDefFramework.AllowInsert	= bIsVCSDeleted ? sdAllow.ALLOW_TRUE : allowFlag;
 			RowsetTreeDefFramework.AllowDelete	= allowFlag;
 
 			staLinkSTRDESC.Enabled				= bEnabled && bHasLines;
 
 			// Undelete is only offered while the routine is marked deleted; otherwise the command
 			// is forced AlwaysOff.
-			TreeCmdHolder.SetCmdState(CMD_VCS_UNDELETE,		bIsVCSDeleted ? CmdHolder.CmdStateE.Disabled : CmdHolder.CmdStateE.AlwaysOff);
+			TreeCmdHolder.SetCmdState(CMD_VCS_UNDELETE,		bIsVCSDeleted ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_HIDDEN);
 		}
 
 		private void CmdVCSUndelete()
@@ -273,7 +271,7 @@ namespace sollazo
 
 			// New rows get their case-sensitive name through AskForPrimaryKeyB; existing rows are
 			// topped up here before saving.
-			if ( scriptRoutine.LineState != LineState.New )
+			if ( scriptRoutine.LineState != LineState.LineState_Insert )
 			{
 				SCUtil.EnsureCaseSensitiveName(scriptRoutine.fldSTRNAMECASE, scriptRoutine.fldSTRNAME);
 			}
@@ -286,7 +284,7 @@ namespace sollazo
 			bool	bRC = false;
 
 			using ( frmRepEditorChildAtomPK dlg = new frmRepEditorChildAtomPK(
-				rs, AtomType.Script, "TITLE_NEW_SCRIPT") )
+				rs, AtomType.ScriptText, "TITLE_NEW_SCRIPT") )
 			{
 				bRC = ( dlg.ShowDialog(m_repEditor) == DialogResult.OK );
 			}
@@ -352,7 +350,7 @@ namespace sollazo
 
 		/*virtual*/	protected override void CmdCopyFrom()
 		{
-			CopyFromForm = new frmRepEditorCopyFromAtom(m_app, this, AtomType.Script);
+			CopyFromForm = new frmRepEditorCopyFromAtom(m_app, this, AtomType.ScriptText);
 
 			m_repEditor.AddOwnedForm(CopyFromForm);
 
@@ -365,7 +363,7 @@ namespace sollazo
 			// Only when the page was first opened editable: a change to MODCODE re-runs the
 			// read-only logic, so a routine switched to a deleted one gets locked and an undeleted
 			// one gets unlocked.
-			if ((e.Field != null) && (e.FldEvent == FldEvent.Change) && m_bOriginalReadOnlyState.HasValue && m_bOriginalReadOnlyState.Value)
+			if ((e.Field != null) && (e.FldEvent == FldEvent.On_Field_Changed) && m_bOriginalReadOnlyState.HasValue && m_bOriginalReadOnlyState.Value)
 			{
 				if (e.Field.Equals(m_scriptRoutine.rsScriptRoutine.fldMODCODE))
 				{
@@ -483,13 +481,13 @@ namespace sollazo
 			// 
 			// staSTRNAMECASE
 			// 
-			this.staSTRNAMECASE.AtomType = DalteRia.AtomType.None;
-			this.staSTRNAMECASE.ControlType = DalteRia.CtlType.TextBox;
+			this.staSTRNAMECASE.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staSTRNAMECASE.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staSTRNAMECASE.FieldName = "STRNAMECASE";
 			this.staSTRNAMECASE.Location = new System.Drawing.Point(8, 146);
 			this.staSTRNAMECASE.Name = "staSTRNAMECASE";
 			this.staSTRNAMECASE.Prefix = false;
-			this.staSTRNAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Mandatory;
+			this.staSTRNAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
 			this.staSTRNAMECASE.RowsetName = "APPSTRSCRIPT";
 			this.staSTRNAMECASE.Size = new System.Drawing.Size(96, 16);
 			this.staSTRNAMECASE.TabIndex = 7;
@@ -503,7 +501,7 @@ namespace sollazo
 			this.staLinkSTRDESC.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.staLinkSTRDESC.Location = new System.Drawing.Point(5, 198);
 			this.staLinkSTRDESC.Name = "staLinkSTRDESC";
-			this.staLinkSTRDESC.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.All;
+			this.staLinkSTRDESC.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.AutomaticByAction;
 			this.staLinkSTRDESC.Size = new System.Drawing.Size(96, 16);
 			this.staLinkSTRDESC.TabIndex = 12;
 			this.staLinkSTRDESC.TabStop = true;
@@ -534,7 +532,7 @@ namespace sollazo
 			this.nodeAPPSTR.Name = "nodeAPPSTR";
 			this.nodeAPPSTR.Size = new System.Drawing.Size(648, 28);
 			this.nodeAPPSTR.TabIndex = 0;
-			this.nodeAPPSTR.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.Small16;
+			this.nodeAPPSTR.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.Small_16x16;
 			// 
 			// staLinkAPPSYSTNAME
 			// 
@@ -543,7 +541,7 @@ namespace sollazo
 			this.staLinkAPPSYSTNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.staLinkAPPSYSTNAME.Location = new System.Drawing.Point(5, 61);
 			this.staLinkAPPSYSTNAME.Name = "staLinkAPPSYSTNAME";
-			this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.All;
+			this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.AutomaticByAction;
 			this.staLinkAPPSYSTNAME.Size = new System.Drawing.Size(96, 16);
 			this.staLinkAPPSYSTNAME.TabIndex = 1;
 			this.staLinkAPPSYSTNAME.TabStop = true;
@@ -556,7 +554,7 @@ namespace sollazo
 			this.staLinkSECTFULLPATH.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.staLinkSECTFULLPATH.Location = new System.Drawing.Point(5, 90);
 			this.staLinkSECTFULLPATH.Name = "staLinkSECTFULLPATH";
-			this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.All;
+			this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.AutomaticByAction;
 			this.staLinkSECTFULLPATH.Size = new System.Drawing.Size(96, 16);
 			this.staLinkSECTFULLPATH.TabIndex = 3;
 			this.staLinkSECTFULLPATH.TabStop = true;
@@ -569,7 +567,7 @@ namespace sollazo
 			this.staLinkMODNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.staLinkMODNAME.Location = new System.Drawing.Point(5, 119);
 			this.staLinkMODNAME.Name = "staLinkMODNAME";
-			this.staLinkMODNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.All;
+			this.staLinkMODNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.AutomaticByAction;
 			this.staLinkMODNAME.Size = new System.Drawing.Size(96, 16);
 			this.staLinkMODNAME.TabIndex = 5;
 			this.staLinkMODNAME.TabStop = true;

@@ -217,16 +217,16 @@ namespace sollazo
 			//
 			// Store routines to be injected later
 			//
-			m_repEditor.m_cmdHolder.AddCmd(NEW_PROGRAM,			CmdNewProgram,				m_repEditor is frmMultiRepEditor ? CmdHolder.CmdStateE.Enabled : CmdHolder.CmdStateE.Disabled);
-			m_repEditor.m_cmdHolder.AddCmd(NEW_MODULE,			CmdNewModule,				m_repEditor is frmMultiRepEditor ? CmdHolder.CmdStateE.Enabled : CmdHolder.CmdStateE.Disabled);
-			m_repEditor.m_cmdHolder.AddCmd(COMPARE_SECTION, 	CmdCompareSection, 			CmdHolder.CmdStateE.Enabled);
-			m_repEditor.m_cmdHolder.AddCmd(EXPORT_SECTION, 		CmdExportSection, 			CmdHolder.CmdStateE.Enabled);
-			m_repEditor.m_cmdHolder.AddCmd(IMPORT_SECTION, 		CmdImportSection, 			CmdHolder.CmdStateE.Enabled);
-			m_repEditor.m_cmdHolder.AddCmd(IMPORT_MODULE, 		CmdImportModule, 			CmdHolder.CmdStateE.Enabled);
-			m_repEditor.m_cmdHolder.AddCmd(IMPORT_PROGRAM, 		CmdImportProgram, 			CmdHolder.CmdStateE.Enabled);
-			m_repEditor.m_cmdHolder.AddCmd(SECURITY, 			CmdSecurity, 				CmdHolder.CmdStateE.Enabled);
-			m_repEditor.m_cmdHolder.AddCmd(GEN_UREP,			CmdGenURep,					CmdHolder.CmdStateE.Enabled);
-			m_repEditor.m_cmdHolder.AddCmd(CHECK_INTEGR,		CmdCheckIntegrity,			CmdHolder.CmdStateE.Enabled);
+			m_repEditor.m_cmdHolder.AddCmd(NEW_PROGRAM,			CmdNewProgram,				m_repEditor is frmMultiRepEditor ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED);
+			m_repEditor.m_cmdHolder.AddCmd(NEW_MODULE,			CmdNewModule,				m_repEditor is frmMultiRepEditor ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED);
+			m_repEditor.m_cmdHolder.AddCmd(COMPARE_SECTION, 	CmdCompareSection, 			CmdHolder.CmdStateE.CMD_ENABLED);
+			m_repEditor.m_cmdHolder.AddCmd(EXPORT_SECTION, 		CmdExportSection, 			CmdHolder.CmdStateE.CMD_ENABLED);
+			m_repEditor.m_cmdHolder.AddCmd(IMPORT_SECTION, 		CmdImportSection, 			CmdHolder.CmdStateE.CMD_ENABLED);
+			m_repEditor.m_cmdHolder.AddCmd(IMPORT_MODULE, 		CmdImportModule, 			CmdHolder.CmdStateE.CMD_ENABLED);
+			m_repEditor.m_cmdHolder.AddCmd(IMPORT_PROGRAM, 		CmdImportProgram, 			CmdHolder.CmdStateE.CMD_ENABLED);
+			m_repEditor.m_cmdHolder.AddCmd(SECURITY, 			CmdSecurity, 				CmdHolder.CmdStateE.CMD_ENABLED);
+			m_repEditor.m_cmdHolder.AddCmd(GEN_UREP,			CmdGenURep,					CmdHolder.CmdStateE.CMD_ENABLED);
+			m_repEditor.m_cmdHolder.AddCmd(CHECK_INTEGR,		CmdCheckIntegrity,			CmdHolder.CmdStateE.CMD_ENABLED);
 
 
 			//
@@ -282,8 +282,8 @@ namespace sollazo
             ButtonItem iDup = (ButtonItem)miFile.SubItems["ItemDup"];
 			iDup.Enabled = false;
 
-			if(eMode == DalteRia.Framework.Window.OpenItemModeE.New ||
-				eMode == DalteRia.Framework.Window.OpenItemModeE.Copy)
+			if(eMode == DalteRia.Framework.Window.OpenItemModeE.ITEM_OPEN_MODE_INSERT_START ||
+				eMode == DalteRia.Framework.Window.OpenItemModeE.ITEM_OPEN_MODE_INSERT_COPY)
 			{
 				FieldDef	fNameF = base.SelectionBufferRowset.RowsetDef.FieldDefs ["SECTNAME"],
 							fFatherF = base.SelectionBufferRowset.RowsetDef.FieldDefs ["FATHERSECT"];
@@ -333,76 +333,76 @@ namespace sollazo
 
 			if ((bContainsSubs && secAux.CanAdminSect(strSystem , strSection	 )))
 			{
-				cmdHolder.SetCmdState (SECURITY, CmdHolder.CmdStateE.Enabled);
+				cmdHolder.SetCmdState (SECURITY, CmdHolder.CmdStateE.CMD_ENABLED);
 			}
 			else
 			{
-				cmdHolder.SetCmdState (SECURITY, CmdHolder.CmdStateE.Disabled);
+				cmdHolder.SetCmdState (SECURITY, CmdHolder.CmdStateE.CMD_DISABLED);
 			}
 
 			if (bContainsSubs && secAux.CanExportSect(strSystem, strSection))
 			{
-				cmdHolder.SetCmdState (EXPORT_SECTION, CmdHolder.CmdStateE.Enabled);
+				cmdHolder.SetCmdState (EXPORT_SECTION, CmdHolder.CmdStateE.CMD_ENABLED);
 			}
 			else
 			{
-				cmdHolder.SetCmdState (EXPORT_SECTION, CmdHolder.CmdStateE.Disabled);
+				cmdHolder.SetCmdState (EXPORT_SECTION, CmdHolder.CmdStateE.CMD_DISABLED);
 			}
 
              if (secAux.CanImportSect(strSystem, strSection))
 			{
-				cmdHolder.SetCmdState (IMPORT_SECTION, CmdHolder.CmdStateE.Enabled);
+				cmdHolder.SetCmdState (IMPORT_SECTION, CmdHolder.CmdStateE.CMD_ENABLED);
 			}
 			else
 			{
-				cmdHolder.SetCmdState (IMPORT_SECTION, CmdHolder.CmdStateE.Disabled);
+				cmdHolder.SetCmdState (IMPORT_SECTION, CmdHolder.CmdStateE.CMD_DISABLED);
 			}
 			
 			if(bContainsSubs && secAux.CanDeleteSect(strSystem, strSection))
 			{
 				// The root section "$ROOT." can never be deleted, even with delete rights;
 				// OnBeforeExecuteCmd checks the same path a second time.
-				RowsetTreeDefFramework.AllowDelete = (CurrentSectFullPath != "$ROOT.")?sdAllow.Immediate:sdAllow.Disabled;
+				RowsetTreeDefFramework.AllowDelete = (CurrentSectFullPath != "$ROOT.")?sdAllow.ALLOW_TRUE:sdAllow.NOT_ALLOWED;
 			}
 			else
 			{
-				RowsetTreeDefFramework.AllowDelete = sdAllow.Disabled;
+				RowsetTreeDefFramework.AllowDelete = sdAllow.NOT_ALLOWED;
 			}
 
 			if(secAux.CanCreateSect(strSystem))
 			{
-				RowsetTreeDefFramework.AllowInsert = sdAllow.Immediate;
+				RowsetTreeDefFramework.AllowInsert = sdAllow.ALLOW_TRUE;
 			}
 			else
 			{
-				RowsetTreeDefFramework.AllowInsert = sdAllow.Disabled;
+				RowsetTreeDefFramework.AllowInsert = sdAllow.NOT_ALLOWED;
 			}
 			
 			if(m_repEditor is frmMultiRepEditor)
 			{
 				if(secAux.CanCreatePrg(strSystem, strSection))
 				{
-					cmdHolder.SetCmdState (NEW_PROGRAM, CmdHolder.CmdStateE.Enabled);
+					cmdHolder.SetCmdState (NEW_PROGRAM, CmdHolder.CmdStateE.CMD_ENABLED);
 				}
 				else
 				{
-					cmdHolder.SetCmdState (NEW_PROGRAM, CmdHolder.CmdStateE.Disabled);
+					cmdHolder.SetCmdState (NEW_PROGRAM, CmdHolder.CmdStateE.CMD_DISABLED);
 				}
 
 				if(secAux.CanCreatePubMod(strSystem, strSection) ||
 					secAux.CanCreateGlbMod(strSystem, strSection))
 				{
-					cmdHolder.SetCmdState (NEW_MODULE, CmdHolder.CmdStateE.Enabled);
+					cmdHolder.SetCmdState (NEW_MODULE, CmdHolder.CmdStateE.CMD_ENABLED);
 				}
 				else
 				{
-					cmdHolder.SetCmdState (NEW_MODULE, CmdHolder.CmdStateE.Disabled);
+					cmdHolder.SetCmdState (NEW_MODULE, CmdHolder.CmdStateE.CMD_DISABLED);
 				}
 			}
 			else
 			{
-				cmdHolder.SetCmdState (NEW_PROGRAM, CmdHolder.CmdStateE.Disabled);
-				cmdHolder.SetCmdState (NEW_MODULE, CmdHolder.CmdStateE.Disabled);
+				cmdHolder.SetCmdState (NEW_PROGRAM, CmdHolder.CmdStateE.CMD_DISABLED);
+				cmdHolder.SetCmdState (NEW_MODULE, CmdHolder.CmdStateE.CMD_DISABLED);
 			}			
 
 			// Updating needs both a loaded row and update rights; SetReadOnlyState also gates
@@ -433,7 +433,7 @@ namespace sollazo
 			// and for a row that has not been saved yet.
 			btnCompatibility.Enabled = string.Compare (m_app.UserName, "$SUPERUSER", true) != 0								&& 
 						StudioSecurity.CanUpdateSect(GetSystemFromEditor(), GetSectionFromEditor()) && 
-						RowsetTreeDefFramework.Rowset.LineState != LineState.New									&&
+						RowsetTreeDefFramework.Rowset.LineState != LineState.LineState_Insert									&&
 						RowsetTreeDefFramework.Rowset.LineState != LineState.JustCreated;
 		}
 		
@@ -444,11 +444,11 @@ namespace sollazo
 		{
 			base.SetReadOnlyState (bEnabled);
 
-			CmdHolder.CmdStateE cmdState = bEnabled ? CmdHolder.CmdStateE.Enabled:CmdHolder.CmdStateE.Disabled;
+			CmdHolder.CmdStateE cmdState = bEnabled ? CmdHolder.CmdStateE.CMD_ENABLED:CmdHolder.CmdStateE.CMD_DISABLED;
 
-			RowsetTreeDefFramework.AllowUpdate = bEnabled?sdAllow.Deferred:sdAllow.Disabled;
+			RowsetTreeDefFramework.AllowUpdate = bEnabled?sdAllow.ALLOW_DEFAULT:sdAllow.NOT_ALLOWED;
 
-			m_repEditor.m_cmdHolder.SetCmdState (CMD_COPY_FROM, 	CmdHolder.CmdStateE.Disabled);
+			m_repEditor.m_cmdHolder.SetCmdState (CMD_COPY_FROM, 	CmdHolder.CmdStateE.CMD_DISABLED);
 			m_repEditor.m_cmdHolder.SetCmdState (IMPORT_MODULE, 	cmdState);
 			m_repEditor.m_cmdHolder.SetCmdState (IMPORT_PROGRAM, cmdState);
 		}
@@ -465,26 +465,26 @@ namespace sollazo
 		{
 	        switch (e.Cmd)
 			{
-		        case sdToolbarCmd.CMD_DELETE:  			
+		        case sdToolbarCmd.sdDELETE_LINE:  			
 					// Deletion runs against the data connection before the framework's own delete,
 					// without committing. On success the row is marked New so the framework does
 					// not try to delete it again; on any nonzero result the command is cancelled.
-					if(m_section != null && m_section.rsSection.LineState != LineState.New)
+					if(m_section != null && m_section.rsSection.LineState != LineState.LineState_Insert)
 					{
                         if (fldSECTFULLPATH.FieldDef.Value == "$ROOT.")
 						{
 							// Can't delete the root section
-							string strMsg = m_app.GetAtomText("UNABLE_TO_DELETE_$ROOT", AtomType.Error);
-							m_app.Errors.Add (0, ErrorLevel.Error, strMsg, RowsetTree.RowsetTreeDef.Name, ObjType.MenuDef, RowsetTree);
+							string strMsg = m_app.GetAtomText("UNABLE_TO_DELETE_$ROOT", AtomType.ErrorMessage);
+							m_app.Errors.Add (0, ErrorLevel.EL_VALIDATION_ERROR, strMsg, RowsetTree.RowsetTreeDef.Name, ObjType.MenuDef, RowsetTree);
 							e.Cancel = true;
 							return;
 						}
 						else if (m_app.DataConnection.DeleteSection (fldAPPSYSTNAME.FieldDef.Value, 
                                                                      fldSECTFULLPATH.FieldDef.Value,
-																	 Commit.No,
-																	 Rep.DevRep) == 0)
+																	 Commit.COMMIT_FALSE,
+																	 Rep.YES) == 0)
 						{
-							m_section.rsSection.LineState = LineState.New;
+							m_section.rsSection.LineState = LineState.LineState_Insert;
 							if ((m_repEditor is frmMultiRepEditor))
 							{
 								SCRepTreeView repTreeView = (m_repEditor as frmMultiRepEditor).RepTreeView;
@@ -512,7 +512,7 @@ namespace sollazo
 
 			switch (e.Cmd)
 			{
-				case sdToolbarCmd.CMD_DELETE:  			
+				case sdToolbarCmd.sdDELETE_LINE:  			
 					if ((m_repEditor is frmMultiRepEditor))
 					{
 						if (!string.IsNullOrEmpty (m_strLastDeletedSection))
@@ -590,7 +590,7 @@ namespace sollazo
 		{
 			if (!rstdFwk.IsDirtyB())
 			{
-				int iRes = app.DataConnection.ImportSection(string.Empty, Rep.SQL);
+				int iRes = app.DataConnection.ImportSection(string.Empty, Rep.REP_MIN);
 				if (iRes == 71 || iRes == 89)
 				{
 					// Nada
@@ -601,11 +601,11 @@ namespace sollazo
 				}
 				else if (iRes == 47)
 				{
-					MessageBox.Show (app.GetAtomText("ERR_CANNOT_IMPORT_SECTION_PROTEC_VIOLATION", AtomType.Error), app.GetAtomText("txtPrgTitle", AtomType.Misc), MessageBoxButtons.OK);
+					MessageBox.Show (app.GetAtomText("ERR_CANNOT_IMPORT_SECTION_PROTEC_VIOLATION", AtomType.ErrorMessage), app.GetAtomText("txtPrgTitle", AtomType.Message), MessageBoxButtons.OK);
 				}
 				else if (iRes != 0)
 				{
-					MessageBox.Show (app.GetAtomText("ERR_CANNOT_IMPORT_SECTION", AtomType.Error) + " " + SCUtil.GetErrorDescription (iRes), app.GetAtomText("txtPrgTitle", AtomType.Misc), MessageBoxButtons.OK);
+					MessageBox.Show (app.GetAtomText("ERR_CANNOT_IMPORT_SECTION", AtomType.ErrorMessage) + " " + SCUtil.GetErrorDescription (iRes), app.GetAtomText("txtPrgTitle", AtomType.Message), MessageBoxButtons.OK);
 				}
 				else
 				{
@@ -614,7 +614,7 @@ namespace sollazo
 			}
 			else
 			{
-				MessageBox.Show (app.GetAtomText("ERR_COMPLETE_IMPORT_SECTION", AtomType.Error), app.GetAtomText("txtPrgTitle", AtomType.Misc), MessageBoxButtons.OK);
+				MessageBox.Show (app.GetAtomText("ERR_COMPLETE_IMPORT_SECTION", AtomType.ErrorMessage), app.GetAtomText("txtPrgTitle", AtomType.Message), MessageBoxButtons.OK);
 			}
 		}
 
@@ -634,11 +634,11 @@ namespace sollazo
 			// the section is exported.
 			if (!RowsetTreeDefFramework.IsDirtyB())
 			{
-				m_app.DataConnection.ExportSection (fldAPPSYSTNAME.FieldDef.Value, fldSECTFULLPATH.FieldDef.Value, "", Rep.SQL);
+				m_app.DataConnection.ExportSection (fldAPPSYSTNAME.FieldDef.Value, fldSECTFULLPATH.FieldDef.Value, "", Rep.REP_MIN);
 			}
 			else
 			{
-				MessageBox.Show (m_app.GetAtomText("ERR_COMPLETE_EXPORT_SECTION", AtomType.Error), m_app.GetAtomText("txtPrgTitle", AtomType.Misc), MessageBoxButtons.OK);
+				MessageBox.Show (m_app.GetAtomText("ERR_COMPLETE_EXPORT_SECTION", AtomType.ErrorMessage), m_app.GetAtomText("txtPrgTitle", AtomType.Message), MessageBoxButtons.OK);
 			}
 		}
 
@@ -779,8 +779,8 @@ namespace sollazo
 			// 
 			// staLASTMODIFDATE
 			// 
-			this.staLASTMODIFDATE.AtomType = DalteRia.AtomType.Misc;
-			this.staLASTMODIFDATE.ControlType = DalteRia.CtlType.Text;
+			this.staLASTMODIFDATE.AtomType = DalteRia.AtomType.Message;
+			this.staLASTMODIFDATE.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staLASTMODIFDATE.FieldName = "LASTMODIFDATE";
 			this.staLASTMODIFDATE.Location = new System.Drawing.Point(11, 191);
 			this.staLASTMODIFDATE.Name = "staLASTMODIFDATE";
@@ -806,8 +806,8 @@ namespace sollazo
 			// 
 			// staSECTCREATION
 			// 
-			this.staSECTCREATION.AtomType = DalteRia.AtomType.Misc;
-			this.staSECTCREATION.ControlType = DalteRia.CtlType.Text;
+			this.staSECTCREATION.AtomType = DalteRia.AtomType.Message;
+			this.staSECTCREATION.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staSECTCREATION.FieldName = "SECTCREATION";
 			this.staSECTCREATION.Location = new System.Drawing.Point(11, 164);
 			this.staSECTCREATION.Name = "staSECTCREATION";
@@ -849,8 +849,8 @@ namespace sollazo
 			// 
 			// staFATHERSECT
 			// 
-			this.staFATHERSECT.AtomType = DalteRia.AtomType.Misc;
-			this.staFATHERSECT.ControlType = DalteRia.CtlType.Text;
+			this.staFATHERSECT.AtomType = DalteRia.AtomType.Message;
+			this.staFATHERSECT.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staFATHERSECT.FieldName = "FATHERSECT";
 			this.staFATHERSECT.Location = new System.Drawing.Point(11, 84);
 			this.staFATHERSECT.Name = "staFATHERSECT";
@@ -875,8 +875,8 @@ namespace sollazo
 			// 
 			// staSECTFULLNAME
 			// 
-			this.staSECTFULLNAME.AtomType = DalteRia.AtomType.Misc;
-			this.staSECTFULLNAME.ControlType = DalteRia.CtlType.Text;
+			this.staSECTFULLNAME.AtomType = DalteRia.AtomType.Message;
+			this.staSECTFULLNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staSECTFULLNAME.FieldName = "SECTFULLNAME";
 			this.staSECTFULLNAME.Location = new System.Drawing.Point(11, 137);
 			this.staSECTFULLNAME.Name = "staSECTFULLNAME";
@@ -902,8 +902,8 @@ namespace sollazo
 			// 
 			// staSECTNAME
 			// 
-			this.staSECTNAME.AtomType = DalteRia.AtomType.Misc;
-			this.staSECTNAME.ControlType = DalteRia.CtlType.Text;
+			this.staSECTNAME.AtomType = DalteRia.AtomType.Message;
+			this.staSECTNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staSECTNAME.FieldName = "SECTNAME";
 			this.staSECTNAME.Location = new System.Drawing.Point(11, 110);
 			this.staSECTNAME.Name = "staSECTNAME";
@@ -929,8 +929,8 @@ namespace sollazo
 			// 
 			// staSECTFULLPATH
 			// 
-			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.Misc;
-			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.Text;
+			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.Message;
+			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.staSECTFULLPATH.Location = new System.Drawing.Point(11, 57);
 			this.staSECTFULLPATH.Name = "staSECTFULLPATH";
@@ -960,7 +960,7 @@ namespace sollazo
 			this.tbSystemSect.Name = "tbSystemSect";
 			this.tbSystemSect.Size = new System.Drawing.Size(640, 22);
 			this.tbSystemSect.TabIndex = 0;
-			this.tbSystemSect.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.Small;			
+			this.tbSystemSect.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.Small_16x16;			
 			// 
 			// staLinkAPPSYSTNAME
 			// 

@@ -133,7 +133,7 @@ namespace sollazo
 		// field changed
 		protected override void OnFieldChanged(object sender,FieldGenEventArgs e)
 		{
-			if(e.FldEvent == FldEvent.Changed && e.FieldDef.IsSelectable)  // ignore otherwise
+			if(e.FldEvent == FldEvent.On_Field_Changed && e.FieldDef.IsSelectable)  // ignore otherwise
 			{
 				// Casts to object force reference comparison, and the null checks cover events
 				// raised before the fields are created.
@@ -232,8 +232,8 @@ namespace sollazo
 			// 
 			// staAPPSYSTNAME
 			// 
-			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.Custom;
-			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.TextBox;
+			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.staAPPSYSTNAME.Location = new System.Drawing.Point(8, 16);
 			this.staAPPSYSTNAME.Name = "staAPPSYSTNAME";
@@ -257,8 +257,8 @@ namespace sollazo
 			// 
 			// staFATHERSECT
 			// 
-			this.staFATHERSECT.AtomType = DalteRia.AtomType.Custom;
-			this.staFATHERSECT.ControlType = DalteRia.CtlType.TextBox;
+			this.staFATHERSECT.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staFATHERSECT.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staFATHERSECT.FieldName = "FATHERSECT";
 			this.staFATHERSECT.Location = new System.Drawing.Point(8, 74);
 			this.staFATHERSECT.Name = "staFATHERSECT";
@@ -271,8 +271,8 @@ namespace sollazo
 			// 
 			// staSECTNAME
 			// 
-			this.staSECTNAME.AtomType = DalteRia.AtomType.Custom;
-			this.staSECTNAME.ControlType = DalteRia.CtlType.TextBox;
+			this.staSECTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staSECTNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staSECTNAME.FieldName = "SECTNAME";
 			this.staSECTNAME.Location = new System.Drawing.Point(8, 103);
 			this.staSECTNAME.Name = "staSECTNAME";
@@ -297,8 +297,8 @@ namespace sollazo
 			// 
 			// staSECTFULLPATH
 			// 
-			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.Custom;
-			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.TextBox;
+			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 45);
 			this.staSECTFULLPATH.Name = "staSECTFULLPATH";
@@ -325,7 +325,7 @@ namespace sollazo
 			// 
 			this.fldFATHERSECT.BackColor = System.Drawing.SystemColors.Window;
 			this.fldFATHERSECT.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldFATHERSECT.ControlType = DalteRia.CtlType.ComboBox;
+			this.fldFATHERSECT.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldFATHERSECT.DropDownWidth = 500;
 			this.fldFATHERSECT.FieldName = "FATHERSECT";
 			this.fldFATHERSECT.Location = new System.Drawing.Point(104, 71);

@@ -81,7 +81,7 @@ namespace sollazo
       fldDefs["STRTYPE"].DefaultValue = "1";
 
       // system languages
-      m_lstSystemLang = m_app.CreateChoiceList(ChoiceType.eSystemLang);
+      m_lstSystemLang = m_app.CreateChoiceList(ChoiceType.RepDBDefinitionSystemLang);
 
       // Detached again in Dispose.
       EditorFieldConfiguration.FieldConfChangeEventHandler += new EventHandler<FieldConfChangeEventArgs>(EditorFldConfChgEventHandler);
@@ -125,12 +125,12 @@ namespace sollazo
 
       switch (eMode)
       {
-        case DalteRia.Framework.Window.OpenItemModeE.Duplicate:
-        case DalteRia.Framework.Window.OpenItemModeE.OpenCopy:
+        case DalteRia.Framework.Window.OpenItemModeE.ITEM_OPEN_MODE_INSERT_COPY:
+        case DalteRia.Framework.Window.OpenItemModeE.ITEM_OPEN_MODE_EDIT:
           // A duplicate or copy takes the case-sensitive name from the selection buffer row.
           fldSTRNAMECASE.FieldDef.Value = base.SelectionBufferRowset.RowsetDef.FieldDefs["STRNAMECASE"].Value;
           break;
-        case DalteRia.Framework.Window.OpenItemModeE.New:
+        case DalteRia.Framework.Window.OpenItemModeE.ITEM_OPEN_MODE_INSERT_START:
           SCUtil.EnsureCaseSensitiveName(rsSqlCmd.fldSTRNAMECASE, rsSqlCmd.fldSTRNAME);
           break;
       }
@@ -164,11 +164,11 @@ namespace sollazo
       // Systems not under revision control show the menu disabled instead of hidden.
       if (this.StudioVCS.IsVCSControlled(this.GetSystemFromEditor()))
       {
-        cmdHolder.SetCmdState(CMD_VCS_ROOT, bCommandExists ? CmdHolder.CmdStateE.Enabled : CmdHolder.CmdStateE.Hidden);
+        cmdHolder.SetCmdState(CMD_VCS_ROOT, bCommandExists ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_HIDDEN);
       }
       else
       {
-        cmdHolder.SetCmdState(CMD_VCS_ROOT, DalteRia.Toolkit.Window.CmdHolder.CmdStateE.Disabled);
+        cmdHolder.SetCmdState(CMD_VCS_ROOT, DalteRia.Toolkit.Window.CmdHolder.CmdStateE.CMD_DISABLED);
       }
       base.EnforceSecurity();
     }
@@ -190,17 +190,17 @@ namespace sollazo
 
       SCBarCmdHolder cmdHolder = m_repEditor.m_cmdHolder;
 
-      sdAllow eAllow = bEnabled ? sdAllow.Allow : sdAllow.Deny;
+      sdAllow eAllow = bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED;
       this.RowsetTreeDefFramework.AllowUpdate = eAllow;
       // Insert stays allowed on a deleted command even though update and delete are denied.
-      this.RowsetTreeDefFramework.AllowInsert = bVCSDeleted ? sdAllow.Allow : eAllow;
+      this.RowsetTreeDefFramework.AllowInsert = bVCSDeleted ? sdAllow.ALLOW_TRUE : eAllow;
       this.RowsetTreeDefFramework.AllowDelete = eAllow;
 
       staLinkSTRDESC.Enabled = (bEnabled && m_atomSqlCmd.rsAtomSqlCmd.LineCount != 0);
       this.butValidCmd.Enabled = this.staLinkSTRDESC.Enabled;
 
       // The undelete command is only shown while the command is in the deleted state.
-      cmdHolder.SetCmdState(CMD_VCS_UNDELETE, bVCSDeleted ? CmdHolder.CmdStateE.Visible : CmdHolder.CmdStateE.Hidden);
+      cmdHolder.SetCmdState(CMD_VCS_UNDELETE, bVCSDeleted ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_HIDDEN);
     }
 
     public override void InitV()
@@ -237,8 +237,8 @@ namespace sollazo
       btnToolsMain.SubItems.Add(btnToolsVCS);
 
       // The root menu has no handler of its own; it only groups the undelete item.
-      cmdHolder.AddCmd(CMD_VCS_ROOT, null, CmdHolder.CmdStateE.Enabled);
-      cmdHolder.AddCmd(CMD_VCS_UNDELETE, new CmdHolder.OnCommand(this.CmdVCSUndelete), CmdHolder.CmdStateE.Visible);
+      cmdHolder.AddCmd(CMD_VCS_ROOT, null, CmdHolder.CmdStateE.CMD_ENABLED);
+      cmdHolder.AddCmd(CMD_VCS_UNDELETE, new CmdHolder.OnCommand(this.CmdVCSUndelete), CmdHolder.CmdStateE.CMD_VISIBLE);
 
       cmdHolder.AddTrigger(null, CMD_FIND, btnFind);
       cmdHolder.AddTrigger(null, CMD_REPLACE, btnReplace);
@@ -256,7 +256,7 @@ namespace sollazo
       eLineState = rsSqlCmd.LineState;
       // A row marked for deletion is checked with ValidateBeforeDelete, and a false result stops
       // the save; any other row only has its case-sensitive name ensured and always passes.
-      if (eLineState == LineState.LINE_DEL)
+      if (eLineState == LineState.LineStateDeleted)
       {
         bValidated = m_atomSqlCmd.ValidateBeforeDelete();
       }
@@ -276,7 +276,7 @@ namespace sollazo
     public override bool AskForPrimaryKeyB(Rowset rs)
     {
       bool bResult = false;
-      using (frmRepEditorChildAtomPK frm = new frmRepEditorChildAtomPK(rs, AtomType.Sql, "TITLE_NEW_SQL"))
+      using (frmRepEditorChildAtomPK frm = new frmRepEditorChildAtomPK(rs, AtomType.SQLCOMMAND, "TITLE_NEW_SQL"))
       {
         bResult = frm.ShowDialog(m_repEditor) == DialogResult.OK;
       }
@@ -363,7 +363,7 @@ namespace sollazo
 
     protected override void CmdCopyFrom()
     {
-      CopyFromForm = new frmRepEditorCopyFromAtom(m_app, this, AtomType.Sql);
+      CopyFromForm = new frmRepEditorCopyFromAtom(m_app, this, AtomType.SQLCOMMAND);
 
       m_repEditor.AddOwnedForm(this.CopyFromForm);
 
@@ -539,8 +539,8 @@ namespace sollazo
       // 
       // staSTRNAMECASE
       // 
-      this.staSTRNAMECASE.AtomType = DalteRia.AtomType.None;
-      this.staSTRNAMECASE.ControlType = DalteRia.CtlType.Stat;
+      this.staSTRNAMECASE.AtomType = DalteRia.AtomType.UNDEFINED;
+      this.staSTRNAMECASE.ControlType = DalteRia.CtlType.StaticText;
       this.staSTRNAMECASE.FieldName = "STRNAMECASE";
       this.staSTRNAMECASE.Location = new System.Drawing.Point(10, 146);
       this.staSTRNAMECASE.Name = "staSTRNAMECASE";
@@ -559,7 +559,7 @@ namespace sollazo
       this.staLinkSTRDESC.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
       this.staLinkSTRDESC.Location = new System.Drawing.Point(8, 198);
       this.staLinkSTRDESC.Name = "staLinkSTRDESC";
-      this.staLinkSTRDESC.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Required;
+      this.staLinkSTRDESC.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
       this.staLinkSTRDESC.Size = new System.Drawing.Size(96, 16);
       this.staLinkSTRDESC.TabIndex = 12;
       this.staLinkSTRDESC.TabStop = true;
@@ -612,7 +612,7 @@ namespace sollazo
       this.staLinkAPPSYSTNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
       this.staLinkAPPSYSTNAME.Location = new System.Drawing.Point(8, 59);
       this.staLinkAPPSYSTNAME.Name = "staLinkAPPSYSTNAME";
-      this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Required;
+      this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
       this.staLinkAPPSYSTNAME.Size = new System.Drawing.Size(96, 16);
       this.staLinkAPPSYSTNAME.TabIndex = 1;
       this.staLinkAPPSYSTNAME.TabStop = true;
@@ -625,7 +625,7 @@ namespace sollazo
       this.staLinkSECTFULLPATH.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
       this.staLinkSECTFULLPATH.Location = new System.Drawing.Point(8, 88);
       this.staLinkSECTFULLPATH.Name = "staLinkSECTFULLPATH";
-      this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Required;
+      this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
       this.staLinkSECTFULLPATH.Size = new System.Drawing.Size(96, 16);
       this.staLinkSECTFULLPATH.TabIndex = 3;
       this.staLinkSECTFULLPATH.TabStop = true;
@@ -638,7 +638,7 @@ namespace sollazo
       this.staLinkMODNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
       this.staLinkMODNAME.Location = new System.Drawing.Point(8, 117);
       this.staLinkMODNAME.Name = "staLinkMODNAME";
-      this.staLinkMODNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Required;
+      this.staLinkMODNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
       this.staLinkMODNAME.Size = new System.Drawing.Size(96, 16);
       this.staLinkMODNAME.TabIndex = 5;
       this.staLinkMODNAME.TabStop = true;

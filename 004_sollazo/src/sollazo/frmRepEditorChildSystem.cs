@@ -230,14 +230,14 @@ namespace sollazo
             // New section is enabled only in the multi-repository editor, because CmdNewSection
             // casts to that type.
             m_repEditor.m_cmdHolder.AddCmd(NEW_SECTION, new CmdHolder.OnCommand(CmdNewSection),
-                (m_repEditor is frmMultiRepEditor) ? CmdHolder.CmdStateE.Enabled : CmdHolder.CmdStateE.Disabled);
-            m_repEditor.m_cmdHolder.AddCmd(EXPORT_SYSTEM, new CmdHolder.OnCommand(CmdExportSystem), CmdHolder.CmdStateE.Enabled);
-            m_repEditor.m_cmdHolder.AddCmd(IMPORT_SYSTEM, new CmdHolder.OnCommand(CmdImportSystem), CmdHolder.CmdStateE.Enabled);
-            m_repEditor.m_cmdHolder.AddCmd(IMPORT_SECTION, new CmdHolder.OnCommand(CmdImportSection), CmdHolder.CmdStateE.Enabled);
-            m_repEditor.m_cmdHolder.AddCmd(GEN_UREP, new DalteRia.Toolkit.Window.CmdHolder.OnCommand(CmdGenURep), DalteRia.Toolkit.Window.CmdHolder.CmdStateE.Enabled);
-            m_repEditor.m_cmdHolder.AddCmd(CHECK_INTEGR, new CmdHolder.OnCommand(CmdCheckIntegrity), CmdHolder.CmdStateE.Enabled);
-            m_repEditor.m_cmdHolder.AddCmd(COMPARE_SYSTEM, new DalteRia.Toolkit.Window.CmdHolder.OnCommand(CmdCompareSystem), CmdHolder.CmdStateE.Enabled);
-            m_repEditor.m_cmdHolder.AddCmd(SECURITY, new DalteRia.Toolkit.Window.CmdHolder.OnCommand(CmdSecurity), CmdHolder.CmdStateE.Enabled);
+                (m_repEditor is frmMultiRepEditor) ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED);
+            m_repEditor.m_cmdHolder.AddCmd(EXPORT_SYSTEM, new CmdHolder.OnCommand(CmdExportSystem), CmdHolder.CmdStateE.CMD_ENABLED);
+            m_repEditor.m_cmdHolder.AddCmd(IMPORT_SYSTEM, new CmdHolder.OnCommand(CmdImportSystem), CmdHolder.CmdStateE.CMD_ENABLED);
+            m_repEditor.m_cmdHolder.AddCmd(IMPORT_SECTION, new CmdHolder.OnCommand(CmdImportSection), CmdHolder.CmdStateE.CMD_ENABLED);
+            m_repEditor.m_cmdHolder.AddCmd(GEN_UREP, new DalteRia.Toolkit.Window.CmdHolder.OnCommand(CmdGenURep), DalteRia.Toolkit.Window.CmdHolder.CmdStateE.CMD_ENABLED);
+            m_repEditor.m_cmdHolder.AddCmd(CHECK_INTEGR, new CmdHolder.OnCommand(CmdCheckIntegrity), CmdHolder.CmdStateE.CMD_ENABLED);
+            m_repEditor.m_cmdHolder.AddCmd(COMPARE_SYSTEM, new DalteRia.Toolkit.Window.CmdHolder.OnCommand(CmdCompareSystem), CmdHolder.CmdStateE.CMD_ENABLED);
+            m_repEditor.m_cmdHolder.AddCmd(SECURITY, new DalteRia.Toolkit.Window.CmdHolder.OnCommand(CmdSecurity), CmdHolder.CmdStateE.CMD_ENABLED);
 
             // Each trigger ties a menu item, a context item and a pane button to one command, so a
             // state change on the command reaches all of them.
@@ -251,8 +251,8 @@ namespace sollazo
             m_repEditor.m_cmdHolder.AddTrigger(null, SECURITY, new Object[] { miSecurity, btnSecurity });
 
             // Filtering is enabled on every system pane.
-            m_repEditor.m_cmdHolder.SetCmdState(SET_FILTER, CmdHolder.CmdStateE.Enabled);
-            m_repEditor.m_cmdHolder.SetCmdState(RESET_FILTER, CmdHolder.CmdStateE.Enabled);
+            m_repEditor.m_cmdHolder.SetCmdState(SET_FILTER, CmdHolder.CmdStateE.CMD_ENABLED);
+            m_repEditor.m_cmdHolder.SetCmdState(RESET_FILTER, CmdHolder.CmdStateE.CMD_ENABLED);
         }
 
         #region Base class overriden methods
@@ -301,15 +301,15 @@ namespace sollazo
 
             switch (eMode)
             {
-                case DalteRia.Framework.Window.OpenItemModeE.Create:
-                case DalteRia.Framework.Window.OpenItemModeE.CreateFrom:
+                case DalteRia.Framework.Window.OpenItemModeE.ITEM_OPEN_MODE_INSERT_START:
+                case DalteRia.Framework.Window.OpenItemModeE.ITEM_OPEN_MODE_INSERT_COPY:
                     // Avoid getting system name from temporary system name field.
                     fldDef = SelectionBufferRowset.RowsetDef.FieldDefs["APPSYSTNAMECASE"];
                     fldAPPSYSTNAMECASE.FieldDef.Value = fldDef.Value;
 
                     break;
 
-                case DalteRia.Framework.Window.OpenItemModeE.Update:
+                case DalteRia.Framework.Window.OpenItemModeE.ITEM_OPEN_MODE_EDIT:
                     rsSystem = m_system.rsSystem;
                     // The case-sensitive name is reconciled with the stored name when an existing
                     // system is opened.
@@ -340,36 +340,36 @@ namespace sollazo
             string sSystemName = GetSystemFromEditor();
 
             if (bHasFields && sec.CanAdminSys(sSystemName))
-                cmdHolder.SetCmdState(SECURITY, CmdHolder.CmdStateE.Enabled);
+                cmdHolder.SetCmdState(SECURITY, CmdHolder.CmdStateE.CMD_ENABLED);
             else
-                cmdHolder.SetCmdState(SECURITY, CmdHolder.CmdStateE.Disabled);
+                cmdHolder.SetCmdState(SECURITY, CmdHolder.CmdStateE.CMD_DISABLED);
 
             if (bHasFields && sec.CanExportSys(sSystemName))
-                cmdHolder.SetCmdState(EXPORT_SYSTEM, CmdHolder.CmdStateE.Enabled);
+                cmdHolder.SetCmdState(EXPORT_SYSTEM, CmdHolder.CmdStateE.CMD_ENABLED);
             else
-                cmdHolder.SetCmdState(EXPORT_SYSTEM, CmdHolder.CmdStateE.Disabled);
+                cmdHolder.SetCmdState(EXPORT_SYSTEM, CmdHolder.CmdStateE.CMD_DISABLED);
 
             if (sec.CanImportSys(sSystemName))
-                cmdHolder.SetCmdState(IMPORT_SYSTEM, CmdHolder.CmdStateE.Enabled);
+                cmdHolder.SetCmdState(IMPORT_SYSTEM, CmdHolder.CmdStateE.CMD_ENABLED);
             else
-                cmdHolder.SetCmdState(IMPORT_SYSTEM, CmdHolder.CmdStateE.Disabled);
+                cmdHolder.SetCmdState(IMPORT_SYSTEM, CmdHolder.CmdStateE.CMD_DISABLED);
 
             if (bHasFields && sec.CanDeleteSys(sSystemName))
-                RowsetTreeDefFramework.AllowDelete = (sSystemName != "$SYSTEM") ? sdAllow.Default : sdAllow.No;
+                RowsetTreeDefFramework.AllowDelete = (sSystemName != "$SYSTEM") ? sdAllow.ALLOW_DEFAULT : sdAllow.NOT_ALLOWED;
             else
-                RowsetTreeDefFramework.AllowDelete = sdAllow.No;
+                RowsetTreeDefFramework.AllowDelete = sdAllow.NOT_ALLOWED;
 
             if (sec.CanCreateSys())
-                RowsetTreeDefFramework.AllowInsert = sdAllow.Default;
+                RowsetTreeDefFramework.AllowInsert = sdAllow.ALLOW_DEFAULT;
             else
-                RowsetTreeDefFramework.AllowInsert = sdAllow.No;
+                RowsetTreeDefFramework.AllowInsert = sdAllow.NOT_ALLOWED;
 
             // New section also needs the multi-repository editor, because CmdNewSection casts to
             // it.
             if (bHasFields && sec.CanCreateSect(sSystemName) && m_repEditor is frmMultiRepEditor)
-                cmdHolder.SetCmdState(NEW_SECTION, CmdHolder.CmdStateE.Enabled);
+                cmdHolder.SetCmdState(NEW_SECTION, CmdHolder.CmdStateE.CMD_ENABLED);
             else
-                cmdHolder.SetCmdState(NEW_SECTION, CmdHolder.CmdStateE.Disabled);
+                cmdHolder.SetCmdState(NEW_SECTION, CmdHolder.CmdStateE.CMD_DISABLED);
 
             // Update is allowed only with a loaded row and the update right; otherwise the whole
             // pane is read-only.
@@ -380,12 +380,12 @@ namespace sollazo
         {
             base.SetReadOnlyState(bEnabled);
 
-            this.RowsetTreeDefFramework.AllowUpdate = bEnabled ? sdAllow.Yes : sdAllow.No;
+            this.RowsetTreeDefFramework.AllowUpdate = bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED;
 
             // Copy-from is always disabled for systems, whatever the update right is.
-            m_repEditor.m_cmdHolder.SetCmdState(CMD_COPY_FROM, CmdHolder.CmdStateE.Disabled);
+            m_repEditor.m_cmdHolder.SetCmdState(CMD_COPY_FROM, CmdHolder.CmdStateE.CMD_DISABLED);
             // Importing a section follows the same right as updating the system.
-            m_repEditor.m_cmdHolder.SetCmdState(IMPORT_SECTION, bEnabled ? CmdHolder.CmdStateE.Enabled : CmdHolder.CmdStateE.Disabled);
+            m_repEditor.m_cmdHolder.SetCmdState(IMPORT_SECTION, bEnabled ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED);
         }
 
         /// <summary>
@@ -466,16 +466,16 @@ namespace sollazo
         {
             switch (e.Cmd)
             {
-                case sdToolbarCmd.DELETE:
+                case sdToolbarCmd.sdDELETE_LINE:
                     // A system that was never saved has nothing in the database to delete, so the
                     // command passes through without the call.
-                    if (m_system != null && m_system.rsSystem.LineState != LineState.CREATED)
+                    if (m_system != null && m_system.rsSystem.LineState != LineState.LineState_Insert)
                     {
                         // The system is deleted in the database here, with all commits. On success
                         // the line is marked CREATED, so it no longer counts as a stored row. On
                         // any other return code the toolbar delete is cancelled.
-                        if (m_app.DataConnection.DeleteSystem(this.SystemName, DalteRia.Commit.ALL, DalteRia.Rep.RESPECT) == 0)
-                            m_system.rsSystem.LineState = LineState.CREATED;
+                        if (m_app.DataConnection.DeleteSystem(this.SystemName, DalteRia.Commit.COMMIT_YES, DalteRia.Rep.REP_NULL) == 0)
+                            m_system.rsSystem.LineState = LineState.LineState_Insert;
                         else
                             e.Cancel = true;
                     }
@@ -498,10 +498,10 @@ namespace sollazo
             int nPosition;
             string sDesc;
 
-            ChoiceList clLangList = m_app.CreateChoiceList(ChoiceType.T_CHAR);
-            clLangList.List = m_app.GetAtomText("LANGUAGES", AtomType.AT_CHAR);
+            ChoiceList clLangList = m_app.CreateChoiceList(ChoiceType.ChoiceType_Char);
+            clLangList.List = m_app.GetAtomText("LANGUAGES", AtomType.Message);
 
-            ChoiceList clSysLang = m_app.CreateChoiceList(ChoiceType.T_CHAR);
+            ChoiceList clSysLang = m_app.CreateChoiceList(ChoiceType.ChoiceType_Char);
 
             for (int i = 0; i < clLangList.Count; i++)
             {
@@ -532,7 +532,7 @@ namespace sollazo
                     // Adding top system menu.
                     nPosition = SCUtil.AddChainMenuItemI(rstChaining, "$SYSTEM", "MENU", this.SystemName, "$ROOT.", nLastPos + 10, "~" + this.SystemName + ",MENU");
 
-                    clLangList.List = m_app.GetAtomText("MAIN_MENU_HOOK", AtomType.AT_CHAR);
+                    clLangList.List = m_app.GetAtomText("MAIN_MENU_HOOK", AtomType.Message);
 
                     for (int i = 0; i < clSysLang.Count; i++)
                     {
@@ -546,7 +546,7 @@ namespace sollazo
 
                     nPosition = SCUtil.AddChainMenuItemI(rstChaining, this.SystemName, "MENU", this.SystemName, "$ROOT.", 5, "");
 
-                    clLangList.List = m_app.GetAtomText("SYS_MENU_TITLE", AtomType.AT_CHAR);
+                    clLangList.List = m_app.GetAtomText("SYS_MENU_TITLE", AtomType.Message);
 
                     for (int i = 0; i < clSysLang.Count; i++)
                     {
@@ -558,7 +558,7 @@ namespace sollazo
 
                     nPosition = SCUtil.AddChainMenuItemI(rstChaining, this.SystemName, "MENU", this.SystemName, "$ROOT.", 10, "");
 
-                    sDesc = m_app.GetAtomText("MENU_SEPARATOR", AtomType.AT_CHAR);
+                    sDesc = m_app.GetAtomText("MENU_SEPARATOR", AtomType.Message);
 
                     for (int i = 0; i < clSysLang.Count; i++)
                     {
@@ -569,7 +569,7 @@ namespace sollazo
 
                     nPosition = SCUtil.AddChainMenuItemI(rstChaining, this.SystemName, "MENU", this.SystemName, "$ROOT.", 15, "~$SYSTEM,MENU");
 
-                    clLangList.List = m_app.GetAtomText("SYS_MENU_BACK_HOOK", AtomType.AT_CHAR);
+                    clLangList.List = m_app.GetAtomText("SYS_MENU_BACK_HOOK", AtomType.Message);
 
                     for (int i = 0; i < clSysLang.Count; i++)
                     {
@@ -583,7 +583,7 @@ namespace sollazo
 
                     nPosition = SCUtil.AddChainMenuItemI(rstChaining, this.SystemName, "MENU", this.SystemName, "$ROOT.", 20, "");
 
-                    sDesc = m_app.GetAtomText("MENU_SEPARATOR", AtomType.AT_CHAR);
+                    sDesc = m_app.GetAtomText("MENU_SEPARATOR", AtomType.Message);
 
                     for (int i = 0; i < clSysLang.Count; i++)
                     {
@@ -635,14 +635,14 @@ namespace sollazo
                 // The default full name is formatted with the system name; the description text is
                 // used as it stands.
                 sDefFullNameAtom = m_app.Tool.FormatMessage(
-                    m_app.GetAtomText(sDefFullNameAtom, AtomType.AT_CHAR),
+                    m_app.GetAtomText(sDefFullNameAtom, AtomType.Message),
                     new object[] { this.SystemName });
 
-                sDefDescAtom = m_app.GetAtomText(sDefDescAtom, AtomType.AT_CHAR);
+                sDefDescAtom = m_app.GetAtomText(sDefDescAtom, AtomType.Message);
 
                 // The command is opened by the alias held in the atom, not by SQL text.
                 sqlCommand = m_app.DataConnection.SqlCommands.Open(
-                    m_app.GetAtomText(sDefScFlatCmd, AtomType.AT_ALIAS));
+                    m_app.GetAtomText(sDefScFlatCmd, AtomType.SQLCOMMAND));
 
                 using (sqlCommand)
                 {
@@ -683,7 +683,7 @@ namespace sollazo
             // system. Only then are the default section, the default module and the optional menu
             // added; updates skip this block.
             if (bResult && m_system != null &&
-                m_system.rsSystem.LineState == LineState.CREATED)
+                m_system.rsSystem.LineState == LineState.LineState_Insert)
             {
                 try
                 {
@@ -694,8 +694,8 @@ namespace sollazo
 
                     // The menu is offered only in SQL design mode, and only when the user answers
                     // Yes.
-                    if (frmMain.SQLDesignMode == true && MessageBox.Show(m_app.GetAtomText("Ask_CreateChainMenu_Sys", AtomType.AT_CHAR),
-                        m_app.GetAtomText("txtPrgTitle", AtomType.AT_CHAR),
+                    if (frmMain.SQLDesignMode == true && MessageBox.Show(m_app.GetAtomText("Ask_CreateChainMenu_Sys", AtomType.Message),
+                        m_app.GetAtomText("txtPrgTitle", AtomType.Message),
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         CreateChainMenu();
@@ -740,7 +740,7 @@ namespace sollazo
 
                     // The node's rowset is marked as matching the database after its children were
                     // reloaded.
-                    rs.LineState = LineState.UP_TO_DATE;
+                    rs.LineState = LineState.LineStateNormal;
 
                     // The flag is reset first, so ReadChildren fills the node again rather than
                     // keeping its old children.
@@ -757,12 +757,12 @@ namespace sollazo
             // The field gets the focus and the event is flagged as a validation error.
             if (e.FieldDef == fldSYSTLANGUE.FieldDef && e.FieldDef.Value == "")
             {
-                string sText = m_app.GetAtomText("LANGUAGE_MANDATORY", AtomType.AT_ALIST);
+                string sText = m_app.GetAtomText("LANGUAGE_MANDATORY", AtomType.ErrorMessage);
 
-                m_app.Errors.Add(0, DalteRia.ErrorLevel.EL_VALIDATION_ERROR, sText, fldSYSTLANGUE.Name, ObjType.OT_SIMPLE_FIELD_DEF, e.FieldDef);
+                m_app.Errors.Add(0, DalteRia.ErrorLevel.EL_VALIDATION_ERROR, sText, fldSYSTLANGUE.Name, ObjType.OBJTYPE_FIELD_DEF, e.FieldDef);
 
                 fldSYSTLANGUE.Select();
-                e.EventState = EventState.VALID_ERROR;
+                e.EventState = EventState.EventStateFatal;
             }
 
             // The base handler still runs after the error has been recorded.
@@ -785,7 +785,7 @@ namespace sollazo
             // complete the edit first.
             if (!RowsetTreeDefFramework.IsDirtyB())
             {
-                int result = m_app.DataConnection.ExportSystem(SystemName, "", DalteRia.Rep.RESPECT);
+                int result = m_app.DataConnection.ExportSystem(SystemName, "", DalteRia.Rep.REP_NULL);
 
                 switch (result)
                 {
@@ -797,16 +797,16 @@ namespace sollazo
 
                     default:
                         MessageBox.Show(
-                            String.Format(m_app.GetAtomText("ERR_IMPORT_SYSTEM", AtomType.AT_ALIST), result),
-                            m_app.GetAtomText("txtPrgTitle", AtomType.AT_CHAR), MessageBoxButtons.OK);
+                            String.Format(m_app.GetAtomText("ERR_IMPORT_SYSTEM", AtomType.ErrorMessage), result),
+                            m_app.GetAtomText("txtPrgTitle", AtomType.Message), MessageBoxButtons.OK);
                         break;
                 }
             }
             else
             {
                 MessageBox.Show(
-                    m_app.GetAtomText("ERR_COMPLETE_EXPORT_SYSTEM", AtomType.AT_ALIST),
-                    m_app.GetAtomText("txtPrgTitle", AtomType.AT_CHAR), MessageBoxButtons.OK);
+                    m_app.GetAtomText("ERR_COMPLETE_EXPORT_SYSTEM", AtomType.ErrorMessage),
+                    m_app.GetAtomText("txtPrgTitle", AtomType.Message), MessageBoxButtons.OK);
             }
         }
 
@@ -828,33 +828,33 @@ namespace sollazo
                 try
                 {
                     // The import commits everything and replaces dictionary definitions.
-                    int result = app.DataConnection.ImportSystem("", DalteRia.Commit.ALL, DalteRia.Replace.DICT_DEFINITION, DalteRia.Rep.RESPECT);
+                    int result = app.DataConnection.ImportSystem("", DalteRia.Commit.COMMIT_YES, DalteRia.Replace.REPLACE_SYSTEM, DalteRia.Rep.REP_NULL);
 
                     // Code 0 refreshes the editor, code 47 has its own message, code 71 is silent,
                     // and every other code gets the generic message.
                     if (result == 0)
                         frmRep.FormRefresh();
                     else if (result == 47)
-                        MessageBox.Show(app.GetAtomText("ERR_CANNOT_IMPORT_SYSTEM", AtomType.AT_ALIST),
-                            app.GetAtomText("txtPrgTitle", AtomType.AT_CHAR), MessageBoxButtons.OK);
+                        MessageBox.Show(app.GetAtomText("ERR_CANNOT_IMPORT_SYSTEM", AtomType.ErrorMessage),
+                            app.GetAtomText("txtPrgTitle", AtomType.Message), MessageBoxButtons.OK);
                     else if (result != 71)
-                        MessageBox.Show(app.GetAtomText("ERR_CANNOT_IMPORT_SYSTEM_GENERIC", AtomType.AT_ALIST),
-                            app.GetAtomText("txtPrgTitle", AtomType.AT_CHAR), MessageBoxButtons.OK);
+                        MessageBox.Show(app.GetAtomText("ERR_CANNOT_IMPORT_SYSTEM_GENERIC", AtomType.ErrorMessage),
+                            app.GetAtomText("txtPrgTitle", AtomType.Message), MessageBoxButtons.OK);
                 }
                 catch (AccessViolationException)
                 {
                     // An access violation raised during the import is shown with the generic
                     // import message.
-                    MessageBox.Show(app.GetAtomText("ERR_CANNOT_IMPORT_SYSTEM_GENERIC", AtomType.AT_ALIST),
-                            app.GetAtomText("txtPrgTitle", AtomType.AT_CHAR), MessageBoxButtons.OK);
+                    MessageBox.Show(app.GetAtomText("ERR_CANNOT_IMPORT_SYSTEM_GENERIC", AtomType.ErrorMessage),
+                            app.GetAtomText("txtPrgTitle", AtomType.Message), MessageBoxButtons.OK);
                     return;
                 }
             }
             else
             {
                 MessageBox.Show(
-                    app.GetAtomText("ERR_COMPLETE_IMPORT_SYSTEM", AtomType.AT_ALIST),
-                    app.GetAtomText("txtPrgTitle", AtomType.AT_CHAR),
+                    app.GetAtomText("ERR_COMPLETE_IMPORT_SYSTEM", AtomType.ErrorMessage),
+                    app.GetAtomText("txtPrgTitle", AtomType.Message),
                     MessageBoxButtons.OK);
             }
         }
@@ -956,7 +956,7 @@ namespace sollazo
             this.tbSystem.Name = "tbSystem";
             this.tbSystem.Size = new Size(856, 24);
             this.tbSystem.TabIndex = 40;
-            this.tbSystem.ToolBarButtonSize = RowsetTreeDefNodeToolbar.ToolBarSize.Small;
+            this.tbSystem.ToolBarButtonSize = RowsetTreeDefNodeToolbar.ToolBarSize.Small_16x16;
             // 
             // tabSystem
             // 
@@ -1087,13 +1087,13 @@ namespace sollazo
             // 
             // staLASTMODIFDATE
             // 
-            this.staLASTMODIFDATE.AtomType = AtomType.AT_NONE;
-            this.staLASTMODIFDATE.ControlType = CtlType.CT_STATIC;
+            this.staLASTMODIFDATE.AtomType = AtomType.UNDEFINED;
+            this.staLASTMODIFDATE.ControlType = CtlType.StaticText;
             this.staLASTMODIFDATE.FieldName = "LASTMODIFDATE";
             this.staLASTMODIFDATE.Location = new Point(8, 210);
             this.staLASTMODIFDATE.Name = "staLASTMODIFDATE";
             this.staLASTMODIFDATE.Prefix = false;
-            this.staLASTMODIFDATE.RequiredMode = DalteRiaStat.RequiredModeE.Auto;
+            this.staLASTMODIFDATE.RequiredMode = DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staLASTMODIFDATE.RowsetName = "SYSTSYST";
             this.staLASTMODIFDATE.Size = new Size(78, 16);
             this.staLASTMODIFDATE.TabIndex = 47;
@@ -1114,8 +1114,8 @@ namespace sollazo
             // 
             // staSYSTMODIF
             // 
-            this.staSYSTMODIF.AtomType = AtomType.AT_NONE;
-            this.staSYSTMODIF.ControlType = CtlType.CT_STATIC;
+            this.staSYSTMODIF.AtomType = AtomType.UNDEFINED;
+            this.staSYSTMODIF.ControlType = CtlType.StaticText;
             this.staSYSTMODIF.FieldName = "SYSTMODIF";
             this.staSYSTMODIF.Location = new Point(303, 210);
             this.staSYSTMODIF.Name = "staSYSTMODIF";
@@ -1128,13 +1128,13 @@ namespace sollazo
             // 
             // staSYSTLANGUE
             // 
-            this.staSYSTLANGUE.AtomType = AtomType.AT_NONE;
-            this.staSYSTLANGUE.ControlType = CtlType.CT_STATIC;
+            this.staSYSTLANGUE.AtomType = AtomType.UNDEFINED;
+            this.staSYSTLANGUE.ControlType = CtlType.StaticText;
             this.staSYSTLANGUE.FieldName = "SYSTLANGUE";
             this.staSYSTLANGUE.Location = new Point(8, 90);
             this.staSYSTLANGUE.Name = "staSYSTLANGUE";
             this.staSYSTLANGUE.Prefix = false;
-            this.staSYSTLANGUE.RequiredMode = DalteRiaStat.RequiredModeE.Auto;
+            this.staSYSTLANGUE.RequiredMode = DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staSYSTLANGUE.RowsetName = "SYSTSYST";
             this.staSYSTLANGUE.Size = new Size(78, 16);
             this.staSYSTLANGUE.TabIndex = 44;
@@ -1148,20 +1148,20 @@ namespace sollazo
             this.fldSYSTLANGUE.FieldName = "SYSTLANGUE";
             this.fldSYSTLANGUE.Location = new Point(109, 90);
             this.fldSYSTLANGUE.Name = "fldSYSTLANGUE";
-            this.fldSYSTLANGUE.Placement = Placement.Vertical;
+            this.fldSYSTLANGUE.Placement = Placement.ss_TOP;
             this.fldSYSTLANGUE.RowsetName = "SYSTSYST";
             this.fldSYSTLANGUE.Size = new Size(259, 84);
             this.fldSYSTLANGUE.TabIndex = 40;
             // 
             // staCREATIONDATE
             // 
-            this.staCREATIONDATE.AtomType = AtomType.AT_NONE;
-            this.staCREATIONDATE.ControlType = CtlType.CT_STATIC;
+            this.staCREATIONDATE.AtomType = AtomType.UNDEFINED;
+            this.staCREATIONDATE.ControlType = CtlType.StaticText;
             this.staCREATIONDATE.FieldName = "CREATIONDATE";
             this.staCREATIONDATE.Location = new Point(8, 181);
             this.staCREATIONDATE.Name = "staCREATIONDATE";
             this.staCREATIONDATE.Prefix = false;
-            this.staCREATIONDATE.RequiredMode = DalteRiaStat.RequiredModeE.Auto;
+            this.staCREATIONDATE.RequiredMode = DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staCREATIONDATE.RowsetName = "SYSTSYST";
             this.staCREATIONDATE.Size = new Size(78, 16);
             this.staCREATIONDATE.TabIndex = 45;
@@ -1206,13 +1206,13 @@ namespace sollazo
             // 
             // staSYSTDESC
             // 
-            this.staSYSTDESC.AtomType = AtomType.AT_NONE;
-            this.staSYSTDESC.ControlType = CtlType.CT_STATIC;
+            this.staSYSTDESC.AtomType = AtomType.UNDEFINED;
+            this.staSYSTDESC.ControlType = CtlType.StaticText;
             this.staSYSTDESC.FieldName = "SYSTDESC";
             this.staSYSTDESC.Location = new Point(8, 61);
             this.staSYSTDESC.Name = "staSYSTDESC";
             this.staSYSTDESC.Prefix = false;
-            this.staSYSTDESC.RequiredMode = DalteRiaStat.RequiredModeE.Auto;
+            this.staSYSTDESC.RequiredMode = DalteRiaStat.RequiredModeE.AutomaticByAction;
             this.staSYSTDESC.RowsetName = "SYSTSYST";
             this.staSYSTDESC.Size = new Size(78, 16);
             this.staSYSTDESC.TabIndex = 43;
@@ -1221,13 +1221,13 @@ namespace sollazo
             // 
             // staAPPSYSTNAMECASE
             // 
-            this.staAPPSYSTNAMECASE.AtomType = AtomType.AT_NONE;
-            this.staAPPSYSTNAMECASE.ControlType = CtlType.CT_STATIC;
+            this.staAPPSYSTNAMECASE.AtomType = AtomType.UNDEFINED;
+            this.staAPPSYSTNAMECASE.ControlType = CtlType.StaticText;
             this.staAPPSYSTNAMECASE.FieldName = "APPSYSTNAMECASE";
             this.staAPPSYSTNAMECASE.Location = new Point(8, 32);
             this.staAPPSYSTNAMECASE.Name = "staAPPSYSTNAMECASE";
             this.staAPPSYSTNAMECASE.Prefix = false;
-            this.staAPPSYSTNAMECASE.RequiredMode = DalteRiaStat.RequiredModeE.Always;
+            this.staAPPSYSTNAMECASE.RequiredMode = DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staAPPSYSTNAMECASE.RowsetName = "SYSTSYST";
             this.staAPPSYSTNAMECASE.Size = new Size(78, 16);
             this.staAPPSYSTNAMECASE.TabIndex = 41;

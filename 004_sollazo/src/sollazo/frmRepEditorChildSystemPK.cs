@@ -58,7 +58,7 @@ namespace sollazo
 
 			// The null check covers events raised before InitializeComponent has created the
 			// field.
-			if(fldAPPSYSTNAMECASE != null && e.FldEvent == DalteRia.FldEvent.CHANGED && e.FieldDef == fldAPPSYSTNAMECASE.FieldDef)
+			if(fldAPPSYSTNAMECASE != null && e.FldEvent == DalteRia.FldEvent.On_Field_Changed && e.FieldDef == fldAPPSYSTNAMECASE.FieldDef)
 			{
 				// The typed mixed-case value is copied upper-cased into APPSYSTNAME, so the stored
 				// name is always upper case whatever the user typed.
@@ -115,8 +115,8 @@ namespace sollazo
 			// 
 			// staAPPSYSTNAMECASE
 			// 
-			this.staAPPSYSTNAMECASE.AtomType = DalteRia.AtomType.STRING;
-			this.staAPPSYSTNAMECASE.ControlType = DalteRia.CtlType.LABEL;
+			this.staAPPSYSTNAMECASE.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staAPPSYSTNAMECASE.ControlType = DalteRia.CtlType.StaticText;
 			this.staAPPSYSTNAMECASE.FieldName = "APPSYSTNAMECASE";
 			this.staAPPSYSTNAMECASE.RowsetName = "TREESYS";
 			this.staAPPSYSTNAMECASE.Location = new System.Drawing.Point(8, 16);
@@ -132,13 +132,13 @@ namespace sollazo
 			this.fldAPPSYSTNAMECASE.BackColor = System.Drawing.SystemColors.Window;
 			this.fldAPPSYSTNAMECASE.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldAPPSYSTNAMECASE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			this.fldAPPSYSTNAMECASE.ControlType = DalteRia.CtlType.SINGLE_LINE_TEXT;
+			this.fldAPPSYSTNAMECASE.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.fldAPPSYSTNAMECASE.DropDownWidth = 200;
 			this.fldAPPSYSTNAMECASE.FieldName = "APPSYSTNAMECASE";
 			this.fldAPPSYSTNAMECASE.RowsetName = "TREESYS";
 			this.fldAPPSYSTNAMECASE.Location = new System.Drawing.Point(109, 13);
 			this.fldAPPSYSTNAMECASE.Name = "fldAPPSYSTNAMECASE";
-			this.fldAPPSYSTNAMECASE.Placement = DalteRia.Placement.TOP;
+			this.fldAPPSYSTNAMECASE.Placement = DalteRia.Placement.ss_TOP;
 			this.fldAPPSYSTNAMECASE.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldAPPSYSTNAMECASE.Size = new System.Drawing.Size(214, 22);
 			this.fldAPPSYSTNAMECASE.TabIndex = 0;

@@ -5,12 +5,10 @@ using System.Windows.Forms;
 using System.Data;
 using DalteRia;
 using DalteRia.Toolkit;
-using DalteRia.Toolkit.Utils;
 using DalteRia.Toolkit.Window;
 using DalteRia.Framework.Window;
 using DalteRia.Framework.Window.Ext;
 using DalteRia.UDA;
-using DalteRia.sdProtec2;
 using System.ComponentModel.Design;
 using System.Collections.Generic;
 using DevComponents.DotNetBar;
@@ -112,7 +110,7 @@ namespace sollazo
             dgTable.AutoRenumField = m_app.FieldDef("SYSTTABLECOL", "COLPOS");
             dgTable.DataRowError += new DataRowErrorEventHandler(scgridDataTable_DataRowError);
             // The logical name is picked from the choice list that BuildColAvailableListv fills.
-            dgTable.SetColumnControlType(m_app.FieldDef("SYSTTABLECOL", "COLNAME_LOGICAL"), CtlType.CHOICELIST, false, false);
+            dgTable.SetColumnControlType(m_app.FieldDef("SYSTTABLECOL", "COLNAME_LOGICAL"), CtlType.IndependentComboBox, false, false);
         }
 
 		/// <summary>
@@ -262,11 +260,11 @@ namespace sollazo
             baseMenu.MenuItems.AddRange(new MenuItem[] { miMenuSeparator, miMenuMoveTo, miMenuSeparator1, miMenuUpdateWizard, miMenuNormalizeBar });  // CR 0175
             
             //register commands handled by editor to perform cmds
-            m_repEditor.m_cmdHolder.AddCmd(CMD_EDIT_INDEX, new CmdHolder.OnCommand(CmdEditIndex), CmdHolder.CmdStateE.ENABLED);
-            m_repEditor.m_cmdHolder.AddCmd(CMD_EDIT_FK, new CmdHolder.OnCommand(CmdEditFK), CmdHolder.CmdStateE.ENABLED);
-            m_repEditor.m_cmdHolder.AddCmd(CMD_MOVE_TO, new CmdHolder.OnCommand(CmdMoveTo), CmdHolder.CmdStateE.ENABLED);
-            m_repEditor.m_cmdHolder.AddCmd(UPDATE_WIZARD, new CmdHolder.OnCommand(CmdUpdateWizard), CmdHolder.CmdStateE.ENABLED);
-            m_repEditor.m_cmdHolder.AddCmd(NORMALIZATION_WIZARD, new CmdHolder.OnCommand(CmdNormalizationWizard), CmdHolder.CmdStateE.ENABLED);
+            m_repEditor.m_cmdHolder.AddCmd(CMD_EDIT_INDEX, new CmdHolder.OnCommand(CmdEditIndex), CmdHolder.CmdStateE.CMD_ENABLED);
+            m_repEditor.m_cmdHolder.AddCmd(CMD_EDIT_FK, new CmdHolder.OnCommand(CmdEditFK), CmdHolder.CmdStateE.CMD_ENABLED);
+            m_repEditor.m_cmdHolder.AddCmd(CMD_MOVE_TO, new CmdHolder.OnCommand(CmdMoveTo), CmdHolder.CmdStateE.CMD_ENABLED);
+            m_repEditor.m_cmdHolder.AddCmd(UPDATE_WIZARD, new CmdHolder.OnCommand(CmdUpdateWizard), CmdHolder.CmdStateE.CMD_ENABLED);
+            m_repEditor.m_cmdHolder.AddCmd(NORMALIZATION_WIZARD, new CmdHolder.OnCommand(CmdNormalizationWizard), CmdHolder.CmdStateE.CMD_ENABLED);
             //assign cmds to various primary fnc buttons
             m_repEditor.m_cmdHolder.AddTrigger(m_app, CMD_EDIT_INDEX, new object[] { butAddIndex});
             m_repEditor.m_cmdHolder.AddTrigger(m_app, CMD_EDIT_FK, new object[] { butAddFK});
@@ -297,8 +295,8 @@ namespace sollazo
 
 			switch(eMode)
 			{
-				case OpenItemModeE.COPY:
-				case OpenItemModeE.ADD:
+				case OpenItemModeE.ITEM_OPEN_MODE_INSERT_COPY:
+				case OpenItemModeE.ITEM_OPEN_MODE_INSERT_START:
 					// Copy and add take the case-sensitive table name from the selection buffer
 					// line.
 					FieldDef fldDef = SelectionBufferRowset.RowsetDef.FieldDefs["TABLENAMECASE"];
@@ -309,7 +307,7 @@ namespace sollazo
 					break;
 
 				// Opening from history applies no case defaults and builds no column list.
-				case OpenItemModeE.FROM_HISTORY:
+				case OpenItemModeE.ITEM_OPEN_MODE_EDIT:
 					break;
 
 				default:
@@ -351,12 +349,12 @@ namespace sollazo
 			dgColumn.TableStyles[0].AllowSorting = false;	
 			//CR 742 (End)
 
-            if (eMode == OpenItemModeE.ADD)
+            if (eMode == OpenItemModeE.ITEM_OPEN_MODE_INSERT_START)
             {
                 // New tables start with TABLETYPE "1" and open the column dialog straight away.
                 // That command goes through OnColBeforeExecuteCmd.
                 fldTABLETYPE.FieldDef.Value = "1";
-                tbTableColumn.RowsetTreeDefNodeHandler.HandleCommand(sdToolbarCmd.sdADD_MULTI_LINE, true);
+                tbTableColumn.RowsetTreeDefNodeHandler.HandleCommand(sdToolbarCmd.CMD_INSERT, true);
             }
 
             base.AfterOpenV(eMode);
@@ -372,20 +370,20 @@ namespace sollazo
 
 			//update toolbars
 			m_repEditor.m_cmdHolder.SetCmdState(CMD_EDIT_INDEX, 
-				(bEnabled && ((Rowset)m_table.rsTable).LineCount != 0 ? CmdHolder.CmdStateE.ENABLED : CmdHolder.CmdStateE.DISABLED));
+				(bEnabled && ((Rowset)m_table.rsTable).LineCount != 0 ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED));
             // Normalization and Move To need an editable editor with a table row. The Update
             // wizard needs only an editable editor.
             m_repEditor.m_cmdHolder.SetCmdState(NORMALIZATION_WIZARD, //CCR 0175
-            	(bEnabled && ((Rowset)m_table.rsTable).LineCount != 0 ? CmdHolder.CmdStateE.ENABLED : CmdHolder.CmdStateE.DISABLED));
+            	(bEnabled && ((Rowset)m_table.rsTable).LineCount != 0 ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED));
 
-            m_repEditor.m_cmdHolder.SetCmdState(CMD_MOVE_TO, (bEnabled && ((Rowset)m_table.rsTable).LineCount != 0 ? CmdHolder.CmdStateE.ENABLED : CmdHolder.CmdStateE.DISABLED));
-            m_repEditor.m_cmdHolder.SetCmdState(UPDATE_WIZARD, (bEnabled ? CmdHolder.CmdStateE.ENABLED : CmdHolder.CmdStateE.DISABLED));  //CR 0175
- 			m_repEditor.m_cmdHolder.SetCmdState(CMD_EDIT_INDEX, (bEnabled && nodeInd.LineCount != 0 ? CmdHolder.CmdStateE.ENABLED : CmdHolder.CmdStateE.DISABLED));
-			m_repEditor.m_cmdHolder.SetCmdState(CMD_EDIT_FK, (bEnabled && nodeFK.LineCount != 0 ? CmdHolder.CmdStateE.ENABLED : CmdHolder.CmdStateE.DISABLED));
+            m_repEditor.m_cmdHolder.SetCmdState(CMD_MOVE_TO, (bEnabled && ((Rowset)m_table.rsTable).LineCount != 0 ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED));
+            m_repEditor.m_cmdHolder.SetCmdState(UPDATE_WIZARD, (bEnabled ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED));  //CR 0175
+ 			m_repEditor.m_cmdHolder.SetCmdState(CMD_EDIT_INDEX, (bEnabled && nodeInd.LineCount != 0 ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED));
+			m_repEditor.m_cmdHolder.SetCmdState(CMD_EDIT_FK, (bEnabled && nodeFK.LineCount != 0 ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED));
 
 			// Inserting only needs an editable editor. Updating and deleting, set below, also need
 			// an existing table row.
-			sdAllow allow = (bEnabled ? sdAllow.ALLOW : sdAllow.DENY);
+			sdAllow allow = (bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED);
 			RowsetTreeDefFramework.AllowInsert = allow;
 			nodeCol.AllowInsert = allow;
 			nodeInd.AllowInsert = allow;
@@ -393,7 +391,7 @@ namespace sollazo
 
 			bEnabled = (bEnabled && ((Rowset)m_table.rsTable).LineCount != 0);
 
-			allow = (bEnabled ? sdAllow.ALLOW : sdAllow.DENY);
+			allow = (bEnabled ? sdAllow.ALLOW_TRUE : sdAllow.NOT_ALLOWED);
 			RowsetTreeDefFramework.AllowUpdate = allow;
 			nodeCol.AllowUpdate = allow;
 			nodeInd.AllowUpdate = allow;
@@ -447,7 +445,7 @@ namespace sollazo
                 CommitEndEditColumnGrid();
 				LineState state = ((Rowset)m_table.rsTable).LineState;
 
-				if (state == LineState.DELETED)
+				if (state == LineState.LineStateDeleted)
 				{
 					// A deleted table is only checked for deletion. The column name handling below
 					// is skipped, except when it fails.
@@ -521,9 +519,9 @@ namespace sollazo
 					if (colname.Value != colLogicalname.Value)
 					{
 						//LineState will be updated by field change
-						rsCol.LineState = LineState.UPDATED;
+						rsCol.LineState = LineState.LS_Modified;
 						colname.SetValue(colLogicalname.Value);
-						rsCol.LineState = LineState.UNCHANGED;
+						rsCol.LineState = LineState.LineStateNormal;
 					}
 				}
 			}
@@ -577,7 +575,7 @@ namespace sollazo
                     // Only new or updated rows are touched. Unchanged rows keep their stored
                     // physical name.
                     LineState state = rsCol.ThisLineState(i);
-                    if (state == LineState.UPDATED || state == LineState.NEW)
+                    if (state == LineState.LS_Modified || state == LineState.LineState_Insert)
                     {
                         rsCol.SelectLine(i, false, false);
 
@@ -620,7 +618,7 @@ namespace sollazo
 				for (int i=0; i<number; i++)
 				{
 					state = rsCol.ThisLineState(i);
-					if (state == LineState.NEW)
+					if (state == LineState.LineState_Insert)
 					{
 						rsCol.SelectLine(i, false, false);
 
@@ -640,7 +638,7 @@ namespace sollazo
 									// pass.
 									if (strSQL == string.Empty)
 									{
-										strSQL = m_app.GetAtomText("DEL_UNUSED_COL",AtomType.SQL); //delete statement
+										strSQL = m_app.GetAtomText("DEL_UNUSED_COL",AtomType.SQLCOMMAND); //delete statement
 									}
 									
 									// A non-zero result counts as a failure. The error is shown
@@ -680,9 +678,9 @@ namespace sollazo
 					new string[][] { new string[] { "APPSYSTNAME","COLNAME"}},        //fieldnames referencing
 					new DalteRia.FieldDef[][] { new DalteRia.FieldDef[] { fldAPPSYSTNAME.FieldDef, fldColName}},	//fieldDefs referencing
 					new string[][] { new string[] { "SECTFULLPATH","QUNAME"}},        //fieldnames referenced - seen by the user
-					m_app.GetAtomText("txtIntegrityColumn",AtomType.MESSAGE),           //message for the user
-					new string[] {m_app.GetAtomText("txtIntegrityColumnFieldTitle",AtomType.MESSAGE)}, //message for the fieldtitle label
-					m_app.GetAtomText("txtIntegrityColumnUsedByFields",AtomType.MESSAGE));  //message for the refferenced table label
+					m_app.GetAtomText("txtIntegrityColumn",AtomType.Message),           //message for the user
+					new string[] {m_app.GetAtomText("txtIntegrityColumnFieldTitle",AtomType.Message)}, //message for the fieldtitle label
+					m_app.GetAtomText("txtIntegrityColumnUsedByFields",AtomType.Message));  //message for the refferenced table label
 
 			}
 			return bOk;
@@ -694,11 +692,11 @@ namespace sollazo
 			SqlCursor	cNotes;
 			bool		bReturn = true;
 
-			strSQL = m_app.GetAtomText("IS_COL_USED",AtomType.SQL);
+			strSQL = m_app.GetAtomText("IS_COL_USED",AtomType.SQLCOMMAND);
 			if (m_app.DataConnection.Execute(strSQL, out cNotes) == 0)
 			{
 				//fetch results
-				bReturn = !(cNotes.Fetch() == 30);
+				bReturn = !(cNotes.Fetch() == ReturnCode.SQL_NO_DATA_FOUND);
 				cNotes.Close();
 			}
 			return bReturn;
@@ -828,7 +826,7 @@ namespace sollazo
 
 			if (tableColumn != null)
 			{
-				e.RowError.RowError = String.Format(m_app.GetAtomText("errColNotFound", AtomType.ERROR), ((Field) tableColumn.fldCOLNAME_LOGICAL).Value);
+				e.RowError.RowError = String.Format(m_app.GetAtomText("errColNotFound", AtomType.ErrorMessage), ((Field) tableColumn.fldCOLNAME_LOGICAL).Value);
 			}			
 		}
 
@@ -846,7 +844,7 @@ namespace sollazo
 
             switch (e.Cmd)
             {
-                case DalteRia.Framework.Window.sdToolbarCmd.sdADD_MULTI_LINE:
+                case DalteRia.Framework.Window.sdToolbarCmd.CMD_INSERT:
                     using (frmTColumn = new frmTableColumn(this.m_repEditor, m_table.rsTableColumn))  //CR 2197
                     {
 
@@ -895,7 +893,7 @@ namespace sollazo
 
             switch (e.Cmd)
             {
-                case sdToolbarCmd.sdADD_MULTI_LINE:  //CR 11
+                case sdToolbarCmd.CMD_INSERT:  //CR 11
                 case sdToolbarCmd.sdDUPLICATE_LINE:
                     frmTableIndex frmTIndex;
                     DalteRia.ChoiceList lstTableColName;
@@ -918,7 +916,7 @@ namespace sollazo
             }
 
             //update toolbars
-            m_repEditor.m_cmdHolder.SetCmdState(CMD_EDIT_INDEX, (!m_bReadOnlyEditor && rsIndex.LineCount != 0 ? CmdHolder.CmdStateE.ENABLED : CmdHolder.CmdStateE.DISABLED));
+            m_repEditor.m_cmdHolder.SetCmdState(CMD_EDIT_INDEX, (!m_bReadOnlyEditor && rsIndex.LineCount != 0 ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED));
         }
 
         private void LaunchIndexEditor()
@@ -953,7 +951,7 @@ namespace sollazo
             
            switch (e.Cmd)
            {
-               case sdToolbarCmd.sdADD_MULTI_LINE:  //CR 11
+               case sdToolbarCmd.CMD_INSERT:  //CR 11
                case sdToolbarCmd.sdDUPLICATE_LINE:
                    DalteRia.ChoiceList lstTableColName;
                    SCUtil.BuildItemListFromRowsetV(m_table.rsTableColumn, "COLNAME", out lstTableColName);
@@ -976,7 +974,7 @@ namespace sollazo
            }
 
             //update toolbars
-            m_repEditor.m_cmdHolder.SetCmdState(CMD_EDIT_FK, (!m_bReadOnlyEditor && rsFk.LineCount != 0 ? CmdHolder.CmdStateE.ENABLED : CmdHolder.CmdStateE.DISABLED));
+            m_repEditor.m_cmdHolder.SetCmdState(CMD_EDIT_FK, (!m_bReadOnlyEditor && rsFk.LineCount != 0 ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED));
 
         }
 
@@ -1068,7 +1066,7 @@ namespace sollazo
             }
             else
             {
-                MessageBox.Show(m_app.GetAtomText("txtSaveBeforeMoveObject", AtomType.MESSAGE), m_app.GetAtomText("txtPrgTitle", AtomType.MESSAGE));
+                MessageBox.Show(m_app.GetAtomText("txtSaveBeforeMoveObject", AtomType.Message), m_app.GetAtomText("txtPrgTitle", AtomType.Message));
             }
         }
 
@@ -1372,13 +1370,13 @@ namespace sollazo
             // 
             // staTABLEMODIF
             // 
-            this.staTABLEMODIF.AtomType = DalteRia.AtomType.Default;
-            this.staTABLEMODIF.ControlType = DalteRia.CtlType.STATIC;
+            this.staTABLEMODIF.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staTABLEMODIF.ControlType = DalteRia.CtlType.StaticText;
             this.staTABLEMODIF.FieldName = "TABLEMODIF";
             this.staTABLEMODIF.Location = new System.Drawing.Point(11, 235);
             this.staTABLEMODIF.Name = "staTABLEMODIF";
             this.staTABLEMODIF.Prefix = false;
-            this.staTABLEMODIF.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ReadOnly;
+            this.staTABLEMODIF.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staTABLEMODIF.RowsetName = "SYSTTABLE";
             this.staTABLEMODIF.Size = new System.Drawing.Size(72, 22);
             this.staTABLEMODIF.TabIndex = 14;
@@ -1399,13 +1397,13 @@ namespace sollazo
             // 
             // staTABLECREATION
             // 
-            this.staTABLECREATION.AtomType = DalteRia.AtomType.Default;
-            this.staTABLECREATION.ControlType = DalteRia.CtlType.STATIC;
+            this.staTABLECREATION.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staTABLECREATION.ControlType = DalteRia.CtlType.StaticText;
             this.staTABLECREATION.FieldName = "TABLECREATION";
             this.staTABLECREATION.Location = new System.Drawing.Point(11, 206);
             this.staTABLECREATION.Name = "staTABLECREATION";
             this.staTABLECREATION.Prefix = false;
-            this.staTABLECREATION.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ReadOnly;
+            this.staTABLECREATION.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staTABLECREATION.RowsetName = "SYSTTABLE";
             this.staTABLECREATION.Size = new System.Drawing.Size(78, 22);
             this.staTABLECREATION.TabIndex = 12;
@@ -1425,13 +1423,13 @@ namespace sollazo
             // 
             // staTABLEVERSION
             // 
-            this.staTABLEVERSION.AtomType = DalteRia.AtomType.Default;
-            this.staTABLEVERSION.ControlType = DalteRia.CtlType.STATIC;
+            this.staTABLEVERSION.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staTABLEVERSION.ControlType = DalteRia.CtlType.StaticText;
             this.staTABLEVERSION.FieldName = "TABLEVERSION";
             this.staTABLEVERSION.Location = new System.Drawing.Point(11, 177);
             this.staTABLEVERSION.Name = "staTABLEVERSION";
             this.staTABLEVERSION.Prefix = false;
-            this.staTABLEVERSION.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ReadOnly;
+            this.staTABLEVERSION.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staTABLEVERSION.RowsetName = "SYSTTABLE";
             this.staTABLEVERSION.Size = new System.Drawing.Size(78, 22);
             this.staTABLEVERSION.TabIndex = 10;
@@ -1451,13 +1449,13 @@ namespace sollazo
             // 
             // staTABLEAUTHOR
             // 
-            this.staTABLEAUTHOR.AtomType = DalteRia.AtomType.Default;
-            this.staTABLEAUTHOR.ControlType = DalteRia.CtlType.STATIC;
+            this.staTABLEAUTHOR.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staTABLEAUTHOR.ControlType = DalteRia.CtlType.StaticText;
             this.staTABLEAUTHOR.FieldName = "TABLEAUTHOR";
             this.staTABLEAUTHOR.Location = new System.Drawing.Point(11, 148);
             this.staTABLEAUTHOR.Name = "staTABLEAUTHOR";
             this.staTABLEAUTHOR.Prefix = false;
-            this.staTABLEAUTHOR.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ReadOnly;
+            this.staTABLEAUTHOR.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staTABLEAUTHOR.RowsetName = "SYSTTABLE";
             this.staTABLEAUTHOR.Size = new System.Drawing.Size(78, 22);
             this.staTABLEAUTHOR.TabIndex = 8;
@@ -1477,13 +1475,13 @@ namespace sollazo
             // 
             // staTABLESUFFIX
             // 
-            this.staTABLESUFFIX.AtomType = DalteRia.AtomType.Default;
-            this.staTABLESUFFIX.ControlType = DalteRia.CtlType.STATIC;
+            this.staTABLESUFFIX.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staTABLESUFFIX.ControlType = DalteRia.CtlType.StaticText;
             this.staTABLESUFFIX.FieldName = "TABLESUFFIX";
             this.staTABLESUFFIX.Location = new System.Drawing.Point(6, 69);
             this.staTABLESUFFIX.Name = "staTABLESUFFIX";
             this.staTABLESUFFIX.Prefix = false;
-            this.staTABLESUFFIX.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ReadOnly;
+            this.staTABLESUFFIX.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staTABLESUFFIX.RowsetName = "SYSTTABLE";
             this.staTABLESUFFIX.Size = new System.Drawing.Size(40, 22);
             this.staTABLESUFFIX.TabIndex = 4;
@@ -1504,13 +1502,13 @@ namespace sollazo
             // 
             // staTABLEPREFIX
             // 
-            this.staTABLEPREFIX.AtomType = DalteRia.AtomType.Default;
-            this.staTABLEPREFIX.ControlType = DalteRia.CtlType.STATIC;
+            this.staTABLEPREFIX.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staTABLEPREFIX.ControlType = DalteRia.CtlType.StaticText;
             this.staTABLEPREFIX.FieldName = "TABLEPREFIX";
             this.staTABLEPREFIX.Location = new System.Drawing.Point(6, 41);
             this.staTABLEPREFIX.Name = "staTABLEPREFIX";
             this.staTABLEPREFIX.Prefix = false;
-            this.staTABLEPREFIX.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ReadOnly;
+            this.staTABLEPREFIX.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staTABLEPREFIX.RowsetName = "SYSTTABLE";
             this.staTABLEPREFIX.Size = new System.Drawing.Size(40, 22);
             this.staTABLEPREFIX.TabIndex = 2;
@@ -1531,13 +1529,13 @@ namespace sollazo
             // 
             // staTABLENAMECASE
             // 
-            this.staTABLENAMECASE.AtomType = DalteRia.AtomType.Default;
-            this.staTABLENAMECASE.ControlType = DalteRia.CtlType.STATIC;
+            this.staTABLENAMECASE.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staTABLENAMECASE.ControlType = DalteRia.CtlType.StaticText;
             this.staTABLENAMECASE.FieldName = "TABLENAMECASE";
             this.staTABLENAMECASE.Location = new System.Drawing.Point(11, 90);
             this.staTABLENAMECASE.Name = "staTABLENAMECASE";
             this.staTABLENAMECASE.Prefix = false;
-            this.staTABLENAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+            this.staTABLENAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
             this.staTABLENAMECASE.RowsetName = "SYSTTABLE";
             this.staTABLENAMECASE.Size = new System.Drawing.Size(78, 22);
             this.staTABLENAMECASE.TabIndex = 4;
@@ -1652,13 +1650,13 @@ namespace sollazo
             // 
             // lblTABLETYPE
             // 
-            this.lblTABLETYPE.AtomType = DalteRia.AtomType.Default;
-            this.lblTABLETYPE.ControlType = DalteRia.CtlType.STATIC;
+            this.lblTABLETYPE.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.lblTABLETYPE.ControlType = DalteRia.CtlType.StaticText;
             this.lblTABLETYPE.FieldName = "TABLETYPE";
             this.lblTABLETYPE.Location = new System.Drawing.Point(6, 3);
             this.lblTABLETYPE.Name = "lblTABLETYPE";
             this.lblTABLETYPE.Prefix = false;
-            this.lblTABLETYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ReadOnly;
+            this.lblTABLETYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.lblTABLETYPE.RowsetName = "SYSTTABLE";
             this.lblTABLETYPE.Size = new System.Drawing.Size(40, 18);
             this.lblTABLETYPE.TabIndex = 0;
@@ -1673,7 +1671,7 @@ namespace sollazo
             this.flowLayoutPanel1.SetFlowBreak(this.fldTABLETYPE, true);
             this.fldTABLETYPE.Location = new System.Drawing.Point(52, 3);
             this.fldTABLETYPE.Name = "fldTABLETYPE";
-            this.fldTABLETYPE.Placement = DalteRia.Placement.TopLeft;
+            this.fldTABLETYPE.Placement = DalteRia.Placement.ss_TOP;
             this.fldTABLETYPE.RowsetName = "SYSTTABLE";
             this.fldTABLETYPE.Size = new System.Drawing.Size(159, 32);
             this.fldTABLETYPE.TabIndex = 1;
@@ -1713,13 +1711,13 @@ namespace sollazo
             // 
             // staTABLESDESC
             // 
-            this.staTABLESDESC.AtomType = DalteRia.AtomType.Default;
-            this.staTABLESDESC.ControlType = DalteRia.CtlType.STATIC;
+            this.staTABLESDESC.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staTABLESDESC.ControlType = DalteRia.CtlType.StaticText;
             this.staTABLESDESC.FieldName = "TABLESDESC";
             this.staTABLESDESC.Location = new System.Drawing.Point(11, 120);
             this.staTABLESDESC.Name = "staTABLESDESC";
             this.staTABLESDESC.Prefix = false;
-            this.staTABLESDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ReadOnly;
+            this.staTABLESDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.NotRequired;
             this.staTABLESDESC.RowsetName = "SYSTTABLE";
             this.staTABLESDESC.Size = new System.Drawing.Size(78, 22);
             this.staTABLESDESC.TabIndex = 6;
@@ -1733,7 +1731,7 @@ namespace sollazo
             this.staLinkSECTFULLPATH.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkSECTFULLPATH.Location = new System.Drawing.Point(8, 61);
             this.staLinkSECTFULLPATH.Name = "staLinkSECTFULLPATH";
-            this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Required;
+            this.staLinkSECTFULLPATH.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.staLinkSECTFULLPATH.Size = new System.Drawing.Size(92, 24);
             this.staLinkSECTFULLPATH.TabIndex = 2;
             this.staLinkSECTFULLPATH.TabStop = true;
@@ -1746,7 +1744,7 @@ namespace sollazo
             this.staLinkAPPSYSTNAME.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.staLinkAPPSYSTNAME.Location = new System.Drawing.Point(8, 31);
             this.staLinkAPPSYSTNAME.Name = "staLinkAPPSYSTNAME";
-            this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Required;
+            this.staLinkAPPSYSTNAME.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
             this.staLinkAPPSYSTNAME.Size = new System.Drawing.Size(92, 24);
             this.staLinkAPPSYSTNAME.TabIndex = 0;
             this.staLinkAPPSYSTNAME.TabStop = true;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using DalteRia;
-using DalteRiaExt;
 using DalteRiaInternal;
 
 namespace sollazo
@@ -54,7 +53,7 @@ namespace sollazo
 		protected override void OnFieldChanged(object sender, FieldGenEventArgs e)
 		{
 			// fldTABLENAMECASE stays null until InitializeComponent has run.
-			if (fldTABLENAMECASE != null && e.FldEvent == FldEvent.Changed && e.FieldDef == fldTABLENAMECASE.FieldDef)
+			if (fldTABLENAMECASE != null && e.FldEvent == FldEvent.On_Field_Changed && e.FieldDef == fldTABLENAMECASE.FieldDef)
 			{
 				// The stored TABLENAME is the upper-case copy of what was typed, e.g. "Orders"
 				// becomes "ORDERS". Only Changed events update it.

@@ -92,7 +92,7 @@ namespace sollazo
 			RowsetTreeDef rtdSections = m_app.RowsetTreeDefs["SECTIONLST"];
 			//
 			m_rsTreeAllSect = rtdSections.RowsetTrees.Create();
-			RowsetTreeNode defSectionLst = rtdSections.Nodes[0];
+			RowsetTreeDefNode defSectionLst = rtdSections.Nodes[0];
 
 			// load
 			m_rsTreeAllSect.ReadFromDb();
@@ -146,6 +146,16 @@ namespace sollazo
 			}
 			return bRes;
 		}
+		/// <summary>
+		/// A new list lives under the "$SYSTEM" name and its root section; the sections that use it
+		/// are its USRDEFATTRLSTSYS lines.
+		/// </summary>
+		public override void SetAncesterPrimaryKey(DalteRia.Rowset rowset)
+		{
+			base.SetAncesterPrimaryKey(rowset);
+			rowset.Fields["APPSYSTNAME"].Value = "$SYSTEM";
+			rowset.Fields["SECTFULLPATH"].Value = "$ROOT.";
+		}
 		public override void InitV()
 		{
 			base.InitV();
@@ -177,7 +187,7 @@ namespace sollazo
 			Rowset rs = base.RowsetTree.RootRowset;
 			// The help link and the choice editor only make sense for an attribute already stored;
 			// both stay disabled while the list is empty or the current attribute line is new.
-			bool bEnable = rs != null  && rs.LineCount > 0 && rs.ChildRowsets["USRDEFATTR"].LineState != LineState.New;
+			bool bEnable = rs != null  && rs.LineCount > 0 && rs.ChildRowsets["USRDEFATTR"].LineState != LineState.LineState_Insert;
 			this.staLinkATTRHELP.Enabled = bEnable;
 			this.btnEditor.Enabled = bEnable;
 		}
@@ -192,7 +202,7 @@ namespace sollazo
 			copyFromMenu.Visible = false;
 			// The context-menu entry follows the hidden main-menu item, so copy-from is
 			// unavailable from both places.
-			m_ctxMenu.MenuItems[this.CMD_COPY_FROM].Enabled = copyFromMenu.Visible ;
+			m_ctxMenu.MenuItems[CMD_COPY_FROM].Enabled = copyFromMenu.Visible ;
 		}
 
 		public override void AfterOpenV(DalteRia.Framework.Window.OpenItemModeE eMode)
@@ -218,7 +228,7 @@ namespace sollazo
 			// for the manage UDA export selection command
 			m_repEditor.CommandHolder.SetCmdState(
 				"ManageUDAExport", 
-				(bEnable ? CmdHolder.CmdStateE.Normal : CmdHolder.CmdStateE.Disabled));
+				(bEnable ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED));
 
 			// enable / disable help link
 			bEnable = bEnable && rsRoot.ChildRowsets["USRDEFATTR"].LineCount > 0;
@@ -252,7 +262,7 @@ namespace sollazo
 			{
 				// The user is warned after every successful save; the text comes from the
 				// "txtChangesTakeEffect" atom.
-				MessageBox.Show(m_app.GetAtomText("txtChangesTakeEffect", AtomType.NText), m_app.GetAtomText("txtPrgTitle", AtomType.NText), 
+				MessageBox.Show(m_app.GetAtomText("txtChangesTakeEffect", AtomType.Message), m_app.GetAtomText("txtPrgTitle", AtomType.Message), 
 					MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
 			return bRes;
@@ -299,7 +309,7 @@ namespace sollazo
 				if (bRes && !this.fldATTRTYPE.FieldDef.IsNull)
 				{
 					ft = (FieldType) Convert.ToInt32(this.fldATTRTYPE.FieldDef.Value);
-					bRes = ValidateAnsChoiceB(fldANSCHOICE.FieldDef, ft, RCField.GetChoiceTypeByColumnType(ft), iMaxSize, false, LanguageCode.BilingualText);
+					bRes = ValidateAnsChoiceB(fldANSCHOICE.FieldDef, ft, RCField.GetChoiceTypeByColumnType(ft), iMaxSize, false, LanguageCode.LANGUAGE_DEFAULT);
 					if(!bRes)
 					{
 						this.tabUDAListChild.SelectedIndex = 0;
@@ -371,7 +381,7 @@ namespace sollazo
 			{
 				// Deleting a line can remove the whole list, so the section view is refilled or
 				// cleared, and the help-link state is recomputed just as after attribute commands.
-				case DalteRia.Framework.Window.sdToolbarCmd.DelLine:
+				case DalteRia.Framework.Window.sdToolbarCmd.sdDELETE_LINE:
 	
 					// fill the lvSections with the root rowset (don't check the list)
 					if (RowsetTree.RootRowset.LineCount != 0)
@@ -408,16 +418,16 @@ namespace sollazo
 				FieldType ft = (FieldType) SCUtil.ConvertToInt(this.fldATTRTYPE.FieldDef.Value);
 				switch (ft)
 				{
-						case FieldType.AnsiChar:
+						case FieldType.Integer:
 						fldATTRMAXSIZE.FieldDef.Value = "9";
 						break;
-						case FieldType.Date:
+						case FieldType.FieldType_Date:
 						fldATTRMAXSIZE.FieldDef.Value = "10";
 						break;
-						case FieldType.Time:
+						case FieldType.FieldType_Time:
 						fldATTRMAXSIZE.FieldDef.Value = "8";
 						break;
-						case FieldType.Stamp:
+						case FieldType.FieldType_DateTime:
 						fldATTRMAXSIZE.FieldDef.Value = "19";
 						break;
 						default:
@@ -606,13 +616,13 @@ namespace sollazo
 			// 
 			// staATTRSDESC
 			// 
-			this.staATTRSDESC.AtomType = DalteRia.AtomType.AText;
-			this.staATTRSDESC.ControlType = DalteRia.CtlType.Label;
+			this.staATTRSDESC.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staATTRSDESC.ControlType = DalteRia.CtlType.StaticText;
 			this.staATTRSDESC.FieldName = "ATTRSDESC";
 			this.staATTRSDESC.Location = new System.Drawing.Point(12, 89);
 			this.staATTRSDESC.Name = "staATTRSDESC";
 			this.staATTRSDESC.Prefix = false;
-			this.staATTRSDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+			this.staATTRSDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
 			this.staATTRSDESC.RowsetName = "USRDEFATTR";
 			this.staATTRSDESC.Size = new System.Drawing.Size(101, 22);
 			this.staATTRSDESC.TabIndex = 4;
@@ -621,13 +631,13 @@ namespace sollazo
 			// 
 			// staANSCHOICE
 			// 
-			this.staANSCHOICE.AtomType = DalteRia.AtomType.AText;
-			this.staANSCHOICE.ControlType = DalteRia.CtlType.Label;
+			this.staANSCHOICE.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staANSCHOICE.ControlType = DalteRia.CtlType.StaticText;
 			this.staANSCHOICE.FieldName = "ANSCHOICE";
 			this.staANSCHOICE.Location = new System.Drawing.Point(12, 206);
 			this.staANSCHOICE.Name = "staANSCHOICE";
 			this.staANSCHOICE.Prefix = false;
-			this.staANSCHOICE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+			this.staANSCHOICE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
 			this.staANSCHOICE.RowsetName = "USRDEFATTR";
 			this.staANSCHOICE.Size = new System.Drawing.Size(101, 22);
 			this.staANSCHOICE.TabIndex = 17;
@@ -641,7 +651,7 @@ namespace sollazo
 			this.staLinkATTRHELP.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.staLinkATTRHELP.Location = new System.Drawing.Point(9, 235);
 			this.staLinkATTRHELP.Name = "staLinkATTRHELP";
-			this.staLinkATTRHELP.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.Required;
+			this.staLinkATTRHELP.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
 			this.staLinkATTRHELP.Size = new System.Drawing.Size(106, 16);
 			this.staLinkATTRHELP.TabIndex = 20;
 			this.staLinkATTRHELP.TabStop = true;
@@ -686,13 +696,13 @@ namespace sollazo
 			// 
 			// staATTRMAXSIZE
 			// 
-			this.staATTRMAXSIZE.AtomType = DalteRia.AtomType.AText;
-			this.staATTRMAXSIZE.ControlType = DalteRia.CtlType.Label;
+			this.staATTRMAXSIZE.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staATTRMAXSIZE.ControlType = DalteRia.CtlType.StaticText;
 			this.staATTRMAXSIZE.FieldName = "ATTRMAXSIZE";
 			this.staATTRMAXSIZE.Location = new System.Drawing.Point(440, 177);
 			this.staATTRMAXSIZE.Name = "staATTRMAXSIZE";
 			this.staATTRMAXSIZE.Prefix = false;
-			this.staATTRMAXSIZE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+			this.staATTRMAXSIZE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
 			this.staATTRMAXSIZE.RowsetName = "USRDEFATTR";
 			this.staATTRMAXSIZE.Size = new System.Drawing.Size(96, 22);
 			this.staATTRMAXSIZE.TabIndex = 13;
@@ -703,7 +713,7 @@ namespace sollazo
 			// 
 			this.fldCTLTYPE.BackColor = System.Drawing.SystemColors.Window;
 			this.fldCTLTYPE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldCTLTYPE.ControlType = DalteRia.CtlType.ComboBox;
+			this.fldCTLTYPE.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldCTLTYPE.DropDownWidth = 232;
 			this.fldCTLTYPE.FieldName = "ATTRCTLTYPE";
 			this.fldCTLTYPE.Location = new System.Drawing.Point(125, 177);
@@ -714,13 +724,13 @@ namespace sollazo
 			// 
 			// staCTLTYPE
 			// 
-			this.staCTLTYPE.AtomType = DalteRia.AtomType.AText;
-			this.staCTLTYPE.ControlType = DalteRia.CtlType.Label;
+			this.staCTLTYPE.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staCTLTYPE.ControlType = DalteRia.CtlType.StaticText;
 			this.staCTLTYPE.FieldName = "ATTRCTLTYPE";
 			this.staCTLTYPE.Location = new System.Drawing.Point(12, 177);
 			this.staCTLTYPE.Name = "staCTLTYPE";
 			this.staCTLTYPE.Prefix = false;
-			this.staCTLTYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+			this.staCTLTYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
 			this.staCTLTYPE.RowsetName = "USRDEFATTR";
 			this.staCTLTYPE.Size = new System.Drawing.Size(101, 22);
 			this.staCTLTYPE.TabIndex = 11;
@@ -752,13 +762,13 @@ namespace sollazo
 			// 
 			// staANSDEFAULT
 			// 
-			this.staANSDEFAULT.AtomType = DalteRia.AtomType.AText;
-			this.staANSDEFAULT.ControlType = DalteRia.CtlType.Label;
+			this.staANSDEFAULT.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staANSDEFAULT.ControlType = DalteRia.CtlType.StaticText;
 			this.staANSDEFAULT.FieldName = "ANSDEFAULT";
 			this.staANSDEFAULT.Location = new System.Drawing.Point(12, 206);
 			this.staANSDEFAULT.Name = "staANSDEFAULT";
 			this.staANSDEFAULT.Prefix = false;
-			this.staANSDEFAULT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+			this.staANSDEFAULT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
 			this.staANSDEFAULT.RowsetName = "USRDEFATTR";
 			this.staANSDEFAULT.Size = new System.Drawing.Size(101, 22);
 			this.staANSDEFAULT.TabIndex = 15;
@@ -770,7 +780,7 @@ namespace sollazo
 			// 
 			this.fldATTRTYPE.BackColor = System.Drawing.SystemColors.Window;
 			this.fldATTRTYPE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldATTRTYPE.ControlType = DalteRia.CtlType.ComboBox;
+			this.fldATTRTYPE.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldATTRTYPE.DropDownWidth = 232;
 			this.fldATTRTYPE.FieldName = "ATTRTYPE";
 			this.fldATTRTYPE.Location = new System.Drawing.Point(125, 148);
@@ -782,13 +792,13 @@ namespace sollazo
 			// 
 			// staATTRTYPE
 			// 
-			this.staATTRTYPE.AtomType = DalteRia.AtomType.AText;
-			this.staATTRTYPE.ControlType = DalteRia.CtlType.Label;
+			this.staATTRTYPE.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staATTRTYPE.ControlType = DalteRia.CtlType.StaticText;
 			this.staATTRTYPE.FieldName = "ATTRTYPE";
 			this.staATTRTYPE.Location = new System.Drawing.Point(12, 148);
 			this.staATTRTYPE.Name = "staATTRTYPE";
 			this.staATTRTYPE.Prefix = false;
-			this.staATTRTYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+			this.staATTRTYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
 			this.staATTRTYPE.RowsetName = "USRDEFATTR";
 			this.staATTRTYPE.Size = new System.Drawing.Size(64, 22);
 			this.staATTRTYPE.TabIndex = 9;
@@ -797,13 +807,13 @@ namespace sollazo
 			// 
 			// staATTRCAT
 			// 
-			this.staATTRCAT.AtomType = DalteRia.AtomType.AText;
-			this.staATTRCAT.ControlType = DalteRia.CtlType.Label;
+			this.staATTRCAT.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staATTRCAT.ControlType = DalteRia.CtlType.StaticText;
 			this.staATTRCAT.FieldName = "ATTRCAT";
 			this.staATTRCAT.Location = new System.Drawing.Point(12, 119);
 			this.staATTRCAT.Name = "staATTRCAT";
 			this.staATTRCAT.Prefix = false;
-			this.staATTRCAT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+			this.staATTRCAT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
 			this.staATTRCAT.RowsetName = "USRDEFATTR";
 			this.staATTRCAT.Size = new System.Drawing.Size(101, 22);
 			this.staATTRCAT.TabIndex = 6;
@@ -823,13 +833,13 @@ namespace sollazo
 			// 
 			// staATTRPROMPT
 			// 
-			this.staATTRPROMPT.AtomType = DalteRia.AtomType.AText;
-			this.staATTRPROMPT.ControlType = DalteRia.CtlType.Label;
+			this.staATTRPROMPT.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staATTRPROMPT.ControlType = DalteRia.CtlType.StaticText;
 			this.staATTRPROMPT.FieldName = "ATTRPROMPT";
 			this.staATTRPROMPT.Location = new System.Drawing.Point(12, 61);
 			this.staATTRPROMPT.Name = "staATTRPROMPT";
 			this.staATTRPROMPT.Prefix = false;
-			this.staATTRPROMPT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+			this.staATTRPROMPT.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
 			this.staATTRPROMPT.RowsetName = "USRDEFATTR";
 			this.staATTRPROMPT.Size = new System.Drawing.Size(101, 22);
 			this.staATTRPROMPT.TabIndex = 2;
@@ -849,13 +859,13 @@ namespace sollazo
 			// 
 			// staATTRNAME
 			// 
-			this.staATTRNAME.AtomType = DalteRia.AtomType.AText;
-			this.staATTRNAME.ControlType = DalteRia.CtlType.Label;
+			this.staATTRNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staATTRNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staATTRNAME.FieldName = "ATTRNAME";
 			this.staATTRNAME.Location = new System.Drawing.Point(12, 32);
 			this.staATTRNAME.Name = "staATTRNAME";
 			this.staATTRNAME.Prefix = false;
-			this.staATTRNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+			this.staATTRNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
 			this.staATTRNAME.RowsetName = "USRDEFATTR";
 			this.staATTRNAME.Size = new System.Drawing.Size(101, 22);
 			this.staATTRNAME.TabIndex = 0;
@@ -868,7 +878,7 @@ namespace sollazo
 			this.tbAttributes.Name = "tbAttributes";
 			this.tbAttributes.Size = new System.Drawing.Size(660, 24);
 			this.tbAttributes.TabIndex = 0;
-			this.tbAttributes.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.Medium;
+			this.tbAttributes.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.CX_24_CY_24;
 			// 
 			// tabPageSections
 			// 
@@ -909,7 +919,7 @@ namespace sollazo
 			this.lvSections.ShadeColor = System.Drawing.Color.WhiteSmoke;
 			this.lvSections.Shaded = false;
 			this.lvSections.Size = new System.Drawing.Size(501, 359);
-			this.lvSections.SizeMethod = DalteRia.Toolkit.Window.ListViewBase.SizeMethodE.ListViewColumn;
+			this.lvSections.SizeMethod = DalteRia.Toolkit.Window.ListViewBase.SizeMethodE.SizeAllColumns;
 			this.lvSections.SmallImageList = this.images;
 			this.lvSections.TabIndex = 18;
 			this.lvSections.UpButton = null;
@@ -924,7 +934,7 @@ namespace sollazo
 			this.tbSections.Name = "tbSections";
 			this.tbSections.Size = new System.Drawing.Size(660, 24);
 			this.tbSections.TabIndex = 64;
-			this.tbSections.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.Medium;
+			this.tbSections.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.CX_24_CY_24;
 			this.tbSections.Visible = false;
 			// 
 			// fldLASTMODIFDATE
@@ -941,13 +951,13 @@ namespace sollazo
 			// 
 			// staLASTMODIFDATE
 			// 
-			this.staLASTMODIFDATE.AtomType = DalteRia.AtomType.AText;
-			this.staLASTMODIFDATE.ControlType = DalteRia.CtlType.Label;
+			this.staLASTMODIFDATE.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staLASTMODIFDATE.ControlType = DalteRia.CtlType.StaticText;
 			this.staLASTMODIFDATE.FieldName = "LASTMODIFDATE";
 			this.staLASTMODIFDATE.Location = new System.Drawing.Point(12, 120);
 			this.staLASTMODIFDATE.Name = "staLASTMODIFDATE";
 			this.staLASTMODIFDATE.Prefix = false;
-			this.staLASTMODIFDATE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+			this.staLASTMODIFDATE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
 			this.staLASTMODIFDATE.RowsetName = "USRDEFATTRLST";
 			this.staLASTMODIFDATE.Size = new System.Drawing.Size(84, 22);
 			this.staLASTMODIFDATE.TabIndex = 6;
@@ -968,13 +978,13 @@ namespace sollazo
 			// 
 			// staCREATIONDATE
 			// 
-			this.staCREATIONDATE.AtomType = DalteRia.AtomType.AText;
-			this.staCREATIONDATE.ControlType = DalteRia.CtlType.Label;
+			this.staCREATIONDATE.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staCREATIONDATE.ControlType = DalteRia.CtlType.StaticText;
 			this.staCREATIONDATE.FieldName = "CREATIONDATE";
 			this.staCREATIONDATE.Location = new System.Drawing.Point(12, 90);
 			this.staCREATIONDATE.Name = "staCREATIONDATE";
 			this.staCREATIONDATE.Prefix = false;
-			this.staCREATIONDATE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+			this.staCREATIONDATE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
 			this.staCREATIONDATE.RowsetName = "USRDEFATTRLST";
 			this.staCREATIONDATE.Size = new System.Drawing.Size(84, 22);
 			this.staCREATIONDATE.TabIndex = 4;
@@ -994,13 +1004,13 @@ namespace sollazo
 			// 
 			// staATTRLSTNAME
 			// 
-			this.staATTRLSTNAME.AtomType = DalteRia.AtomType.AText;
-			this.staATTRLSTNAME.ControlType = DalteRia.CtlType.Label;
+			this.staATTRLSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staATTRLSTNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staATTRLSTNAME.FieldName = "ATTRLSTNAME";
 			this.staATTRLSTNAME.Location = new System.Drawing.Point(12, 32);
 			this.staATTRLSTNAME.Name = "staATTRLSTNAME";
 			this.staATTRLSTNAME.Prefix = false;
-			this.staATTRLSTNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+			this.staATTRLSTNAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
 			this.staATTRLSTNAME.RowsetName = "USRDEFATTRLST";
 			this.staATTRLSTNAME.Size = new System.Drawing.Size(84, 22);
 			this.staATTRLSTNAME.TabIndex = 0;
@@ -1013,7 +1023,7 @@ namespace sollazo
 			this.tbUsrDefAttrLst.Name = "tbUsrDefAttrLst";
 			this.tbUsrDefAttrLst.Size = new System.Drawing.Size(728, 24);
 			this.tbUsrDefAttrLst.TabIndex = 0;
-			this.tbUsrDefAttrLst.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.Medium;
+			this.tbUsrDefAttrLst.ToolBarButtonSize = DalteRia.Framework.Window.RowsetTreeDefNodeToolbar.ToolBarSize.CX_24_CY_24;
 			// 
 			// tabUDAList
 			// 
@@ -1059,13 +1069,13 @@ namespace sollazo
 			// 
 			// staATTRLSTSDESC
 			// 
-			this.staATTRLSTSDESC.AtomType = DalteRia.AtomType.AText;
-			this.staATTRLSTSDESC.ControlType = DalteRia.CtlType.Label;
+			this.staATTRLSTSDESC.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staATTRLSTSDESC.ControlType = DalteRia.CtlType.StaticText;
 			this.staATTRLSTSDESC.FieldName = "ATTRLSTSDESC";
 			this.staATTRLSTSDESC.Location = new System.Drawing.Point(12, 60);
 			this.staATTRLSTSDESC.Name = "staATTRLSTSDESC";
 			this.staATTRLSTSDESC.Prefix = false;
-			this.staATTRLSTSDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.Required;
+			this.staATTRLSTSDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
 			this.staATTRLSTSDESC.RowsetName = "USRDEFATTRLST";
 			this.staATTRLSTSDESC.Size = new System.Drawing.Size(84, 22);
 			this.staATTRLSTSDESC.TabIndex = 2;

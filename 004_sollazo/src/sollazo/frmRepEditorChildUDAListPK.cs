@@ -73,7 +73,7 @@ namespace sollazo
             this.fldATTRLSTNAME.BackColor = System.Drawing.SystemColors.Window;
             this.fldATTRLSTNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldATTRLSTNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.fldATTRLSTNAME.ControlType = DalteRia.CtlType.Field;
+            this.fldATTRLSTNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.fldATTRLSTNAME.DropDownWidth = 380;
             this.fldATTRLSTNAME.FieldName = "ATTRLSTNAME";
             this.fldATTRLSTNAME.RowsetName = "LISTVIEWUDALST";
@@ -82,7 +82,7 @@ namespace sollazo
             this.fldATTRLSTNAME.Location = new System.Drawing.Point(109, 13);
             this.fldATTRLSTNAME.Multiline = false;
             this.fldATTRLSTNAME.Name = "fldATTRLSTNAME";
-            this.fldATTRLSTNAME.Placement = DalteRia.Placement.sbHorz;
+            this.fldATTRLSTNAME.Placement = DalteRia.Placement.ss_TOP;
             this.fldATTRLSTNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.fldATTRLSTNAME.Size = new System.Drawing.Size(380, 22);
             this.fldATTRLSTNAME.TabIndex = 1;
@@ -91,9 +91,9 @@ namespace sollazo
             // staATTRLSTNAME
             // 
             this.staATTRLSTNAME.AtomName = "";
-            this.staATTRLSTNAME.AtomType = DalteRia.AtomType.satShared;
+            this.staATTRLSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
             this.staATTRLSTNAME.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.staATTRLSTNAME.ControlType = DalteRia.CtlType.Static;
+            this.staATTRLSTNAME.ControlType = DalteRia.CtlType.StaticText;
             this.staATTRLSTNAME.FieldName = "ATTRLSTNAME";
             this.staATTRLSTNAME.RowsetName = "LISTVIEWUDALST";
             this.staATTRLSTNAME.Location = new System.Drawing.Point(8, 16);

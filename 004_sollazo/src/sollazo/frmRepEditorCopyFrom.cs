@@ -35,7 +35,12 @@ namespace sollazo
 			
 			//set the rowset instance to use when duplicating 
 			if (rsDef != null)
-				m_rowset = rsDef.Rowsets.Count > 0 ? rsDef.Rowsets[0] : rsDef.Rowsets.Create(RowsetType.Data);
+			{
+				m_rowset = rsDef.Rowsets.Count > 0 ? rsDef.Rowsets[0] : rsDef.Rowsets.Create(RowsetType.Default);
+				// the dialog's choices are the fields of its one line
+				if (m_rowset.LineCount == 0)
+					m_rowset.AddBlankLine();
+			}
 			else
 				m_rowset = null;
 		}
@@ -97,8 +102,8 @@ namespace sollazo
 						}
 						else
 						{
-							string sMessage = String.Format(app.GetAtomText("errCopyFromDuplicate",AtomType.Error),selcted);
-							MessageBox.Show(this,sMessage,app.GetAtomText("txtPrgTitle",AtomType.Label));
+							string sMessage = String.Format(app.GetAtomText("errCopyFromDuplicate",AtomType.ErrorMessage),selcted);
+							MessageBox.Show(this,sMessage,app.GetAtomText("txtPrgTitle",AtomType.Message));
 						}
 					}
 				}
@@ -149,7 +154,7 @@ namespace sollazo
 				{
 					// Returns the first multiselect field found in control order, searching
 					// children depth-first, so only one such field per form is honoured.
-					if(RepFld.FieldDef.Type==FieldType.MULTISELECT || RepFld.FieldDef.Type==FieldType.MULTISELECTONLY)
+					if(RepFld.FieldDef.Type==FieldType.MultipleCheckboxes || RepFld.FieldDef.Type==FieldType.multiChoiceOrdered)
 					{
 						repFld=RepFld;
 						break;
@@ -221,8 +226,8 @@ namespace sollazo
 			// staAdvice
 			// 
 			this.staAdvice.AtomName = "txtCopyFromAdvice";
-			this.staAdvice.AtomType = DalteRia.AtomType.Label;
-			this.staAdvice.ControlType = DalteRia.CtlType.Label;
+			this.staAdvice.AtomType = DalteRia.AtomType.Message;
+			this.staAdvice.ControlType = DalteRia.CtlType.StaticText;
 			this.staAdvice.Location = new System.Drawing.Point(34, 12);
 			this.staAdvice.Name = "staAdvice";
 			this.staAdvice.Prefix = false;

@@ -175,7 +175,7 @@ namespace sollazo
 			// 
 			this.fldAPPSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldAPPSYSTNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.ComboBox;
+			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldAPPSYSTNAME.DropDownWidth = 288;
 			this.fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.fldAPPSYSTNAME.Location = new System.Drawing.Point(124, 16);
@@ -186,8 +186,8 @@ namespace sollazo
 			// 
 			// staAPPSYSTNAME
 			// 
-			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.Field;
-			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.Label;
+			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.staAPPSYSTNAME.Location = new System.Drawing.Point(8, 19);
 			this.staAPPSYSTNAME.Name = "staAPPSYSTNAME";
@@ -200,8 +200,8 @@ namespace sollazo
 			// 
 			// staSECTFULLPATH
 			// 
-			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.Field;
-			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.Label;
+			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.StaticText;
 			this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 48);
 			this.staSECTFULLPATH.Name = "staSECTFULLPATH";
@@ -216,7 +216,7 @@ namespace sollazo
 			// 
 			this.fldSECTFULLPATH.BackColor = System.Drawing.SystemColors.Window;
 			this.fldSECTFULLPATH.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.ComboBox;
+			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldSECTFULLPATH.DropDownWidth = 288;
 			this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.fldSECTFULLPATH.Location = new System.Drawing.Point(124, 45);
@@ -238,7 +238,7 @@ namespace sollazo
 			// fldACTIONNAMECHOICE
 			// 
 			this.fldACTIONNAMECHOICE.BackColor = System.Drawing.SystemColors.Window;
-			this.fldACTIONNAMECHOICE.ControlType = DalteRia.CtlType.ListBox;
+			this.fldACTIONNAMECHOICE.ControlType = DalteRia.CtlType.ChoiceScrollList;
 			this.fldACTIONNAMECHOICE.DropDownWidth = 408;
 			this.fldACTIONNAMECHOICE.FieldName = "ACTIONNAMECHOICE";
 			this.fldACTIONNAMECHOICE.Location = new System.Drawing.Point(8, 16);
@@ -277,7 +277,7 @@ namespace sollazo
 			// 
 			this.fldMODNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldMODNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldMODNAME.ControlType = DalteRia.CtlType.ComboBox;
+			this.fldMODNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldMODNAME.DropDownWidth = 288;
 			this.fldMODNAME.FieldName = "MODNAME";
 			this.fldMODNAME.Location = new System.Drawing.Point(124, 74);
@@ -288,8 +288,8 @@ namespace sollazo
 			// 
 			// staMODNAME
 			// 
-			this.staMODNAME.AtomType = DalteRia.AtomType.Field;
-			this.staMODNAME.ControlType = DalteRia.CtlType.Label;
+			this.staMODNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staMODNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staMODNAME.FieldName = "MODNAME";
 			this.staMODNAME.Location = new System.Drawing.Point(8, 77);
 			this.staMODNAME.Name = "staMODNAME";

@@ -47,17 +47,17 @@ namespace sollazo
 					strGroupName = "grpSqlCommands";
 					strAtomName = "SQLCOMMAND";
 					break;
-				case AtomType.SCRIPT:
+				case AtomType.ScriptText:
 					strFormName = "frmRepEditorCopyFromScript";
 					strGroupName = "grpScripts";
 					strAtomName = "SCRIPT";
 					break;
-				case AtomType.METASCRIPT:
+				case AtomType.MetaScriptAtom:
 					strFormName = "frmRepEditorCopyFromMetaScript";
 					strGroupName = "grpMetaScripts";
 					strAtomName = "METASCRIPT";
 					break;
-				case AtomType.MESSAGEERROR:
+				case AtomType.ErrorMessage:
 					strFormName = "frmRepEditorCopyFromMessageError";
 					strGroupName = "grpErrorMessages";
 					strAtomName = "MESSAGEERROR";
@@ -136,13 +136,13 @@ namespace sollazo
 			this.fldAPPSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldAPPSYSTNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldAPPSYSTNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.FIELD;
+			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.fldAPPSYSTNAME.DropDownWidth = 288;
 			this.fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.fldAPPSYSTNAME.RowsetName = "CFALLATOM";
 			this.fldAPPSYSTNAME.Location = new System.Drawing.Point(124, 16);
 			this.fldAPPSYSTNAME.Name = "fldAPPSYSTNAME";
-			this.fldAPPSYSTNAME.Placement = DalteRia.Placement.TRANSACTION;
+			this.fldAPPSYSTNAME.Placement = DalteRia.Placement.Default;
 			this.fldAPPSYSTNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldAPPSYSTNAME.Size = new System.Drawing.Size(308, 22);
 			this.fldAPPSYSTNAME.TabIndex = 0;
@@ -150,8 +150,8 @@ namespace sollazo
 			// 
 			// staAPPSYSTNAME
 			// 
-			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.NULL;
-			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.LABEL;
+			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.staAPPSYSTNAME.RowsetName = "CFALLATOM";
 			this.staAPPSYSTNAME.Location = new System.Drawing.Point(8, 19);
@@ -164,8 +164,8 @@ namespace sollazo
 			// 
 			// staSECTFULLPATH
 			// 
-			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.NULL;
-			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.LABEL;
+			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.StaticText;
 			this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.staSECTFULLPATH.RowsetName = "CFALLATOM";
 			this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 48);
@@ -181,13 +181,13 @@ namespace sollazo
 			this.fldSECTFULLPATH.BackColor = System.Drawing.SystemColors.Window;
 			this.fldSECTFULLPATH.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldSECTFULLPATH.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.FIELD;
+			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.fldSECTFULLPATH.DropDownWidth = 288;
 			this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.fldSECTFULLPATH.RowsetName = "CFALLATOM";
 			this.fldSECTFULLPATH.Location = new System.Drawing.Point(124, 45);
 			this.fldSECTFULLPATH.Name = "fldSECTFULLPATH";
-			this.fldSECTFULLPATH.Placement = DalteRia.Placement.TRANSACTION;
+			this.fldSECTFULLPATH.Placement = DalteRia.Placement.Default;
 			this.fldSECTFULLPATH.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldSECTFULLPATH.Size = new System.Drawing.Size(308, 22);
 			this.fldSECTFULLPATH.TabIndex = 1;
@@ -208,13 +208,13 @@ namespace sollazo
 			this.fldSTRNAMECHOICE.BackColor = System.Drawing.SystemColors.Window;
 			this.fldSTRNAMECHOICE.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldSTRNAMECHOICE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			this.fldSTRNAMECHOICE.ControlType = DalteRia.CtlType.LIST;
+			this.fldSTRNAMECHOICE.ControlType = DalteRia.CtlType.ChoiceScrollList;
 			this.fldSTRNAMECHOICE.DropDownWidth = 408;
 			this.fldSTRNAMECHOICE.FieldName = "STRNAMECHOICE";
 			this.fldSTRNAMECHOICE.RowsetName = "CFALLATOM";
 			this.fldSTRNAMECHOICE.Location = new System.Drawing.Point(8, 16);
 			this.fldSTRNAMECHOICE.Name = "fldSTRNAMECHOICE";
-			this.fldSTRNAMECHOICE.Placement = DalteRia.Placement.TRANSACTION;
+			this.fldSTRNAMECHOICE.Placement = DalteRia.Placement.Default;
 			this.fldSTRNAMECHOICE.ScrollBars = System.Windows.Forms.ScrollBars.Both;
 			this.fldSTRNAMECHOICE.Size = new System.Drawing.Size(408, 185);
 			this.fldSTRNAMECHOICE.TabIndex = 0;
@@ -250,13 +250,13 @@ namespace sollazo
 			this.fldMODNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldMODNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldMODNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldMODNAME.ControlType = DalteRia.CtlType.FIELD;
+			this.fldMODNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.fldMODNAME.DropDownWidth = 288;
 			this.fldMODNAME.FieldName = "MODNAME";
 			this.fldMODNAME.RowsetName = "CFALLATOM";
 			this.fldMODNAME.Location = new System.Drawing.Point(124, 74);
 			this.fldMODNAME.Name = "fldMODNAME";
-			this.fldMODNAME.Placement = DalteRia.Placement.TRANSACTION;
+			this.fldMODNAME.Placement = DalteRia.Placement.Default;
 			this.fldMODNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldMODNAME.Size = new System.Drawing.Size(308, 22);
 			this.fldMODNAME.TabIndex = 2;
@@ -264,8 +264,8 @@ namespace sollazo
 			// 
 			// staMODNAME
 			// 
-			this.staMODNAME.AtomType = DalteRia.AtomType.NULL;
-			this.staMODNAME.ControlType = DalteRia.CtlType.LABEL;
+			this.staMODNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staMODNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staMODNAME.FieldName = "MODNAME";
 			this.staMODNAME.RowsetName = "CFALLATOM";
 			this.staMODNAME.Location = new System.Drawing.Point(8, 77);

@@ -210,13 +210,13 @@ namespace sollazo
 			this.fldAPPSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldAPPSYSTNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldAPPSYSTNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.edDropDownList;
+			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldAPPSYSTNAME.DropDownWidth = 288;
 			this.fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.fldAPPSYSTNAME.RowsetName = "CFBLOB";
 			this.fldAPPSYSTNAME.Location = new System.Drawing.Point(124, 16);
 			this.fldAPPSYSTNAME.Name = "fldAPPSYSTNAME";
-			this.fldAPPSYSTNAME.Placement = DalteRia.Placement.composite;
+			this.fldAPPSYSTNAME.Placement = DalteRia.Placement.Default;
 			this.fldAPPSYSTNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldAPPSYSTNAME.Size = new System.Drawing.Size(308, 23);
 			this.fldAPPSYSTNAME.TabIndex = 0;
@@ -224,8 +224,8 @@ namespace sollazo
 			//
 			// staAPPSYSTNAME
 			//
-			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.character;
-			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.edStat;
+			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.staAPPSYSTNAME.RowsetName = "CFBLOB";
 			this.staAPPSYSTNAME.Location = new System.Drawing.Point(8, 19);
@@ -238,8 +238,8 @@ namespace sollazo
 			//
 			// staSECTFULLPATH
 			//
-			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.character;
-			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.edStat;
+			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.StaticText;
 			this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.staSECTFULLPATH.RowsetName = "CFBLOB";
 			this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 48);
@@ -255,13 +255,13 @@ namespace sollazo
 			this.fldSECTFULLPATH.BackColor = System.Drawing.SystemColors.Window;
 			this.fldSECTFULLPATH.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldSECTFULLPATH.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.edDropDownList;
+			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldSECTFULLPATH.DropDownWidth = 288;
 			this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.fldSECTFULLPATH.RowsetName = "CFBLOB";
 			this.fldSECTFULLPATH.Location = new System.Drawing.Point(124, 45);
 			this.fldSECTFULLPATH.Name = "fldSECTFULLPATH";
-			this.fldSECTFULLPATH.Placement = DalteRia.Placement.composite;
+			this.fldSECTFULLPATH.Placement = DalteRia.Placement.Default;
 			this.fldSECTFULLPATH.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldSECTFULLPATH.Size = new System.Drawing.Size(308, 23);
 			this.fldSECTFULLPATH.TabIndex = 1;
@@ -288,7 +288,7 @@ namespace sollazo
 			this.fldBLOBNAMECHOICE.RowsetName = "CFBLOB";
 			this.fldBLOBNAMECHOICE.Location = new System.Drawing.Point(8, 16);
 			this.fldBLOBNAMECHOICE.Name = "fldBLOBNAMECHOICE";
-			this.fldBLOBNAMECHOICE.Placement = DalteRia.Placement.composite;
+			this.fldBLOBNAMECHOICE.Placement = DalteRia.Placement.Default;
 			this.fldBLOBNAMECHOICE.ScrollBars = System.Windows.Forms.ScrollBars.Both;
 			this.fldBLOBNAMECHOICE.Size = new System.Drawing.Size(408, 175);
 			this.fldBLOBNAMECHOICE.TabIndex = 0;
@@ -324,13 +324,13 @@ namespace sollazo
 			this.fldMODNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldMODNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldMODNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldMODNAME.ControlType = DalteRia.CtlType.edDropDownList;
+			this.fldMODNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldMODNAME.DropDownWidth = 288;
 			this.fldMODNAME.FieldName = "MODNAME";
 			this.fldMODNAME.RowsetName = "CFBLOB";
 			this.fldMODNAME.Location = new System.Drawing.Point(124, 74);
 			this.fldMODNAME.Name = "fldMODNAME";
-			this.fldMODNAME.Placement = DalteRia.Placement.composite;
+			this.fldMODNAME.Placement = DalteRia.Placement.Default;
 			this.fldMODNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldMODNAME.Size = new System.Drawing.Size(308, 23);
 			this.fldMODNAME.TabIndex = 2;
@@ -338,8 +338,8 @@ namespace sollazo
 			//
 			// staMODNAME
 			//
-			this.staMODNAME.AtomType = DalteRia.AtomType.character;
-			this.staMODNAME.ControlType = DalteRia.CtlType.edStat;
+			this.staMODNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staMODNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staMODNAME.FieldName = "MODNAME";
 			this.staMODNAME.RowsetName = "CFBLOB";
 			this.staMODNAME.Location = new System.Drawing.Point(8, 77);

@@ -41,7 +41,7 @@ namespace sollazo
 		{
 			InitializeComponent();
 
-			m_rsChainingView = app.RowsetDefs["CFChainingView"].Rowsets.Create(RowsetType.QBuffer);
+			m_rsChainingView = app.RowsetDefs["CFChainingView"].Rowsets.Create(RowsetType.RowsetType_Find);
 
 			string strOrderBy;
 
@@ -267,7 +267,7 @@ namespace sollazo
 			this.lvChaining.ShadeColor = System.Drawing.Color.WhiteSmoke;
 			this.lvChaining.Shaded = false;
 			this.lvChaining.Size = new System.Drawing.Size(408, 238);
-			this.lvChaining.SizeMethod = DalteRia.Toolkit.Window.ListViewBase.SizeMethodE.RowsetSet;
+			this.lvChaining.SizeMethod = DalteRia.Toolkit.Window.ListViewBase.SizeMethodE.ListViewTextSizeMethod;
 			this.lvChaining.TabIndex = 0;
 			this.lvChaining.UpButton = null;
 			this.lvChaining.UseCompatibleStateImageBehavior = false;
@@ -279,7 +279,7 @@ namespace sollazo
 			// fldSECTFULLPATH
 			// 
 			this.fldSECTFULLPATH.BackColor = System.Drawing.SystemColors.Window;
-			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.Dropbox;
+			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldSECTFULLPATH.DropDownWidth = 288;
 			this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.fldSECTFULLPATH.Location = new System.Drawing.Point(124, 45);
@@ -291,7 +291,7 @@ namespace sollazo
 			// 
 			// staSECTFULLPATH
 			// 
-			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.Char;
+			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.UNDEFINED;
 			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.StaticText;
 			this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 48);
@@ -305,7 +305,7 @@ namespace sollazo
 			// 
 			// staAPPOWNSYSTNAME
 			// 
-			this.staAPPOWNSYSTNAME.AtomType = DalteRia.AtomType.Char;
+			this.staAPPOWNSYSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
 			this.staAPPOWNSYSTNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staAPPOWNSYSTNAME.FieldName = "APPOWNSYSTNAME";
 			this.staAPPOWNSYSTNAME.Location = new System.Drawing.Point(8, 19);
@@ -320,7 +320,7 @@ namespace sollazo
 			// fldAPPOWNSYSTNAME
 			// 
 			this.fldAPPOWNSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
-			this.fldAPPOWNSYSTNAME.ControlType = DalteRia.CtlType.Dropbox;
+			this.fldAPPOWNSYSTNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldAPPOWNSYSTNAME.DropDownWidth = 288;
 			this.fldAPPOWNSYSTNAME.FieldName = "APPOWNSYSTNAME";
 			this.fldAPPOWNSYSTNAME.Location = new System.Drawing.Point(124, 16);

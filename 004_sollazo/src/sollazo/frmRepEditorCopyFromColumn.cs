@@ -185,7 +185,7 @@ namespace sollazo
 			this.fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.fldAPPSYSTNAME.Location = new System.Drawing.Point(124, 16);
 			this.fldAPPSYSTNAME.Name = "fldAPPSYSTNAME";
-			this.fldAPPSYSTNAME.Placement = DalteRia.Placement.Parameter;
+			this.fldAPPSYSTNAME.Placement = DalteRia.Placement.Default;
 			this.fldAPPSYSTNAME.RowsetName = "CFCOLUMN";
 			this.fldAPPSYSTNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldAPPSYSTNAME.Size = new System.Drawing.Size(308, 22);
@@ -194,8 +194,8 @@ namespace sollazo
 			// 
 			// staAPPSYSTNAME
 			// 
-			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.CData;
-			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.Stat;
+			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.staAPPSYSTNAME.Location = new System.Drawing.Point(8, 19);
 			this.staAPPSYSTNAME.Name = "staAPPSYSTNAME";
@@ -208,8 +208,8 @@ namespace sollazo
 			// 
 			// staSECTFULLPATH
 			// 
-			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.CData;
-			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.Stat;
+			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.StaticText;
 			this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 48);
 			this.staSECTFULLPATH.Name = "staSECTFULLPATH";
@@ -230,7 +230,7 @@ namespace sollazo
 			this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.fldSECTFULLPATH.Location = new System.Drawing.Point(124, 45);
 			this.fldSECTFULLPATH.Name = "fldSECTFULLPATH";
-			this.fldSECTFULLPATH.Placement = DalteRia.Placement.Parameter;
+			this.fldSECTFULLPATH.Placement = DalteRia.Placement.Default;
 			this.fldSECTFULLPATH.RowsetName = "CFCOLUMN";
 			this.fldSECTFULLPATH.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldSECTFULLPATH.Size = new System.Drawing.Size(308, 22);
@@ -257,7 +257,7 @@ namespace sollazo
 			this.fldCOLNAMECHOICE.FieldName = "COLNAMECHOICE";
 			this.fldCOLNAMECHOICE.Location = new System.Drawing.Point(8, 16);
 			this.fldCOLNAMECHOICE.Name = "fldCOLNAMECHOICE";
-			this.fldCOLNAMECHOICE.Placement = DalteRia.Placement.Parameter;
+			this.fldCOLNAMECHOICE.Placement = DalteRia.Placement.Default;
 			this.fldCOLNAMECHOICE.RowsetName = "CFCOLUMN";
 			this.fldCOLNAMECHOICE.ScrollBars = System.Windows.Forms.ScrollBars.Both;
 			this.fldCOLNAMECHOICE.Size = new System.Drawing.Size(408, 175);

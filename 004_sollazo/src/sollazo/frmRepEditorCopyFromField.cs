@@ -170,7 +170,7 @@ namespace sollazo
 			this.fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.fldAPPSYSTNAME.Location = new System.Drawing.Point(124, 16);
 			this.fldAPPSYSTNAME.Name = "fldAPPSYSTNAME";
-			this.fldAPPSYSTNAME.Placement = DalteRia.Placement.Parameter;
+			this.fldAPPSYSTNAME.Placement = DalteRia.Placement.Default;
 			this.fldAPPSYSTNAME.RowsetName = "CFFIELD";
 			this.fldAPPSYSTNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldAPPSYSTNAME.Size = new System.Drawing.Size(308, 22);
@@ -179,8 +179,8 @@ namespace sollazo
 			// 
 			// staAPPSYSTNAME
 			// 
-			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.CData;
-			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.Stat;
+			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.staAPPSYSTNAME.Location = new System.Drawing.Point(8, 19);
 			this.staAPPSYSTNAME.Name = "staAPPSYSTNAME";
@@ -193,8 +193,8 @@ namespace sollazo
 			// 
 			// staSECTFULLPATH
 			// 
-			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.CData;
-			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.Stat;
+			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.StaticText;
 			this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 48);
 			this.staSECTFULLPATH.Name = "staSECTFULLPATH";
@@ -215,7 +215,7 @@ namespace sollazo
 			this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.fldSECTFULLPATH.Location = new System.Drawing.Point(124, 45);
 			this.fldSECTFULLPATH.Name = "fldSECTFULLPATH";
-			this.fldSECTFULLPATH.Placement = DalteRia.Placement.Parameter;
+			this.fldSECTFULLPATH.Placement = DalteRia.Placement.Default;
 			this.fldSECTFULLPATH.RowsetName = "CFFIELD";
 			this.fldSECTFULLPATH.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldSECTFULLPATH.Size = new System.Drawing.Size(308, 22);
@@ -242,7 +242,7 @@ namespace sollazo
 			this.fldQUNAMECHOICE.FieldName = "QUNAMECHOICE";
 			this.fldQUNAMECHOICE.Location = new System.Drawing.Point(8, 16);
 			this.fldQUNAMECHOICE.Name = "fldQUNAMECHOICE";
-			this.fldQUNAMECHOICE.Placement = DalteRia.Placement.Parameter;
+			this.fldQUNAMECHOICE.Placement = DalteRia.Placement.Default;
 			this.fldQUNAMECHOICE.RowsetName = "CFFIELD";
 			this.fldQUNAMECHOICE.ScrollBars = System.Windows.Forms.ScrollBars.Both;
 			this.fldQUNAMECHOICE.Size = new System.Drawing.Size(408, 175);

@@ -126,7 +126,7 @@ namespace sollazo
             this.fldAPPSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
             this.fldAPPSYSTNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldAPPSYSTNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.ss_COMBO;
+            this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.fldAPPSYSTNAME.DropDownWidth = 288;
             this.fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
             this.fldAPPSYSTNAME.RowsetName = "CFHTMLFILE";
@@ -140,8 +140,8 @@ namespace sollazo
             // 
             // staAPPSYSTNAME
             // 
-            this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.ss_NORMAL;
-            this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.ss_STAT;
+            this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.StaticText;
             this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
             this.staAPPSYSTNAME.RowsetName = "CFHTMLFILE";
             this.staAPPSYSTNAME.Location = new System.Drawing.Point(8, 19);
@@ -154,8 +154,8 @@ namespace sollazo
             // 
             // staSECTFULLPATH
             // 
-            this.staSECTFULLPATH.AtomType = DalteRia.AtomType.ss_NORMAL;
-            this.staSECTFULLPATH.ControlType = DalteRia.CtlType.ss_STAT;
+            this.staSECTFULLPATH.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staSECTFULLPATH.ControlType = DalteRia.CtlType.StaticText;
             this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
             this.staSECTFULLPATH.RowsetName = "CFHTMLFILE";
             this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 48);
@@ -171,7 +171,7 @@ namespace sollazo
             this.fldSECTFULLPATH.BackColor = System.Drawing.SystemColors.Window;
             this.fldSECTFULLPATH.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldSECTFULLPATH.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.ss_COMBO;
+            this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.fldSECTFULLPATH.DropDownWidth = 288;
             this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
             this.fldSECTFULLPATH.RowsetName = "CFHTMLFILE";
@@ -198,7 +198,7 @@ namespace sollazo
             this.fldHTMLFILENAMEUCCHOICE.BackColor = System.Drawing.SystemColors.Window;
             this.fldHTMLFILENAMEUCCHOICE.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldHTMLFILENAMEUCCHOICE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.fldHTMLFILENAMEUCCHOICE.ControlType = DalteRia.CtlType.ss_LISTBOX;
+            this.fldHTMLFILENAMEUCCHOICE.ControlType = DalteRia.CtlType.ChoiceScrollList;
             this.fldHTMLFILENAMEUCCHOICE.DropDownWidth = 408;
             this.fldHTMLFILENAMEUCCHOICE.FieldName = "HTMLFILENAMEUCCHOICE";
             this.fldHTMLFILENAMEUCCHOICE.RowsetName = "CFHTMLFILE";
@@ -240,7 +240,7 @@ namespace sollazo
             this.fldMODNAME.BackColor = System.Drawing.SystemColors.Window;
             this.fldMODNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldMODNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fldMODNAME.ControlType = DalteRia.CtlType.ss_COMBO;
+            this.fldMODNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.fldMODNAME.DropDownWidth = 288;
             this.fldMODNAME.FieldName = "MODNAME";
             this.fldMODNAME.RowsetName = "CFHTMLFILE";
@@ -254,8 +254,8 @@ namespace sollazo
             // 
             // staMODNAME
             // 
-            this.staMODNAME.AtomType = DalteRia.AtomType.ss_NORMAL;
-            this.staMODNAME.ControlType = DalteRia.CtlType.ss_STAT;
+            this.staMODNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staMODNAME.ControlType = DalteRia.CtlType.StaticText;
             this.staMODNAME.FieldName = "MODNAME";
             this.staMODNAME.RowsetName = "CFHTMLFILE";
             this.staMODNAME.Location = new System.Drawing.Point(8, 77);

@@ -211,13 +211,13 @@ namespace sollazo
             this.fldAPPSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
             this.fldAPPSYSTNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldAPPSYSTNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.ComboBox;
+            this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.fldAPPSYSTNAME.DropDownWidth = 288;
             this.fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
             this.fldAPPSYSTNAME.RowsetName = "CFMACRO";
             this.fldAPPSYSTNAME.Location = new System.Drawing.Point(124, 16);
             this.fldAPPSYSTNAME.Name = "fldAPPSYSTNAME";
-            this.fldAPPSYSTNAME.Placement = DalteRia.Placement.Left;
+            this.fldAPPSYSTNAME.Placement = DalteRia.Placement.OnLeft;
             this.fldAPPSYSTNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.fldAPPSYSTNAME.Size = new System.Drawing.Size(308, 22);
             this.fldAPPSYSTNAME.TabIndex = 0;
@@ -225,8 +225,8 @@ namespace sollazo
             // 
             // staAPPSYSTNAME
             // 
-            this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.Char;
-            this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.Static;
+            this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.StaticText;
             this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
             this.staAPPSYSTNAME.RowsetName = "CFMACRO";
             this.staAPPSYSTNAME.Location = new System.Drawing.Point(8, 19);
@@ -239,8 +239,8 @@ namespace sollazo
             // 
             // staSECTFULLPATH
             // 
-            this.staSECTFULLPATH.AtomType = DalteRia.AtomType.Char;
-            this.staSECTFULLPATH.ControlType = DalteRia.CtlType.Static;
+            this.staSECTFULLPATH.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staSECTFULLPATH.ControlType = DalteRia.CtlType.StaticText;
             this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
             this.staSECTFULLPATH.RowsetName = "CFMACRO";
             this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 48);
@@ -256,13 +256,13 @@ namespace sollazo
             this.fldSECTFULLPATH.BackColor = System.Drawing.SystemColors.Window;
             this.fldSECTFULLPATH.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldSECTFULLPATH.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.ComboBox;
+            this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.fldSECTFULLPATH.DropDownWidth = 288;
             this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
             this.fldSECTFULLPATH.RowsetName = "CFMACRO";
             this.fldSECTFULLPATH.Location = new System.Drawing.Point(124, 45);
             this.fldSECTFULLPATH.Name = "fldSECTFULLPATH";
-            this.fldSECTFULLPATH.Placement = DalteRia.Placement.Left;
+            this.fldSECTFULLPATH.Placement = DalteRia.Placement.OnLeft;
             this.fldSECTFULLPATH.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.fldSECTFULLPATH.Size = new System.Drawing.Size(308, 22);
             this.fldSECTFULLPATH.TabIndex = 1;
@@ -283,13 +283,13 @@ namespace sollazo
             this.fldMACROUNIQUENAMECHOICE.BackColor = System.Drawing.SystemColors.Window;
             this.fldMACROUNIQUENAMECHOICE.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldMACROUNIQUENAMECHOICE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.fldMACROUNIQUENAMECHOICE.ControlType = DalteRia.CtlType.ListBox;
+            this.fldMACROUNIQUENAMECHOICE.ControlType = DalteRia.CtlType.ChoiceScrollList;
             this.fldMACROUNIQUENAMECHOICE.DropDownWidth = 408;
             this.fldMACROUNIQUENAMECHOICE.FieldName = "MACROUNIQUENAMECHOICE";
             this.fldMACROUNIQUENAMECHOICE.RowsetName = "CFMACRO";
             this.fldMACROUNIQUENAMECHOICE.Location = new System.Drawing.Point(8, 16);
             this.fldMACROUNIQUENAMECHOICE.Name = "fldMACROUNIQUENAMECHOICE";
-            this.fldMACROUNIQUENAMECHOICE.Placement = DalteRia.Placement.Left;
+            this.fldMACROUNIQUENAMECHOICE.Placement = DalteRia.Placement.OnLeft;
             this.fldMACROUNIQUENAMECHOICE.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.fldMACROUNIQUENAMECHOICE.Size = new System.Drawing.Size(408, 175);
             this.fldMACROUNIQUENAMECHOICE.TabIndex = 0;
@@ -325,13 +325,13 @@ namespace sollazo
             this.fldAPPNAME.BackColor = System.Drawing.SystemColors.Window;
             this.fldAPPNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldAPPNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fldAPPNAME.ControlType = DalteRia.CtlType.ComboBox;
+            this.fldAPPNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.fldAPPNAME.DropDownWidth = 288;
             this.fldAPPNAME.FieldName = "APPNAME";
             this.fldAPPNAME.RowsetName = "CFMACRO";
             this.fldAPPNAME.Location = new System.Drawing.Point(124, 74);
             this.fldAPPNAME.Name = "fldAPPNAME";
-            this.fldAPPNAME.Placement = DalteRia.Placement.Left;
+            this.fldAPPNAME.Placement = DalteRia.Placement.OnLeft;
             this.fldAPPNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.fldAPPNAME.Size = new System.Drawing.Size(308, 22);
             this.fldAPPNAME.TabIndex = 2;
@@ -339,8 +339,8 @@ namespace sollazo
             // 
             // staAPPNAME
             // 
-            this.staAPPNAME.AtomType = DalteRia.AtomType.Char;
-            this.staAPPNAME.ControlType = DalteRia.CtlType.Static;
+            this.staAPPNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+            this.staAPPNAME.ControlType = DalteRia.CtlType.StaticText;
             this.staAPPNAME.FieldName = "APPNAME";
             this.staAPPNAME.RowsetName = "CFMACRO";
             this.staAPPNAME.Location = new System.Drawing.Point(8, 77);

@@ -4,7 +4,6 @@ namespace sollazo
 	using System.Drawing;
 	using System.Windows.Forms;
 	using DalteRia;
-	using dorveRix;
 
 	public class frmRepEditorCopyFromMenuItem : frmRepEditorCopyFrom
 	{
@@ -189,13 +188,13 @@ namespace sollazo
 			this.fldAPPSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldAPPSYSTNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldAPPSYSTNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.ComboBox;
+			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldAPPSYSTNAME.DropDownWidth = 288;
 			this.fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.fldAPPSYSTNAME.RowsetName = "CFMENUITEM";
 			this.fldAPPSYSTNAME.Location = new System.Drawing.Point(124, 16);
 			this.fldAPPSYSTNAME.Name = "fldAPPSYSTNAME";
-			this.fldAPPSYSTNAME.Placement = DalteRia.Placement.Inside;
+			this.fldAPPSYSTNAME.Placement = DalteRia.Placement.OnLeft;
 			this.fldAPPSYSTNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldAPPSYSTNAME.Size = new System.Drawing.Size(308, 22);
 			this.fldAPPSYSTNAME.TabIndex = 0;
@@ -203,8 +202,8 @@ namespace sollazo
 			// 
 			// staAPPSYSTNAME
 			// 
-			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.Default;
-			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.TextBox;
+			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.staAPPSYSTNAME.RowsetName = "CFMENUITEM";
 			this.staAPPSYSTNAME.Location = new System.Drawing.Point(8, 19);
@@ -217,8 +216,8 @@ namespace sollazo
 			// 
 			// staSECTFULLPATH
 			// 
-			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.Default;
-			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.TextBox;
+			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.staSECTFULLPATH.RowsetName = "CFMENUITEM";
 			this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 48);
@@ -234,13 +233,13 @@ namespace sollazo
 			this.fldSECTFULLPATH.BackColor = System.Drawing.SystemColors.Window;
 			this.fldSECTFULLPATH.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldSECTFULLPATH.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.ComboBox;
+			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldSECTFULLPATH.DropDownWidth = 288;
 			this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.fldSECTFULLPATH.RowsetName = "CFMENUITEM";
 			this.fldSECTFULLPATH.Location = new System.Drawing.Point(124, 45);
 			this.fldSECTFULLPATH.Name = "fldSECTFULLPATH";
-			this.fldSECTFULLPATH.Placement = DalteRia.Placement.Inside;
+			this.fldSECTFULLPATH.Placement = DalteRia.Placement.OnLeft;
 			this.fldSECTFULLPATH.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldSECTFULLPATH.Size = new System.Drawing.Size(308, 22);
 			this.fldSECTFULLPATH.TabIndex = 1;
@@ -261,13 +260,13 @@ namespace sollazo
 			this.fldMITEMNAMECHOICE.BackColor = System.Drawing.SystemColors.Window;
 			this.fldMITEMNAMECHOICE.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldMITEMNAMECHOICE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			this.fldMITEMNAMECHOICE.ControlType = DalteRia.CtlType.ListBox;
+			this.fldMITEMNAMECHOICE.ControlType = DalteRia.CtlType.ChoiceScrollList;
 			this.fldMITEMNAMECHOICE.DropDownWidth = 408;
 			this.fldMITEMNAMECHOICE.FieldName = "MITEMNAMECHOICE";
 			this.fldMITEMNAMECHOICE.RowsetName = "CFMENUITEM";
 			this.fldMITEMNAMECHOICE.Location = new System.Drawing.Point(8, 16);
 			this.fldMITEMNAMECHOICE.Name = "fldMITEMNAMECHOICE";
-			this.fldMITEMNAMECHOICE.Placement = DalteRia.Placement.Inside;
+			this.fldMITEMNAMECHOICE.Placement = DalteRia.Placement.OnLeft;
 			this.fldMITEMNAMECHOICE.ScrollBars = System.Windows.Forms.ScrollBars.Both;
 			this.fldMITEMNAMECHOICE.Size = new System.Drawing.Size(408, 175);
 			this.fldMITEMNAMECHOICE.TabIndex = 0;
@@ -303,13 +302,13 @@ namespace sollazo
 			this.fldMODNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldMODNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldMODNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldMODNAME.ControlType = DalteRia.CtlType.ComboBox;
+			this.fldMODNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldMODNAME.DropDownWidth = 288;
 			this.fldMODNAME.FieldName = "MODNAME";
 			this.fldMODNAME.RowsetName = "CFMENUITEM";
 			this.fldMODNAME.Location = new System.Drawing.Point(124, 74);
 			this.fldMODNAME.Name = "fldMODNAME";
-			this.fldMODNAME.Placement = DalteRia.Placement.Inside;
+			this.fldMODNAME.Placement = DalteRia.Placement.OnLeft;
 			this.fldMODNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldMODNAME.Size = new System.Drawing.Size(308, 22);
 			this.fldMODNAME.TabIndex = 2;
@@ -317,8 +316,8 @@ namespace sollazo
 			// 
 			// staMODNAME
 			// 
-			this.staMODNAME.AtomType = DalteRia.AtomType.Default;
-			this.staMODNAME.ControlType = DalteRia.CtlType.TextBox;
+			this.staMODNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staMODNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.staMODNAME.FieldName = "MODNAME";
 			this.staMODNAME.RowsetName = "CFMENUITEM";
 			this.staMODNAME.Location = new System.Drawing.Point(8, 77);

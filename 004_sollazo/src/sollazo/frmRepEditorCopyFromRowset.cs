@@ -130,13 +130,13 @@ namespace sollazo
 			this.fldAPPSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldAPPSYSTNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldAPPSYSTNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.ctlChoice;
+			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldAPPSYSTNAME.DropDownWidth = 288;
 			this.fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.fldAPPSYSTNAME.RowsetName = "CFGROUP";
 			this.fldAPPSYSTNAME.Location = new System.Drawing.Point(124, 16);
 			this.fldAPPSYSTNAME.Name = "fldAPPSYSTNAME";
-			this.fldAPPSYSTNAME.Placement = DalteRia.Placement.Absolute;
+			this.fldAPPSYSTNAME.Placement = DalteRia.Placement.Default;
 			this.fldAPPSYSTNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldAPPSYSTNAME.Size = new System.Drawing.Size(308, 22);
 			this.fldAPPSYSTNAME.TabIndex = 0;
@@ -144,8 +144,8 @@ namespace sollazo
 			// 
 			// staAPPSYSTNAME
 			// 
-			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.Text;
-			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.ctlLabel;
+			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.SQLCOMMAND;
+			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.staAPPSYSTNAME.RowsetName = "CFGROUP";
 			this.staAPPSYSTNAME.Location = new System.Drawing.Point(8, 19);
@@ -158,8 +158,8 @@ namespace sollazo
 			// 
 			// staSECTFULLPATH
 			// 
-			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.Text;
-			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.ctlLabel;
+			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.SQLCOMMAND;
+			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.StaticText;
 			this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.staSECTFULLPATH.RowsetName = "CFGROUP";
 			this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 48);
@@ -175,13 +175,13 @@ namespace sollazo
 			this.fldSECTFULLPATH.BackColor = System.Drawing.SystemColors.Window;
 			this.fldSECTFULLPATH.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldSECTFULLPATH.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.ctlChoice;
+			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldSECTFULLPATH.DropDownWidth = 288;
 			this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.fldSECTFULLPATH.RowsetName = "CFGROUP";
 			this.fldSECTFULLPATH.Location = new System.Drawing.Point(124, 45);
 			this.fldSECTFULLPATH.Name = "fldSECTFULLPATH";
-			this.fldSECTFULLPATH.Placement = DalteRia.Placement.Absolute;
+			this.fldSECTFULLPATH.Placement = DalteRia.Placement.Default;
 			this.fldSECTFULLPATH.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldSECTFULLPATH.Size = new System.Drawing.Size(308, 22);
 			this.fldSECTFULLPATH.TabIndex = 1;
@@ -202,13 +202,13 @@ namespace sollazo
 			this.fldGRPNAMECHOICE.BackColor = System.Drawing.SystemColors.Window;
 			this.fldGRPNAMECHOICE.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldGRPNAMECHOICE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			this.fldGRPNAMECHOICE.ControlType = DalteRia.CtlType.ctlList;
+			this.fldGRPNAMECHOICE.ControlType = DalteRia.CtlType.ChoiceScrollList;
 			this.fldGRPNAMECHOICE.DropDownWidth = 408;
 			this.fldGRPNAMECHOICE.FieldName = "GRPNAMECHOICE";
 			this.fldGRPNAMECHOICE.RowsetName = "CFGROUP";
 			this.fldGRPNAMECHOICE.Location = new System.Drawing.Point(8, 16);
 			this.fldGRPNAMECHOICE.Name = "fldGRPNAMECHOICE";
-			this.fldGRPNAMECHOICE.Placement = DalteRia.Placement.Absolute;
+			this.fldGRPNAMECHOICE.Placement = DalteRia.Placement.Default;
 			this.fldGRPNAMECHOICE.ScrollBars = System.Windows.Forms.ScrollBars.Both;
 			this.fldGRPNAMECHOICE.Size = new System.Drawing.Size(408, 175);
 			this.fldGRPNAMECHOICE.TabIndex = 0;
@@ -244,13 +244,13 @@ namespace sollazo
 			this.fldMODNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldMODNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldMODNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldMODNAME.ControlType = DalteRia.CtlType.ctlChoice;
+			this.fldMODNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldMODNAME.DropDownWidth = 288;
 			this.fldMODNAME.FieldName = "MODNAME";
 			this.fldMODNAME.RowsetName = "CFGROUP";
 			this.fldMODNAME.Location = new System.Drawing.Point(124, 74);
 			this.fldMODNAME.Name = "fldMODNAME";
-			this.fldMODNAME.Placement = DalteRia.Placement.Absolute;
+			this.fldMODNAME.Placement = DalteRia.Placement.Default;
 			this.fldMODNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldMODNAME.Size = new System.Drawing.Size(308, 22);
 			this.fldMODNAME.TabIndex = 2;
@@ -258,8 +258,8 @@ namespace sollazo
 			// 
 			// staMODNAME
 			// 
-			this.staMODNAME.AtomType = DalteRia.AtomType.Text;
-			this.staMODNAME.ControlType = DalteRia.CtlType.ctlLabel;
+			this.staMODNAME.AtomType = DalteRia.AtomType.SQLCOMMAND;
+			this.staMODNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staMODNAME.FieldName = "MODNAME";
 			this.staMODNAME.RowsetName = "CFGROUP";
 			this.staMODNAME.Location = new System.Drawing.Point(8, 77);

@@ -169,13 +169,13 @@ namespace sollazo {
 			this.fldAPPSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldAPPSYSTNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldAPPSYSTNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.ComboEdit;
+			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldAPPSYSTNAME.DropDownWidth = 288;
 			this.fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.fldAPPSYSTNAME.RowsetName = "CFCARD";
 			this.fldAPPSYSTNAME.Location = new System.Drawing.Point(124, 16);
 			this.fldAPPSYSTNAME.Name = "fldAPPSYSTNAME";
-			this.fldAPPSYSTNAME.Placement = DalteRia.Placement.Attach;
+			this.fldAPPSYSTNAME.Placement = DalteRia.Placement.Default;
 			this.fldAPPSYSTNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldAPPSYSTNAME.Size = new System.Drawing.Size(308, 23);
 			this.fldAPPSYSTNAME.TabIndex = 0;
@@ -183,8 +183,8 @@ namespace sollazo {
 			// 
 			// staAPPSYSTNAME
 			// 
-			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.ymdWithCenturyIfCN;
-			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.Static;
+			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.staAPPSYSTNAME.RowsetName = "CFCARD";
 			this.staAPPSYSTNAME.Location = new System.Drawing.Point(8, 19);
@@ -197,8 +197,8 @@ namespace sollazo {
 			// 
 			// staSECTFULLPATH
 			// 
-			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.ymdWithCenturyIfCN;
-			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.Static;
+			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.StaticText;
 			this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.staSECTFULLPATH.RowsetName = "CFCARD";
 			this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 48);
@@ -214,13 +214,13 @@ namespace sollazo {
 			this.fldSECTFULLPATH.BackColor = System.Drawing.SystemColors.Window;
 			this.fldSECTFULLPATH.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldSECTFULLPATH.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.ComboEdit;
+			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldSECTFULLPATH.DropDownWidth = 288;
 			this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.fldSECTFULLPATH.RowsetName = "CFCARD";
 			this.fldSECTFULLPATH.Location = new System.Drawing.Point(124, 45);
 			this.fldSECTFULLPATH.Name = "fldSECTFULLPATH";
-			this.fldSECTFULLPATH.Placement = DalteRia.Placement.Attach;
+			this.fldSECTFULLPATH.Placement = DalteRia.Placement.Default;
 			this.fldSECTFULLPATH.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldSECTFULLPATH.Size = new System.Drawing.Size(308, 23);
 			this.fldSECTFULLPATH.TabIndex = 1;
@@ -241,13 +241,13 @@ namespace sollazo {
 			this.fldCARDNAMECHOICE.BackColor = System.Drawing.SystemColors.Window;
 			this.fldCARDNAMECHOICE.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldCARDNAMECHOICE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			this.fldCARDNAMECHOICE.ControlType = DalteRia.CtlType.ComboBox;
+			this.fldCARDNAMECHOICE.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldCARDNAMECHOICE.DropDownWidth = 408;
 			this.fldCARDNAMECHOICE.FieldName = "CARDNAMECHOICE";
 			this.fldCARDNAMECHOICE.RowsetName = "CFCARD";
 			this.fldCARDNAMECHOICE.Location = new System.Drawing.Point(8, 16);
 			this.fldCARDNAMECHOICE.Name = "fldCARDNAMECHOICE";
-			this.fldCARDNAMECHOICE.Placement = DalteRia.Placement.Attach;
+			this.fldCARDNAMECHOICE.Placement = DalteRia.Placement.Default;
 			this.fldCARDNAMECHOICE.ScrollBars = System.Windows.Forms.ScrollBars.Both;
 			this.fldCARDNAMECHOICE.Size = new System.Drawing.Size(408, 175);
 			this.fldCARDNAMECHOICE.TabIndex = 0;
@@ -283,13 +283,13 @@ namespace sollazo {
 			this.fldMODNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldMODNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldMODNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldMODNAME.ControlType = DalteRia.CtlType.ComboEdit;
+			this.fldMODNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldMODNAME.DropDownWidth = 288;
 			this.fldMODNAME.FieldName = "MODNAME";
 			this.fldMODNAME.RowsetName = "CFCARD";
 			this.fldMODNAME.Location = new System.Drawing.Point(124, 74);
 			this.fldMODNAME.Name = "fldMODNAME";
-			this.fldMODNAME.Placement = DalteRia.Placement.Attach;
+			this.fldMODNAME.Placement = DalteRia.Placement.Default;
 			this.fldMODNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldMODNAME.Size = new System.Drawing.Size(308, 23);
 			this.fldMODNAME.TabIndex = 2;
@@ -297,8 +297,8 @@ namespace sollazo {
 			// 
 			// staMODNAME
 			// 
-			this.staMODNAME.AtomType = DalteRia.AtomType.ymdWithCenturyIfCN;
-			this.staMODNAME.ControlType = DalteRia.CtlType.Static;
+			this.staMODNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staMODNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staMODNAME.FieldName = "MODNAME";
 			this.staMODNAME.RowsetName = "CFCARD";
 			this.staMODNAME.Location = new System.Drawing.Point(8, 77);

@@ -160,13 +160,13 @@ namespace sollazo
 			this.fldAPPSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldAPPSYSTNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldAPPSYSTNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.Choice;
+			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldAPPSYSTNAME.DropDownWidth = 288;
 			this.fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.fldAPPSYSTNAME.RowsetName = "CFTABLE";
 			this.fldAPPSYSTNAME.Location = new System.Drawing.Point(124, 16);
 			this.fldAPPSYSTNAME.Name = "fldAPPSYSTNAME";
-			this.fldAPPSYSTNAME.Placement = DalteRia.Placement.Relative;
+			this.fldAPPSYSTNAME.Placement = DalteRia.Placement.Default;
 			this.fldAPPSYSTNAME.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldAPPSYSTNAME.Size = new System.Drawing.Size(308, 22);
 			this.fldAPPSYSTNAME.TabIndex = 0;
@@ -174,8 +174,8 @@ namespace sollazo
 			// 
 			// staAPPSYSTNAME
 			// 
-			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.Normal;
-			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.Stat;
+			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.staAPPSYSTNAME.RowsetName = "CFTABLE";
 			this.staAPPSYSTNAME.Location = new System.Drawing.Point(8, 19);
@@ -188,8 +188,8 @@ namespace sollazo
 			// 
 			// staSECTFULLPATH
 			// 
-			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.Normal;
-			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.Stat;
+			this.staSECTFULLPATH.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staSECTFULLPATH.ControlType = DalteRia.CtlType.StaticText;
 			this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.staSECTFULLPATH.RowsetName = "CFTABLE";
 			this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 48);
@@ -205,13 +205,13 @@ namespace sollazo
 			this.fldSECTFULLPATH.BackColor = System.Drawing.SystemColors.Window;
 			this.fldSECTFULLPATH.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldSECTFULLPATH.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.Choice;
+			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldSECTFULLPATH.DropDownWidth = 288;
 			this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.fldSECTFULLPATH.RowsetName = "CFTABLE";
 			this.fldSECTFULLPATH.Location = new System.Drawing.Point(124, 45);
 			this.fldSECTFULLPATH.Name = "fldSECTFULLPATH";
-			this.fldSECTFULLPATH.Placement = DalteRia.Placement.Relative;
+			this.fldSECTFULLPATH.Placement = DalteRia.Placement.Default;
 			this.fldSECTFULLPATH.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.fldSECTFULLPATH.Size = new System.Drawing.Size(308, 22);
 			this.fldSECTFULLPATH.TabIndex = 1;
@@ -232,13 +232,13 @@ namespace sollazo
 			this.fldTABLENAMECHOICE.BackColor = System.Drawing.SystemColors.Window;
 			this.fldTABLENAMECHOICE.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldTABLENAMECHOICE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			this.fldTABLENAMECHOICE.ControlType = DalteRia.CtlType.Multi;
+			this.fldTABLENAMECHOICE.ControlType = DalteRia.CtlType.edMultiSelectListBox;
 			this.fldTABLENAMECHOICE.DropDownWidth = 408;
 			this.fldTABLENAMECHOICE.FieldName = "TABLENAMECHOICE";
 			this.fldTABLENAMECHOICE.RowsetName = "CFTABLE";
 			this.fldTABLENAMECHOICE.Location = new System.Drawing.Point(8, 16);
 			this.fldTABLENAMECHOICE.Name = "fldTABLENAMECHOICE";
-			this.fldTABLENAMECHOICE.Placement = DalteRia.Placement.Relative;
+			this.fldTABLENAMECHOICE.Placement = DalteRia.Placement.Default;
 			this.fldTABLENAMECHOICE.ScrollBars = System.Windows.Forms.ScrollBars.Both;
 			this.fldTABLENAMECHOICE.Size = new System.Drawing.Size(408, 175);
 			this.fldTABLENAMECHOICE.TabIndex = 0;

@@ -62,7 +62,7 @@ namespace sollazo
             this.fldAPPSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
             this.fldAPPSYSTNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldAPPSYSTNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.CtlEdit;
+            this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.fldAPPSYSTNAME.Enabled = false;
             this.fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
             this.fldAPPSYSTNAME.RowsetName = "LISTVIEWMENUITEM";
@@ -81,9 +81,9 @@ namespace sollazo
             // staAPPSYSTNAME
             // 
             this.staAPPSYSTNAME.AtomName = "";
-            this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.Text;
+            this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.SQLCOMMAND;
             this.staAPPSYSTNAME.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.CtlStatic;
+            this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.StaticText;
             this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
             this.staAPPSYSTNAME.RowsetName = "LISTVIEWMENUITEM";
             this.staAPPSYSTNAME.Location = new System.Drawing.Point(8, 16);
@@ -101,7 +101,7 @@ namespace sollazo
             this.fldSECTFULLPATH.BackColor = System.Drawing.SystemColors.Window;
             this.fldSECTFULLPATH.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldSECTFULLPATH.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.CtlEdit;
+            this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.fldSECTFULLPATH.Enabled = false;
             this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
             this.fldSECTFULLPATH.RowsetName = "LISTVIEWMENUITEM";
@@ -120,9 +120,9 @@ namespace sollazo
             // staSECTFULLPATH
             // 
             this.staSECTFULLPATH.AtomName = "";
-            this.staSECTFULLPATH.AtomType = DalteRia.AtomType.Text;
+            this.staSECTFULLPATH.AtomType = DalteRia.AtomType.SQLCOMMAND;
             this.staSECTFULLPATH.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.staSECTFULLPATH.ControlType = DalteRia.CtlType.CtlStatic;
+            this.staSECTFULLPATH.ControlType = DalteRia.CtlType.StaticText;
             this.staSECTFULLPATH.FieldName = "SECTFULLPATH";
             this.staSECTFULLPATH.RowsetName = "LISTVIEWMENUITEM";
             this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 45);
@@ -140,7 +140,7 @@ namespace sollazo
             this.fldMITEMNAME.BackColor = System.Drawing.SystemColors.Window;
             this.fldMITEMNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldMITEMNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.fldMITEMNAME.ControlType = DalteRia.CtlType.CtlEdit;
+            this.fldMITEMNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.fldMITEMNAME.FieldName = "MITEMNAME";
             this.fldMITEMNAME.RowsetName = "LISTVIEWMENUITEM";
             this.fldMITEMNAME.HideSelection = true;
@@ -157,9 +157,9 @@ namespace sollazo
             // staMITEMNAME
             // 
             this.staMITEMNAME.AtomName = "";
-            this.staMITEMNAME.AtomType = DalteRia.AtomType.Text;
+            this.staMITEMNAME.AtomType = DalteRia.AtomType.SQLCOMMAND;
             this.staMITEMNAME.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.staMITEMNAME.ControlType = DalteRia.CtlType.CtlStatic;
+            this.staMITEMNAME.ControlType = DalteRia.CtlType.StaticText;
             this.staMITEMNAME.FieldName = "MITEMNAME";
             this.staMITEMNAME.RowsetName = "LISTVIEWMENUITEM";
             this.staMITEMNAME.Location = new System.Drawing.Point(8, 103);
@@ -173,9 +173,9 @@ namespace sollazo
             // staMODNAME
             // 
             this.staMODNAME.AtomName = "";
-            this.staMODNAME.AtomType = DalteRia.AtomType.Text;
+            this.staMODNAME.AtomType = DalteRia.AtomType.SQLCOMMAND;
             this.staMODNAME.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.staMODNAME.ControlType = DalteRia.CtlType.CtlStatic;
+            this.staMODNAME.ControlType = DalteRia.CtlType.StaticText;
             this.staMODNAME.FieldName = "MODNAME";
             this.staMODNAME.RowsetName = "LISTVIEWMENUITEM";
             this.staMODNAME.Location = new System.Drawing.Point(8, 74);
@@ -193,7 +193,7 @@ namespace sollazo
             this.fldMODNAME.BackColor = System.Drawing.SystemColors.Window;
             this.fldMODNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fldMODNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.fldMODNAME.ControlType = DalteRia.CtlType.CtlEdit;
+            this.fldMODNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.fldMODNAME.FieldName = "MODNAME";
             this.fldMODNAME.RowsetName = "LISTVIEWMENUITEM";
             this.fldMODNAME.HideSelection = true;

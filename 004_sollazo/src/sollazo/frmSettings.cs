@@ -130,10 +130,12 @@ namespace sollazo
     {
       m_settings = new Settings(m_app);
 
-      m_rs = m_app.RowsetDefs["SETTINGS"].Rowsets.Create(RowsetType.Create);
+      m_rs = m_app.RowsetDefs["SETTINGS"].Rowsets.Create(RowsetType.Default);
+      // the dialog's one line, which the data connection's field shows and takes the choice in
+      m_rs.AddBlankLine();
       // The leading comma adds an empty first choice, which stands for "use the repository
       // connection".
-      fldDATACONNECTION.FieldDef.ChoiceList.List = "," + m_app.Connections.List().List;
+      fldDATACONNECTION.FieldDef.ChoiceList.List = "," + string.Join(",", m_app.Connections.List());
 
       string strDataConnection = m_settings.DataConnection;
       // GetDataConnection returns the repository connection name when nothing is stored, so that

@@ -474,7 +474,7 @@ namespace sollazo
 				helpContentMenuItem.Visible = false;
 
 				//On an "About" command, display the box.
-				m_cmdHolder.AddCmd("HelpAbout", new CmdHolder.OnCommand (CmdHelpAboutClick), CmdHolder.CmdStateE.Enabled);
+				m_cmdHolder.AddCmd("HelpAbout", new CmdHolder.OnCommand (CmdHelpAboutClick), CmdHolder.CmdStateE.CMD_ENABLED);
 				m_cmdHolder.AddTrigger(null, "HelpAbout", new object[] {aboutMenuItem});
 
 				// The item is removed only when the menu has it.
@@ -511,7 +511,7 @@ namespace sollazo
 			// Only fields that already passed validation get the search date check, and a failure
 			// fails the field.
 			if (fld.IsValid && !SCUtil.ValidSearchDate (fld))
-				e.EventState = EventState.Fail;
+				e.EventState = EventState.EventStateFatal;
 		}
 		private void DisplayFilter ()
 		{
@@ -682,8 +682,8 @@ namespace sollazo
 			using (SqlCommand sql = conn.SqlCommands.Open ("SELECT COUNT(*) FROM SYSTAPP WHERE APPSYSTNAME=:APPSYSTNAME AND APPNAME=:APPNAME"
 				, SqlOptimization.LongRequest))
 			{
-				sql.SetParameterValue ("APPSYSTNAME", strSysName, FieldType.Char);
-				sql.SetParameterValue ("APPNAME", strModName, FieldType.Char);
+				sql.SetParameterValue ("APPSYSTNAME", strSysName, FieldType.Alpha);
+				sql.SetParameterValue ("APPNAME", strModName, FieldType.Alpha);
 				SqlCursor cur;
 				if (sql.Execute (out cur) == 0)
 				{
@@ -711,12 +711,12 @@ namespace sollazo
 			if (strSysName != string.Empty &&
 				strItemName != string.Empty)
 			{
-				strSQL = app.GetAtomText ("Get_Item_Section", AtomType.Text);
+				strSQL = app.GetAtomText ("Get_Item_Section", AtomType.SQLCOMMAND);
 				strSQL = string.Format (strSQL, strTableName, strColName);
 				using (SqlCommand sql = app.DataConnection.SqlCommands.Open (strSQL, SqlOptimization.OneExec))
 				{
-					sql.SetParameterValue ("SYSNAME", strSysName, FieldType.Char);
-					sql.SetParameterValue ("ITEMNAME", strItemName, FieldType.Char);
+					sql.SetParameterValue ("SYSNAME", strSysName, FieldType.Alpha);
+					sql.SetParameterValue ("ITEMNAME", strItemName, FieldType.Alpha);
 					SqlCursor cur;
 					if (sql.Execute (out cur) == 0)
 					{
@@ -1160,7 +1160,7 @@ namespace sollazo
 			, string strSelectSect, string strSelectMod, string strSelectSQL, bool bSelectItem)
 		{
 			// The out parameters overwrite the inputs with the location found for the SQL atom.
-			RepAtomMessage.FindAtom (repEditor.Application, strSelectSyst, strSelectSect, strSelectMod, strSelectSQL, AtomType.Text, 
+			RepAtomMessage.FindAtom (repEditor.Application, strSelectSyst, strSelectSect, strSelectMod, strSelectSQL, AtomType.SQLCOMMAND, 
 				out strSelectSyst, out strSelectSect, out strSelectMod);
 
 			frmSingleRepEditor frmS;
@@ -1250,7 +1250,7 @@ namespace sollazo
 
 			// Renaming needs updates allowed and changes savable. SCRenameHelper then decides from
 			// the component type, the selected item text and the security settings.
-			bool bCanDo = pRowsetTreeDefHandler.AllowUpdate != sdAllow.No && pRowsetTreeDefHandler.SaveChangeB();
+			bool bCanDo = pRowsetTreeDefHandler.AllowUpdate != sdAllow.NOT_ALLOWED && pRowsetTreeDefHandler.SaveChangeB();
 
 			if(bCanDo && (((ListViewRowset)this.ListView).RowsetDef != null) && this.ListView.SelectedItems.Count > 0)
 			{

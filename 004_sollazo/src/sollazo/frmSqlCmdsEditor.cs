@@ -451,7 +451,7 @@ namespace sollazo {
             // The invalid-spicing warning comes after all values are loaded, so the dialog still
             // opens with whatever could be read.
             if (spicingDef.SpicingInError) {
-                MessageBox.Show(m_app.GetAtomText("errInvalidSpicing", AtomType.atyErrMsg), m_app.GetAtomText("txtPrgTitle", AtomType.atyLabel), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(m_app.GetAtomText("errInvalidSpicing", AtomType.ErrorMessage), m_app.GetAtomText("txtPrgTitle", AtomType.Message), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -835,7 +835,7 @@ namespace sollazo {
             // On any failure, including an exception, all four outputs receive the same error
             // text, so the preview boxes show the message instead of SQL.
             if (!bOk) {
-                strSelect = m_app.GetAtomText("errCannotBuildSqlCmd", AtomType.atyErrMsg);
+                strSelect = m_app.GetAtomText("errCannotBuildSqlCmd", AtomType.ErrorMessage);
 
                 // With no application error recorded, the parse error text, if any, is appended.
                 // Otherwise only the first recorded error is used.
@@ -987,7 +987,7 @@ namespace sollazo {
                             // Both tables are needed before their columns can be listed, so the
                             // row is flagged and no dialog opens.
                             if (row.Cells["colJoinSrcTable"].Value == null || row.Cells["colJoinJoinTable"].Value == null) {
-                                strToolTip = m_app.GetAtomText("errJoinTablesMissing", AtomType.atyErrMsg);
+                                strToolTip = m_app.GetAtomText("errJoinTablesMissing", AtomType.ErrorMessage);
                                 row.ErrorText = strToolTip;
                                 return;
                             }
@@ -1223,7 +1223,7 @@ namespace sollazo {
         }
 
         private void SetError(DataGridViewRow row, DataGridViewColumn col, string strErrorAtom) {
-            string strError = ((DalteRia.RowsetTree)m_rowsetDef).Application.GetAtomText(strErrorAtom, DalteRia.AtomType.atyErrMsg);
+            string strError = ((DalteRia.RowsetTree)m_rowsetDef).Application.GetAtomText(strErrorAtom, DalteRia.AtomType.ErrorMessage);
             row.Cells[col.Name].ErrorText = strError;
             row.ErrorText = strError;
             // Prevent an exit invalid
@@ -1417,7 +1417,7 @@ namespace sollazo {
                 if (habilitedValidation) {
                     conn = SCUtil.GetDataConnection(m_app, out mustClose);
                     if (conn != null) {
-                        string strErr = m_app.GetAtomText("errCmdInvalid", AtomType.atyErrMsg);
+                        string strErr = m_app.GetAtomText("errCmdInvalid", AtomType.ErrorMessage);
 
                         if (!SCUtil.ValidateSqlCmd(conn, strSelect)) {
                             strWhere += string.Format(strErr, "SELECT");
@@ -1436,13 +1436,13 @@ namespace sollazo {
                             habilitedValidation = false;
                         }
                         if (!habilitedValidation) {
-                            strWhere += m_app.GetAtomText("errSaveAnyWay", AtomType.atyErrMsg);
+                            strWhere += m_app.GetAtomText("errSaveAnyWay", AtomType.ErrorMessage);
                             // The user may still save invalid commands; No is the default button.
-                            habilitedValidation = (MessageBox.Show(strWhere, m_app.GetAtomText("txtPrgTitle", AtomType.atyLabel), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes);
+                            habilitedValidation = (MessageBox.Show(strWhere, m_app.GetAtomText("txtPrgTitle", AtomType.Message), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes);
                         }
                     }
                     else
-                        MessageBox.Show(m_app.GetAtomText("errInvalidDataConnection", AtomType.atyErrMsg), m_app.GetAtomText("txtPrgTitle", AtomType.atyLabel), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(m_app.GetAtomText("errInvalidDataConnection", AtomType.ErrorMessage), m_app.GetAtomText("txtPrgTitle", AtomType.Message), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
             finally {

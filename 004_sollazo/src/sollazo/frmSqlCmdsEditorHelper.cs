@@ -230,7 +230,7 @@ namespace sollazo
 
 		private void SetError(DataGridViewRow row, DataGridViewColumn col, string strErrorAtom)
 		{
-			string strError	=	m_app.GetAtomText(strErrorAtom, AtomType.Error);
+			string strError	=	m_app.GetAtomText(strErrorAtom, AtomType.ErrorMessage);
 			
 			row.Cells[col.Name].ErrorText	=	strError;
 			row.ErrorText					=	strError;
@@ -306,8 +306,8 @@ namespace sollazo
 			// As above, 1 row means only the placeholder, so no destination field was chosen.
 			if (gridDestFlds.Rows.Count == 1)
 			{
-				if (System.Windows.Forms.MessageBox.Show(m_app.GetAtomText("warnDestFldEmpty", AtomType.Warning), 
-					m_app.GetAtomText("txtPrgTitle", AtomType.Warning), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == 
+				if (System.Windows.Forms.MessageBox.Show(m_app.GetAtomText("warnDestFldEmpty", AtomType.Message), 
+					m_app.GetAtomText("txtPrgTitle", AtomType.Message), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == 
 					DialogResult.No)
 					e.Cancel	=	true;
 			}

@@ -98,7 +98,7 @@ namespace sollazo
 			ReadColumnAvailable();
 			// Columns already in the table are merged into the available list too, so they can be
 			// chosen and edited alongside the system's columns; the list stays sorted by COLNAME.
-			m_rsAvailCol.MergeFrom(MergeType.MRG_ADD, m_rsWrkTableCol, false, new object[] { "COLNAME", Order.ORD_ASC });
+			m_rsAvailCol.MergeFrom(MergeType.MRG_ADD, m_rsWrkTableCol, false, new object[] { "COLNAME", Order.Ascending });
 			
 			InitSelectedListv();
 			InitAvailableListv();
@@ -107,7 +107,7 @@ namespace sollazo
 			m_app.FldChange += m_evFldChange;
 
 			SCUtil.SetControlText(m_app, butCancel, linkAvailableCol, linkSelectedCol, this);
-			this.Text = m_app.GetAtomText("ADD_COL_TO_TABLE", AtomType.ATM_MSGBOX_TEXTS);
+			this.Text = m_app.GetAtomText("ADD_COL_TO_TABLE", AtomType.Message);
 
 			m_doubleSelectList = new DoubleSelectList(lvAvailableCol, true, lvSelectedCol, true, butLeft, butRight);
 		}
@@ -242,7 +242,7 @@ namespace sollazo
 		
 			// rebuild lists
 			ReadColumnAvailable();
-			m_rsAvailCol.MergeFrom(MergeType.MRG_ADD, m_rsWrkTableCol, false, new object[] { "COLNAME", Order.ORD_ASC });
+			m_rsAvailCol.MergeFrom(MergeType.MRG_ADD, m_rsWrkTableCol, false, new object[] { "COLNAME", Order.Ascending });
 
 			RCTableColumn rsTemp = BaseRCTableColumn.Create(m_app);
 
@@ -250,10 +250,10 @@ namespace sollazo
 			// rsTemp starts as the rebuilt available list and keeps only the rows that were in the
 			// selected list, so the selected side is refreshed with data reread after the column
 			// editor closed.
-			rsTemp.MergeFrom(MergeType.MRG_ADD_KEEP, m_rsSelCol, false, new object[] { "COLNAME", Order.ORD_ASC });
+			rsTemp.MergeFrom(MergeType.MRG_ADD_KEEP, m_rsSelCol, false, new object[] { "COLNAME", Order.Ascending });
 			// Subtracts the refreshed selected rows from the available list so a column never
 			// shows in both lists.
-			m_rsAvailCol.MergeFrom(MergeType.MRG_ADD, rsTemp, false, new object[] { "COLNAME", Order.ORD_ASC });
+			m_rsAvailCol.MergeFrom(MergeType.MRG_ADD, rsTemp, false, new object[] { "COLNAME", Order.Ascending });
 
 			// The old selected rowset is disposed before rsTemp replaces it; m_rsSelCol must not
 			// be used between these two lines.
@@ -301,7 +301,9 @@ namespace sollazo
 					m_rsOriTableCol.AddBlankLine(true);				
 					// The blank line added just above is the current line and receives the copied
 					// fields.
-					m_rsOriTableCol.CopyLineFrom(m_rsSelCol, CopyFieldOpt.CPY_KEYFLAG, false, false);
+					m_rsOriTableCol.CopyLineFrom(m_rsSelCol, CopyFieldOpt.PrimaryKeyOnly, false, false);
+					// the column's name in the table is its logical name (the one saved)
+					m_rsOriTableCol.fldCOLNAME_LOGICAL.Value = m_rsSelCol.fldCOLNAME.Value;
 				}		
 
 			}

@@ -5,7 +5,6 @@ using DalteRia.Toolkit;
 using DalteRia.Toolkit.Window;
 using DalteRia.Framework.Window.Ext;
 using DalteRia.Framework.Window;
-using DalteRia.Ext.Internal;
 
 namespace sollazo
 {
@@ -82,7 +81,7 @@ namespace sollazo
 			m_nodeFKCol.Rowset = m_rsFKCol;
 			
 			// Create ghosts
-			m_rsFKGhost = m_rsTableFK.RowsetDef.Rowsets.Create(RowsetType.sdRowsetCopy) as Rowset;
+			m_rsFKGhost = m_rsTableFK.RowsetDef.Rowsets.Create(RowsetType.Temporary) as Rowset;
 			// Snapshots of the foreign key line and its column rows, taken before any edit, so
 			// OnButCancelClick can copy them back.
 			m_rsFKGhost.AddBlankLine();
@@ -91,17 +90,17 @@ namespace sollazo
 			// its values.
 			m_rsFKGhost.LineState = m_rsTableFK.LineState;
 			
-			m_rsFKColGhost = m_rsFKCol.RowsetDef.Rowsets.Create(RowsetType.sdRowsetCopy) as Rowset;
+			m_rsFKColGhost = m_rsFKCol.RowsetDef.Rowsets.Create(RowsetType.Temporary) as Rowset;
 			m_rsFKColGhost.CopyFrom(m_rsFKCol, false, false);
 			m_rsTableFK.Select(false, true);
 			
-			m_rsAvailCol = m_rsFKCol.RowsetDef.Rowsets.Create(RowsetType.sdRowsetCopy) as Rowset;
+			m_rsAvailCol = m_rsFKCol.RowsetDef.Rowsets.Create(RowsetType.Temporary) as Rowset;
 			
 			InitAvailableColListv();
 			InitSelectedColListv();
 			
 			// build relative table name combo list
-			string sSystemTableList = m_app.GetAtomText("GET_SYS_TABLE_LIST", AtomType.sdAtomQuery);
+			string sSystemTableList = m_app.GetAtomText("GET_SYS_TABLE_LIST", AtomType.SQLCOMMAND);
 			fldRELTABLENAME.FieldDef.ChoiceList.BuildFromDb(sSystemTableList);
 			
 			m_doubleSelectList = new DoubleSelectList(lvAvailableCol, true, lvSelectedCol,
@@ -111,16 +110,16 @@ namespace sollazo
 			if (eCmd == frmRepEditorChildTable.FormCmdE.sdFormAdd 
 				|| eCmd == frmRepEditorChildTable.FormCmdE.sdFormDuplicate)
 			{
-				this.Text = m_app.GetAtomText("CREATE_FK", AtomType.sdAtomWindowTitle);
+				this.Text = m_app.GetAtomText("CREATE_FK", AtomType.Message);
 			}
 			else
 			{
-				this.Text = m_app.GetAtomText("MODIFY_FK", AtomType.sdAtomWindowTitle);
+				this.Text = m_app.GetAtomText("MODIFY_FK", AtomType.Message);
 			}
 
 			// When the parent node is read-only, the column lists and move buttons are disabled so
 			// the key columns cannot be changed.
-			if (nodeFKCol.FatherRowsetTreeDefNodeHandler.AllowUpdate == sdAllow.sdAllowReadOnly)
+			if (nodeFKCol.FatherRowsetTreeDefNodeHandler.AllowUpdate == sdAllow.NOT_ALLOWED)
 			{
 				butLeft.Enabled = false;
 				butRight.Enabled = false;
@@ -218,7 +217,7 @@ namespace sollazo
 				bool bFound = false;
 				while (j < m_rsFKCol.LineCount && !bFound)
 				{
-					if (m_rsFKCol.ThisLineState(j) != LineState.sdDeleted)
+					if (m_rsFKCol.ThisLineState(j) != LineState.LineStateDeleted)
 					{
 						m_rsFKCol.SelectLine(j, false, false);
 						if (fldColName.Value == sColName)
@@ -280,7 +279,7 @@ namespace sollazo
 		#region Event management
 		private void OnFieldChanged(object sender, DalteRia.FieldGenEventArgs e)
 		{
-			if (e.FldEvent == FldEvent.sdAFTER_UPDATE)
+			if (e.FldEvent == FldEvent.FLDEV_AFTERUPDATE)
 			{
 				// enable the ok button
 				if (butOk.Enabled == false)
@@ -316,11 +315,11 @@ namespace sollazo
 			if (e.FieldDef == fldFKNAMECASE.FieldDef)
 			{
 				// Each key typed into the name is rejected unless it is found in sValidChr.
-				e.EventState = EventState.sdFAIL;
-				for (int i = 0; i < sValidChr.Length && e.EventState == EventState.sdFAIL; i++)
+				e.EventState = EventState.EventStateFatal;
+				for (int i = 0; i < sValidChr.Length && e.EventState == EventState.EventStateFatal; i++)
 				{
 					if (sValidChr[i] == e.Character)
-						e.EventState = EventState.sdOK;
+						e.EventState = EventState.sdStateOk;
 				}
 			}
 		}
@@ -342,7 +341,7 @@ namespace sollazo
 			
 			if (fldFKNAMECASE.FieldDef.IsNull || fldRELTABLENAME.FieldDef.IsNull)
 			{
-				sErrMsg = m_app.GetAtomText("FIELD_MANDATORY", AtomType.sdAtomError);
+				sErrMsg = m_app.GetAtomText("FIELD_MANDATORY", AtomType.ErrorMessage);
 				bOk = false;
 				if (fldFKNAMECASE.FieldDef.IsNull)
 				{
@@ -362,7 +361,7 @@ namespace sollazo
 				// none selected.
 				if (m_rsFKCol.DeletedLineCount == m_rsFKCol.LineCount)
 				{
-					sErrMsg = m_app.GetAtomText("FK_AT_LEAST_1_COL", AtomType.sdAtomError);
+					sErrMsg = m_app.GetAtomText("FK_AT_LEAST_1_COL", AtomType.ErrorMessage);
 					bOk = false;
 				}
 				else
@@ -376,14 +375,14 @@ namespace sollazo
 						if (i != nCurrLine)
 						{
 							m_rsTableFK.SelectLine(i, false, false);
-							if (m_rsTableFK.LineState != LineState.sdDeleted)
+							if (m_rsTableFK.LineState != LineState.LineStateDeleted)
 							{
 								// The compare is case-sensitive and both sides are trimmed, so
 								// names that differ only in case or in edge spaces are judged
 								// differently.
 								if (String.Compare(sName, fldFKNAMECASE.FieldDef.Value.Trim()) == 0)
 								{
-									sErrMsg = m_app.GetAtomText("FK_NAME_NOT_UNIQUE", AtomType.sdAtomError);
+									sErrMsg = m_app.GetAtomText("FK_NAME_NOT_UNIQUE", AtomType.ErrorMessage);
 									fldFKNAMECASE.Select();
 									bOk = false;
 								}
@@ -544,13 +543,13 @@ namespace sollazo
 			// 
 			// staFKNAMECASE
 			// 
-			this.staFKNAMECASE.AtomType = DalteRia.AtomType.sdAtomText;
-			this.staFKNAMECASE.ControlType = DalteRia.CtlType.sdControlLabel;
+			this.staFKNAMECASE.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staFKNAMECASE.ControlType = DalteRia.CtlType.StaticText;
 			this.staFKNAMECASE.FieldName = "FKNAMECASE";
 			this.staFKNAMECASE.Location = new System.Drawing.Point(22, 23);
 			this.staFKNAMECASE.Name = "staFKNAMECASE";
 			this.staFKNAMECASE.Prefix = false;
-			this.staFKNAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.sdFieldRequired;
+			this.staFKNAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
 			this.staFKNAMECASE.RowsetName = "SYSTTABLEFK";
 			this.staFKNAMECASE.Size = new System.Drawing.Size(72, 16);
 			this.staFKNAMECASE.TabIndex = 0;
@@ -570,13 +569,13 @@ namespace sollazo
 			// 
 			// staINDEXTYPE
 			// 
-			this.staINDEXTYPE.AtomType = DalteRia.AtomType.sdAtomText;
-			this.staINDEXTYPE.ControlType = DalteRia.CtlType.sdControlLabel;
+			this.staINDEXTYPE.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staINDEXTYPE.ControlType = DalteRia.CtlType.StaticText;
 			this.staINDEXTYPE.FieldName = "FKTYPE";
 			this.staINDEXTYPE.Location = new System.Drawing.Point(22, 52);
 			this.staINDEXTYPE.Name = "staINDEXTYPE";
 			this.staINDEXTYPE.Prefix = false;
-			this.staINDEXTYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.sdFieldMandatory;
+			this.staINDEXTYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
 			this.staINDEXTYPE.RowsetName = "SYSTTABLEFK";
 			this.staINDEXTYPE.Size = new System.Drawing.Size(72, 16);
 			this.staINDEXTYPE.TabIndex = 2;
@@ -662,7 +661,7 @@ namespace sollazo
 			// 
 			this.fldRELTABLENAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldRELTABLENAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldRELTABLENAME.ControlType = DalteRia.CtlType.sdControlHiddenMseXRssX;
+			this.fldRELTABLENAME.ControlType = DalteRia.CtlType.NoControl;
 			this.fldRELTABLENAME.DropDownWidth = 384;
 			this.fldRELTABLENAME.FieldName = "RELTABLENAME";
 			this.fldRELTABLENAME.Location = new System.Drawing.Point(119, 81);
@@ -679,7 +678,7 @@ namespace sollazo
 			this.staLinkFKDESC.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
 			this.staLinkFKDESC.Location = new System.Drawing.Point(22, 136);
 			this.staLinkFKDESC.Name = "staLinkFKDESC";
-			this.staLinkFKDESC.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.sdFieldMandatory;
+			this.staLinkFKDESC.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
 			this.staLinkFKDESC.Size = new System.Drawing.Size(72, 16);
 			this.staLinkFKDESC.TabIndex = 8;
 			this.staLinkFKDESC.TabStop = true;
@@ -687,13 +686,13 @@ namespace sollazo
 			// 
 			// staRELTABLENAME
 			// 
-			this.staRELTABLENAME.AtomType = DalteRia.AtomType.sdAtomText;
-			this.staRELTABLENAME.ControlType = DalteRia.CtlType.sdControlLabel;
+			this.staRELTABLENAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staRELTABLENAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staRELTABLENAME.FieldName = "RELTABLENAME";
 			this.staRELTABLENAME.Location = new System.Drawing.Point(22, 81);
 			this.staRELTABLENAME.Name = "staRELTABLENAME";
 			this.staRELTABLENAME.Prefix = false;
-			this.staRELTABLENAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.sdFieldMandatory;
+			this.staRELTABLENAME.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
 			this.staRELTABLENAME.RowsetName = "SYSTTABLEFK";
 			this.staRELTABLENAME.Size = new System.Drawing.Size(91, 16);
 			this.staRELTABLENAME.TabIndex = 4;
@@ -719,7 +718,7 @@ namespace sollazo
 			this.lvSelectedCol.ShadeColor = System.Drawing.Color.WhiteSmoke;
 			this.lvSelectedCol.Shaded = false;
 			this.lvSelectedCol.Size = new System.Drawing.Size(240, 240);
-			this.lvSelectedCol.SizeMethod = DalteRia.Toolkit.Window.ListViewBase.SizeMethodE.sdFitMethod;
+			this.lvSelectedCol.SizeMethod = DalteRia.Toolkit.Window.ListViewBase.SizeMethodE.ListViewTextSizeMethod;
 			this.lvSelectedCol.TabIndex = 15;
 			this.lvSelectedCol.UpButton = null;
 			this.lvSelectedCol.UseCompatibleStateImageBehavior = false;
@@ -746,7 +745,7 @@ namespace sollazo
 			this.lvAvailableCol.ShadeColor = System.Drawing.Color.WhiteSmoke;
 			this.lvAvailableCol.Shaded = false;
 			this.lvAvailableCol.Size = new System.Drawing.Size(240, 240);
-			this.lvAvailableCol.SizeMethod = DalteRia.Toolkit.Window.ListViewBase.SizeMethodE.sdFitMethod;
+			this.lvAvailableCol.SizeMethod = DalteRia.Toolkit.Window.ListViewBase.SizeMethodE.ListViewTextSizeMethod;
 			this.lvAvailableCol.TabIndex = 11;
 			this.lvAvailableCol.UpButton = null;
 			this.lvAvailableCol.UseCompatibleStateImageBehavior = false;
@@ -766,13 +765,13 @@ namespace sollazo
 			// 
 			// staFKSDESC
 			// 
-			this.staFKSDESC.AtomType = DalteRia.AtomType.sdAtomText;
-			this.staFKSDESC.ControlType = DalteRia.CtlType.sdControlLabel;
+			this.staFKSDESC.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staFKSDESC.ControlType = DalteRia.CtlType.StaticText;
 			this.staFKSDESC.FieldName = "FKSDESC";
 			this.staFKSDESC.Location = new System.Drawing.Point(22, 109);
 			this.staFKSDESC.Name = "staFKSDESC";
 			this.staFKSDESC.Prefix = false;
-			this.staFKSDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.sdFieldMandatory;
+			this.staFKSDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
 			this.staFKSDESC.RowsetName = "SYSTTABLEFK";
 			this.staFKSDESC.Size = new System.Drawing.Size(72, 16);
 			this.staFKSDESC.TabIndex = 6;

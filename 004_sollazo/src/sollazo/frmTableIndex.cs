@@ -80,14 +80,14 @@ namespace sollazo
       m_app = m_rsTableInd.Application;
       // Snapshots of the index line and its columns, taken before any edit, are what
       // OnButCancelClick copies back.
-      m_rsIndGhost = m_rsTableInd.RowsetDef.Rowsets.Create( DalteRia.RowsetType.sdFreeRowset );
+      m_rsIndGhost = m_rsTableInd.RowsetDef.Rowsets.Create( DalteRia.RowsetType.Temporary );
       m_rsIndGhost.AddBlankLine();
       m_rsIndGhost.CopyLineFrom( m_rsTableInd, DalteRia.CopyFieldOpt.sdOverwriteBlank, false, false );
       // CopyLineFrom does not carry the line state. It is saved separately so Cancel can put back
       // the inserted or updated state.
       m_rsIndGhost.LineState = m_rsTableInd.LineState;
 
-      m_rsIndColGhost = m_rsIndCol.RowsetDef.Rowsets.Create( DalteRia.RowsetType.sdFreeRowset );
+      m_rsIndColGhost = m_rsIndCol.RowsetDef.Rowsets.Create( DalteRia.RowsetType.Temporary );
       m_rsIndColGhost.CopyFrom( m_rsIndCol, false, false );
 
       
@@ -95,7 +95,7 @@ namespace sollazo
 		//
     m_rsTableInd.Select( false, true );
     
-		m_rsAvailCol = m_rsIndCol.RowsetDef.Rowsets.Create( DalteRia.RowsetType.sdFreeRowset );
+		m_rsAvailCol = m_rsIndCol.RowsetDef.Rowsets.Create( DalteRia.RowsetType.Temporary );
     InitAvailableColListv();
     InitSelectedColListv();
 
@@ -105,11 +105,11 @@ namespace sollazo
     if ( eCmd == frmRepEditorChildTable.FormCmdE.sdFormAdd || 
          eCmd == frmRepEditorChildTable.FormCmdE.sdFormDuplicate )
     {
-      Text = m_app.GetAtomText( "CREATE_INDEX", DalteRia.AtomType.sdStatic );
+      Text = m_app.GetAtomText( "CREATE_INDEX", DalteRia.AtomType.Message );
     }
     else
     {
-      Text = m_app.GetAtomText( "MODIFY_INDEX", DalteRia.AtomType.sdStatic );
+      Text = m_app.GetAtomText( "MODIFY_INDEX", DalteRia.AtomType.Message );
     }
     // Subscribe to Application events
     m_app.FldChange += new DalteRia.FldChangeEventHandler( OnFieldChanged );
@@ -125,7 +125,7 @@ namespace sollazo
 
     dgSelectedCol.TableStyles[0].SelectionBackColor = dgSelectedCol.SelectionBackColor;
 		
-    if ( (nodeIndCol.FatherRowsetTreeDefNodeHandler).AllowUpdate == DalteRia.Framework.Window.sdAllow.sdAllowRW )
+    if ( (nodeIndCol.FatherRowsetTreeDefNodeHandler).AllowUpdate == DalteRia.Framework.Window.sdAllow.NOT_ALLOWED )
     {
       butLeft.Enabled    = false;
       butRight.Enabled   = false;
@@ -203,7 +203,7 @@ namespace sollazo
         // available again. The loop stops at the first match.
         for (jj=0; jj<m_rsIndCol.LineCount && !bColExists; jj++)
 				{
-          if (m_rsIndCol.ThisLineState(jj)!=DalteRia.LineState.sdRowDeleted)
+          if (m_rsIndCol.ThisLineState(jj)!=DalteRia.LineState.LineStateDeleted)
 				  {
 				    m_rsIndCol.SelectLine(jj, false, false);
 					  // fdCOLNAME reads the m_rsIndCol line selected just above, through the
@@ -241,8 +241,8 @@ namespace sollazo
     {
       m_rsIndCol.Select(false, false);
       m_rsIndCol.RowsetDef.FieldDefs["ORDERTYPE"].IsVisible = true;
-      m_NodeIndCol.AllowDelete = DalteRia.Framework.Window.sdAllow.sdAllowRW;
-      m_NodeIndCol.AllowInsert = DalteRia.Framework.Window.sdAllow.sdAllowRW;
+      m_NodeIndCol.AllowDelete = DalteRia.Framework.Window.sdAllow.ALLOW_TRUE;
+      m_NodeIndCol.AllowInsert = DalteRia.Framework.Window.sdAllow.ALLOW_TRUE;
       m_NodeIndCol.DataGrid = dgSelectedCol;
 
       DalteRia.Toolkit.Window.GridDataTable tbl = (DalteRia.Toolkit.Window.GridDataTable) ( m_NodeIndCol.SCGridDataTable );
@@ -331,7 +331,7 @@ namespace sollazo
           fdORDERTYPE.Value = "1";
 
           m_rsAvailCol.Select(false, false);
-          m_rsAvailCol.LineState = DalteRia.LineState.sdRowInserted;
+          m_rsAvailCol.LineState = DalteRia.LineState.LineState_Insert;
           m_rsAvailCol.DeleteLine();
         }
 
@@ -382,14 +382,14 @@ namespace sollazo
       //if Empty message
       if (fldINDEXNAMECASE.FieldDef.IsNull)
       {
-        sMessage = m_app.GetAtomText( "FIELD_MANDATORY", DalteRia.AtomType.sdMessage );
+        sMessage = m_app.GetAtomText( "FIELD_MANDATORY", DalteRia.AtomType.ErrorMessage );
         sMessage = m_app.Tool.FormatMessage( sMessage, fldINDEXNAMECASE.FieldDef.Prompt);
         fldINDEXNAMECASE.Select();
         bCheckOK = false;
       }
       else if (m_rsIndCol.LineCount==m_rsIndCol.DeletedLineCount)
       {
-        sMessage = m_app.GetAtomText( "INDEX_AT_LEAST_1_COL", DalteRia.AtomType.sdMessage );
+        sMessage = m_app.GetAtomText( "INDEX_AT_LEAST_1_COL", DalteRia.AtomType.ErrorMessage );
         bCheckOK = false;
       }
       else
@@ -407,19 +407,19 @@ namespace sollazo
           if (ii!=iCurline)
           {
             m_rsTableInd.SelectLine(ii, false, false);
-            if (m_rsTableInd.LineState!=DalteRia.LineState.sdRowDeleted)
+            if (m_rsTableInd.LineState!=DalteRia.LineState.LineStateDeleted)
             {
               // The names are trimmed and compared without regard to case, so "Idx" and "IDX "
               // count as the same name.
               if (string.Compare(sIndexName, fldINDEXNAMECASE.FieldDef.Value.Trim(), true)==0)
               {
-                sMessage = m_app.GetAtomText( "INDEX_NAME_NOT_UNIQUE", DalteRia.AtomType.sdMessage );
+                sMessage = m_app.GetAtomText( "INDEX_NAME_NOT_UNIQUE", DalteRia.AtomType.ErrorMessage );
                 fldINDEXNAMECASE.Select();
                 bCheckOK = false;
               }
               else if (sType=="3" && fldINDEXTYPE.FieldDef.Value == "3")
               {
-                sMessage = m_app.GetAtomText( "INDEX_TOO_MANY_PRIM_KEY", DalteRia.AtomType.sdMessage );
+                sMessage = m_app.GetAtomText( "INDEX_TOO_MANY_PRIM_KEY", DalteRia.AtomType.ErrorMessage );
                 fldINDEXTYPE.Select();
                 bCheckOK = false;
               }
@@ -462,7 +462,7 @@ namespace sollazo
 //========================================================================
     private void OnFieldChanged(object sender, DalteRia.FieldGenEventArgs e)
     {
-      if (e.FldEvent == DalteRia.FldEvent.sdChangeVal)
+      if (e.FldEvent == DalteRia.FldEvent.On_Field_Changed)
       {
         // OK starts disabled and is enabled by the first value change in either the index or
         // index-column rowset.
@@ -492,8 +492,8 @@ namespace sollazo
       {
         // Keystrokes in the name field are rejected unless they are a letter, a digit, '$', '_' or
         // '%'.
-        e.EventState = DalteRia.EventState.sdStateReject;
-        for (int ii=0; ii<sValidCharacters.Length && e.EventState==DalteRia.EventState.sdStateReject; ii++)
+        e.EventState = DalteRia.EventState.EventStateFatal;
+        for (int ii=0; ii<sValidCharacters.Length && e.EventState==DalteRia.EventState.EventStateFatal; ii++)
         {
           if (sValidCharacters[ii] == e.Character)
             e.EventState = DalteRia.EventState.sdStateOk;
@@ -618,13 +618,13 @@ namespace sollazo
       // 
       // staINDEXNAMECASE
       // 
-      this.staINDEXNAMECASE.AtomType = DalteRia.AtomType.sdPrompt;
-      this.staINDEXNAMECASE.ControlType = DalteRia.CtlType.sdShow;
+      this.staINDEXNAMECASE.AtomType = DalteRia.AtomType.UNDEFINED;
+      this.staINDEXNAMECASE.ControlType = DalteRia.CtlType.StaticText;
       this.staINDEXNAMECASE.FieldName = "INDEXNAMECASE";
       this.staINDEXNAMECASE.Location = new System.Drawing.Point(22, 23);
       this.staINDEXNAMECASE.Name = "staINDEXNAMECASE";
       this.staINDEXNAMECASE.Prefix = false;
-      this.staINDEXNAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.sdInRepository;
+      this.staINDEXNAMECASE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
       this.staINDEXNAMECASE.RowsetName = "SYSTTABLEIND";
       this.staINDEXNAMECASE.Size = new System.Drawing.Size(72, 16);
       this.staINDEXNAMECASE.TabIndex = 0;
@@ -644,13 +644,13 @@ namespace sollazo
       // 
       // staINDEXTYPE
       // 
-      this.staINDEXTYPE.AtomType = DalteRia.AtomType.sdPrompt;
-      this.staINDEXTYPE.ControlType = DalteRia.CtlType.sdShow;
+      this.staINDEXTYPE.AtomType = DalteRia.AtomType.UNDEFINED;
+      this.staINDEXTYPE.ControlType = DalteRia.CtlType.StaticText;
       this.staINDEXTYPE.FieldName = "INDEXTYPE";
       this.staINDEXTYPE.Location = new System.Drawing.Point(19, 52);
       this.staINDEXTYPE.Name = "staINDEXTYPE";
       this.staINDEXTYPE.Prefix = false;
-      this.staINDEXTYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.sdMandatory;
+      this.staINDEXTYPE.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
       this.staINDEXTYPE.RowsetName = "SYSTTABLEIND";
       this.staINDEXTYPE.Size = new System.Drawing.Size(72, 16);
       this.staINDEXTYPE.TabIndex = 1;
@@ -756,7 +756,7 @@ namespace sollazo
       this.staLinkINDEXDESC.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
       this.staLinkINDEXDESC.Location = new System.Drawing.Point(19, 110);
       this.staLinkINDEXDESC.Name = "staLinkINDEXDESC";
-      this.staLinkINDEXDESC.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.sdMandatory;
+      this.staLinkINDEXDESC.RequiredMode = DalteRia.Toolkit.Window.FldLabel.RequiredModeE.ALWAYS_REQUIRED;
       this.staLinkINDEXDESC.Size = new System.Drawing.Size(72, 16);
       this.staLinkINDEXDESC.TabIndex = 5;
       this.staLinkINDEXDESC.TabStop = true;
@@ -781,7 +781,7 @@ namespace sollazo
       this.lvAvailableCol.ShadeColor = System.Drawing.Color.WhiteSmoke;
       this.lvAvailableCol.Shaded = false;
       this.lvAvailableCol.Size = new System.Drawing.Size(240, 240);
-      this.lvAvailableCol.SizeMethod = DalteRia.Toolkit.Window.ListViewBase.SizeMethodE.sdDataSize;
+      this.lvAvailableCol.SizeMethod = DalteRia.Toolkit.Window.ListViewBase.SizeMethodE.ListViewTextSizeMethod;
       this.lvAvailableCol.TabIndex = 8;
       this.lvAvailableCol.UpButton = null;
       this.lvAvailableCol.UseCompatibleStateImageBehavior = false;
@@ -803,13 +803,13 @@ namespace sollazo
       // 
       // staINDEXSDESC
       // 
-      this.staINDEXSDESC.AtomType = DalteRia.AtomType.sdPrompt;
-      this.staINDEXSDESC.ControlType = DalteRia.CtlType.sdShow;
+      this.staINDEXSDESC.AtomType = DalteRia.AtomType.UNDEFINED;
+      this.staINDEXSDESC.ControlType = DalteRia.CtlType.StaticText;
       this.staINDEXSDESC.FieldName = "INDEXSDESC";
       this.staINDEXSDESC.Location = new System.Drawing.Point(22, 80);
       this.staINDEXSDESC.Name = "staINDEXSDESC";
       this.staINDEXSDESC.Prefix = false;
-      this.staINDEXSDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.sdMandatory;
+      this.staINDEXSDESC.RequiredMode = DalteRia.DalteRiaStat.RequiredModeE.ALWAYS_REQUIRED;
       this.staINDEXSDESC.RowsetName = "SYSTTABLEIND";
       this.staINDEXSDESC.Size = new System.Drawing.Size(72, 16);
       this.staINDEXSDESC.TabIndex = 3;

@@ -124,9 +124,9 @@ namespace sollazo
 
             // Each command is registered before its trigger is added, since AddTrigger refers to
             // the command by name.
-            this.m_cmdHolder.AddCmd(MANAGE_UDA_IMPORT, new DalteRia.Toolkit.Window.CmdHolder.OnCommand(this.CmdManageUDAImport), DalteRia.Toolkit.Window.CmdHolder.CmdStateE.enableStateUpdate);
+            this.m_cmdHolder.AddCmd(MANAGE_UDA_IMPORT, new DalteRia.Toolkit.Window.CmdHolder.OnCommand(this.CmdManageUDAImport), DalteRia.Toolkit.Window.CmdHolder.CmdStateE.CMD_ENABLED);
             m_cmdHolder.AddTrigger(null, MANAGE_UDA_IMPORT, new object[] { miUDAImportTool });  //create Menu
-            this.m_cmdHolder.AddCmd(MANAGE_UDA_EXPORT, new DalteRia.Toolkit.Window.CmdHolder.OnCommand(this.CmdManageUDAExport), DalteRia.Toolkit.Window.CmdHolder.CmdStateE.enableStateUpdate);
+            this.m_cmdHolder.AddCmd(MANAGE_UDA_EXPORT, new DalteRia.Toolkit.Window.CmdHolder.OnCommand(this.CmdManageUDAExport), DalteRia.Toolkit.Window.CmdHolder.CmdStateE.CMD_ENABLED);
             m_cmdHolder.AddTrigger(null, MANAGE_UDA_EXPORT, new object[] { miUDAExportTool });  //create Menu item
             //===============================================================================
             // Find help menu item
@@ -138,7 +138,7 @@ namespace sollazo
 
 
             DevComponents.DotNetBar.ButtonItem miHelpAbout = (DevComponents.DotNetBar.ButtonItem)btiRoot.SubItems["miHelpAbout"];
-            this.m_cmdHolder.AddCmd("HelpAbout", new DalteRia.Toolkit.Window.CmdHolder.OnCommand(this.CmdHelpAboutClick), DalteRia.Toolkit.Window.CmdHolder.CmdStateE.enableStateUpdate);
+            this.m_cmdHolder.AddCmd("HelpAbout", new DalteRia.Toolkit.Window.CmdHolder.OnCommand(this.CmdHelpAboutClick), DalteRia.Toolkit.Window.CmdHolder.CmdStateE.CMD_ENABLED);
             m_cmdHolder.AddTrigger(null, "HelpAbout", new object[] { miHelpAbout });
             // The base InitMenu runs last, after the items and commands above already exist.
             base.InitMenu();
@@ -174,7 +174,7 @@ namespace sollazo
             }
             else
             {
-                System.Windows.Forms.MessageBox.Show(m_app.GetAtomText("ERR_COMPLETE_UDA", DalteRia.AtomType.Message), m_app.GetAtomText("txtPrgTitle", DalteRia.AtomType.Caption), System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.MessageBox.Show(m_app.GetAtomText("ERR_COMPLETE_UDA", DalteRia.AtomType.Message), m_app.GetAtomText("txtPrgTitle", DalteRia.AtomType.Message), System.Windows.Forms.MessageBoxButtons.OK);
             }
         }
 

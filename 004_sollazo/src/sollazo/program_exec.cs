@@ -70,7 +70,7 @@ namespace sollazo
 			// listed choices.
 			fldAPPSYSTNAME.FieldDef.Value = m_strSystemCurrent;
 			BuildModuleListv();
-			Text = app.GetAtomText("TITLE_ADD_MODULE", AtomType.ATOM_TYPE_TEXT);
+			Text = app.GetAtomText("TITLE_ADD_MODULE", AtomType.Message);
 			SCUtil.SetControlText(app, this.butAdd, this.butClose);
 			lvModulePublic.Select();
 		}
@@ -231,7 +231,7 @@ namespace sollazo
 			// 
 			this.fldAPPSYSTNAME.BackColor = System.Drawing.SystemColors.Window;
 			this.fldAPPSYSTNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.CTL_TYPE_LIST_STRING;
+			this.fldAPPSYSTNAME.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldAPPSYSTNAME.DropDownWidth = 488;
 			this.fldAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.fldAPPSYSTNAME.Location = new System.Drawing.Point(12, 25);
@@ -272,8 +272,8 @@ namespace sollazo
 			// 
 			// staAPPSYSTNAME
 			// 
-			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.ATOM_TYPE_FIELD;
-			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.CTL_TYPE_LABEL;
+			this.staAPPSYSTNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staAPPSYSTNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staAPPSYSTNAME.FieldName = "APPSYSTNAME";
 			this.staAPPSYSTNAME.Location = new System.Drawing.Point(12, 6);
 			this.staAPPSYSTNAME.Name = "staAPPSYSTNAME";
@@ -373,7 +373,7 @@ namespace sollazo
 		{
 			string strSectList = string.Empty;
 			string strSect;
-			using (DalteRia.SqlCommand cmd = m_app.DataConnection.SqlCommands.Open(m_app.GetAtomText("GetMoveToSectionList", AtomType.ATOM_TYPE_SQL_CMD),
+			using (DalteRia.SqlCommand cmd = m_app.DataConnection.SqlCommands.Open(m_app.GetAtomText("GetMoveToSectionList", AtomType.SQLCOMMAND),
 			                                                                     SqlOptimization.SQL_OPTIMIZE_FOR_DEFAULT))
 			{
 				DalteRia.SqlCursor cur;
@@ -404,7 +404,7 @@ namespace sollazo
 		private void InitMoveTo(string strCurSystem, string strCurSection, sdProtec.Security security)
 		{
 			//Build an empty rowset to get the choice lists in the FldApplication .. and allow to switch in the applications
-			m_rs = m_app.RowsetDefs["MOVETO"].Rowsets.Create(RowsetType.ROWSET_TYPE_EMPTY);	
+			m_rs = m_app.RowsetDefs["MOVETO"].Rowsets.Create(RowsetType.Temporary);	
 			fldAPPSYSTNAME.FieldDef.Value = strCurSystem;
 			BuildSectionList(strCurSystem, security);
 
@@ -423,10 +423,15 @@ namespace sollazo
 		{
 			string strError;
 			if (MoveTo(m_eComponentType, m_strSystem, m_strName, fldSECTFULLPATH.FieldDef.Value, out strError))
+			{
+			  // the move is made without a commit: the dialog's OK commits it
+			  m_app.DataConnection.Commit();
 			  DialogResult = DialogResult.OK;
+			}
 			else
 			{
-				MessageBox.Show(strError, m_app.GetAtomText("txtPrgTitle", AtomType.ATOM_TYPE_TEXT));
+				m_app.DataConnection.Rollback();
+				MessageBox.Show(strError, m_app.GetAtomText("txtPrgTitle", AtomType.Message));
 				// On failure the error is shown and the dialog closes as cancelled.
 				DialogResult = DialogResult.Cancel;
 			}
@@ -480,7 +485,7 @@ namespace sollazo
 			// fldSECTFULLPATH
 			// 
 			this.fldSECTFULLPATH.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.CTL_TYPE_LIST_STRING;
+			this.fldSECTFULLPATH.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.fldSECTFULLPATH.FieldName = "SECTFULLPATH";
 			this.fldSECTFULLPATH.RowsetName = "MOVETO";
 			this.fldSECTFULLPATH.Location = new System.Drawing.Point(128, 45);

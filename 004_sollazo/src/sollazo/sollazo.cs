@@ -41,9 +41,9 @@ namespace sollazo
             {
                 // The error goes into both the application error list and the validation info, so
                 // it shows wherever either one is read.
-                strMsg = Application.GetAtomText("UNABLE_TO_DELETE_MITEM", DalteRia.AtomType.Error);
-                Application.Errors.Add(0, DalteRia.ErrorLevel.Error, strMsg, this.RowsetTreeDef.Name,
-                       DalteRia.ObjType.RowsetTree, this);
+                strMsg = Application.GetAtomText("UNABLE_TO_DELETE_MITEM", DalteRia.AtomType.ErrorMessage);
+                Application.Errors.Add(0, DalteRia.ErrorLevel.EL_VALIDATION_ERROR, strMsg, this.RowsetTreeDef.Name,
+                       DalteRia.ObjType.objRowsetTree, this);
                 ErrValidationInfos.SetError(strMsg);
                 bRetVal = false;
             }
@@ -685,7 +685,7 @@ namespace sollazo
                         iChoiceIndexCtrl = ((DalteRia.Toolkit.Window.FldCheckBox)ctrl).ChoiceIndex;
                     }
 
-                    else if (ctrl is DalteRia.DalteRiaField && ((DalteRia.DalteRiaField)ctrl).ControlType == DalteRia.CtlType.Combo)
+                    else if (ctrl is DalteRia.DalteRiaField && ((DalteRia.DalteRiaField)ctrl).ControlType == DalteRia.CtlType.IndependentComboBox)
                     {
                         // A combo has no control per choice, so hiding means taking the choice out
                         // of the list itself. It comes back through FlushParams.

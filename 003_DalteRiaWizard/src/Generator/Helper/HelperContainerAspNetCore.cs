@@ -1,6 +1,7 @@
 using DalteRia.Wizard.Generator.Info;
 using System;
 using EnvDTE;
+using Language = DalteRia.Wizard.Generator.Info.Language;
 
 namespace DalteRia.Wizard.Generator.Helper
 {

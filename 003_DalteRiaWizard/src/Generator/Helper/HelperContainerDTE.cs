@@ -1,7 +1,7 @@
 using DalteRia.Wizard.Generator.Info;
-using DalteRia.Wizard.Generator.Parser;
 using System;
 using EnvDTE;
+using Language = DalteRia.Wizard.Generator.Info.Language;
 
 namespace DalteRia.Wizard.Generator.Helper
 {

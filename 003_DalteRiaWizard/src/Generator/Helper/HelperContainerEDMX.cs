@@ -4,10 +4,10 @@ using EnvDTE;
 using EnvDTE80;
 
 using DalteRia.Toolkit.CodeGen;
-using DalteRia.Toolkit.Remoting.Reflection;
 using DalteRia.Toolkit.Remoting.Edmx;
 using DalteRia.Toolkit.Remoting;
 using DalteRia.Wizard.Generator.Info;
+using Language = DalteRia.Wizard.Generator.Info.Language;
 
 namespace DalteRia.Wizard.Generator.Helper
 {

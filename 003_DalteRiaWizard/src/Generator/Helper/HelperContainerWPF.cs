@@ -5,6 +5,7 @@ using NuGet;
 
 using DalteRia.Toolkit.CodeGen;
 using DalteRia.Wizard.Generator.Info;
+using Language = DalteRia.Wizard.Generator.Info.Language;
 
 namespace DalteRia.Wizard.Generator.Helper
 {

@@ -16,6 +16,10 @@ using Microsoft.VisualStudio.Shell;
 using DalteRia.Wizard.Generator.Info;
 using System.Reflection.Emit;
 using Microsoft.VisualStudio.WCFReference.Interop;
+using Language = DalteRia.Wizard.Generator.Info.Language;
+using Process = System.Diagnostics.Process;
+using Thread = System.Threading.Thread;
+using Constants = EnvDTE.Constants;
 
 namespace DalteRia.Wizard.Generator.Helper
 {
@@ -293,7 +297,7 @@ namespace DalteRia.Wizard.Generator.Helper
 		private static Project GetProject(Project prj, string strPrjName)
 		{
 			Project ret = null;
-			if (prj.Name == strPrjName && prj.Kind != EnvDTE80.ProjectKinds.vsProjectKindSolutionItems)
+			if (prj.Name == strPrjName && prj.Kind != EnvDTE.Constants.vsProjectKindSolutionItems)
 				ret = prj;
 			else
 			{
@@ -354,7 +358,7 @@ namespace DalteRia.Wizard.Generator.Helper
 			{
 				// Only the top-level projects are listed. Unlike GetProject, this does not descend
 				// into sub-projects.
-				if (p.Kind != EnvDTE80.ProjectKinds.vsProjectKindSolutionItems)
+				if (p.Kind != EnvDTE.Constants.vsProjectKindSolutionItems)
 					projectList.Add(p);
 			}
 			return projectList;

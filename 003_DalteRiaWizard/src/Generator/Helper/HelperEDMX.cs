@@ -4,7 +4,6 @@ using System.IO;
 using System.Reflection;
 
 using DalteRia.Toolkit.CodeGen;
-using DalteRia.Toolkit.Remoting.Reflection;
 using DalteRia.Toolkit.Remoting.Edmx;
 using DalteRia.Toolkit.Remoting;
 using DalteRia.Wizard.Generator.Info;

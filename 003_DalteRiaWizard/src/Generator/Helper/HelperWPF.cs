@@ -81,18 +81,18 @@ namespace DalteRia.Wizard.Generator.Helper
             {
                 int intNbSelections = -1;
                 CtlType eCtrlType = fldDef.ControlType;
-                if(eCtrlType == CtlType.ComboBox || 
-                        eCtrlType == CtlType.ListBox ||
+                if(eCtrlType == CtlType.IndependentComboBox || 
+                        eCtrlType == CtlType.ChoiceScrollList ||
                         eCtrlType == CtlType.CheckBox || 
                         eCtrlType == CtlType.RadioButton)
 		        {
-                    if(eCtrlType == CtlType.ComboBox)
+                    if(eCtrlType == CtlType.IndependentComboBox)
                     {
                         // A date or Boolean combo box is sized as a single line whatever its
                         // choice list holds.
-                        if(fldDef.Type == FieldType.Date || 
-                                fldDef.Type == FieldType.DateTime ||
-                                fldDef.Type == FieldType.Boolean)
+                        if(fldDef.Type == FieldType.FieldType_Date || 
+                                fldDef.Type == FieldType.FieldType_DateTime ||
+                                fldDef.Type == FieldType.ptBooleanCompType)
                         {
                             intNbSelections = 1;
                         }

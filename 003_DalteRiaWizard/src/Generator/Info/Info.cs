@@ -8,7 +8,6 @@ using System.Text;
 
 using DalteRia;
 using DalteRia.Wizard.Generator.Info;
-using DalteRia.Wizard.Generator.Tpl.Constant;
 using DalteRia.Wizard.Generator.Helper;
 using Microsoft.VisualStudio.Shell.Interop;
 using Microsoft.VisualStudio.TemplateWizard;

@@ -4,9 +4,6 @@ using System.Collections.Generic;
 using EnvDTE;
 
 using DalteRia.Toolkit;
-using DalteRia.Toolkit.RowsetTree;
-using DalteRia.Wizard.Generator.BusinessObject;
-using DalteRia.Wizard.Generator.Rst;
 
 namespace DalteRia.Wizard.Generator.Info
 {

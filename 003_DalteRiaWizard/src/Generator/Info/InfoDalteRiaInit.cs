@@ -23,7 +23,7 @@ namespace DalteRia.Wizard.Generator.Info
 
         public InfoDalteRiaInit()
         {
-            Language = LanguageCode.English;
+            Language = LanguageCode.LangEnglishAmericanAnsi;
             RepConnectionName = null;
             DataConnectionName = null;
             SystemName = null;

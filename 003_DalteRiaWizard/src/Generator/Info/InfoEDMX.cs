@@ -8,7 +8,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using DalteRia.Wizard.Generator.Helper;
 using DalteRia.Toolkit.Remoting;
-using DalteRia.Toolkit.Remoting.Reflection;
 
 namespace DalteRia.Wizard.Generator.Info
 {
@@ -40,7 +39,7 @@ namespace DalteRia.Wizard.Generator.Info
 			this.PropFields = new List<PropField>(10);
 		}
 
-		private  InfoNodeEDMX() : this(null){}
+		private  InfoNodeEDMX() : this((RowsetTreeDefNode)null){}
 
 		protected  InfoNodeEDMX(InfoNodeEDMX source) : base(source)
 		{

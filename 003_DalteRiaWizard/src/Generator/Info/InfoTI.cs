@@ -595,7 +595,7 @@ namespace DalteRia.Wizard.Generator.Info
       // Private methods
       private Boolean InitFromConfigInfo(Project proj, string strTIFolderName)
       {
-         string strLanguage = HelperDTE.GetLanguageFromProject(proj);
+         var strLanguage = HelperDTE.GetLanguageFromProject(proj);
 
          // Read Configuration file
          Boolean bValueValid = Utility.ExtractModelConfigInfo(proj, strTIFolderName,

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Controls;
-using DalteRia.Toolkit.V2.Diagnostics;
 
 namespace DalteRia.Wizard.UI.Engine
 {

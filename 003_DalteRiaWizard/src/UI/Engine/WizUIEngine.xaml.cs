@@ -14,14 +14,11 @@ using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
 using UserControl = System.Windows.Controls.UserControl;
 
 using DalteRia.Wizard.Generator.Info;
-using DalteRia.Wizard.Generator.Core;
-using DalteRia.Wizard.CodeModel;
-using DalteRia.Wizard.Database;
-using DalteRia.Wizard.RepExtension;
 using Microsoft.VisualStudio.TemplateWizard; 
 using DalteRia.Toolkit.WPF;
 using DalteRia.Toolkit;
 using EnvDTE;
+using Window = System.Windows.Window;
 
 namespace DalteRia.Wizard.UI.Engine
 {

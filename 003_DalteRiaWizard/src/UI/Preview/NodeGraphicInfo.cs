@@ -67,7 +67,7 @@ namespace DalteRia.Wizard.UI.Preview
                 {
                     foreach (InfoNodeThick child in nodeContainer.Children)
                     {
-                        if (child.Inclusion == InfoNodeThick.NodeInclusion.InForm)
+                        if (child.Inclusion == InfoNodeThick.NodeInclusion.InFather)
                         {
                             if (child.TabInclusion == InfoNodeThick.FormTabInclusion.InParentTabControl)
                             {
@@ -119,7 +119,7 @@ namespace DalteRia.Wizard.UI.Preview
         {
             foreach (InfoNodeThick child in node.Children)
             {
-                if (child.Inclusion == InfoNodeThick.NodeInclusion.InForm)
+                if (child.Inclusion == InfoNodeThick.NodeInclusion.InFather)
                 {
                     if (child.TabInclusion == InfoNodeThick.FormTabInclusion.InParentTabControl)
                     {
@@ -317,7 +317,7 @@ namespace DalteRia.Wizard.UI.Preview
             {
                 // All the forms are Popup or not generated
                 nodeVisibleParent = nodeSelected;
-                while (nodeVisibleParent.Inclusion == InfoNodeThick.NodeInclusion.InForm &&
+                while (nodeVisibleParent.Inclusion == InfoNodeThick.NodeInclusion.InFather &&
                        nodeVisibleParent.Parent != null &&
                        !bModified)
                 {

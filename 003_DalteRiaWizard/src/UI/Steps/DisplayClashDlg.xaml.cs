@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using DalteRia.Wizard;
 using Project = EnvDTE.Project;
 using DalteRia.Wizard.UI.Steps;
-using DalteRia.Wizard.Resources;
 using DalteRia.Toolkit.CodeGen;
 using DalteRia.Toolkit.WPF;
 

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using DalteRia.Toolkit.UI;
 using DalteRia.Toolkit.WPF;
 using System.Xml.XPath;
-using DalteRia.Wizard.Utility.Helper;
-using DalteRia.Toolkit.File;
 
 namespace DalteRia.Wizard.UI.Steps
 {

@@ -3,12 +3,12 @@ using System.Windows;
 using System.Windows.Controls;
 using DalteRia.Wizard.Generator.Info;
 using System.ComponentModel;
-using DalteRia.Wizard.UI.CommandDefinition;
-using DalteRia.Wizard.UI.Properties;
 
 #region Using Directives
 
 using EnvDTE;
+using Language = DalteRia.Wizard.Generator.Info.Language;
+using Window = System.Windows.Window;
 
 #endregion
 

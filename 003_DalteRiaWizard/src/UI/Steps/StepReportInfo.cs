@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms;
-using DalteRia.Wizard.Context;
 using DalteRia.Wizard.UI.Engine;
 using DalteRia.Wizard.Generator.Info;
 using DalteRia.Wizard.Generator.Helper;

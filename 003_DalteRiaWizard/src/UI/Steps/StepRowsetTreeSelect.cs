@@ -6,15 +6,12 @@ using System.Windows ;
 using System.Windows.Controls ;
 using System.Windows.Input ;
 using DalteRia ;
-using DalteRia.UI ;
-using DalteRia.UI.Steps ;
 
 using DalteRia.Wizard ;
 using DalteRia.Wizard.Generator ;
 using DalteRia.Wizard.Generator.Info ;
 using DalteRia.Wizard.UI.Engine ;
 using DalteRia.Wizard.UI.Steps ;
-using DalteRia.Wizard.UI.Steps.Rowset ;
 
 namespace DalteRia.Wizard.UI.Steps
 {
@@ -267,8 +264,8 @@ namespace DalteRia.Wizard.UI.Steps
         {
             cboRootRowset.Items.Clear() ;
             string[] arrRowsetTreeNameList ;
-            string[] arrRowsetNameList = Wizard.Generator.Utility.GetRowsetNameList( m_app ) ;
-            arrRowsetTreeNameList = Wizard.Generator.Utility.GetRowsetTreeNameList( m_app ) ;
+            string[] arrRowsetNameList = Wizard.Utility.GetRowsetNameList( m_app ) ;
+            arrRowsetTreeNameList = Wizard.Utility.GetRowsetTreeNameList( m_app ) ;
             Array.Sort(arrRowsetTreeNameList) ;
             Array.Sort(arrRowsetNameList) ;
             

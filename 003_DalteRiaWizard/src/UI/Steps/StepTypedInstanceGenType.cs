@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Forms;
-using DalteRia.Wizard.Context;
 using DalteRia.Wizard.UI.Engine;
 using DalteRia.Wizard.Generator.Info;
 using DalteRia.Wizard.Generator.Helper;

@@ -5,13 +5,11 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using DalteRia.Wizard.Context;
 using Microsoft.Win32;
 using DalteRia.Wizard.UI.Engine;
 using System.ComponentModel;
 using DalteRia.Wizard.Generator.Info;
 using DalteRia.Wizard.Generator.Helper;
-using DRADAREL.VisualStudio.DalteRia.Toolkit;
 
 namespace DalteRia.Wizard.UI.Steps
 {

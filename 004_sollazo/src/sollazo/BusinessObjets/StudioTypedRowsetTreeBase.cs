@@ -240,7 +240,7 @@ namespace sollazo.BusinessObjets
                 // be written.
                 arrLocations = RetObjLocationAffected();
                 err = (ErrorCode)UpdateToDb(false);
-                if (err != ErrorCode.errNone)
+                if (err != ErrorCode.errNoError)
                 {
                     // Only "already exists" gets its own message. Every other error code shares
                     // the generic message.
@@ -248,11 +248,11 @@ namespace sollazo.BusinessObjets
                     {
                         case ErrorCode.errProgOrModAlreadyExist:
                             strErr = Application.GetAtomText("ERR_DROP_COPY_ALREADY_DEFINED"
-                                , AtomType.atomInternalMessage);
+                                , AtomType.Message);
                             break;
                         default:
                             strErr = Application.GetAtomText("ERR_DROP_COPY_UNKNOW"
-                                , AtomType.atomInternalMessage);
+                                , AtomType.Message);
                             break;
                     }
 
@@ -262,7 +262,7 @@ namespace sollazo.BusinessObjets
                         , ErrorLevel.errLevelNormal
                         , strErr
                         , RootRowset.RowsetDef.Name
-                        , ObjType.objRowset
+                        , ObjType.otyRowsetDef
                         , RootRowset);
 
                     ErrValidationInfos.SetError(strErr);
@@ -322,7 +322,7 @@ namespace sollazo.BusinessObjets
 
             // An empty id skips the atom lookup entirely.
             strErr = strErrId != string.Empty ? Application.GetAtomText(strErrId
-                                , AtomType.atomInternalMessage) : string.Empty;
+                                , AtomType.Message) : string.Empty;
             return strErr;
         }
 
@@ -395,7 +395,7 @@ namespace sollazo.BusinessObjets
         protected virtual void AddError(string strError)
         {
             ErrValidationInfos.Clear();
-            Application.Errors.Add(0, ErrorLevel.errToMessageBox, strError);
+            Application.Errors.Add(0, ErrorLevel.errLevelNormal, strError);
             ErrValidationInfos.SetError(strError);
         }
         /// <summary>
@@ -411,7 +411,7 @@ namespace sollazo.BusinessObjets
             string strFilter = string.Empty;
 
             ChoiceList cList;
-            cList = Application.CreateChoiceList(ChoiceType.cltString);
+            cList = Application.CreateChoiceList(ChoiceType.CHOICE_TYPE_STRING);
             SCUtil.BuildAncestorSectionListv(strSectFullPathFather, cList);
             for (int i = 0; i < cList.Count; i++)
             {
@@ -546,7 +546,7 @@ namespace sollazo.BusinessObjets
                         rsObject.SelectLine(rsObject.LineFromBookmark(curBookmark), false, true);
 
                         // set the original state of the root line of the transaction.
-                        rsObject.LineState = LineState.lsNone;
+                        rsObject.LineState = LineState.LineStateNormal;
                     }
                 }
             }

@@ -199,8 +199,8 @@ namespace sollazo.Delta
 
                 // When the connection differs, the tooltip explains why the button is disabled
                 // instead of repeating its caption.
-                tsBtnEditLeft.ToolTipText = bCanEditLeft ? m_translator.GetItemText(tsBtnEditLeft.Name, "Text") : app.GetAtomText("lblCantEditConnection", AtomType.AMTEXT);
-                tsBtnEditRight.ToolTipText = bCanEditRight ? m_translator.GetItemText(tsBtnEditRight.Name, "Text") : app.GetAtomText("lblCantEditConnection", AtomType.AMTEXT);
+                tsBtnEditLeft.ToolTipText = bCanEditLeft ? m_translator.GetItemText(tsBtnEditLeft.Name, "Text") : app.GetAtomText("lblCantEditConnection", AtomType.Message);
+                tsBtnEditRight.ToolTipText = bCanEditRight ? m_translator.GetItemText(tsBtnEditRight.Name, "Text") : app.GetAtomText("lblCantEditConnection", AtomType.Message);
 
                 DeltaReportBaseControl ctlChildLeft = null;
                 DeltaReportBaseControl ctlChildRight = null;

@@ -9,7 +9,6 @@ using sollazo.Delta;
 using DalteRia.Toolkit.Window.Ext;
 using DalteRia.Framework.Window;
 using DalteRia.Framework.Window.Ext;
-using DalteRia.Import;
 
 namespace sollazo.Delta
 {
@@ -120,13 +119,15 @@ namespace sollazo.Delta
         {
             // WM_SETREDRAW with FALSE stops Windows from painting this window until it is turned
             // on again. Every call must be paired with ResumeDrawing.
-            SendMessage(this.Handle, WM_SETREDRAW, false, 0);
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                SendMessage(this.Handle, WM_SETREDRAW, false, 0);
         }
         public void ResumeDrawing()
         {
             // Turning redraw back on does not repaint what changed while it was off, so Refresh
             // forces a full repaint.
-            SendMessage(this.Handle, WM_SETREDRAW, true, 0);
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                SendMessage(this.Handle, WM_SETREDRAW, true, 0);
             this.Refresh();
         }
         private void UpdateTabItemIcon(DevComponents.DotNetBar.TabItem tabItem)
@@ -666,6 +667,9 @@ namespace sollazo.Delta
 
         private void SetCloseBoxState()
         {
+            // Outside Windows there is no user32 system menu; the close box stays as the window system draws it.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                return;
             int iEnable = (m_bCloseBox ? 0x0000 : 0x0001); // 0x0000 = Enable   0x0001 = Disable
             // GetSystemMenu with revert 0 returns the window's system menu so it can be modified.
             // Greying SC_CLOSE there also disables the title-bar close button.
@@ -685,7 +689,7 @@ namespace sollazo.Delta
         {
             // The prompt appears for every close, including Exit and the system close. Answering
             // No cancels it.
-            if (MessageBox.Show(m_app.GetAtomText("txtAskToLeaveDelta", AtomType.String), m_app.GetAtomText("txtPrgTitle", AtomType.String),
+            if (MessageBox.Show(m_app.GetAtomText("txtAskToLeaveDelta", DalteRia.AtomType.Message), m_app.GetAtomText("txtPrgTitle", DalteRia.AtomType.Message),
                                      MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
             {
                 e.Cancel = true;

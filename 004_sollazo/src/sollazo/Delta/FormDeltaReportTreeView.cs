@@ -370,8 +370,8 @@ namespace sollazo.Delta
                     ToolStripItem tsiTmp = ctxMenuSrc.Items[CTX_MENU_EDIT];
                     if (bEditMode && !this.IsProtecItem(deltaNodeTmp.PrimaryKeyItem.m_strRowsetDefName.ToUpper()))
                     {
-                        tsiTmp.Enabled = (deltaNodeTmp.DifferenceType == DeltaObject.DiffTypeE.Modified) || (deltaNodeTmp.DifferenceType == DeltaObject.DiffTypeE.Conflicting) || (deltaNodeTmp.DifferenceType == DeltaObject.DiffTypeE.Replaced)
-                        || ((deltaNodeTmp.DifferenceType == DeltaObject.DiffTypeE.Added) && (trvTmp == this.treeViewSrc1)) || ((deltaNodeTmp.DifferenceType == DeltaObject.DiffTypeE.Removed) && (trvTmp == this.treeViewSrc2));
+                        tsiTmp.Enabled = (deltaNodeTmp.DifferenceType == DeltaObject.DiffTypeE.DTE_Modified) || (deltaNodeTmp.DifferenceType == DeltaObject.DiffTypeE.DTE_Equivalent) || (deltaNodeTmp.DifferenceType == DeltaObject.DiffTypeE.DTE_Modified)
+                        || ((deltaNodeTmp.DifferenceType == DeltaObject.DiffTypeE.DTE_Source1Only) && (trvTmp == this.treeViewSrc1)) || ((deltaNodeTmp.DifferenceType == DeltaObject.DiffTypeE.DTE_Source2Only) && (trvTmp == this.treeViewSrc2));
                     }
                     else
                         tsiTmp.Enabled = false;
@@ -457,20 +457,20 @@ namespace sollazo.Delta
                 bool bEditConnection1 = this.treeViewSrc1.DeltaObj.Source1Connection == this.m_app.RepositoryConnection;
                 bool bEditConnection2 = this.treeViewSrc1.DeltaObj.Source2Connection == this.m_app.RepositoryConnection;
 
-                this.tsBtnEditLeft.Enabled = bEditConnection1 && (deltaNodeSrc1.NodeDelta.DifferenceType == DeltaObject.DiffTypeE.Added ||
-                    deltaNodeSrc1.NodeDelta.DifferenceType == DeltaObject.DiffTypeE.Replaced ||
-                    deltaNodeSrc1.NodeDelta.DifferenceType == DeltaObject.DiffTypeE.Conflicting);
+                this.tsBtnEditLeft.Enabled = bEditConnection1 && (deltaNodeSrc1.NodeDelta.DifferenceType == DeltaObject.DiffTypeE.DTE_Source1Only ||
+                    deltaNodeSrc1.NodeDelta.DifferenceType == DeltaObject.DiffTypeE.DTE_Modified ||
+                    deltaNodeSrc1.NodeDelta.DifferenceType == DeltaObject.DiffTypeE.DTE_Equivalent);
 
-                this.tsBtnEditRight.Enabled = bEditConnection2 && (deltaNodeSrc2.NodeDelta.DifferenceType == DeltaObject.DiffTypeE.Removed ||
-                    deltaNodeSrc2.NodeDelta.DifferenceType == DeltaObject.DiffTypeE.Replaced ||
-                    deltaNodeSrc2.NodeDelta.DifferenceType == DeltaObject.DiffTypeE.Conflicting);
+                this.tsBtnEditRight.Enabled = bEditConnection2 && (deltaNodeSrc2.NodeDelta.DifferenceType == DeltaObject.DiffTypeE.DTE_Source2Only ||
+                    deltaNodeSrc2.NodeDelta.DifferenceType == DeltaObject.DiffTypeE.DTE_Modified ||
+                    deltaNodeSrc2.NodeDelta.DifferenceType == DeltaObject.DiffTypeE.DTE_Equivalent);
 
                 this.tsBtnShowDiff.Enabled = true;
 
                 // When editing is not possible, the tooltip carries the localized reason instead
                 // of the button text.
-                this.tsBtnEditLeft.ToolTipText = bEditConnection1 ? this.m_translator.GetItemText(this.tsBtnEditLeft.Name, "Text") : this.m_app.GetAtomText("lblCantEditConnection", AtomType.StringLocalizable);
-                this.tsBtnEditRight.ToolTipText = bEditConnection2 ? this.m_translator.GetItemText(this.tsBtnEditRight.Name, "Text") : this.m_app.GetAtomText("lblCantEditConnection", AtomType.StringLocalizable);
+                this.tsBtnEditLeft.ToolTipText = bEditConnection1 ? this.m_translator.GetItemText(this.tsBtnEditLeft.Name, "Text") : this.m_app.GetAtomText("lblCantEditConnection", AtomType.Message);
+                this.tsBtnEditRight.ToolTipText = bEditConnection2 ? this.m_translator.GetItemText(this.tsBtnEditRight.Name, "Text") : this.m_app.GetAtomText("lblCantEditConnection", AtomType.Message);
 
             }
             else

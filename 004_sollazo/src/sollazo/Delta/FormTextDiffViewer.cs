@@ -75,13 +75,13 @@ namespace sollazo.Delta
             {
                 switch (change.Operation)
                 {
-                    case BlockOperation.Change:
+                    case BlockOperation.Changed:
                         numChange += 1;
                         break;
-                    case BlockOperation.Remove:
+                    case BlockOperation.Deleted:
                         numRemove += 1;
                         break;
-                    case BlockOperation.Insert:
+                    case BlockOperation.Inserted:
                         numInsert += 1;
                         break;
                     default:

@@ -22,28 +22,28 @@ namespace sollazo.Delta
 		[Flags()]
 		public enum ThingToCompareE
 		{ 
-			Column			= 0x00000001,
-			Table			= 0x00000002,
-			Field			= 0x00000004,
-			Program			= 0x00000008,
-			Module			= 0x00000010,
+			Columns			= 0x00000001,
+			Tables			= 0x00000002,
+			Fields			= 0x00000004,
+			Programs			= 0x00000008,
+			Modules			= 0x00000010,
 			ChainingMenu	= 0x00000020,
-			GlobalModule	= 0x00000040,
-			PublicModule	= 0x00000080,
+			GlobalModules	= 0x00000040,
+			PublicModules	= 0x00000080,
 			Rowset			= 0x00000100,
 			GroupCtl		= 0x00000200,
 			RowsetTree		= 0x00000400,
 			HTMLFile		= 0x00000800,
-			GeneralAtom		= 0x00001000,
-			ErrorAtom		= 0x00002000,
-			SqlAtom			= 0x00004000,
+			GeneralMessage		= 0x00001000,
+			ErrorMessage		= 0x00002000,
+			SQLCommand			= 0x00004000,
 			ScriptAtom		= 0x00008000,
 			MetaScriptAtom	= 0x00010000,
 			Blob			= 0x00020000,
 			Action			= 0x00040000,
-			Menu			= 0x00080000,
-			Protec			= 0x00100000,
-            Macros          = 0x00200000,
+			MenuItem			= 0x00080000,
+			SecuritySystem			= 0x00100000,
+            ApplicationMacros          = 0x00200000,
 		}
 		private ThingToCompareE		m_eThingToCompare;
 		public ThingToCompareE ThingToCompare { get { return m_eThingToCompare; } set { m_eThingToCompare = value; } }
@@ -215,7 +215,7 @@ namespace sollazo.Delta
 			{
 				strSqlCommand = app.GetAtomText(
 					(m_eVersionSrc1 == VCSCompareModeE.CheckedOutToUsr) ? "SelAtomChkOutToUsr" : "SelAtomChkOutToAny",
-					AtomType.Sql);
+					AtomType.SQLCOMMAND);
 				RowsetTreeDefNode nodeAtomSrc = this.Source1RowsetTreeDef.FindNode("DeltaAtom");
 				nodeAtomSrc.SelectSqlCommand = strSqlCommand;
 			}
@@ -224,7 +224,7 @@ namespace sollazo.Delta
 			{
 				strSqlCommand = app.GetAtomText(
 					(m_eVersionSrc2 == VCSCompareModeE.CheckedOutToUsr) ? "SelAtomChkOutToUsr" : "SelAtomChkOutToAny",
-					AtomType.Sql);
+					AtomType.SQLCOMMAND);
 				// For source 2, the stored command refers to its parent rowsets by the source-1
 				// names (:DELTASYS and so on). Those references are renamed to the source-2 rowset
 				// names so the parameters bind to the second tree. For example, ":DELTASYS"
@@ -318,10 +318,10 @@ namespace sollazo.Delta
 				switch ((AtomType)fld.ValueAsInt)
 				{
 					default:							bDoCompare = true;												break;
-					case AtomType.Sql:					bDoCompare = ((m_eThingToCompare & ThingToCompareE.SqlAtom) != 0);				break;
-					case AtomType.Error:				bDoCompare = ((m_eThingToCompare & ThingToCompareE.ErrorAtom) != 0);			break;
-					case AtomType.Message:				bDoCompare = ((m_eThingToCompare & ThingToCompareE.GeneralAtom) != 0);			break;
-					case AtomType.Script:				bDoCompare = ((m_eThingToCompare & ThingToCompareE.ScriptAtom) != 0);			break;
+					case AtomType.SQLCOMMAND:					bDoCompare = ((m_eThingToCompare & ThingToCompareE.SQLCommand) != 0);				break;
+					case AtomType.ErrorMessage:				bDoCompare = ((m_eThingToCompare & ThingToCompareE.ErrorMessage) != 0);			break;
+					case AtomType.Message:				bDoCompare = ((m_eThingToCompare & ThingToCompareE.GeneralMessage) != 0);			break;
+					case AtomType.ScriptText:				bDoCompare = ((m_eThingToCompare & ThingToCompareE.ScriptAtom) != 0);			break;
 					case AtomType.MetaScriptAtom:		bDoCompare = ((m_eThingToCompare & ThingToCompareE.MetaScriptAtom) != 0);		break;
 				}
 			}
@@ -583,25 +583,25 @@ namespace sollazo.Delta
 					fldModName2 = rsSrc2.Fields["INCMODNAME"];
 					if (fldModName1.Value != fldModName2.Value)
 					{
-						eDiffType = DiffTypeE.Different;
+						eDiffType = DiffTypeE.DTE_Modified;
 					}
 					else if (fldSysName1.Value == m_fldSysName1.Value)
 					{
-						eDiffType = (fldSysName2.Value == m_fldSysName2.Value) ? DiffTypeE.Equal : DiffTypeE.Different;
+						eDiffType = (fldSysName2.Value == m_fldSysName2.Value) ? DiffTypeE.DTE_Same : DiffTypeE.DTE_Modified;
 					}
 					else
 					{
-						eDiffType = (fldSysName1.Value == fldSysName2.Value) ? DiffTypeE.Equal : DiffTypeE.Different;
+						eDiffType = (fldSysName1.Value == fldSysName2.Value) ? DiffTypeE.DTE_Same : DiffTypeE.DTE_Modified;
 					}
 
 					// The program rowset may have modules
 					// Add thes modules to the list to compare when we will compare module.
-					if (eDiffType == DiffTypeE.Equal)
+					if (eDiffType == DiffTypeE.DTE_Same)
 					{
 						// When comparing from a program, each matching referenced module is
 						// queued, so its content is compared after the program's modules (see
 						// CompareChildNode).
-						if (IsComparingProgram() && (m_eThingToCompare & ThingToCompareE.PublicModule) != 0)
+						if (IsComparingProgram() && (m_eThingToCompare & ThingToCompareE.PublicModules) != 0)
 						{
 							ModuleId modId = new ModuleId();
 
@@ -628,13 +628,13 @@ namespace sollazo.Delta
                 case "DELTABLOB":
                     UpdateNameUpperCase(rsSrc1, rsSrc2, "BLOBNAME", "BLOBNAMECASE");
 					eDiffType = base.CompareLinesData(rsSrc1, rsSrc2);
-					if (eDiffType == DiffTypeE.Equal)
+					if (eDiffType == DiffTypeE.DTE_Same)
 					{
 						// Blob rows that match on their fields are also compared byte by byte.
 						// Nodes[0] is taken as the blob data node.
 						if (IsBlobsDataEqual(rsSrc1.Node.Nodes[0], rsSrc2.Node.Nodes[0]) == false)
 						{
-							eDiffType = DiffTypeE.Different;
+							eDiffType = DiffTypeE.DTE_Modified;
 						}
 					}
 					break;
@@ -721,7 +721,7 @@ namespace sollazo.Delta
 
                 // A row found only in source 1 has no source-2 row to describe, so m_objTag2 is
                 // left unset.
-                if (eDiffType != DiffTypeE.FoundInSrc1NotInSrc2)
+                if (eDiffType != DiffTypeE.DTE_Source1Only)
                 {
                     Rowset rs = rsSrc.Application.RowsetDefs[strRsDefNameSrc2].ActiveRowset;
 
@@ -734,7 +734,7 @@ namespace sollazo.Delta
                 deltaNew.PrimaryKeyItem.m_objTag2 = rsSrc.Fields[0].Value + ", " + rsSrc.Fields[1].Value + ", " +
                                                     rsSrc.Fields[2].Value + ", " + rsSrc.Fields[3].Value;
 
-                if (eDiffType != DiffTypeE.FoundInSrc2NotInSrc1)
+                if (eDiffType != DiffTypeE.DTE_Source2Only)
                 {
                     Rowset rs = rsSrc.Application.RowsetDefs["DELTAMODULELST"].ActiveRowset;
 
@@ -759,7 +759,7 @@ namespace sollazo.Delta
 		{
 			Field fldNameCase = rsSrc.Fields[strNameCase];
 			Field fldName = rsSrc.Fields[strName];
-			if (fldNameCase.Value.Length == 0)
+			if (string.IsNullOrEmpty(fldNameCase.Value))
 			{
 				fldNameCase.Value = fldName.Value;
 			}
@@ -806,7 +806,7 @@ namespace sollazo.Delta
 					break;
 
 				case "DELTAATOM":
-					bCompare = (m_eThingToCompare & (ThingToCompareE.GeneralAtom | ThingToCompareE.ErrorAtom | ThingToCompareE.SqlAtom 
+					bCompare = (m_eThingToCompare & (ThingToCompareE.GeneralMessage | ThingToCompareE.ErrorMessage | ThingToCompareE.SQLCommand 
 						| ThingToCompareE.ScriptAtom | ThingToCompareE.MetaScriptAtom)) != 0 ? true : false;
 					break;
 
@@ -819,7 +819,7 @@ namespace sollazo.Delta
 					break;
 
 				case "DELTACOL":
-					bCompare = (m_eThingToCompare & ThingToCompareE.Column) != 0 ? true : false;
+					bCompare = (m_eThingToCompare & ThingToCompareE.Columns) != 0 ? true : false;
 					break;
 
 				case "DELTACRD":
@@ -827,7 +827,7 @@ namespace sollazo.Delta
 					break;
 
 				case "DELTAFLD":
-					bCompare = (m_eThingToCompare & ThingToCompareE.Field) != 0 ? true : false;
+					bCompare = (m_eThingToCompare & ThingToCompareE.Fields) != 0 ? true : false;
 					break;
 
 				case "DELTAGRP":
@@ -843,7 +843,7 @@ namespace sollazo.Delta
 					break;
 
 				case "DELTAMENUITEM":
-					bCompare = (m_eThingToCompare & ThingToCompareE.Menu) != 0 ? true : false;
+					bCompare = (m_eThingToCompare & ThingToCompareE.MenuItem) != 0 ? true : false;
 					break;
 
 				case "DELTAMENULIST":
@@ -851,19 +851,19 @@ namespace sollazo.Delta
 					break;
 
 				case "DELTAMODULE":
-					bCompare = (m_eThingToCompare & ThingToCompareE.Module) != 0 ? true : false;	
+					bCompare = (m_eThingToCompare & ThingToCompareE.Modules) != 0 ? true : false;	
 					break;
 
 				case "DELTAPROGRAM":
-					bCompare = (m_eThingToCompare & ThingToCompareE.Program) != 0 ? true : false;
+					bCompare = (m_eThingToCompare & ThingToCompareE.Programs) != 0 ? true : false;
 					break;
 
                 case "DELTAAPPMACRO":
-                    bCompare = (m_eThingToCompare & ThingToCompareE.Macros) != 0 ? true : false;
+                    bCompare = (m_eThingToCompare & ThingToCompareE.ApplicationMacros) != 0 ? true : false;
                     break;
 
                 case "DELTATABLE":
-					bCompare = (m_eThingToCompare & ThingToCompareE.Table) != 0 ? true : false;
+					bCompare = (m_eThingToCompare & ThingToCompareE.Tables) != 0 ? true : false;
 					break;
 
 				case "DELTAPROENTRY":
@@ -875,7 +875,7 @@ namespace sollazo.Delta
 				case "DELTAPROFUNCROLE":
 				case "DELTAPROPRGGRP":
 				case "DELTAPROPRGGRPMB":
-					bCompare = (m_eThingToCompare & ThingToCompareE.Protec) != 0 ? true : false;
+					bCompare = (m_eThingToCompare & ThingToCompareE.SecuritySystem) != 0 ? true : false;
 					break;
 
 				default:
@@ -1098,7 +1098,7 @@ namespace sollazo.Delta
 			byte[]			arrBytes = null;
 			SqlCursor		sqlCursor;
 			
-			if (Source1Connection.Execute(strSqlCommand, SqlOptimization.None | SqlOptimization.CacheData, out sqlCursor) != (int) DataConnection.ReturnCode.OKAY)
+			if (Source1Connection.Execute(strSqlCommand, SqlOptimization.SQL_OPTIMIZE_FOR_DEFAULT | SqlOptimization.CacheData, out sqlCursor) != (int) DataConnection.ReturnCode.OKAY)
 				throw new ApplicationException(nodeBlob1.Application.DataConnection.ErrorMessage);
 
 			MemoryStream msData1;
@@ -1117,7 +1117,7 @@ namespace sollazo.Delta
 
 			strSqlCommand = "SELECT BLOBDATA,BLOBSEQNO FROM APPBLOBDATA " + nodeBlob2.GetSelectSqlWhere() + " ORDER BY BLOBSEQNO";
 
-			if (Source2Connection.Execute(strSqlCommand, SqlOptimization.None | SqlOptimization.CacheData, out sqlCursor) != (int) DataConnection.ReturnCode.OKAY)
+			if (Source2Connection.Execute(strSqlCommand, SqlOptimization.SQL_OPTIMIZE_FOR_DEFAULT | SqlOptimization.CacheData, out sqlCursor) != (int) DataConnection.ReturnCode.OKAY)
 				throw new ApplicationException(nodeBlob2.Application.DataConnection.ErrorMessage);
 
 			MemoryStream msData2;
@@ -1409,7 +1409,7 @@ namespace sollazo.Delta
                 }
                 writer.WriteEndElement();
 
-                if (node.DifferenceType == DiffTypeE.Different)
+                if (node.DifferenceType == DiffTypeE.DTE_Modified)
                 {
                     writer.WriteStartElement("differences");
                     WriteDifferences(writer, pkItem);

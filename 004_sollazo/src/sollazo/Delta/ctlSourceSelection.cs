@@ -4,7 +4,7 @@ using System.Xml;
 using DalteRia;
 using DalteRia.Toolkit;
 using DalteRia.Toolkit.Window;
-using RepDeltaObject;
+using static sollazo.Delta.RepDeltaObject;
 
 namespace sollazo.Delta
 {
@@ -428,7 +428,7 @@ namespace sollazo.Delta
             SqlCursor curChkItems;
             bool bItemsCheckedOut = false;
 
-            strSql = m_frmParent.m_app.GetAtomText("CountSystCheckedOutItems", AtomType.Sql);
+            strSql = m_frmParent.m_app.GetAtomText("CountSystCheckedOutItems", AtomType.SQLCOMMAND);
             if (m_bSource1)
             {
                 conn = m_frmParent.m_deltaObj.Source1Connection;
@@ -499,7 +499,7 @@ namespace sollazo.Delta
 
         private void ReadChoiceList(Connection conn, Field fld, RowsetTreeDefNode nodeLowest)
         {
-            string strSql = fld.Application.GetAtomText(fld.FieldDef.ChoiceListAtomName, AtomType.Sql);
+            string strSql = fld.Application.GetAtomText(fld.FieldDef.ChoiceListAtomName, AtomType.SQLCOMMAND);
 
             // Build choice list in an optimized way (we exploit the fact that the last (here, the lowest) rowset is always ChildOf of the first one = we need two rowsets)
             if (fld.Rowset.RowsetTree == m_frmParent.m_deltaObj.Source2RowsetTree)

@@ -539,14 +539,14 @@ namespace sollazo.Delta
             if (radioButtonProgram.Checked)
             {
                 m_eWhat = ComparingWhatE.Program;
-                m_deltaObj.ThingToCompare = RepDeltaObject.ThingToCompareE.Program;
+                m_deltaObj.ThingToCompare = RepDeltaObject.ThingToCompareE.Programs;
                 return;
             }
 
             if (radioButtonModule.Checked)
             {
                 m_eWhat = ComparingWhatE.Module;
-                m_deltaObj.ThingToCompare = RepDeltaObject.ThingToCompareE.Module;
+                m_deltaObj.ThingToCompare = RepDeltaObject.ThingToCompareE.Modules;
                 return;
             }
         }
@@ -595,28 +595,28 @@ namespace sollazo.Delta
                                             RepDeltaObject.ThingToCompareE.Rowset |
                                             RepDeltaObject.ThingToCompareE.RowsetTree |
                                             RepDeltaObject.ThingToCompareE.Blob |
-                                            RepDeltaObject.ThingToCompareE.HtmlFile |
+                                            RepDeltaObject.ThingToCompareE.HTMLFile |
                                             RepDeltaObject.ThingToCompareE.Action |
                                             RepDeltaObject.ThingToCompareE.MenuItem |
                                             RepDeltaObject.ThingToCompareE.GeneralMessage |
                                             RepDeltaObject.ThingToCompareE.ErrorMessage |
                                             RepDeltaObject.ThingToCompareE.SQLCommand |
-                                            RepDeltaObject.ThingToCompareE.Script |
-                                            RepDeltaObject.ThingToCompareE.MetaScript
+                                            RepDeltaObject.ThingToCompareE.ScriptAtom |
+                                            RepDeltaObject.ThingToCompareE.MetaScriptAtom
                                             );
 
             m_deltaObj.ThingToCompare |=
                                         (checkBoxRowsets.Checked ? RepDeltaObject.ThingToCompareE.Rowset : 0) |
                                         (checkBoxRowsetTrees.Checked ? RepDeltaObject.ThingToCompareE.RowsetTree : 0) |
-                                        (checkBoxHtmlFiles.Checked ? RepDeltaObject.ThingToCompareE.HtmlFile : 0) |
+                                        (checkBoxHtmlFiles.Checked ? RepDeltaObject.ThingToCompareE.HTMLFile : 0) |
                                         (checkBoxBlobs.Checked ? RepDeltaObject.ThingToCompareE.Blob : 0) |
                                         (checkBoxActions.Checked ? RepDeltaObject.ThingToCompareE.Action : 0) |
                                         (checkBoxMenus.Checked ? RepDeltaObject.ThingToCompareE.MenuItem : 0) |
                                         (checkBoxGeneralMessages.Checked ? RepDeltaObject.ThingToCompareE.GeneralMessage : 0) |
                                         (checkBoxErrorMessages.Checked ? RepDeltaObject.ThingToCompareE.ErrorMessage : 0) |
                                         (checkBoxSQLCommands.Checked ? RepDeltaObject.ThingToCompareE.SQLCommand : 0) |
-                                        (checkBoxScripts.Checked ? RepDeltaObject.ThingToCompareE.Script : 0) |
-                                        (checkBoxMetaScripts.Checked ? RepDeltaObject.ThingToCompareE.MetaScript : 0);
+                                        (checkBoxScripts.Checked ? RepDeltaObject.ThingToCompareE.ScriptAtom : 0) |
+                                        (checkBoxMetaScripts.Checked ? RepDeltaObject.ThingToCompareE.MetaScriptAtom : 0);
         }
 
         #endregion
@@ -720,7 +720,8 @@ namespace sollazo.Delta
 
             string dbScript = null;
             string[] sqlCommands = null;
-            string strSQLPath = Path.Combine(Path.Combine(DalteRia.Toolkit.Util.GetRepInstallDir(), "Rep\\Base"), "sys81lit.sql");
+            // The folders as the install ships them (rep/base), one path part each, so the path holds on any system.
+            string strSQLPath = Path.Combine(DalteRia.Toolkit.Util.GetRepInstallDir(), "rep", "base", "sys81lit.sql");
 
             using (StreamReader sr = System.IO.File.OpenText(strSQLPath))
             {
@@ -789,7 +790,7 @@ namespace sollazo.Delta
                     "", RegexOptions.Compiled));
             int err;
 
-            if (m_app.Connections.Create("", true, strConnName, DbDrvId.SQLite, ConnPwdOpt.CryptedOld, "", m_app.UserName, m_app.CompanyCode, m_app.LanguageCode, tmpPath, ConnType.RepositoryData, "DBFileName=" + connPath + ";TmpTable=File;CacheSize=1000", out err) == ReturnCode.Success)
+            if (m_app.Connections.Create("", true, strConnName, DbDrvId.SQLite, ConnPwdOpt.CryptedOld, "", m_app.UserName, m_app.CompanyCode, m_app.LanguageCode, tmpPath, ConnType.RepositoryData, "DBFileName=" + connPath + ";TmpTable=File;CacheSize=1000", out err) == ReturnCode.SQL_SUCCESS)
             {
                 connNew = m_app.Connections.Open(strConnName);
                 if (connNew != null)
@@ -827,16 +828,19 @@ namespace sollazo.Delta
             bool bRet = false;
 
             strConnOri = connOri.Name;
+            // The temporary store has a name of its own: the original connection's definition and
+            // open connection stay as they are (and are not deleted with the store on close).
+            string strConnTmp = strConnOri + "_" + DateTime.Now.Ticks.ToString();
             // Choosing Cancel skips the conversion and returns false, so no comparison starts.
-            if (MessageBox.Show(String.Format(m_app.GetAtomText("txtAskForConvertConnection", DalteRia.AtomType.Rep), strConnOri),
-                                m_app.GetAtomText("txtPrgTitle", DalteRia.AtomType.Rep),
+            if (MessageBox.Show(String.Format(m_app.GetAtomText("txtAskForConvertConnection", DalteRia.AtomType.Message), strConnOri),
+                                m_app.GetAtomText("txtPrgTitle", DalteRia.AtomType.Message),
                                 MessageBoxButtons.OKCancel,
                                 MessageBoxIcon.Question) == DialogResult.OK)
             {
 
-                // The temporary store is created under the original connection's name. The source
-                // is then reopened by that name below.
-                bRet = CreateConnectionDBRepository(strConnOri, out connNew);
+                // The temporary store is created under its own name; the source is then opened by
+                // that name below.
+                bRet = CreateConnectionDBRepository(strConnTmp, out connNew);
 
                 if (bRet)
                 {
@@ -853,11 +857,11 @@ namespace sollazo.Delta
                         // All export files of one conversion share one tick suffix. Example:
                         // system "SYS1" gives "SYS1634000000000000000.sys".
                         tmpSysFile = Path.Combine(strTmpPath, string.Format("{0}{1}.sys", strSys, cTime));
-                        bRet = connOri.ExportSystem(this.Handle, strSys, tmpSysFile, "", eRepBaseVer) == ReturnCode.Success;
+                        bRet = connOri.ExportSystem(this.Handle, strSys, tmpSysFile, "", eRepBaseVer) == ReturnCode.SQL_SUCCESS;
 
                         if (bRet)
                         {
-                            bRet = connNew.ImportSystem(tmpSysFile, Commit.Once, Replace.Ask, Rep.Default) == ReturnCode.Success;
+                            bRet = connNew.ImportSystem(tmpSysFile, Commit.COMMIT_YES, Replace.Ask, Rep.REP_NULL) == ReturnCode.SQL_SUCCESS;
                         }
                     }
 
@@ -865,7 +869,7 @@ namespace sollazo.Delta
 
                     if (bRet)
                     {
-                        bRet = bSrc1 ? m_deltaObj.OpenSource1Connection(strConnOri, "") : m_deltaObj.OpenSource2Connection(strConnOri, "");
+                        bRet = bSrc1 ? m_deltaObj.OpenSource1Connection(strConnTmp, "") : m_deltaObj.OpenSource2Connection(strConnTmp, "");
 
                         if (bRet)
                         {
@@ -873,12 +877,12 @@ namespace sollazo.Delta
                             // reopened too, so both sides read the converted store.
                             if (bSrc1 && m_deltaObj.Source2Connection.Name == strConnOri)
                             {
-                                bRet = m_deltaObj.OpenSource2Connection(strConnOri, "");
+                                bRet = m_deltaObj.OpenSource2Connection(strConnTmp, "");
                             }
                         }
                     }
                     else
-                        m_app.Connections.Delete("", true, strConnOri);
+                        m_app.Connections.Delete("", true, strConnTmp);
                 }
             }
 
@@ -1047,7 +1051,7 @@ namespace sollazo.Delta
                 catch
                 {
                     // Delta not able to compare with one side CU
-                    MessageBox.Show(m_app.GetAtomText("ErrCannotCompare", DalteRia.AtomType.Usr), m_app.GetAtomText("txtPrgTitle", DalteRia.AtomType.Rep));
+                    MessageBox.Show(m_app.GetAtomText("ErrCannotCompare", DalteRia.AtomType.ErrorMessage), m_app.GetAtomText("txtPrgTitle", DalteRia.AtomType.Message));
                     m_iDeltaResult = 0;
                 }
             }
@@ -1341,7 +1345,7 @@ namespace sollazo.Delta
             bool bRet = CreateConnectionDBRepository(strConnectionName, out connNew);
             if (bRet)
             {
-                bRet = connNew.ImportSystem(strFileName, Commit.Once, Replace.Ask, Rep.Default) == ReturnCode.Success;
+                bRet = connNew.ImportSystem(strFileName, Commit.COMMIT_YES, Replace.Ask, Rep.REP_NULL) == ReturnCode.SQL_SUCCESS;
                 connNew.Close();
             }
 

@@ -46,8 +46,8 @@ namespace sollazo.IntegrityTool
       if (string.IsNullOrEmpty(strSystName))
       {
         // display error
-        MessageBox.Show(app.GetAtomText("errNoSystemAvailable", DalteRia.AtomType.ATTERMMESSAGE), 
-                        app.GetAtomText("txtPrgTitle", DalteRia.AtomType.ATTERMWINDOWLABEL));
+        MessageBox.Show(app.GetAtomText("errNoSystemAvailable", DalteRia.AtomType.ErrorMessage), 
+                        app.GetAtomText("txtPrgTitle", DalteRia.AtomType.Message));
         return;
       }
       

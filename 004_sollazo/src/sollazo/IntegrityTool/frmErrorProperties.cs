@@ -42,7 +42,7 @@ namespace sollazo.IntegrityTool
             m_frmParent = frmParent;
             m_rowsetResults = rowsetResults;
 
-            m_chLstAtom = m_app.CreateChoiceList(ChoiceType.Text, m_app.GetAtomText("chLstAtom", AtomType.TechText));
+            m_chLstAtom = m_app.CreateChoiceList(ChoiceType.CHOICE_TYPE_STRING, m_app.GetAtomText("chLstAtom", AtomType.Message));
 
             // Detached in Dispose, so a disposed dialog no longer reacts to line changes.
             m_rowsetResults.UserLineSelected += m_rowsetResults_UserLineSelected;
@@ -57,7 +57,7 @@ namespace sollazo.IntegrityTool
 
         private void TranslateForm(StudioControlTextTranslator translator)
         {
-            lblNoError.Text = m_app.GetAtomText("txtlblNoError", AtomType.TechText);
+            lblNoError.Text = m_app.GetAtomText("txtlblNoError", AtomType.Message);
             translator.TranslateControl(this);
         }
 
@@ -100,8 +100,8 @@ namespace sollazo.IntegrityTool
 
                 switch (eComponentType)
                 {
-                    case IntegrityComponentTypeE.Study:
-                    case IntegrityComponentTypeE.SpreadSheet:
+                    case IntegrityComponentTypeE.System:
+                    case IntegrityComponentTypeE.Section:
                         lblSys.Text = arrPK[0];
                         lblSec.Text = string.Empty;
                         lblMod.Text = string.Empty;
@@ -113,7 +113,7 @@ namespace sollazo.IntegrityTool
                     case IntegrityComponentTypeE.Column:
                     case IntegrityComponentTypeE.Table:
                     case IntegrityComponentTypeE.Field:
-                    case IntegrityComponentTypeE.Class:
+                    case IntegrityComponentTypeE.Program:
                     case IntegrityComponentTypeE.Module:
                         lblSys.Text = arrPK[0];
                         lblSec.Text = arrPK[1];
@@ -187,14 +187,14 @@ namespace sollazo.IntegrityTool
             int iCurrLine;
             if (m_rowsetResults != null && ((iCurrLine = m_rowsetResults.CurrentLine) != -1))
             {
-                string strCopied = m_app.GetAtomText("txtErrorCopyToClipboard", AtomType.TechText);
+                string strCopied = m_app.GetAtomText("txtErrorCopyToClipboard", AtomType.Message);
                 // Built from the labels FillComponentInfos last filled, so an empty section or
                 // module adds no line.
                 string strName = string.IsNullOrEmpty(lblAtomType.Text) ? lnkComponent.Text : lnkComponent.Text + " " + lblAtomType.Text;
-                string strModSec = string.IsNullOrEmpty(lblSec.Text) ? string.Empty : string.Format(m_app.GetAtomText("txtErrorCopyToClipboardSec", AtomType.TechText), lblSec.Text);
+                string strModSec = string.IsNullOrEmpty(lblSec.Text) ? string.Empty : string.Format(m_app.GetAtomText("txtErrorCopyToClipboardSec", AtomType.Message), lblSec.Text);
                 // The module goes on its own line after the section, only when the module is not
                 // empty.
-                strModSec += (string.IsNullOrEmpty(lblMod.Text) ? string.Empty : "\r\n" + string.Format(m_app.GetAtomText("txtErrorCopyToClipboardMod", AtomType.TechText), lblMod.Text));
+                strModSec += (string.IsNullOrEmpty(lblMod.Text) ? string.Empty : "\r\n" + string.Format(m_app.GetAtomText("txtErrorCopyToClipboardMod", AtomType.Message), lblMod.Text));
 
                 // The format atom may use placeholders {0} to {8} in this order; a higher index
                 // throws FormatException. The message comes from the rowset, but the resolution
@@ -238,10 +238,10 @@ namespace sollazo.IntegrityTool
                 int prmAtomType;
                 switch (eComponentType)
                 {
-                    case IntegrityCheckEngine.IntegrityComponentTypeE.Study:
+                    case IntegrityCheckEngine.IntegrityComponentTypeE.System:
                         frmSingleRepEditor.ShowSystemDialog(m_frmParent, prmEditorParent, arrPK[0], true);
                         break;
-                    case IntegrityCheckEngine.IntegrityComponentTypeE.SpreadSheet:
+                    case IntegrityCheckEngine.IntegrityComponentTypeE.Section:
                         frmSingleRepEditor.ShowSectionDialog(m_frmParent, prmEditorParent, arrPK[0], arrPK[1], true);
                         break;
                     case IntegrityCheckEngine.IntegrityComponentTypeE.Column:
@@ -253,7 +253,7 @@ namespace sollazo.IntegrityTool
                     case IntegrityCheckEngine.IntegrityComponentTypeE.Field:
                         frmSingleRepEditor.ShowFieldDialog(m_frmParent, prmEditorParent, arrPK[0], arrPK[1], arrPK[2], true);
                         break;
-                    case IntegrityCheckEngine.IntegrityComponentTypeE.Class:
+                    case IntegrityCheckEngine.IntegrityComponentTypeE.Program:
                     case IntegrityCheckEngine.IntegrityComponentTypeE.Module:
                         frmSingleRepEditor.ShowModuleDialog(m_frmParent, prmEditorParent, arrPK[0], arrPK[1], arrPK[2], true);
                         break;
@@ -271,14 +271,14 @@ namespace sollazo.IntegrityTool
 
                         switch ((AtomType)prmAtomType)
                         {
-                            case AtomType.Statement:
+                            case AtomType.SQLCOMMAND:
                                 frmSingleRepEditor.ShowSQLDialog(m_frmParent, prmEditorParent, arrPK[0], arrPK[1],
                                                                  arrPK[2], arrPK[4], true);
 
                                 break;
                             case AtomType.ErrorMessage:
-                            case AtomType.TechText:
-                            case AtomType.Blob:
+                            case AtomType.Message:
+                            case AtomType.MetaScriptAtom:
                             case AtomType.ScriptText:
                                 // The language code is passed as its integer value in text form.
                                 frmSingleRepEditor.ShowAtomDialog(m_frmParent, prmEditorParent, arrPK[0], arrPK[1],
@@ -289,7 +289,7 @@ namespace sollazo.IntegrityTool
 
                             default:
                                 MessageBox.Show(m_app.GetAtomText("errNoAtomEditorExisting", AtomType.ErrorMessage),
-                                                m_app.GetAtomText("txtPrgTitle", AtomType.TechText));
+                                                m_app.GetAtomText("txtPrgTitle", AtomType.Message));
                                 
                                 break;
                         }

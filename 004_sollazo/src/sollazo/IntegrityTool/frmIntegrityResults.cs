@@ -291,7 +291,7 @@ namespace sollazo.IntegrityTool
                 indices = new int[iChoiceLen];
                 // Choices are walked in code order so that each search starts after the run found
                 // before it.
-                cl2.Sort(ChoiceSortBy.Code, true);
+                cl2.Sort(ChoiceSortBy.ByCode, true);
 
                 m_rowsetWorkResult.SelectLine(0, false, false);
                 m_rowsetWorkResult.Sort(f.FieldDef.Name, Order.Ascending);
@@ -411,7 +411,7 @@ namespace sollazo.IntegrityTool
             }
             else
             {
-                System.Windows.Forms.MessageBox.Show(app.GetAtomText("errNoResultToDisplay", AtomType.Error));                
+                System.Windows.Forms.MessageBox.Show(app.GetAtomText("errNoResultToDisplay", AtomType.ErrorMessage));                
             }
         }
         #endregion
@@ -436,7 +436,7 @@ namespace sollazo.IntegrityTool
             }
             else
             {
-                System.Windows.Forms.MessageBox.Show(app.GetAtomText("errNoResultToDisplay", AtomType.Error));                
+                System.Windows.Forms.MessageBox.Show(app.GetAtomText("errNoResultToDisplay", AtomType.ErrorMessage));                
             }
         }
         #endregion
@@ -780,7 +780,7 @@ namespace sollazo.IntegrityTool
                 {
 					if (!bResults)
 					{
-						MessageBox.Show(m_app.GetAtomText("errUnableToSaveResults", AtomType.Error));
+						MessageBox.Show(m_app.GetAtomText("errUnableToSaveResults", AtomType.ErrorMessage));
 					}
                     Cursor = Cursors.Default;
 				}

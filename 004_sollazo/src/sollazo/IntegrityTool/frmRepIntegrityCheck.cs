@@ -166,7 +166,7 @@ namespace sollazo.IntegrityTool {
 
     private void TranslateForm() {
 
-      colErrDesc.Text = m_app.GetAtomText("txtColErrDesc", AtomType.CUSTOM_UI_TEXT);
+      colErrDesc.Text = m_app.GetAtomText("txtColErrDesc", AtomType.Message);
 
       // Update labels
       m_translator.TranslateControl(this);
@@ -230,8 +230,8 @@ namespace sollazo.IntegrityTool {
       btnNext.Enabled  = false;
       pnlStep1.Visible = false;
       pnlStep2.Visible = true;
-      lblTitle.Text    = m_app.GetAtomText("txtlblTitleStep2", AtomType.CUSTOM_UI_TEXT);
-      lblSubTitle.Text = m_app.GetAtomText("txtlblSubTitleStep2", AtomType.CUSTOM_UI_TEXT);
+      lblTitle.Text    = m_app.GetAtomText("txtlblTitleStep2", AtomType.Message);
+      lblSubTitle.Text = m_app.GetAtomText("txtlblSubTitleStep2", AtomType.Message);
 
       // If at least one test succedeed (no systeme error)
       if (m_integrityHelper.CheckIntegrities(m_rowsetForm.fldIntegritySystem.Value,
@@ -239,9 +239,9 @@ namespace sollazo.IntegrityTool {
           (IntegrityCheckEngine.IntegrityComponentTypeE)fldTestComp.Field.ValueAsInt.Value)) {
         if (m_rowsetResults.LineCount == 0) {
           MessageBox.Show(string.Format(
-            m_app.GetAtomText("txtIntegrityWithoutProblem", AtomType.CUSTOM_UI_TEXT),
+            m_app.GetAtomText("txtIntegrityWithoutProblem", AtomType.Message),
             m_rowsetForm.fldIntegritySystem.Value), 
-            m_app.GetAtomText("txtPrgTitle", AtomType.CUSTOM_UI_TEXT));
+            m_app.GetAtomText("txtPrgTitle", AtomType.Message));
         }
 
         // Save the list of error occured
@@ -258,8 +258,8 @@ namespace sollazo.IntegrityTool {
       // A cancel during the run only sets the flag. The helper sees it at the next step and throws
       // UserCancelException, which stops CheckIntegrities.
       if (pnlStep2.Visible &&
-          MessageBox.Show(this, m_app.GetAtomText("msgConfirmCancel", AtomType.CUSTOM_UI_TEXT),
-                          m_app.GetAtomText("txtPrgTitle", AtomType.CUSTOM_UI_TEXT),
+          MessageBox.Show(this, m_app.GetAtomText("msgConfirmCancel", AtomType.Message),
+                          m_app.GetAtomText("txtPrgTitle", AtomType.Message),
                           MessageBoxButtons.YesNo,
                           MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes) {
         m_bCancelTest       = true;
@@ -276,8 +276,8 @@ namespace sollazo.IntegrityTool {
       if (LoadPreviousResults()) {
         // A file that loads but holds no lines keeps the wizard open.
         if (m_rowsetResults.LineCount == 0) {
-          MessageBox.Show(m_app.GetAtomText("errSaveWithoutResults", AtomType.ERROR_MESSAGE), 
-                          m_app.GetAtomText("txtPrgTitle", AtomType.CUSTOM_UI_TEXT));
+          MessageBox.Show(m_app.GetAtomText("errSaveWithoutResults", AtomType.ErrorMessage), 
+                          m_app.GetAtomText("txtPrgTitle", AtomType.Message));
         }
         else {
           // Si tout c'est bien passé on ferme la fenetre
@@ -307,7 +307,7 @@ namespace sollazo.IntegrityTool {
     private void DisplayIntegrityProgress(string strIntegrityTitle) {
       // Progress total
       lblAllTestsTitle.Text = string.Format(
-        m_app.GetAtomText("txtIntegrityProgress", AtomType.CUSTOM_UI_TEXT),
+        m_app.GetAtomText("txtIntegrityProgress", AtomType.Message),
         strIntegrityTitle,
         pgAllTests.Value + 1,
         pgAllTests.Maximum);
@@ -350,7 +350,7 @@ namespace sollazo.IntegrityTool {
       UpdatePercentProgress(lblPercentTest, pgCompTest);
 
       lblStatus.Text = string.Format(
-        m_app.GetAtomText("txtTestsPassed", AtomType.CUSTOM_UI_TEXT),
+        m_app.GetAtomText("txtTestsPassed", AtomType.Message),
         strFirstStatus, 0, iStepCount);
 
       return m_bCancelTest;
@@ -360,7 +360,7 @@ namespace sollazo.IntegrityTool {
       IncComponentTestProgress();
 
       lblStatus.Text = string.Format(
-        m_app.GetAtomText("txtTestsPassed", AtomType.CUSTOM_UI_TEXT),
+        m_app.GetAtomText("txtTestsPassed", AtomType.Message),
         strNextStatus, pgCompTest.Value, pgCompTest.Maximum);
       UpdatePercentProgress(lblPercentTest, pgCompTest);
 
@@ -392,11 +392,11 @@ namespace sollazo.IntegrityTool {
         int iError  = m_iErrorFound - TrueErrorOccurrence.Count;
         string strAtom = iError == 1 ? "txtProblemFound" : "txtProblemsFound";
 
-        lblPrevErrCount.Text = string.Format(m_app.GetAtomText(strAtom, AtomType.CUSTOM_UI_TEXT), m_iErrorFound);
+        lblPrevErrCount.Text = string.Format(m_app.GetAtomText(strAtom, AtomType.Message), m_iErrorFound);
 
         // The image index picks one of the two images in imageList, depending on whether the
         // severity is eErrSys.
-        int iImage = (eSeverity == IntegrityCheckEngine.SeverityE.eErrSys) ? 0 : 1;
+        int iImage = (eSeverity == IntegrityCheckEngine.SeverityE.Critical) ? 0 : 1;
 
         ListViewItem lviNew = lvPrevRes.Items.Add(new ListViewItem(new string[] { "", strErrorMsg }, iImage));
         lviNew.EnsureVisible();
@@ -465,8 +465,8 @@ namespace sollazo.IntegrityTool {
           // If the opened file have not the same language result
           if (bResult && (eLanguage != m_app.LanguageCode)) {
             if (frmLanguageConverterDlg.ShowDialog(this, m_translator, m_rowsetResults) == DialogResult.Cancel) {
-              MessageBox.Show(m_app.GetAtomText("txtOperationCancelled", AtomType.CUSTOM_UI_TEXT), 
-                              m_app.GetAtomText("txtPrgTitle", AtomType.CUSTOM_UI_TEXT));
+              MessageBox.Show(m_app.GetAtomText("txtOperationCancelled", AtomType.Message), 
+                              m_app.GetAtomText("txtPrgTitle", AtomType.Message));
               bResult = false;
             }
           }
@@ -475,8 +475,8 @@ namespace sollazo.IntegrityTool {
         }
         finally {
           if (!bResult) {
-            MessageBox.Show(m_app.GetAtomText("errUnableToLoadResults", AtomType.ERROR_MESSAGE), 
-                            m_app.GetAtomText("txtPrgTitle", AtomType.CUSTOM_UI_TEXT));
+            MessageBox.Show(m_app.GetAtomText("errUnableToLoadResults", AtomType.ErrorMessage), 
+                            m_app.GetAtomText("txtPrgTitle", AtomType.Message));
           }
           Cursor = Cursors.Default;
         }
@@ -490,7 +490,7 @@ namespace sollazo.IntegrityTool {
       int    iCount      = blackList.Count;
       string strCountTxt = iCount > 1 ? "txtFilteredErrors" : "txtFilteredError";
 
-      lblInfos.Text = string.Format(m_app.GetAtomText(strCountTxt, AtomType.CUSTOM_UI_TEXT), iCount);
+      lblInfos.Text = string.Format(m_app.GetAtomText(strCountTxt, AtomType.Message), iCount);
     }
 
     private void UpdateBlackListUI() {

@@ -20,7 +20,7 @@ namespace sollazo.Internal
 		public static RCICAPPGROUP Create(Application app)
 		{
 			// Returns null, not an exception, if the created record set is not an RCICAPPGROUP.
-			return app.RowsetDefs["ICAPPGROUP"].Rowsets.Create(RowsetType.OpenL) as RCICAPPGROUP;
+			return app.RowsetDefs["ICAPPGROUP"].Rowsets.Create(RowsetType.Default) as RCICAPPGROUP;
 		}
 
 		protected static RCICAPPGROUP Create(Application app, Type type)
@@ -33,7 +33,7 @@ namespace sollazo.Internal
 			_factory.AddRowsetDef(_rs_def, type);
 			try
 			{
-				return _rs_def.Rowsets.Create(RowsetType.OpenL) as RCICAPPGROUP;
+				return _rs_def.Rowsets.Create(RowsetType.Default) as RCICAPPGROUP;
 			}
 			finally
 			{

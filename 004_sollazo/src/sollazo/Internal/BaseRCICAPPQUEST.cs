@@ -19,7 +19,7 @@ namespace sollazo.Internal
 		public static RCICAPPQUEST Create(Application app)
 		{
 			// The "as" cast gives null if the factory builds a different type.
-			return app.RowsetDefs["ICAPPQUEST"].Rowsets.Create(RowsetType.OpenL) as RCICAPPQUEST;
+			return app.RowsetDefs["ICAPPQUEST"].Rowsets.Create(RowsetType.Default) as RCICAPPQUEST;
 		}
 
 		protected static RCICAPPQUEST Create(Application app, Type type)
@@ -31,7 +31,7 @@ namespace sollazo.Internal
 			_factory.AddRowsetDef(_rs_def, type);
 			try
 			{
-				return _rs_def.Rowsets.Create(RowsetType.OpenL) as RCICAPPQUEST;
+				return _rs_def.Rowsets.Create(RowsetType.Default) as RCICAPPQUEST;
 			}
 			finally
 			{

@@ -18,7 +18,7 @@ namespace sollazo.Internal
 		public static RCICMODCARD2 Create(Application app)
 		{
 			// Returns null if the created record set is not an RCICMODCARD2.
-			return app.RowsetDefs["ICMODCARD2"].Rowsets.Create(RowsetType.OpenL) as RCICMODCARD2;
+			return app.RowsetDefs["ICMODCARD2"].Rowsets.Create(RowsetType.Default) as RCICMODCARD2;
 		}
 
 		protected static RCICMODCARD2 Create(Application app, Type type)
@@ -30,7 +30,7 @@ namespace sollazo.Internal
 			_factory.AddRowsetDef(_rs_def, type);
 			try
 			{
-				return _rs_def.Rowsets.Create(RowsetType.OpenL) as RCICMODCARD2;
+				return _rs_def.Rowsets.Create(RowsetType.Default) as RCICMODCARD2;
 			}
 			finally
 			{

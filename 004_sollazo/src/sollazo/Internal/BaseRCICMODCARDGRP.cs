@@ -18,7 +18,7 @@ namespace sollazo.Internal
 		public static RCICMODCARDGRP Create(Application app)
 		{
 			// The "as" cast yields null if the factory returns another type.
-			return app.RowsetDefs["ICMODCARDGRP"].Rowsets.Create(RowsetType.OpenL) as RCICMODCARDGRP;
+			return app.RowsetDefs["ICMODCARDGRP"].Rowsets.Create(RowsetType.Default) as RCICMODCARDGRP;
 		}
 
 		protected static RCICMODCARDGRP Create(Application app, Type type)
@@ -30,7 +30,7 @@ namespace sollazo.Internal
 			_factory.AddRowsetDef(_rs_def, type);
 			try
 			{
-				return _rs_def.Rowsets.Create(RowsetType.OpenL) as RCICMODCARDGRP;
+				return _rs_def.Rowsets.Create(RowsetType.Default) as RCICMODCARDGRP;
 			}
 			finally
 			{

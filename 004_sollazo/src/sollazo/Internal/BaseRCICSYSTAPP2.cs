@@ -18,7 +18,7 @@ namespace sollazo.Internal
 		public static RCICSYSTAPP2 Create(Application app)
 		{
 			// Returns null if the created record set is not an RCICSYSTAPP2.
-			return app.RowsetDefs["ICSYSTAPP2"].Rowsets.Create(RowsetType.OpenL) as RCICSYSTAPP2;
+			return app.RowsetDefs["ICSYSTAPP2"].Rowsets.Create(RowsetType.Default) as RCICSYSTAPP2;
 		}
 
 		protected static RCICSYSTAPP2 Create(Application app, Type type)
@@ -30,7 +30,7 @@ namespace sollazo.Internal
 			_factory.AddRowsetDef(_rs_def, type);
 			try
 			{
-				return _rs_def.Rowsets.Create(RowsetType.OpenL) as RCICSYSTAPP2;
+				return _rs_def.Rowsets.Create(RowsetType.Default) as RCICSYSTAPP2;
 			}
 			finally
 			{

@@ -15,7 +15,7 @@ namespace sollazo.Internal
 		public static RCICSYSTAPPTXT Create(Application app)
 		{
 			// The "as" cast yields null on a type mismatch.
-			return app.RowsetDefs["ICSYSTAPPTXT"].Rowsets.Create(RowsetType.OpenL) as RCICSYSTAPPTXT;
+			return app.RowsetDefs["ICSYSTAPPTXT"].Rowsets.Create(RowsetType.Default) as RCICSYSTAPPTXT;
 		}
 
 		protected static RCICSYSTAPPTXT Create(Application app, Type type)
@@ -27,7 +27,7 @@ namespace sollazo.Internal
 			_factory.AddRowsetDef(_rs_def, type);
 			try
 			{
-				return _rs_def.Rowsets.Create(RowsetType.OpenL) as RCICSYSTAPPTXT;
+				return _rs_def.Rowsets.Create(RowsetType.Default) as RCICSYSTAPPTXT;
 			}
 			finally
 			{

@@ -18,7 +18,7 @@ namespace sollazo.Internal
 		public static RCICSYSTCOL2 Create(Application app)
 		{
 			// Returns null if the created record set is not an RCICSYSTCOL2.
-			return app.RowsetDefs["ICSYSTCOL2"].Rowsets.Create(RowsetType.OpenL) as RCICSYSTCOL2;
+			return app.RowsetDefs["ICSYSTCOL2"].Rowsets.Create(RowsetType.Default) as RCICSYSTCOL2;
 		}
 
 		protected static RCICSYSTCOL2 Create(Application app, Type type)
@@ -30,7 +30,7 @@ namespace sollazo.Internal
 			_factory.AddRowsetDef(_rs_def, type);
 			try
 			{
-				return _rs_def.Rowsets.Create(RowsetType.OpenL) as RCICSYSTCOL2;
+				return _rs_def.Rowsets.Create(RowsetType.Default) as RCICSYSTCOL2;
 			}
 			finally
 			{

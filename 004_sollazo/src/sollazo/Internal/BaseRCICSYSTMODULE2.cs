@@ -18,7 +18,7 @@ namespace sollazo.Internal
 		public static RCICSYSTMODULE2 Create(Application app)
 		{
 			// The "as" cast yields null on a type mismatch.
-			return app.RowsetDefs["ICSYSTMODULE2"].Rowsets.Create(RowsetType.OpenL) as RCICSYSTMODULE2;
+			return app.RowsetDefs["ICSYSTMODULE2"].Rowsets.Create(RowsetType.Default) as RCICSYSTMODULE2;
 		}
 
 		protected static RCICSYSTMODULE2 Create(Application app, Type type)
@@ -30,7 +30,7 @@ namespace sollazo.Internal
 			_factory.AddRowsetDef(_rs_def, type);
 			try
 			{
-				return _rs_def.Rowsets.Create(RowsetType.OpenL) as RCICSYSTMODULE2;
+				return _rs_def.Rowsets.Create(RowsetType.Default) as RCICSYSTMODULE2;
 			}
 			finally
 			{

@@ -19,7 +19,7 @@ namespace sollazo.Internal
 		public static RCICSYSTQUEST2 Create(Application app)
 		{
 			// Returns null if the created record set is not an RCICSYSTQUEST2.
-			return app.RowsetDefs["ICSYSTQUEST2"].Rowsets.Create(RowsetType.OpenL) as RCICSYSTQUEST2;
+			return app.RowsetDefs["ICSYSTQUEST2"].Rowsets.Create(RowsetType.Default) as RCICSYSTQUEST2;
 		}
 
 		protected static RCICSYSTQUEST2 Create(Application app, Type type)
@@ -31,7 +31,7 @@ namespace sollazo.Internal
 			// Temporarily maps the definition to the given type.
 			try
 			{
-				return _rs_def.Rowsets.Create(RowsetType.OpenL) as RCICSYSTQUEST2;
+				return _rs_def.Rowsets.Create(RowsetType.Default) as RCICSYSTQUEST2;
 			}
 			finally
 			{

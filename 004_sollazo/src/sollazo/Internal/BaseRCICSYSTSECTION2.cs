@@ -18,7 +18,7 @@ namespace sollazo.Internal
 		public static RCICSYSTSECTION2 Create(Application app)
 		{
 			// The "as" cast yields null on a type mismatch.
-			return app.RowsetDefs["ICSYSTSECTION2"].Rowsets.Create(RowsetType.OpenL) as RCICSYSTSECTION2;
+			return app.RowsetDefs["ICSYSTSECTION2"].Rowsets.Create(RowsetType.Default) as RCICSYSTSECTION2;
 		}
 
 		protected static RCICSYSTSECTION2 Create(Application app, Type type)
@@ -30,7 +30,7 @@ namespace sollazo.Internal
 			_factory.AddRowsetDef(_rs_def, type);
 			try
 			{
-				return _rs_def.Rowsets.Create(RowsetType.OpenL) as RCICSYSTSECTION2;
+				return _rs_def.Rowsets.Create(RowsetType.Default) as RCICSYSTSECTION2;
 			}
 			finally
 			{

@@ -18,7 +18,7 @@ namespace sollazo.Internal
 		public static RCICSYSTSYST Create(Application app)
 		{
 			// Returns null if the created record set is not an RCICSYSTSYST.
-			return app.RowsetDefs["ICSYSTSYST"].Rowsets.Create(RowsetType.OpenL) as RCICSYSTSYST;
+			return app.RowsetDefs["ICSYSTSYST"].Rowsets.Create(RowsetType.Default) as RCICSYSTSYST;
 		}
 
 		protected static RCICSYSTSYST Create(Application app, Type type)
@@ -30,7 +30,7 @@ namespace sollazo.Internal
 			_factory.AddRowsetDef(_rs_def, type);
 			try
 			{
-				return _rs_def.Rowsets.Create(RowsetType.OpenL) as RCICSYSTSYST;
+				return _rs_def.Rowsets.Create(RowsetType.Default) as RCICSYSTSYST;
 			}
 			finally
 			{

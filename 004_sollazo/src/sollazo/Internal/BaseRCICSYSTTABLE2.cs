@@ -15,7 +15,7 @@ namespace sollazo.Internal
 		public static RCICSYSTTABLE2 Create(Application app)
 		{
 			// The "as" cast yields null on a type mismatch.
-			return app.RowsetDefs["ICSYSTTABLE2"].Rowsets.Create(RowsetType.OpenL) as RCICSYSTTABLE2;
+			return app.RowsetDefs["ICSYSTTABLE2"].Rowsets.Create(RowsetType.Default) as RCICSYSTTABLE2;
 		}
 
 		protected static RCICSYSTTABLE2 Create(Application app, Type type)
@@ -27,7 +27,7 @@ namespace sollazo.Internal
 			_factory.AddRowsetDef(_rs_def, type);
 			try
 			{
-				return _rs_def.Rowsets.Create(RowsetType.OpenL) as RCICSYSTTABLE2;
+				return _rs_def.Rowsets.Create(RowsetType.Default) as RCICSYSTTABLE2;
 			}
 			finally
 			{

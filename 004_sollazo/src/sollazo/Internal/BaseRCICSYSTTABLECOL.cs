@@ -15,7 +15,7 @@ namespace sollazo.Internal
 		public static RCICSYSTTABLECOL Create(Application app)
 		{
 			// Returns null if the created record set is not an RCICSYSTTABLECOL.
-			return app.RowsetDefs["ICSYSTTABLECOL"].Rowsets.Create(RowsetType.OpenL) as RCICSYSTTABLECOL;
+			return app.RowsetDefs["ICSYSTTABLECOL"].Rowsets.Create(RowsetType.Default) as RCICSYSTTABLECOL;
 		}
 
 		protected static RCICSYSTTABLECOL Create(Application app, Type type)
@@ -27,7 +27,7 @@ namespace sollazo.Internal
 			_factory.AddRowsetDef(_rs_def, type);
 			try
 			{
-				return _rs_def.Rowsets.Create(RowsetType.OpenL) as RCICSYSTTABLECOL;
+				return _rs_def.Rowsets.Create(RowsetType.Default) as RCICSYSTTABLECOL;
 			}
 			finally
 			{

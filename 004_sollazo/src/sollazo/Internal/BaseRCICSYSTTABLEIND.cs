@@ -41,7 +41,7 @@ namespace sollazo.Internal
 		/// </summary>
 		public static RCICSYSTTABLEIND Create(DalteRia.Application app)
 		{
-			return app.RowsetDefs["ICSYSTTABLEIND"].Rowsets.Create(DalteRia.RowsetType.rsUpdatable) as RCICSYSTTABLEIND;
+			return app.RowsetDefs["ICSYSTTABLEIND"].Rowsets.Create(DalteRia.RowsetType.Default) as RCICSYSTTABLEIND;
 		}
 
 		/// <summary>
@@ -61,7 +61,7 @@ namespace sollazo.Internal
 			try
 			{ 
 				// Only this call runs under the temporary mapping.
-				rs = rDef.Rowsets.Create(DalteRia.RowsetType.rsUpdatable);  
+				rs = rDef.Rowsets.Create(DalteRia.RowsetType.Default);  
 			}
 			finally
 			{ 

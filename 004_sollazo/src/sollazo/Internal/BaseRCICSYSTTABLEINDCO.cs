@@ -41,7 +41,7 @@ namespace sollazo.Internal
 		/// </summary>
 		public static RCICSYSTTABLEINDCO Create(DalteRia.Application app)
 		{
-			return app.RowsetDefs["ICSYSTTABLEINDCO"].Rowsets.Create(DalteRia.RowsetType.rsUpdatable) as RCICSYSTTABLEINDCO;
+			return app.RowsetDefs["ICSYSTTABLEINDCO"].Rowsets.Create(DalteRia.RowsetType.Default) as RCICSYSTTABLEINDCO;
 		}
 
 		/// <summary>
@@ -60,7 +60,7 @@ namespace sollazo.Internal
 			try
 			{ 
 				// Only this call runs under the temporary mapping.
-				rs = rDef.Rowsets.Create(DalteRia.RowsetType.rsUpdatable);  
+				rs = rDef.Rowsets.Create(DalteRia.RowsetType.Default);  
 			}
 			finally
 			{ 

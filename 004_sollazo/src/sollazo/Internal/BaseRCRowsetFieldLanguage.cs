@@ -3,27 +3,13 @@ namespace sollazo.Internal {
     using DalteRia;
     using sollazo;
 
-    using DalteRia.Framework.Core.Int;
-    using DalteRia.Framework.Window.Int;
-    using DalteRia.Framework.Winforms.Int;
-    using DalteRia.Interop;
-    using DalteRia.Site.Core.Int;
-    using DalteRia.Site.Win.Int;
     using DalteRia.Toolkit;
-    using DalteRia.Toolkit.Site.Core.Ext;
-    using DalteRia.Toolkit.Site.Core.Int;
     using DalteRia.Toolkit.Window.Ext;
-    using DalteRia.Toolkit.Window.Int;
-    using DalteRia.Window;
     
     using System.Windows.Forms;
     using System.Windows.Forms.Design;
     
-    using ExtInt = DalteRia.Extend.Internal;
-    using ExtApi = DalteRia.Extend.Api;
     
-    using GSeriesToolkit.Site.Ext;
-    using GSeriesToolkit.Site.Int;
     
     /// <summary>Inherit RCRowsetFieldLanguage  (sollazo) instead of this class.</summary>
     [TypedInstanceClass("GRPAPPQUESTTXT", 100)]
@@ -165,7 +151,7 @@ namespace sollazo.Internal {
 }
 namespace sollazo {
     /// <summary>DO NOT inherit this class</summary>
-    [TypedInstanceClass("GRPAPPQUESTTXT", 200)]
+    [DalteRia.TypedInstanceClass("GRPAPPQUESTTXT", 200)]
     public class RCRowsetFieldLanguage : sollazo.Internal.BaseRCRowsetFieldLanguage {
         /// <summary>
         /// Has priority 200 for "GRPAPPQUESTTXT", above the base class's 100.

@@ -183,7 +183,7 @@ namespace sollazo
                 // yields "A', 'B" for the atom's IN list.
                 string strJoinTable = string.Join("', '", lstTableNames.Select(t => t == null ? null : t.Replace("'", "''")).ToArray());
 
-                string strSql = app.GetAtomText("GetColumnsInTables", DalteRia.AtomType.AT_SQL);
+                string strSql = app.GetAtomText("GetColumnsInTables", DalteRia.AtomType.SQLCOMMAND);
                 // The atom text is a format string taking the system name as {0} and the joined
                 // table list as {1}.
                 strSql = string.Format(strSql, strAppSystName == null ? null : strAppSystName.Replace("'", "''"), strJoinTable);

@@ -1,6 +1,5 @@
 using System;
 using DalteRia;
-using DalteRia.Typed;
 
 namespace sollazo.Internal {
 

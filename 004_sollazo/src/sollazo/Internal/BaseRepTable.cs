@@ -159,7 +159,7 @@ namespace sollazo
             for (; ixLoop < rs.LineCount && bChildRow == false; ixLoop++)
             {
                 rs.SelectLine(ixLoop, false, false);
-                if (rs.LineState != DalteRia.LineState.LS_Deleted)
+                if (rs.LineState != DalteRia.LineState.LineStateDeleted)
                 {
                     // Child rowset 0 of an index or key line holds its column list.
                     rsCurTableCols = rs.ChildRowsets[0]; 
@@ -169,7 +169,7 @@ namespace sollazo
                     for (; ixLoop2 < rsCurTableCols.LineCount && bChildRow == false; ixLoop2++)
                     {
                         rsCurTableCols.SelectLine(ixLoop2, false, false);
-                        if (rsCurTableCols.LineState != DalteRia.LineState.LS_Deleted)
+                        if (rsCurTableCols.LineState != DalteRia.LineState.LineStateDeleted)
                         {
                             if (fldColName.Value == strColName)
                             {
@@ -200,11 +200,11 @@ namespace sollazo
             string strErrMsgId = string.Empty;
             if (IsColumnUsedByChildRowset(rsTable.ChildRowsets[1], fldColName.Value))
             {
-                strErrMsgId = this.Application.GetAtomText("COL_USED_BY_INDEX", DalteRia.AtomType.AT_ErrorMessage);
+                strErrMsgId = this.Application.GetAtomText("COL_USED_BY_INDEX", DalteRia.AtomType.ErrorMessage);
             }
             else if (IsColumnUsedByChildRowset(rsTable.ChildRowsets[2], fldColName.Value))
             {
-                strErrMsgId = this.Application.GetAtomText("COL_USED_BY_FK", DalteRia.AtomType.AT_ErrorMessage);
+                strErrMsgId = this.Application.GetAtomText("COL_USED_BY_FK", DalteRia.AtomType.ErrorMessage);
             }
             return strErrMsgId;
         }
@@ -221,13 +221,13 @@ namespace sollazo
 
                 for (int ixLoop = 0; ixLoop < rs.LineCount; ixLoop++)
                 {
-                    if (rs.ThisLineState(ixLoop) != DalteRia.LineState.LS_Deleted)
+                    if (rs.ThisLineState(ixLoop) != DalteRia.LineState.LineStateDeleted)
                     {
                         rsChildren = rs.GetChild(0, ixLoop, true, false);
                         fldColName = rsChildren.Fields["COLNAME"];
                         for (int ixLoop2 = 0; ixLoop2 < rsChildren.LineCount; ixLoop2++)
                         {
-                            if (rsChildren.ThisLineState(ixLoop2) != DalteRia.LineState.LS_Deleted)
+                            if (rsChildren.ThisLineState(ixLoop2) != DalteRia.LineState.LineStateDeleted)
                             {
                                 if (fldColName.GetValue(ixLoop2, false) == strOrgColName)
                                 {
@@ -301,7 +301,7 @@ namespace sollazo
                 if(!bRet)
                 {
                     this.AddError(string.Format(this.Application.GetAtomText("ERR_TABLE_COLUMN_DOESNT_EXIST", 
-                        DalteRia.AtomType.AT_ErrorMessage), this.rsTableColumn.fldCOLNAME.Value));
+                        DalteRia.AtomType.ErrorMessage), this.rsTableColumn.fldCOLNAME.Value));
                 }
 
                 // Puts the column selection back to where SaveLinePos recorded it, whatever the
@@ -321,8 +321,8 @@ namespace sollazo
                 bRet = uFrm.IsRefencedBy(this.rsTable, "MODGRP",
 					new String[] { "APPSYSTNAME", "TABLENAME" },
                 	new String[] { "SECTFULLPATH", "MODNAME", "GRPNAME" },
-                	this.Application.GetAtomText("txtIntegrityTable", DalteRia.AtomType.AT_QuestionText),
-                	this.Application.GetAtomText("txtIntegrityTableUsedByGroups", DalteRia.AtomType.AT_QuestionText));
+                	this.Application.GetAtomText("txtIntegrityTable", DalteRia.AtomType.Message),
+                	this.Application.GetAtomText("txtIntegrityTableUsedByGroups", DalteRia.AtomType.Message));
             }
             return bRet;
         }
@@ -353,7 +353,7 @@ namespace sollazo
             rsTableIndex = this.rsTableIndex;
             rsTableFK = this.rsTableForeignKey;
 
-            if (rsTable.LineState != DalteRia.LineState.LS_New)
+            if (rsTable.LineState != DalteRia.LineState.LineState_Insert)
             {
                 // A new table keeps its new state; only an existing one is switched to modified so
                 // its child changes get saved.
@@ -364,8 +364,8 @@ namespace sollazo
             // All columns deleted counts the same as none at all.
             if (rsTableColumn.LineCount == rsTableColumn.DeletedLineCount)
             {
-                strErrText = this.Application.GetAtomText("TABLE_AT_LEAST_1_COL", DalteRia.AtomType.AT_ErrorMessage);
-                this.Application.Errors.Add(0, DalteRia.ErrorLevel.EL_Stop, strErrText, this.RowsetTreeDef.Name, DalteRia.ObjType.OT_Rowset, this);
+                strErrText = this.Application.GetAtomText("TABLE_AT_LEAST_1_COL", DalteRia.AtomType.ErrorMessage);
+                this.Application.Errors.Add(0, DalteRia.ErrorLevel.EL_VALIDATION_ERROR, strErrText, this.RowsetTreeDef.Name, DalteRia.ObjType.otyRowsetDef, this);
                 bIsValid = false;
             }
             else
@@ -382,8 +382,8 @@ namespace sollazo
                         // which gives the missing primary key warning.
                         if (rsTableIndex.FindValue(false, "INDEXTYPE", "3") != 0)
                         {
-                            strErrText = this.Application.GetAtomText("NO_PRIM_KEY_WARNING", DalteRia.AtomType.AT_QuestionText);
-                            this.Application.Errors.Add(0, DalteRia.ErrorLevel.EL_Warning, strErrText, this.RowsetTreeDef.Name, DalteRia.ObjType.OT_Rowset, this);
+                            strErrText = this.Application.GetAtomText("NO_PRIM_KEY_WARNING", DalteRia.AtomType.Message);
+                            this.Application.Errors.Add(0, DalteRia.ErrorLevel.ERROR_LEVEL_WARNING, strErrText, this.RowsetTreeDef.Name, DalteRia.ObjType.otyRowsetDef, this);
                         }
                         else if (rsTableIndex.CurrentLine != SaveLinePos && SaveLinePos != -1)
                         {
@@ -395,8 +395,8 @@ namespace sollazo
                 // Any foreign key lines on a non-table type give only a warning.
                 if (!bIsTable && rsTableFK.LineCount != 0)
                 {
-                    strErrText = this.Application.GetAtomText("FK_IS_NOT_SUPPORTED_WITH_VIEW_WARNING", DalteRia.AtomType.AT_QuestionText);
-                    this.Application.Errors.Add(0, DalteRia.ErrorLevel.EL_Warning, strErrText, this.RowsetTreeDef.Name, DalteRia.ObjType.OT_Rowset, this);
+                    strErrText = this.Application.GetAtomText("FK_IS_NOT_SUPPORTED_WITH_VIEW_WARNING", DalteRia.AtomType.Message);
+                    this.Application.Errors.Add(0, DalteRia.ErrorLevel.ERROR_LEVEL_WARNING, strErrText, this.RowsetTreeDef.Name, DalteRia.ObjType.otyRowsetDef, this);
                 }
             }
            

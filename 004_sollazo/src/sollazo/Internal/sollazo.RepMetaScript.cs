@@ -169,7 +169,7 @@ namespace sollazo
                 else
                 {
                     // EventState eUserCancel : action will not be taken
-                    e.EventState = DalteRia.EventState.eUserCancel;
+                    e.EventState = DalteRia.EventState.Cancel;
                     // read line finished, but did not insert since not primary
                 }
             }
@@ -304,7 +304,7 @@ namespace sollazo
                     // Cmd Sql Change to VCS
                     ChangeCmdSqlToVCS();
                     // Logged before the update runs, while the line still has its pre-save state.
-                    m_vcs.OrganizeTransLogEntry(rsMetaScript, global::DalteRia.AtomType.AppStrMScript);
+                    m_vcs.OrganizeTransLogEntry(rsMetaScript, global::DalteRia.AtomType.MetaScriptAtom);
                 }
                 
                 //Invoke the update methods

@@ -178,7 +178,7 @@ namespace sollazo
                 else
                 {
                     // EventState eUserCancel : action will not be taken
-                    e.EventState = DalteRia.EventState.eUserCancel;
+                    e.EventState = DalteRia.EventState.Cancel;
                     // read line finished, but did not insert since not primary
                 }
             }
@@ -307,7 +307,7 @@ namespace sollazo
                     // Cmd Sql Change to VCS
                     ChangeCmdSqlToVCS();
                     // Logged before the update, while the line keeps its pre-save state.
-                    m_vcs.OrganizeTransLogEntry(rsScriptRoutine, global::DalteRia.AtomType.AppStrScript);
+                    m_vcs.OrganizeTransLogEntry(rsScriptRoutine, global::DalteRia.AtomType.ScriptText);
                 }
                 
                 //Invoke the update methods

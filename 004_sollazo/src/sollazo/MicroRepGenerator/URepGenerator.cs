@@ -155,7 +155,7 @@ namespace sollazo.MicroRepGenerator
             // The query must contain no braces other than {0}, or string.Format throws.
             strQuery =  string.Format(strQuery,strPartQuery);
 
-            command = m_app.DataConnection.SqlCommands.Open(strQuery, SqlOptimization.SQLQRY_NOLOCK);
+            command = m_app.DataConnection.SqlCommands.Open(strQuery, SqlOptimization.SelectOnly);
             using (command)
             {
                 // strSysName must not be null. It is upper-cased before matching.
@@ -217,7 +217,7 @@ namespace sollazo.MicroRepGenerator
             strQuery = "SELECT APPSYSTNAME, SYSTLANGUE FROM SYSTSYST ORDER BY APPSYSTNAME";
 
             listSys = new List<String[]>(512);
-            m_app.DataConnection.Execute(strQuery, SqlOptimization.SQLQRY_NOLOCK, out cursor);
+            m_app.DataConnection.Execute(strQuery, SqlOptimization.SelectOnly, out cursor);
             using (cursor)
             {
                 while (cursor.Fetch() == 0)
@@ -292,8 +292,8 @@ namespace sollazo.MicroRepGenerator
         public bool GeneratesURep(string strSysName, string[] arrProg, LangE eLang, bool bDalteRia, OutputE eOutput)
         {
             ErrorCode       eError;
-            LanguageCode[]  arrLang = { LanguageCode.APPLANGUE_FRENCH, 
-                                        LanguageCode.APPLANGUE_ENGLISH, 
+            LanguageCode[]  arrLang = { LanguageCode.LANGUAGE_FRENCH, 
+                                        LanguageCode.LangEnglishAmericanAnsi, 
                                         LanguageCode.APPLANGUE_SPANISH, 
                                         LanguageCode.APPLANGUE_GERMAN, 
                                         LanguageCode.APPLANGUE_ITALIAN};

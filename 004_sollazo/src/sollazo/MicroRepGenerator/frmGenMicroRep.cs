@@ -6,7 +6,6 @@ using System.IO;
 using System.Windows.Forms;
 using DalteRia;
 using DalteRia.Toolkit.Window;
-using sdProtec2;
 using System.Xml;
 using Application = DalteRia.Application;
 
@@ -63,7 +62,7 @@ namespace sollazo.MicroRepGenerator
 		public frmGenMicroRep(Application app, bool bSqlDesignMode, string strSystemName, string strSectionName)
 		{
 			m_app = app;
-			m_chcLstLang = app.CreateChoiceList(ChoiceType.eLang, m_app.GetAtomText("LANGUAGES", AtomType.eMessage));
+			m_chcLstLang = app.CreateChoiceList(ChoiceType.RepDBDefinitionSystemLang, m_app.GetAtomText("LANGUAGES", AtomType.Message));
 			m_strSection = strSectionName;
 			InitializeComponent();
 			CreateConfigHelper();
@@ -86,7 +85,7 @@ namespace sollazo.MicroRepGenerator
 		private void Translate()
 		{
 			m_translator = new ControlTextTranslator(m_app, new string[] { "txtfrmGenMicroRep" });
-			saveDlg.Filter = m_app.GetAtomText("txtFileTxtFilter", AtomType.eMessage);
+			saveDlg.Filter = m_app.GetAtomText("txtFileTxtFilter", AtomType.Message);
 			m_translator.TranslateControl(this);
 		}
 
@@ -252,7 +251,7 @@ namespace sollazo.MicroRepGenerator
 				}
 				else
 				{
-					strWithLog	= m_app.GetAtomText("txtWithLog", AtomType.eMessage);
+					strWithLog	= m_app.GetAtomText("txtWithLog", AtomType.Message);
 					strLog		= ParseLog(strLog);
 					AppendTextToLog(editLogs, strLog + Environment.NewLine);
 				}
@@ -260,12 +259,12 @@ namespace sollazo.MicroRepGenerator
 				{
 					// Both message texts take the "with log" suffix as argument 0; the error text
 					// also takes the error code as argument 1.
-					strTmp = string.Format(m_app.GetAtomText("txtError", AtomType.eMessage), strWithLog, eError);
+					strTmp = string.Format(m_app.GetAtomText("txtError", AtomType.Message), strWithLog, eError);
 					m_iErrorCount++;
 				}
 				else
 				{
-					strTmp = string.Format(m_app.GetAtomText("txtSucceed", AtomType.eMessage), strWithLog);
+					strTmp = string.Format(m_app.GetAtomText("txtSucceed", AtomType.Message), strWithLog);
 				}
 				AppendTextToLog(editResults, strTmp + Environment.NewLine);
 
@@ -310,7 +309,7 @@ namespace sollazo.MicroRepGenerator
 			int iProgAmount = arrProg.Length*iLanguages;
 			if (iProgAmount == 0)
 			{
-				MessageBox.Show(m_app.GetAtomText("errNoProgramFound", AtomType.eError));
+				MessageBox.Show(m_app.GetAtomText("errNoProgramFound", AtomType.ErrorMessage));
 				return;
 			}
 			m_iProgCount = 0;
@@ -334,10 +333,10 @@ namespace sollazo.MicroRepGenerator
 			// A true result means the run was cancelled.
 			if (m_URepGen.GeneratesURep(strSysName, arrProg, eLang, bDalteRia, eOutput))
 			{
-				AppendTextToLog(editResults, Environment.NewLine + m_app.GetAtomText("txtCancelByUser", AtomType.eMessage) + Environment.NewLine, true);
+				AppendTextToLog(editResults, Environment.NewLine + m_app.GetAtomText("txtCancelByUser", AtomType.Message) + Environment.NewLine, true);
 			}
 
-			AppendTextToLog(editResults, Environment.NewLine + string.Format(m_app.GetAtomText("txtEndGen", AtomType.eMessage), m_iErrorCount, m_iProgCount), true);
+			AppendTextToLog(editResults, Environment.NewLine + string.Format(m_app.GetAtomText("txtEndGen", AtomType.Message), m_iErrorCount, m_iProgCount), true);
 			// In Tab mode, forces out any log text still held back in Tag.
 			if (rdFile.Checked)
 				AppendTextToLog(editLogs, string.Empty, true);
@@ -632,7 +631,7 @@ namespace sollazo.MicroRepGenerator
 			int iPercent = (int)dPercent;
 			lblPercent.Text = string.Format("{0} %", iPercent);
 
-			lblProgress.Text = string.Format(m_app.GetAtomText("txtProgressInfos", AtomType.eMessage), progressBar.Value, progressBar.Maximum);
+			lblProgress.Text = string.Format(m_app.GetAtomText("txtProgressInfos", AtomType.Message), progressBar.Value, progressBar.Maximum);
 		}
 
 		private void AppendTextToLog(TextBox txtSource, string strText)
@@ -730,7 +729,7 @@ namespace sollazo.MicroRepGenerator
 		private void ExclInclPrgFromFile(bool bExcluded)
 		{
 			OpenFileDialog ofd = new OpenFileDialog();
-			ofd.Filter = m_app.GetAtomText("txtFileTxtFilter", AtomType.eMessage);
+			ofd.Filter = m_app.GetAtomText("txtFileTxtFilter", AtomType.Message);
 			ofd.FilterIndex = 1;
 			ofd.RestoreDirectory = true;
 			if (ofd.ShowDialog(this) == DialogResult.OK)
@@ -785,7 +784,7 @@ namespace sollazo.MicroRepGenerator
 				}
 				catch (Exception ex)
 				{
-					MessageBox.Show(ex.Message, m_app.GetAtomText("txtPrgTitle", AtomType.eMessage));
+					MessageBox.Show(ex.Message, m_app.GetAtomText("txtPrgTitle", AtomType.Message));
 				}
 				finally
 				{

@@ -408,7 +408,7 @@ namespace sollazo.Normalization
                         // COLNAMECASE keeps the name as the user typed it, and COLNAME is the
                         // upper-cased key. The stored case is preferred, with a fallback to
                         // COLNAME when it is empty.
-                        strColName = sqlCursor.GetColumnValue(1) == String.Empty? sqlCursor.GetColumnValue(0): sqlCursor.GetColumnValue(1);
+                        strColName = string.IsNullOrEmpty(sqlCursor.GetColumnValue(1))? sqlCursor.GetColumnValue(0): sqlCursor.GetColumnValue(1);
                         iColType = Convert.ToInt32(sqlCursor.GetColumnValue(2));
                         // An empty size or decimal count is read as 0. COLTYPE has no such guard,
                         // so an empty type makes Convert.ToInt32 throw.
@@ -524,7 +524,7 @@ namespace sollazo.Normalization
                         while (sqlCursor.Fetch() == DalteRia.BSFetchStatus.BSResultOk)
                         {
                             strColName = sqlCursor.GetColumnValue(1);
-                            lstUnusedCols.Add(strColName != String.Empty ? strColName : sqlCursor.GetColumnValue(0));
+                            lstUnusedCols.Add(!string.IsNullOrEmpty(strColName) ? strColName : sqlCursor.GetColumnValue(0));
                         }
                     }
                 }

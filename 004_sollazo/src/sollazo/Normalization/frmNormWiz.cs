@@ -666,13 +666,13 @@ namespace sollazo.Normalization
 
       lblNoTables.Dock = DockStyle.Fill;
       lblNoTables.TextAlign = ContentAlignment.MiddleCenter;
-      lblNoTables.Text = m_app.GetAtomText("lblErrNoTables", AtomType.ATP_ERROR);
+      lblNoTables.Text = m_app.GetAtomText("lblErrNoTables", AtomType.ErrorMessage);
       panelTbl.Controls.Add(lblNoTables);
     }
 
     private void UpdateErrorDisplay()
     {
-      toolStripStatusLabelError.Text = m_iErrCount.ToString() + m_app.GetAtomText("lblErrors", AtomType.ATP_LABEL);
+      toolStripStatusLabelError.Text = m_iErrCount.ToString() + m_app.GetAtomText("lblErrors", AtomType.Message);
     }
 
     /// <summary>
@@ -838,7 +838,7 @@ namespace sollazo.Normalization
       }
       else
       {
-        MessageBox.Show(strMessage, m_app.GetAtomText("lblNormalizationWizard", AtomType.ATP_LABEL), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+        MessageBox.Show(strMessage, m_app.GetAtomText("lblNormalizationWizard", AtomType.Message), MessageBoxButtons.OK, MessageBoxIcon.Stop);
       }
     }
 
@@ -858,8 +858,8 @@ namespace sollazo.Normalization
       if (RepChangeLog.IsDirty)
       {
         string[] arrColNames;
-        DialogResult askToSaveResult = MessageBox.Show(m_app.GetAtomText("lblAskToSave", AtomType.ATP_LABEL),
-                                                       m_app.GetAtomText("lblNormalizationWizard", AtomType.ATP_LABEL),
+        DialogResult askToSaveResult = MessageBox.Show(m_app.GetAtomText("lblAskToSave", AtomType.Message),
+                                                       m_app.GetAtomText("lblNormalizationWizard", AtomType.Message),
                                                        MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
         switch (askToSaveResult)
@@ -1078,8 +1078,8 @@ namespace sollazo.Normalization
       else
       {
         // Display a message box if the repository does not contain tables.
-        MessageBox.Show(m_app.GetAtomText("lblErrNoTables", AtomType.ATP_ERROR),
-                        m_app.GetAtomText("lblNormalizationWizard", AtomType.ATP_LABEL),
+        MessageBox.Show(m_app.GetAtomText("lblErrNoTables", AtomType.ErrorMessage),
+                        m_app.GetAtomText("lblNormalizationWizard", AtomType.Message),
                         MessageBoxButtons.OK, MessageBoxIcon.Information);
       }
       return bResult;

@@ -112,8 +112,8 @@ namespace sollazo.ShowRowsetTree
             PanelItemTable pptItemNew;
 
             DisplayPanel.ItemTypeE eItemTypeString = (DisplayPanel.ItemTypeE)(
-                (uint)DisplayPanel.ItemTypeE.tableName |
-                (m_bLogicalTables ? (uint)DisplayPanel.ItemTypeE.logicalTable : (uint)DisplayPanel.ItemTypeE.associatedTable));
+                (uint)DisplayPanel.ItemTypeE.Join |
+                (m_bLogicalTables ? (uint)DisplayPanel.ItemTypeE.Logical : (uint)DisplayPanel.ItemTypeE.Physical));
 
             foreach(SCStudioHelper.Join join in spicing.arrJoin)
             {
@@ -141,8 +141,8 @@ namespace sollazo.ShowRowsetTree
             if (!String.IsNullOrEmpty(strMaintable))
             {
                 DisplayPanel.ItemTypeE eItemTypeString = (DisplayPanel.ItemTypeE)(
-                (uint)DisplayPanel.ItemTypeE.primaryTable |
-                (m_bLogicalTables ? (uint)DisplayPanel.ItemTypeE.logicalTable : (uint)DisplayPanel.ItemTypeE.associatedTable));
+                (uint)DisplayPanel.ItemTypeE.Table |
+                (m_bLogicalTables ? (uint)DisplayPanel.ItemTypeE.Logical : (uint)DisplayPanel.ItemTypeE.Physical));
                
                 pptItemNew = new PanelItemTable(ptblParent, m_oDDAccess, strMaintable, node, eItemTypeString);
                 pptItemNew.TabIndex = 0;
@@ -252,7 +252,7 @@ namespace sollazo.ShowRowsetTree
         /// text of the selected row, or null when nothing matches. With bLookInOtherName, the
         /// second subitem is compared while ignoring case, and the first match wins.
         /// </summary>
-        public string SelectColumnInSelectedTables(string strTableName, string strColumnName, bool bLookInOtherName)
+        public string SelectColumnInSelectedTables(string strTableName, string strColumnName, bool bLookInOtherName = false)
         {
             IItem itemPT = null;	//Parent table panel item
             IItem it;

@@ -117,7 +117,7 @@ namespace sollazo.ShowRowsetTree
             DalteRia.Attribute attr;
             FieldOptions m_eFieldOptions = FieldOptions.Nothing;
             string m_strAltName = String.Empty;
-            CtlType m_eCtlType = CtlType.NotControl;
+            CtlType m_eCtlType = CtlType.NoControl;
             string m_strChoiceListAtomName = String.Empty;
             string m_strJoinAtomName = String.Empty;
             {

@@ -45,7 +45,7 @@ namespace sollazo.ShowRowsetTree
 			{
 				// If the type descriptions cannot be read, the string stays empty and no field
 				// gets a tooltip.
-				strQuTypeDescr = DalteRia.Application.GetApplication().GetAtomText("QUTYPE", DalteRia.AtomType.AtmAtom);
+				strQuTypeDescr = DalteRia.Application.GetApplication().GetAtomText("QUTYPE", DalteRia.AtomType.Message);
 			}
 			catch
 			{
@@ -147,7 +147,7 @@ namespace sollazo.ShowRowsetTree
 
 				// Marked incompatible when the column's nullability equals the field's required
 				// flag and the field has no not-null option.
-				bRequiredIncompatible = (bColNull == fld.IsRequired) && ((fld.Options & (DalteRia.FieldDef.OptionE.FldOptNotNull | DalteRia.FieldDef.OptionE.FldOptUpdNotNull)) == 0);				
+				bRequiredIncompatible = (bColNull == fld.IsRequired) && (((DalteRia.FieldDef.OptionE)fld.Options & (DalteRia.FieldDef.OptionE.FldOptNotNull | DalteRia.FieldDef.OptionE.FldOptUpdNotNull)) == 0);				
 			}
 			else
 			{

@@ -34,7 +34,7 @@ namespace sollazo.ShowRowsetTree
 			{
 				using (graph = this.CreateGraphics())
 				{
-					foreach (DalteRia.Toolkit.CustomProperty m_PropertyInfo in properties)
+					foreach (CustomProperty m_PropertyInfo in properties)
 					{						
 						iWidth = (int) graph.MeasureString(m_PropertyInfo.Name, this.Font).Width;
 						if (iMaxWidth < iWidth)

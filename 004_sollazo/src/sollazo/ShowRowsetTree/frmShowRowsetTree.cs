@@ -11,7 +11,7 @@ namespace sollazo.ShowRowsetTree
 	public partial class frmShowRowsetTree : frmSerializabledForm
 	{
 		#region Properties
-		private Application m_app;
+		private DalteRia.Application m_app;
 		private RowsetTreeDef m_card;
 		private RepRowsetTree m_repCard;
 		private DDAccess m_oDDAccessRep;
@@ -47,13 +47,13 @@ namespace sollazo.ShowRowsetTree
 			// A failed load or build only records InitError. The form is still constructed, and
 			// ShowRowsetTree shows the message instead of the dialog.
 			if (m_repCard == null)
-				InitError = HierarchyTranslator.ReplaceTagByDescription(m_app.GetAtomText("errShowCardUnableToCreateDynamicCard", AtomType.CompletionError), frmMain.UseOldHierarchy);
+				InitError = HierarchyTranslator.ReplaceTagByDescription(m_app.GetAtomText("errShowCardUnableToCreateDynamicCard", AtomType.ErrorMessage), frmMain.UseOldHierarchy);
 			else
 			{
 				m_card = m_repCard.BuildDynamicRowsetTreeDef(true, true);
 
 				if (m_card == null)
-					InitError = HierarchyTranslator.ReplaceTagByDescription(m_app.GetAtomText("errShowCardUnableToCreateDynamicCard", AtomType.CompletionError), frmMain.UseOldHierarchy);
+					InitError = HierarchyTranslator.ReplaceTagByDescription(m_app.GetAtomText("errShowCardUnableToCreateDynamicCard", AtomType.ErrorMessage), frmMain.UseOldHierarchy);
 				else
 				{
 					ConfigHelper = repEditor.ConfigHelper;
@@ -104,7 +104,7 @@ namespace sollazo.ShowRowsetTree
 				if (string.IsNullOrEmpty(frm.InitError))
 					frm.ShowDialog();
 				else
-					MessageBox.Show(frm.InitError, repEditor.Application.GetAtomText("txtPrgTitle", AtomType.Window), MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show(frm.InitError, repEditor.Application.GetAtomText("txtPrgTitle", AtomType.Message), MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 

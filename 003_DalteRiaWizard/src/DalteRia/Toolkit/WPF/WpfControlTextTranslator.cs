@@ -1,5 +1,4 @@
 using DalteRia;
-using DalteRia.UI ;
 using System.Windows ;
 using System.Windows.Controls ;
 using System.Windows.Media ;
@@ -8,6 +7,8 @@ using System.Windows.Media.Media3D ;
 
 namespace DalteRia.Toolkit.WPF
 {
+    using Window = System.Windows.Window;
+
     /// <summary>
     /// Applies translated text and tooltips to WPF elements looked up by element Name, walking the
     /// logical tree and switching to the visual tree under 3D content.

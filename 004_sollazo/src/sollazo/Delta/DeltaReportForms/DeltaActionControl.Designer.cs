@@ -1,7 +1,5 @@
 using DalteRia.Toolkit;
 using DalteRia.Toolkit.Window;
-using DalteRia.Toolkit.Data;
-using DalteRia.Framework.Toolkit;
 using DalteRia;
 using DalteRia.Framework.Window;
 

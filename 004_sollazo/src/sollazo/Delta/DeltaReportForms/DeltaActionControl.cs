@@ -2,8 +2,6 @@
 
 using DalteRia.Toolkit;
 using DalteRia.Toolkit.Window;
-using DalteRia.Toolkit.Data;
-using DalteRia.Framework.Toolkit;
 using DalteRia;
 using DalteRia.Framework.Window;
 

@@ -8,8 +8,6 @@ using DalteRia.Toolkit;
 using DalteRia.Toolkit.Window;
 using DalteRia.Framework.Window;
 
-using sdProtec2;
-using sdProtec2.Forms;
  
 namespace sollazo.Delta.DeltaReportForms
 {
@@ -216,8 +214,8 @@ namespace sollazo.Delta.DeltaReportForms
 			// 
 			// dalteRiaStat2
 			// 
-			this.dalteRiaStat2.AtomType = DalteRia.AtomType.CHAR;
-			this.dalteRiaStat2.ControlType = DalteRia.CtlType.FIXEDTEXT;
+			this.dalteRiaStat2.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.dalteRiaStat2.ControlType = DalteRia.CtlType.StaticText;
 			this.dalteRiaStat2.FieldName = "SECTFULLPATH";
 			this.dalteRiaStat2.Location = new System.Drawing.Point(9, 45);
 			this.dalteRiaStat2.Name = "dalteRiaStat2";
@@ -230,8 +228,8 @@ namespace sollazo.Delta.DeltaReportForms
 			// 
 			// dalteRiaStat1
 			// 
-			this.dalteRiaStat1.AtomType = DalteRia.AtomType.CHAR;
-			this.dalteRiaStat1.ControlType = DalteRia.CtlType.FIXEDTEXT;
+			this.dalteRiaStat1.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.dalteRiaStat1.ControlType = DalteRia.CtlType.StaticText;
 			this.dalteRiaStat1.FieldName = "APPSYSTNAME";
 			this.dalteRiaStat1.Location = new System.Drawing.Point(9, 16);
 			this.dalteRiaStat1.Name = "dalteRiaStat1";
@@ -286,8 +284,8 @@ namespace sollazo.Delta.DeltaReportForms
 			// 
 			// staMACROACCESS
 			// 
-			this.staMACROACCESS.AtomType = DalteRia.AtomType.CHAR;
-			this.staMACROACCESS.ControlType = DalteRia.CtlType.FIXEDTEXT;
+			this.staMACROACCESS.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staMACROACCESS.ControlType = DalteRia.CtlType.StaticText;
 			this.staMACROACCESS.FieldName = "MACROACCESS";
 			this.staMACROACCESS.Location = new System.Drawing.Point(8, 18);
 			this.staMACROACCESS.Name = "staMACROACCESS";
@@ -312,8 +310,8 @@ namespace sollazo.Delta.DeltaReportForms
 			// 
 			// staMACRORELNAME
 			// 
-			this.staMACRORELNAME.AtomType = DalteRia.AtomType.CHAR;
-			this.staMACRORELNAME.ControlType = DalteRia.CtlType.FIXEDTEXT;
+			this.staMACRORELNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staMACRORELNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staMACRORELNAME.FieldName = "MACRORELNAME";
 			this.staMACRORELNAME.Location = new System.Drawing.Point(8, 46);
 			this.staMACRORELNAME.Name = "staMACRORELNAME";
@@ -368,8 +366,8 @@ namespace sollazo.Delta.DeltaReportForms
 			// 
 			// staMACROUNIQUENAME
 			// 
-			this.staMACROUNIQUENAME.AtomType = DalteRia.AtomType.CHAR;
-			this.staMACROUNIQUENAME.ControlType = DalteRia.CtlType.FIXEDTEXT;
+			this.staMACROUNIQUENAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staMACROUNIQUENAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staMACROUNIQUENAME.FieldName = "MACROUNIQUENAME";
 			this.staMACROUNIQUENAME.Location = new System.Drawing.Point(9, 103);
 			this.staMACROUNIQUENAME.Name = "staMACROUNIQUENAME";
@@ -393,8 +391,8 @@ namespace sollazo.Delta.DeltaReportForms
 			// 
 			// staMACRONAME
 			// 
-			this.staMACRONAME.AtomType = DalteRia.AtomType.CHAR;
-			this.staMACRONAME.ControlType = DalteRia.CtlType.FIXEDTEXT;
+			this.staMACRONAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staMACRONAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staMACRONAME.FieldName = "MACRONAME";
 			this.staMACRONAME.Location = new System.Drawing.Point(9, 187);
 			this.staMACRONAME.Name = "staMACRONAME";
@@ -419,8 +417,8 @@ namespace sollazo.Delta.DeltaReportForms
 			// 
 			// staLANGLIST
 			// 
-			this.staLANGLIST.AtomType = DalteRia.AtomType.CHAR;
-			this.staLANGLIST.ControlType = DalteRia.CtlType.FIXEDTEXT;
+			this.staLANGLIST.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staLANGLIST.ControlType = DalteRia.CtlType.StaticText;
 			this.staLANGLIST.FieldName = "DEFINEDLANGLIST";
 			this.staLANGLIST.Location = new System.Drawing.Point(9, 159);
 			this.staLANGLIST.Name = "staLANGLIST";
@@ -433,8 +431,8 @@ namespace sollazo.Delta.DeltaReportForms
 			// 
 			// staMACRODESC
 			// 
-			this.staMACRODESC.AtomType = DalteRia.AtomType.CHAR;
-			this.staMACRODESC.ControlType = DalteRia.CtlType.FIXEDTEXT;
+			this.staMACRODESC.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staMACRODESC.ControlType = DalteRia.CtlType.StaticText;
 			this.staMACRODESC.FieldName = "MACRODESC";
 			this.staMACRODESC.Location = new System.Drawing.Point(9, 131);
 			this.staMACRODESC.Name = "staMACRODESC";
@@ -458,8 +456,8 @@ namespace sollazo.Delta.DeltaReportForms
 			// 
 			// staAPPNAME
 			// 
-			this.staAPPNAME.AtomType = DalteRia.AtomType.CHAR;
-			this.staAPPNAME.ControlType = DalteRia.CtlType.FIXEDTEXT;
+			this.staAPPNAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staAPPNAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staAPPNAME.FieldName = "APPNAME";
 			this.staAPPNAME.Location = new System.Drawing.Point(9, 74);
 			this.staAPPNAME.Name = "staAPPNAME";
@@ -506,8 +504,8 @@ namespace sollazo.Delta.DeltaReportForms
 			// 
 			// staROWSETTREENAME
 			// 
-			this.staROWSETTREENAME.AtomType = DalteRia.AtomType.CHAR;
-			this.staROWSETTREENAME.ControlType = DalteRia.CtlType.FIXEDTEXT;
+			this.staROWSETTREENAME.AtomType = DalteRia.AtomType.UNDEFINED;
+			this.staROWSETTREENAME.ControlType = DalteRia.CtlType.StaticText;
 			this.staROWSETTREENAME.FieldName = "CARDNAME";
 			this.staROWSETTREENAME.Location = new System.Drawing.Point(9, 215);
 			this.staROWSETTREENAME.Name = "staROWSETTREENAME";

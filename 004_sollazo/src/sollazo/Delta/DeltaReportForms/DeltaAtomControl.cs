@@ -30,9 +30,9 @@ namespace sollazo.Delta.DeltaReportForms
                 {
                     // Script kinds omit the language part, giving four parts instead of five, so
                     // keys of scripts and texts never line up position by position.
-                    case AtomType.SqlScript :
-                    case AtomType.Script :
-                    case AtomType.MetaScript :
+                    case AtomType.SQLCOMMAND :
+                    case AtomType.ScriptText :
+                    case AtomType.MetaScriptAtom :
                         keyparts = new string[] { 
                             fldTextBoxSysAppSystNameCase.Field.Value,
                             fldTextBoxSectionSectFullPath.Field.Value,

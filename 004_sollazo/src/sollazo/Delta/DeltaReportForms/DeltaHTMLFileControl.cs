@@ -204,7 +204,7 @@ namespace sollazo.Delta.DeltaReportForms
             // dalteRiaFieldISMULTILANGUAGE
             //
             this.dalteRiaFieldISMULTILANGUAGE.BackColor = System.Drawing.Color.Transparent;
-            this.dalteRiaFieldISMULTILANGUAGE.ControlType = DalteRia.CtlType.ComboBox;
+            this.dalteRiaFieldISMULTILANGUAGE.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.dalteRiaFieldISMULTILANGUAGE.DropDownWidth = 215;
             this.dalteRiaFieldISMULTILANGUAGE.FieldName = "ISMULTILANGUAGE";
             this.dalteRiaFieldISMULTILANGUAGE.Location = new System.Drawing.Point(113, 165);

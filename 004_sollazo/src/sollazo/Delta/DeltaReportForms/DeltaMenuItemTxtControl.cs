@@ -212,7 +212,7 @@ namespace sollazo.Delta.DeltaReportForms
             this.dalteRiaFieldLANGUE.BackColor = System.Drawing.SystemColors.Window;
             this.dalteRiaFieldLANGUE.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.dalteRiaFieldLANGUE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.dalteRiaFieldLANGUE.ControlType = DalteRia.CtlType.ComboBox;
+            this.dalteRiaFieldLANGUE.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.dalteRiaFieldLANGUE.DropDownWidth = 162;
             this.dalteRiaFieldLANGUE.FieldName = "LANGUE";
             this.dalteRiaFieldLANGUE.RowsetName = "DELTAMENUITEMTXT";

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DalteRiaInternal;
 using DalteRia.Toolkit;
 using DalteRia.Toolkit.Window;
-using DalteRia.XmlFile;
 
 namespace sollazo.Delta.DeltaReportForms
 {

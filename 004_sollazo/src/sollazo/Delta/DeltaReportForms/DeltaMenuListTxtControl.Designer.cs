@@ -108,13 +108,13 @@ namespace sollazo.Delta.DeltaReportForms {
             this.dalteRiaFieldLANGUE.BackColor = System.Drawing.SystemColors.Window;
             this.dalteRiaFieldLANGUE.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.dalteRiaFieldLANGUE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.dalteRiaFieldLANGUE.ControlType = DalteRia.CtlType.TextBox;
+            this.dalteRiaFieldLANGUE.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.dalteRiaFieldLANGUE.DropDownWidth = 162;
             this.dalteRiaFieldLANGUE.FieldName = "LANGUE";
             this.dalteRiaFieldLANGUE.RowsetName = "DELTAMENULISTTXT";
             this.dalteRiaFieldLANGUE.Location = new System.Drawing.Point(106, 78);
             this.dalteRiaFieldLANGUE.Name = "dalteRiaFieldLANGUE";
-            this.dalteRiaFieldLANGUE.Placement = DalteRia.Placement.Bottom;
+            this.dalteRiaFieldLANGUE.Placement = DalteRia.Placement.PlaceBottom;
             this.dalteRiaFieldLANGUE.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.dalteRiaFieldLANGUE.Size = new System.Drawing.Size(174, 23);
             this.dalteRiaFieldLANGUE.TabIndex = 7;

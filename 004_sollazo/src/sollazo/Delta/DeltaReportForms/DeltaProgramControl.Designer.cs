@@ -187,7 +187,7 @@ namespace sollazo.Delta.DeltaReportForms
             // dalteRiaFieldAPPFUNCTION
             // 
             this.dalteRiaFieldAPPFUNCTION.BackColor = System.Drawing.Color.Transparent;
-            this.dalteRiaFieldAPPFUNCTION.ControlType = DalteRia.CtlType.TextEdit;
+            this.dalteRiaFieldAPPFUNCTION.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.dalteRiaFieldAPPFUNCTION.DropDownWidth = 300;
             this.dalteRiaFieldAPPFUNCTION.FieldName = "APPFUNCTION";
             this.dalteRiaFieldAPPFUNCTION.Location = new System.Drawing.Point(15, 530);

@@ -641,12 +641,12 @@ namespace sollazo.Delta.DeltaReportForms
             this.dalteRiaFieldLANGUE.BackColor = System.Drawing.SystemColors.Window;
             this.dalteRiaFieldLANGUE.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.dalteRiaFieldLANGUE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.dalteRiaFieldLANGUE.ControlType = DalteRia.CtlType.PseudoList;
+            this.dalteRiaFieldLANGUE.ControlType = DalteRia.CtlType.ChoiceScrollList;
             this.dalteRiaFieldLANGUE.DropDownWidth = 162;
             this.dalteRiaFieldLANGUE.FieldName = "LANGUE";
             this.dalteRiaFieldLANGUE.Location = new System.Drawing.Point(120, 134);
             this.dalteRiaFieldLANGUE.Name = "dalteRiaFieldLANGUE";
-            this.dalteRiaFieldLANGUE.Placement = DalteRia.Placement.LeftZero;
+            this.dalteRiaFieldLANGUE.Placement = DalteRia.Placement.OnLeft;
             this.dalteRiaFieldLANGUE.RowsetName = "DELTAGRPCTL";
             this.dalteRiaFieldLANGUE.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.dalteRiaFieldLANGUE.Size = new System.Drawing.Size(165, 23);

@@ -38,7 +38,7 @@ namespace sollazo.Delta.DeltaReportForms
             this.fldLabelSysAppSystName = new DalteRia.Toolkit.Window.FldLabel();
             this.fldTextBoxSectionSectFullPath = new DalteRia.Toolkit.Window.FldTextBox();
             this.fldTextBoxSysAppSystNameCase = new DalteRia.Toolkit.Window.FldTextBox();
-            this.fldAttrsListView1 = new sollazo.Delta.FldAttrsListView();
+            this.fldAttrsListView1 = new sollazo.Delta.DeltaReportForms.FldAttrsListView();
             this.lblATTRSVAL = new DalteRia.Toolkit.Window.FldLabel();
             this.fldCDNCMD = new DalteRia.Toolkit.Window.FldTextBox();
             this.lblCDNCMD = new DalteRia.Toolkit.Window.FldLabel();
@@ -113,7 +113,7 @@ namespace sollazo.Delta.DeltaReportForms
             // dalteRiaField1
             // 
             this.dalteRiaField1.BackColor = System.Drawing.Color.Transparent;
-            this.dalteRiaField1.ControlType = DalteRia.CtlType.ComboBox;
+            this.dalteRiaField1.ControlType = DalteRia.CtlType.IndependentComboBox;
             this.dalteRiaField1.DropDownWidth = 267;
             this.dalteRiaField1.FieldName = "QUSTATE";
             this.dalteRiaField1.ForeColor = System.Drawing.SystemColors.Desktop;

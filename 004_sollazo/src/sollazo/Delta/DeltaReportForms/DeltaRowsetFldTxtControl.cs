@@ -4,11 +4,7 @@ using System.Windows.Forms;
 using DalteRia;
 using DalteRia.Toolkit;
 using DalteRia.Toolkit.Window;
-using sollaZo;
-using sollaZo.DAL;
-using sollaZo.Resources;
 using DalteRia.Framework.Window;
-using DalteRia.Ext.Internal;
 
 namespace sollazo.Delta.DeltaReportForms
 {
@@ -268,14 +264,14 @@ namespace sollazo.Delta.DeltaReportForms
 			this.dalteRiaFieldQUHELP.BackColor = System.Drawing.SystemColors.Window;
 			this.dalteRiaFieldQUHELP.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.dalteRiaFieldQUHELP.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			this.dalteRiaFieldQUHELP.ControlType = DalteRia.CtlType.CtlTextBox;
+			this.dalteRiaFieldQUHELP.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.dalteRiaFieldQUHELP.DropDownWidth = 260;
 			this.dalteRiaFieldQUHELP.FieldName = "QUHELP";
 			this.dalteRiaFieldQUHELP.RowsetName = "DELTAGRPFLDTXT";
 			this.dalteRiaFieldQUHELP.Location = new System.Drawing.Point(149, 244);
 			this.dalteRiaFieldQUHELP.Multiline = true;
 			this.dalteRiaFieldQUHELP.Name = "dalteRiaFieldQUHELP";
-			this.dalteRiaFieldQUHELP.Placement = DalteRia.Placement.InLine;
+			this.dalteRiaFieldQUHELP.Placement = DalteRia.Placement.OnLeft;
 			this.dalteRiaFieldQUHELP.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.dalteRiaFieldQUHELP.Size = new System.Drawing.Size(303, 90);
 			this.dalteRiaFieldQUHELP.TabIndex = 28;
@@ -288,13 +284,13 @@ namespace sollazo.Delta.DeltaReportForms
 			this.dalteRiaFieldLANGUE.BackColor = System.Drawing.SystemColors.Window;
 			this.dalteRiaFieldLANGUE.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.dalteRiaFieldLANGUE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.dalteRiaFieldLANGUE.ControlType = DalteRia.CtlType.CtlTextBox;
+			this.dalteRiaFieldLANGUE.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
 			this.dalteRiaFieldLANGUE.DropDownWidth = 162;
 			this.dalteRiaFieldLANGUE.FieldName = "LANGUE";
 			this.dalteRiaFieldLANGUE.RowsetName = "DELTAGRPFLDTXT";
 			this.dalteRiaFieldLANGUE.Location = new System.Drawing.Point(149, 159);
 			this.dalteRiaFieldLANGUE.Name = "dalteRiaFieldLANGUE";
-			this.dalteRiaFieldLANGUE.Placement = DalteRia.Placement.InLine;
+			this.dalteRiaFieldLANGUE.Placement = DalteRia.Placement.OnLeft;
 			this.dalteRiaFieldLANGUE.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.dalteRiaFieldLANGUE.Size = new System.Drawing.Size(165, 23);
 			this.dalteRiaFieldLANGUE.TabIndex = 27;

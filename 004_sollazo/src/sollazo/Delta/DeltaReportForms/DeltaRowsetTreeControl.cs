@@ -4,12 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DalteRia;
 using DalteRia.Toolkit;
-using DalteRia.Toolkit.Provider;
 using DalteRia.Toolkit.Window;
-using DalteRia.Toolkit.Wizard;
-using DalteRia.Toolkit.Wizard.SDII;
-using sdProtec2;
-using DalteRia.Wizard;
 namespace sollazo.Delta.DeltaReportForms
 {
     /// <summary>

@@ -10,7 +10,6 @@ using DalteRia.Framework.Window;
 using DalteRia.Toolkit.Window.Ext;
 using DalteRia.Framework.Window.Ext;
 
-using sollazo.Delta.DeltaEngine;
 
 namespace sollazo.Delta.DeltaReportForms
 {

@@ -95,13 +95,13 @@ namespace sollazo.Delta.DeltaReportForms
             this.dalteRiaField1.BackColor = System.Drawing.Color.Transparent;
             this.dalteRiaField1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.dalteRiaField1.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-            this.dalteRiaField1.ControlType = DalteRia.CtlType.TextBoxEx;
+            this.dalteRiaField1.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
             this.dalteRiaField1.DropDownWidth = 75;
             this.dalteRiaField1.FieldName = "COLNULL";
             this.dalteRiaField1.RowsetName = "DELTATABLECOL";
             this.dalteRiaField1.Location = new System.Drawing.Point(140, 162);
             this.dalteRiaField1.Name = "dalteRiaField1";
-            this.dalteRiaField1.Placement = DalteRia.Placement.Right;
+            this.dalteRiaField1.Placement = DalteRia.Placement.OnRight;
             this.dalteRiaField1.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.dalteRiaField1.Size = new System.Drawing.Size(109, 23);
             this.dalteRiaField1.TabIndex = 12;

@@ -152,13 +152,13 @@ namespace sollazo.Delta.DeltaReportForms
             this.dalteRiaFieldFKTYPE.BackColor = System.Drawing.SystemColors.Window;
             this.dalteRiaFieldFKTYPE.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.dalteRiaFieldFKTYPE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.dalteRiaFieldFKTYPE.ControlType = DalteRia.CtlType.ListBox;
+            this.dalteRiaFieldFKTYPE.ControlType = DalteRia.CtlType.ChoiceScrollList;
             this.dalteRiaFieldFKTYPE.DropDownWidth = 178;
             this.dalteRiaFieldFKTYPE.FieldName = "FKTYPE";
             this.dalteRiaFieldFKTYPE.RowsetName = "DELTATABLEFK";
             this.dalteRiaFieldFKTYPE.Location = new System.Drawing.Point(99, 162);
             this.dalteRiaFieldFKTYPE.Name = "dalteRiaFieldFKTYPE";
-            this.dalteRiaFieldFKTYPE.Placement = DalteRia.Placement.WinForm;
+            this.dalteRiaFieldFKTYPE.Placement = DalteRia.Placement.Default;
             this.dalteRiaFieldFKTYPE.ScrollBars = System.Windows.Forms.ScrollBars.None;
             this.dalteRiaFieldFKTYPE.Size = new System.Drawing.Size(205, 23);
             this.dalteRiaFieldFKTYPE.TabIndex = 15;

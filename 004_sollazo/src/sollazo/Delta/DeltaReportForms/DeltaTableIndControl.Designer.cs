@@ -170,13 +170,13 @@ namespace sollazo.Delta.DeltaReportForms
 			this.dalteRiaFieldINDEXTYPE.BackColor = System.Drawing.SystemColors.Window;
 			this.dalteRiaFieldINDEXTYPE.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.dalteRiaFieldINDEXTYPE.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.dalteRiaFieldINDEXTYPE.ControlType = DalteRia.CtlType.XComboBox;
+			this.dalteRiaFieldINDEXTYPE.ControlType = DalteRia.CtlType.IndependentComboBox;
 			this.dalteRiaFieldINDEXTYPE.DropDownWidth = 163;
 			this.dalteRiaFieldINDEXTYPE.FieldName = "INDEXTYPE";
 			this.dalteRiaFieldINDEXTYPE.RowsetName = "DELTATABLEIND";
 			this.dalteRiaFieldINDEXTYPE.Location = new System.Drawing.Point(95, 134);
 			this.dalteRiaFieldINDEXTYPE.Name = "dalteRiaFieldINDEXTYPE";
-			this.dalteRiaFieldINDEXTYPE.Placement = DalteRia.Placement.None;
+			this.dalteRiaFieldINDEXTYPE.Placement = DalteRia.Placement.Default;
 			this.dalteRiaFieldINDEXTYPE.ScrollBars = System.Windows.Forms.ScrollBars.None;
 			this.dalteRiaFieldINDEXTYPE.Size = new System.Drawing.Size(205, 23);
 			this.dalteRiaFieldINDEXTYPE.TabIndex = 12;

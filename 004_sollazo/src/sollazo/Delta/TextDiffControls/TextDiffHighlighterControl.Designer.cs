@@ -35,7 +35,7 @@ namespace sollazo.Delta.TextDiffControls
             this.richTextBoxMarker.Size = new System.Drawing.Size(16, 608);
             this.richTextBoxMarker.TabIndex = 0;
             this.richTextBoxMarker.TabStop = false;
-            this.richTextBoxMarker.Text = DalteRiaInfo.Pwd;
+            this.richTextBoxMarker.Text = DalteRia.DalteRiaInfo.Pwd;
             this.richTextBoxMarker.WordWrap = false;
             this.richTextBoxMarker.SelectionChanged += new System.EventHandler(this.richTextBox_SelectionChanged);
             // 
@@ -50,7 +50,7 @@ namespace sollazo.Delta.TextDiffControls
             this.richTextBoxData.ReadOnly = true;
             this.richTextBoxData.Size = new System.Drawing.Size(652, 608);
             this.richTextBoxData.TabIndex = 2;
-            this.richTextBoxData.Text = DalteRiaInfo.Pwd;
+            this.richTextBoxData.Text = DalteRia.DalteRiaInfo.Pwd;
             this.richTextBoxData.WordWrap = false;
             this.richTextBoxData.VScroll += new System.EventHandler(this.richTextBoxData_VScroll);
             // 
@@ -67,7 +67,7 @@ namespace sollazo.Delta.TextDiffControls
             this.richTextBoxLine.Size = new System.Drawing.Size(0, 608);
             this.richTextBoxLine.TabIndex = 1;
             this.richTextBoxLine.TabStop = false;
-            this.richTextBoxLine.Text = DalteRiaInfo.Pwd;
+            this.richTextBoxLine.Text = DalteRia.DalteRiaInfo.Pwd;
             this.richTextBoxLine.WordWrap = false;
             this.richTextBoxLine.SelectionChanged += new System.EventHandler(this.richTextBox_SelectionChanged);
             // 

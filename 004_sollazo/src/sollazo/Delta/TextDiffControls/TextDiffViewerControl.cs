@@ -63,7 +63,7 @@ namespace sollazo.Delta.TextDiffControls
             {
                 switch (diff.Operation)
                 {
-                    case BlockOperation.Change:
+                    case BlockOperation.Changed:
                         // First and last positions are zero-based and inclusive.
                         for (int i = diff.LeftFirstPos + iStartL; i <= diff.LeftLastPos + iStartL; i++)
                         {
@@ -100,7 +100,7 @@ namespace sollazo.Delta.TextDiffControls
                         }
                         break;
 
-                    case BlockOperation.Delete:
+                    case BlockOperation.Deleted:
                         // Each deleted left row gets a blank Deleted row on the right, placed at
                         // RightLastPos, so the right pane shows a gap of equal height.
                         int iNbrLines = diff.LeftLastPos - diff.LeftFirstPos + 1;
@@ -114,7 +114,7 @@ namespace sollazo.Delta.TextDiffControls
                         iStartR += iNbrLines;
                         break;
 
-                    case BlockOperation.Insert:
+                    case BlockOperation.Inserted:
                         // This mirrors Delete: blank Inserted rows go into the left list.
                         iNbrLines = diff.RightLastPos - diff.RightFirstPos + 1;
                         for (int i = 0; i < iNbrLines; i++)

@@ -1,0 +1,8 @@
+namespace DalteRia
+{
+    // The framework's CharSetOption enum.
+    public enum CharSetOption
+    {
+        Unicode = 1
+    }
+}

@@ -1,0 +1,8 @@
+namespace DalteRia
+{
+    // The framework's ChoiceCodeValueIndex enum.
+    public enum ChoiceCodeValueIndex
+    {
+        NoChange = -1
+    }
+}

@@ -1,0 +1,8 @@
+namespace DalteRia
+{
+    // The framework's ConnPwdOpt enum.
+    public enum ConnPwdOpt
+    {
+        CryptedOld = 0
+    }
+}

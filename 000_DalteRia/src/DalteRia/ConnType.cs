@@ -1,0 +1,8 @@
+namespace DalteRia
+{
+    // The framework's ConnType enum.
+    public enum ConnType
+    {
+        RepositoryData = 0
+    }
+}

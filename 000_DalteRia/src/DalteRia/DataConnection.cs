@@ -1,0 +1,11 @@
+namespace DalteRia
+{
+    public partial class DataConnection
+    {
+        // The framework's ReturnCode enum.
+        public enum ReturnCode
+        {
+            OKAY = 0
+        }
+    }
+}

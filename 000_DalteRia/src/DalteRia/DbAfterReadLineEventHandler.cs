@@ -1,0 +1,4 @@
+namespace DalteRia
+{
+    public delegate void DbAfterReadLineEventHandler(object sender, RowsetEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace DalteRia
+{
+    public delegate void DbAfterReadRowsetTreeEventHandler(object sender, RowsetTreeEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace DalteRia
+{
+    public delegate void DbBeforeDelLineEventHandler(object sender, RowsetEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace DalteRia
+{
+    public delegate void DbBeforeInsLineEventHandler(object sender, RowsetEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace DalteRia
+{
+    public delegate void DbBeforeReadLineEventHandler(object sender, RowsetEventArgs e);
+}

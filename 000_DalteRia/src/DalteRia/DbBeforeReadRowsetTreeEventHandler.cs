@@ -1,0 +1,4 @@
+namespace DalteRia
+{
+    public delegate void DbBeforeReadRowsetTreeEventHandler(object sender, RowsetTreeEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace DalteRia
+{
+    public delegate void DbBeforeUpdLineEventHandler(object sender, RowsetEventArgs e);
+}

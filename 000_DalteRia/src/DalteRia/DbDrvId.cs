@@ -1,0 +1,8 @@
+namespace DalteRia
+{
+    // The framework's DbDrvId enum.
+    public enum DbDrvId
+    {
+        SQLite = 0
+    }
+}

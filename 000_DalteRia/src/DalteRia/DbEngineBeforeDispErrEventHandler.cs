@@ -1,0 +1,4 @@
+namespace DalteRia
+{
+    public delegate void DbEngineBeforeDispErrEventHandler(object sender, DbErrorEventArgs e);
+}

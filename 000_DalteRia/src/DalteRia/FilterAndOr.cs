@@ -1,0 +1,9 @@
+namespace DalteRia
+{
+    // The framework's FilterAndOr enum.
+    public enum FilterAndOr
+    {
+        AND = 0,
+        OR = 1
+    }
+}

@@ -1,0 +1,4 @@
+namespace DalteRia
+{
+    public delegate void FldAfterJoinEventHandler(object sender, FieldEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace DalteRia
+{
+    public delegate void FldAfterValidAnsEventHandler(object sender, FieldEventArgs e);
+}

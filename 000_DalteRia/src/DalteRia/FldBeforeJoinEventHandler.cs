@@ -1,0 +1,4 @@
+namespace DalteRia
+{
+    public delegate void FldBeforeJoinEventHandler(object sender, FieldEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace DalteRia
+{
+    public delegate void FldBeforeReadChoiceListEventHandler(object sender, FieldEventArgs e);
+}

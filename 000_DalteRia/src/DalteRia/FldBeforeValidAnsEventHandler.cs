@@ -1,0 +1,4 @@
+namespace DalteRia
+{
+    public delegate void FldBeforeValidAnsEventHandler(object sender, FieldEventArgs e);
+}

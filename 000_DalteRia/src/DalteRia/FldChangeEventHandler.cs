@@ -1,0 +1,4 @@
+namespace DalteRia
+{
+    public delegate void FldChangeEventHandler(object sender, FieldGenEventArgs e);
+}

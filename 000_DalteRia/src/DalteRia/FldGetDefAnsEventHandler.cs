@@ -1,0 +1,4 @@
+namespace DalteRia
+{
+    public delegate void FldGetDefAnsEventHandler(object sender, FieldGenEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace DalteRia
+{
+    public delegate void FldOnErrorEventHandler(object sender, FieldGenEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace DalteRia
+{
+    public delegate void FldValidChrEventHandler(object sender, FieldGenEventArgs e);
+}

@@ -1,0 +1,8 @@
+namespace DalteRia
+{
+    // The framework's LogAndErrMode enum.
+    public enum LogAndErrMode
+    {
+        LogMode_Log = 0
+    }
+}

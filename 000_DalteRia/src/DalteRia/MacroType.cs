@@ -1,0 +1,8 @@
+namespace DalteRia
+{
+    // The framework's MacroType enum.
+    public enum MacroType
+    {
+        mactSearchMethod = 0
+    }
+}

@@ -1,0 +1,4 @@
+namespace DalteRia
+{
+    public delegate void ProgInitEventHandler(object sender, ApplicationEventArgs e);
+}

@@ -1,0 +1,8 @@
+namespace DalteRia
+{
+    // The framework's RowsetDelFlag enum.
+    public enum RowsetDelFlag
+    {
+        RowsetDelFlagNormal = 0
+    }
+}

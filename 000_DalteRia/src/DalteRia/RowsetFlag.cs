@@ -1,0 +1,8 @@
+namespace DalteRia
+{
+    // The framework's RowsetFlag enum.
+    public enum RowsetFlag
+    {
+        RF_NONE = 0
+    }
+}

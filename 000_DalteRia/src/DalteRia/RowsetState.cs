@@ -1,0 +1,11 @@
+using System;
+
+namespace DalteRia
+{
+    // The framework's RowsetState enum.
+    [Flags]
+    public enum RowsetState
+    {
+        UPDATE = 1
+    }
+}

@@ -1,0 +1,8 @@
+namespace DalteRia
+{
+    // The framework's SearchMethod enum.
+    public enum SearchMethod
+    {
+        fmATEQUAL = 0
+    }
+}

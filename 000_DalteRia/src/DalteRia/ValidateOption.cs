@@ -1,0 +1,8 @@
+namespace DalteRia
+{
+    public enum ValidateOption
+    {
+        Both = 0,
+        AllErrors = 1,
+    }
+}

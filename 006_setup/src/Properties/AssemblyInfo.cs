@@ -1,0 +1,5 @@
+using System.Reflection;
+
+// The setup derives its registry key (08.00.006), DLL suffixes (V8, V80) and package ids from
+// this version; the product and copyright texts keep the program's own fallbacks.
+[assembly: AssemblyVersion("8.0.6.0")]

@@ -1,0 +1,1 @@
+<%@ Application Inherits="DalteRia.Example.MvcApplication" Language="C#" %>

@@ -1,0 +1,132 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DalteRia;
+using DalteRia.Toolkit.Window;
+using sollazo;
+using Xunit;
+
+namespace Studio.Tests
+{
+    /// <summary>The repository tree's items (systems, sections, programs, modules) as the tests choose them.</summary>
+    internal static class RepTree
+    {
+        /// <summary>Chooses the node of the tree's rowset (TREESYS, TREESECT, TREEPRG, TREEMOD) whose line holds that name in field strField.</summary>
+        public static TreeNodeRowset SelectNode(this RepEditorSession s, string strRowset, string strField, string strName)
+        {
+            TreeNodeRowset node = Find(s.Editor.TreeView.Nodes, strRowset, strField, strName);
+            Assert.True(node != null, strRowset + " " + strName);
+            s.Editor.TreeView.SelectedNode = node;
+            RepEditorSession.Pump();
+            return node;
+        }
+
+        private static TreeNodeRowset Find(TreeNodeCollection nodes, string strRowset, string strField, string strName)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                TreeNodeRowset nodeRowset = node as TreeNodeRowset;
+                if (nodeRowset == null)
+                    continue;
+                Rowset rs = nodeRowset.Rowset;
+                if (rs.RowsetDef.Name == strRowset && rs.Fields[strField].GetValue(rs.LineFromBookmark(nodeRowset.LineBookmark)) == strName)
+                    return nodeRowset;
+                nodeRowset.ReadChildren();
+                TreeNodeRowset found = Find(node.Nodes, strRowset, strField, strName);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+    }
+}
+namespace Studio.Tests
+{
+    /// <summary>The repository editor's own commands on the tree's items.</summary>
+    public class EditorsCommonTests
+    {
+        /// <summary>A tree node's label edited as a user does after F2 (Rename), the rename confirmed.</summary>
+        internal static void Rename(RepEditorSession s, TreeNodeRowset node, string strNewName)
+        {
+            s.Editor.TreeView.LabelEdit = true;
+            node.BeginEdit();
+            RepEditorSession.Pump();
+            s.Editor.TreeView.Controls.OfType<TextBox>().Single().Text = strNewName;
+            s.AnswerYes();
+            node.EndEdit(false);
+            RepEditorSession.Pump();
+        }
+
+        /// <summary>An item of the list renamed as a user does after F2 (Rename): the label's edit box ends with the new name, the rename confirmed.</summary>
+        internal static void RenameItem(RepEditorSession s, string strItem, string strNewName)
+        {
+            s.SelectItem(strItem);
+            ListViewItem item = ((ListViewRowset)s.List).SelectedItem;
+            item.BeginEdit();
+            RepEditorSession.Pump();
+            // the list's label editor (Mono keeps it in the list's item control)
+            object itemControl = typeof(ListView).GetField("item_control", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(s.List);
+            ((TextBox)itemControl.GetType().GetField("edit_text_box", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(itemControl)).Text = strNewName;
+            s.AnswerYes();
+            itemControl.GetType().GetMethod("EndEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(itemControl, new object[] { item });
+            RepEditorSession.Pump();
+        }
+
+        [Fact]
+        public void ARowsetAndAnSqlAtomRenamedInTheListHaveEveryReferenceUpdated()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                s.Exec("INSERT INTO MODGRP (APPSYSTNAME, MODNAME, GRPNAME, SECTFULLPATH, GRPNAMECASE) VALUES ('SOLLAZO', 'MISAVIA', 'GRPOLD', 'SOLLAZO.', 'GrpOld')");
+                s.Exec("INSERT INTO APPQUEST (APPSYSTNAME, MODNAME, GRPNAME, QUNAME, SECTFULLPATH, QUINDEX) VALUES ('SOLLAZO', 'MISAVIA', 'GRPOLD', 'LANGUE', 'SOLLAZO.', 10)");
+                s.Exec("INSERT INTO MODCARDGRP (APPSYSTNAME, MODNAME, CARDNAME, CARDGRPID, SECTFULLPATH, GRPNAME, FATHERCARDGRPID) VALUES ('SOLLAZO', 'MISAVIA', 'ACTION', 9, 'SOLLAZO.', 'GRPOLD', 1)");
+                s.SelectList("LISTVIEWGROUP");
+                RenameItem(s, "GrpOld", "GrpNew");
+                // names are kept upper-cased beside the name as typed
+                Assert.Equal("GRPNEW/GrpNew", s.ReadColumn("SELECT GRPNAME||'/'||GRPNAMECASE FROM MODGRP WHERE GRPNAMECASE='GrpNew'"));
+                Assert.Equal("GRPNEW|GRPNEW", s.ReadColumn("SELECT q.GRPNAME||'|'||c.GRPNAME FROM APPQUEST q, MODCARDGRP c WHERE q.QUNAME='LANGUE' AND q.QUINDEX=10 AND q.GRPNAME LIKE 'GRP%' AND c.CARDNAME='ACTION' AND c.CARDGRPID=9"));
+
+                // an SQL atom: the fields that take their choices from it (LISTSQLNAME)
+                s.SelectList("LISTVIEWSQL");
+                RenameItem(s, "ChoiceSystemList", "SystemChoices");
+                Assert.Equal("SYSTEMCHOICES/SystemChoices", s.ReadColumn("SELECT STRNAME||'/'||STRNAMECASE FROM APPSTR WHERE STRTYPE=1 AND STRNAMECASE='SystemChoices'"));
+                Assert.Equal("0|18", s.ReadColumn("SELECT SUM(LISTSQLNAME='CHOICESYSTEMLIST')||'|'||SUM(LISTSQLNAME='SYSTEMCHOICES') FROM APPQUEST"));
+            });
+        }
+
+        [Fact]
+        public void AModuleRenamedInTheTreeHasEveryReferenceUpdated()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                EditorsModuleTests.NewModule(s, "Tools", "2");
+                s.Exec("INSERT INTO SYSTMODULELST (APPSYSTNAME, MODNAME, INCSYSTNAME, INCMODNAME, SEQNO) VALUES ('SOLLAZO', 'MISAVIA', 'SOLLAZO', 'TOOLS', 10)");
+                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH, STRDESC, STRNAMECASE) VALUES ('SOLLAZO', 'TOOLS', 'HELLO', 3, 2, 'SOLLAZO.', 'Hello', 'Hello')");
+                TreeNodeRowset node = s.SelectNode("TREEMOD", "MODNAME", "TOOLS");
+                Rename(s, node, "Utils");
+                Assert.Equal("Utils", s.ReadColumn("SELECT MODNAMECASE FROM SYSTMODULE WHERE APPSYSTNAME='SOLLAZO' AND MODNAME='UTILS'"));
+                Assert.Equal("0", s.ReadColumn("SELECT COUNT(*) FROM SYSTMODULE WHERE MODNAME='TOOLS'"));
+                Assert.Equal("UTILS", s.ReadColumn("SELECT INCMODNAME FROM SYSTMODULELST WHERE MODNAME='MISAVIA'"));
+                Assert.Equal("UTILS", s.ReadColumn("SELECT MODNAME FROM APPSTR WHERE STRNAME='HELLO'"));
+                // the tree shows the new name on the node renamed, the other modules as they were
+                Assert.Equal("Utils", node.Text);
+                Assert.NotNull(s.SelectNode("TREEMOD", "MODNAME", "MISAVIA"));
+            });
+        }
+
+        [Theory]
+        [InlineData("TREESYS", "APPSYSTNAME", "SOLLAZO", "Security - SOLLAZO")]
+        [InlineData("TREEMOD", "MODNAME", "MISAVIA", "Security - SOLLAZO SOLLAZO. MISAVIA")]
+        public void TheSecurityCommandEditsTheRightsOfTheItem(string strRowset, string strField, string strName, string strTitle)
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                s.SelectNode(strRowset, strField, strName);
+                string strShown = null;
+                s.Answer(f => { strShown = f.Text; return false; });
+                s.Command("miSecurity");
+                Assert.Equal(strTitle, strShown);
+            });
+        }
+    }
+}

@@ -1,0 +1,240 @@
+using System.Linq;
+using System.Windows.Forms;
+using DalteRia;
+using DalteRia.Framework.Window;
+using DalteRia.Toolkit.Window;
+using sollazo;
+using Xunit;
+
+namespace Studio.Tests
+{
+    /// <summary>The repository editor's own commands and the commands every child editor shares.</summary>
+    public class EditorsLevelTests
+    {
+        /// <summary>The search-and-replace window a command shows (a window of its own beside the editor).</summary>
+        private static Form SearchAndReplace(RepEditorSession s, string strCommand)
+        {
+            s.Command(strCommand);
+            return System.Windows.Forms.Application.OpenForms.OfType<frmSearchAndReplace>().SingleOrDefault(f => f.Visible);
+        }
+
+        /// <summary>The rows the window finds for a text (the key and the column of each).</summary>
+        private static string[] Find(RepEditorSession s, Form f, string strText)
+        {
+            s.Find<TextBox>(f, "txtFind").Text = strText;
+            s.Find<Button>(f, "butFind").PerformClick();
+            return s.Find<ListView>(f, "lvResults").Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text).ToArray();
+        }
+
+        [Fact]
+        public void FindReplaceAndAdminReplaceWorkOnTheEditorsKindOfComponent()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                s.Exec("INSERT INTO SYSTSYST (APPSYSTNAME, APPSYSTNAMECASE, SYSTLANGUE) VALUES ('OTHER', 'OTHER', 2)");
+                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH, STRDESC, STRNAMECASE) VALUES ('OTHER', 'OTHERMOD', 'OTHERSQL', 1, 2, 'OTHER.', 'SELECT SYSTLANGUE FROM SYSTSYST', 'OtherSql')");
+                s.SelectList("LISTVIEWSQL");
+                s.SelectItem("GET_SYS_LANG");
+
+                // find: the SQL atoms of the editor's module that hold the text, no replace part
+                Form f = SearchAndReplace(s, "miFind");
+                Assert.False(s.Find<TextBox>(f, "txtReplace").Visible);
+                Assert.Equal(new[] { "SOLLAZO MISAVIA 2 GET_SYS_LANG 1 STRDESC" }, Find(s, f, "systlangue"));
+
+                // replace: in the rows checked
+                f = SearchAndReplace(s, "miReplace");
+                Find(s, f, "SYSTLANGUE");
+                s.Find<ListView>(f, "lvResults").Items[0].Checked = true;
+                s.Find<TextBox>(f, "txtReplace").Text = "SYSTLANGUAGE";
+                s.Find<Button>(f, "butReplace").PerformClick();
+                Assert.Equal("SELECT SYSTLANGUAGE FROM SYSTSYST WHERE APPSYSTNAME=:APPSYSTNAME", s.ReadColumn("SELECT STRDESC FROM APPSTR WHERE STRNAME='GET_SYS_LANG' AND STRTYPE=1"));
+
+                // admin replace: for a version control administrator of a system under version control, in every system
+                f.Close();
+                Assert.Null(SearchAndReplace(s, "miAdminReplace"));
+                s.Exec("INSERT INTO SDPROTRIGHT (USERID, RIGHTID, SYSTEMNAME, SECTFULLPATH, COMPNAME) VALUES ('*', 'IsVCSControlled', 'SOLLAZO', '*', '*')");
+                s.Repo.App.SecurityProfiles.Refresh();
+                s.SelectList("LISTVIEWMESSAGE");
+                s.SelectList("LISTVIEWSQL");
+                f = SearchAndReplace(s, "miAdminReplace");
+                Assert.Equal(new[] { "OTHER OTHERMOD 2 OTHERSQL 1 STRDESC" }, Find(s, f, "SYSTLANGUE"));
+            });
+        }
+
+        /// <summary>
+        /// The base editor's open-in-new-window command opens nothing (only the column editor has one);
+        /// an editor opens its item's section (system, module, ...) in a window of its own from the field's link.
+        /// </summary>
+        [Fact]
+        public void AnEditorsSectionLinkOpensTheSectionInAWindowOfItsOwnWhereAnEditIsSaved()
+        {
+            RepEditorSession.Run(false, s =>
+            {
+                s.SelectList("LISTVIEWFIELD");
+                s.SelectItem("ACCESSCAT");
+                string strShown = null;
+                s.Answer(dlg =>
+                {
+                    strShown = dlg.GetType().Name + " " + s.Find<DalteRiaField>(dlg, "fldSECTFULLPATH").Text;
+                    s.Type(dlg, "fldSECTDESC", "The studio's section");
+                    ((frmSingleRepEditor)dlg).CommandHolder.ExecuteCmd("ItemSave");
+                    dlg.Close();
+                    return true;
+                });
+                LinkLabel link = s.Find<LinkLabel>(s.Editor, "staLinkSECTFULLPATH");
+                typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+                Assert.Equal("frmSingleRepEditor SOLLAZO.", strShown);
+                Assert.Equal("The studio's section", s.ReadColumn("SELECT SECTDESC FROM SYSTSECTION WHERE APPSYSTNAME='SOLLAZO' AND SECTFULLPATH='SOLLAZO.'"));
+            });
+        }
+
+        /// <summary>
+        /// The items of a list whose field holds a text, found by a direct search in a tab of their own;
+        /// the tree is taken to another list, then Synchronize (the list's context menu) is run on the tab's item.
+        /// </summary>
+        private static DevComponents.DotNetBar.TabItem SearchAndSynchronize(RepEditorSession s, string strList, string strTable, string strField, string strText, string strOtherList)
+        {
+            s.SelectList(strList);
+            s.Answer(dlg =>
+            {
+                ComboBox cbxField = dlg.Controls[0].Controls.OfType<ComboBox>().Single();
+                cbxField.SelectedIndex = cbxField.Items.IndexOf(s.Repo.App.FieldDef(strTable, strField).Prompt);
+                dlg.Controls[0].Controls.OfType<TextBox>().Single().Text = strText;
+                dlg.AcceptButton.PerformClick();
+                return true;
+            });
+            s.Command("DirectSearch");
+            TabControlSB tabs = s.Find<TabControlSB>(s.Editor, "tabCtrlMultiSB");
+            DevComponents.DotNetBar.TabItem tabSearch = tabs.SelectedTab;
+            Assert.NotSame(tabs.Tabs[0], tabSearch);
+            s.SelectItem(strText);
+
+            s.SelectList(strOtherList);
+            tabs.SelectedTab = tabSearch;
+            RepEditorSession.Pump();
+            ContextMenu menu = s.Editor.BaseContextMenu;
+            typeof(ContextMenu).GetField("src_control", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(menu, s.List);
+            menu.MenuItems["ItemSynchronize"].PerformClick();
+            RepEditorSession.Pump();
+            return tabs.Tabs[0];
+        }
+
+        /// <summary>
+        /// Synchronize takes the tree to the list of the searched item (a system's chaining), and the
+        /// tree's own tab takes it back.
+        /// </summary>
+        [Fact]
+        public void SynchronizeTakesTheTreeToTheListOfTheSearchedItemAndBack()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                s.Exec("INSERT INTO SYSTMENULIST (APPOWNSYSTNAME, SECTFULLPATH, MENUPROG, APPSYSTNAME, APPSUBSYSTNAME, MENUPOS, ACCESSCAT, MENU_ITEM_TYPE) VALUES ('SOLLAZO', 'SOLLAZO.', 'PRGMAIN', 'SOLLAZO', 'SOLLAZO.', 1, 0, 'P')");
+                DevComponents.DotNetBar.TabItem tabTree = SearchAndSynchronize(s, "LISTVIEWCHAINING", "SYSTMENULIST", "MENUPROG", "PRGMAIN", "LISTVIEWSQL");
+                Assert.Equal(@"SOLLAZO\Chainings", s.Editor.TreeView.SelectedNode.FullPath);
+
+                s.Find<TabControlSB>(s.Editor, "tabCtrlMultiSB").SelectedTab = tabTree;
+                RepEditorSession.Pump();
+                Assert.Equal(@"SOLLAZO\SOLLAZO.\MISAVIA\SQL atoms", s.Editor.TreeView.SelectedNode.FullPath);
+            });
+        }
+
+        /// <summary>Synchronize on an atom (an SQL atom) takes the tree to the list of its kind under its program.</summary>
+        [Fact]
+        public void SynchronizeTakesTheTreeToTheSqlAtomsOfTheSearchedAtomsProgram()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                SearchAndSynchronize(s, "LISTVIEWSQL", "APPSTR", "STRNAME", "GET_SYS_LANG", "LISTVIEWMESSAGE");
+                Assert.Equal(@"SOLLAZO\SOLLAZO.\MISAVIA\SQL atoms", s.Editor.TreeView.SelectedNode.FullPath);
+                Assert.DoesNotContain(s.Dialogs, d => d.StartsWith("MessageBox"));
+            });
+        }
+
+        /// <summary>The list node of a kind of component under a section (or a module: TREEMOD, MODNAME) of the tree, shown.</summary>
+        internal static TreeNode SectionList(RepEditorSession s, string strName, string strListName, string strRowset = "TREESECT", string strField = "SECTFULLPATH")
+        {
+            TreeNodeRowset section = s.SelectNode(strRowset, strField, strName);
+            section.Expand();
+            TreeNode list = section.Nodes.Cast<TreeNode>().Single(n => n is SCRepTreeView.RepTreeNodeListView && ((SCRepTreeView.RepTreeNodeListView)n).SelectionBufferRowsetTreeName == strListName);
+            list.EnsureVisible();
+            return list;
+        }
+
+        /// <summary>The list's current item dragged onto a tree node and dropped (Ctrl held: iKeyState 9).</summary>
+        private static void Drop(RepEditorSession s, TreeNode target, int iKeyState)
+        {
+            DataObject data = new DataObject();
+            data.SetData("DragListview", s.List);
+            target.EnsureVisible();
+            System.Drawing.Point pt = s.Editor.TreeView.PointToScreen(new System.Drawing.Point(target.Bounds.X + 5, target.Bounds.Y + target.Bounds.Height / 2));
+            DragEventArgs e = new DragEventArgs(data, iKeyState, pt.X, pt.Y, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.None);
+            foreach (string strHandler in new[] { "OnDragEnter", "OnDragOver", "OnDragDrop" })
+                typeof(SCRepTreeView).GetMethod(strHandler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(s.Editor.TreeView, new object[] { e });
+            RepEditorSession.Pump();
+        }
+
+        [Fact]
+        public void AColumnDraggedToAnotherSectionIsMovedAndWithCtrlToAnotherSystemCopied()
+        {
+            RepEditorSession.Run(false, s =>
+            {
+                s.Exec("INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME, FATHERSECT) VALUES ('SOLLAZO', 'SOLLAZO.SALES.', 'SALES', 'SOLLAZO.')");
+                s.Exec("INSERT INTO SYSTSYST (APPSYSTNAME, APPSYSTNAMECASE, SYSTLANGUE) VALUES ('OTHER', 'OTHER', 2)");
+                s.Exec("INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME) VALUES ('OTHER', 'OTHER.', 'OTHER')");
+                s.Exec("INSERT INTO SYSTCOL (APPSYSTNAME, COLNAME, SECTFULLPATH, COLNAMECASE, COLTYPE, COLMAXSIZE) VALUES ('SOLLAZO', 'AMOUNT', 'SOLLAZO.', 'Amount', 1, 10)");
+                s.Command("ResetFilter");
+                TreeNode sales = SectionList(s, "SOLLAZO.SALES.", "LISTVIEWCOL");
+                TreeNode other = SectionList(s, "OTHER.", "LISTVIEWCOL");
+                s.Editor.TreeView.SelectedNode = SectionList(s, "SOLLAZO.", "LISTVIEWCOL");
+                RepEditorSession.Pump();
+                s.SelectItem("AMOUNT");
+                Drop(s, sales, 1);
+                Assert.Equal("SOLLAZO.SALES.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTCOL WHERE APPSYSTNAME='SOLLAZO' AND COLNAME='AMOUNT'"));
+
+                // the move read the tree again: its nodes are found anew
+                other = SectionList(s, "OTHER.", "LISTVIEWCOL");
+                s.Editor.TreeView.SelectedNode = SectionList(s, "SOLLAZO.SALES.", "LISTVIEWCOL");
+                RepEditorSession.Pump();
+                s.SelectItem("AMOUNT");
+                Drop(s, other, 9);
+                Assert.Equal("OTHER.|Amount|SOLLAZO.SALES.", s.ReadColumn("SELECT O.SECTFULLPATH || '|' || O.COLNAMECASE || '|' || S.SECTFULLPATH FROM SYSTCOL O, SYSTCOL S WHERE O.APPSYSTNAME='OTHER' AND S.APPSYSTNAME='SOLLAZO' AND O.COLNAME='AMOUNT' AND S.COLNAME='AMOUNT'"));
+                Assert.Empty(s.Dialogs);
+            });
+        }
+
+        /// <summary>An atom dragged onto the list of its kind under a module of another section moves into that module and section.</summary>
+        [Fact]
+        public void AnAtomDraggedOntoAModuleOfAnotherSectionIsMovedIntoItsSection()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                s.Exec("INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME, FATHERSECT) VALUES ('SOLLAZO', 'SOLLAZO.SALES.', 'SALES', 'SOLLAZO.')");
+                s.Exec("INSERT INTO SYSTMODULE (APPSYSTNAME, MODNAME, SECTFULLPATH, MODNAMECASE, MODTYPE) VALUES ('SOLLAZO', 'SALESMOD', 'SOLLAZO.SALES.', 'SalesMod', 1)");
+                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH, STRDESC, STRNAMECASE) VALUES ('SOLLAZO', 'MISAVIA', 'MOVEDSQL', 1, 2, 'SOLLAZO.', 'SELECT 1', 'MovedSql')");
+                s.Command("ResetFilter");
+                TreeNode target = SectionList(s, "SALESMOD", "LISTVIEWSQL", "TREEMOD", "MODNAME");
+                s.SelectList("LISTVIEWSQL");
+                s.SelectItem("MOVEDSQL");
+                Drop(s, target, 1);
+                Assert.Equal("SOLLAZO.SALES.|SALESMOD", s.ReadColumn("SELECT SECTFULLPATH || '|' || MODNAME FROM APPSTR WHERE STRNAME='MOVEDSQL'"));
+            });
+        }
+
+        [Fact]
+        public void AboutTellsTheSystemProgramUserAndConnection()
+        {
+            RepEditorSession.Run(false, s =>
+            {
+                string strInfo = null;
+                s.Answer(dlg =>
+                {
+                    strInfo = s.Find<Label>(dlg, "lblInfo").Text;
+                    return false;
+                });
+                s.Command("HelpAbout");
+                Assert.Equal("frmAbout: " + s.Repo.App.GetAtomText("txtAbout", AtomType.Message), s.Dialogs.Single());
+                Assert.EndsWith("SOLLAZO / MISAVIA\n$SUPERUSER @ " + s.Repo.App.ConnectionName, strInfo);
+            });
+        }
+    }
+}

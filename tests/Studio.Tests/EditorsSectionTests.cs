@@ -1,0 +1,226 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DalteRia;
+using DalteRia.Framework.Window;
+using DalteRia.Toolkit.Window;
+using sollazo;
+using Xunit;
+
+namespace Studio.Tests
+{
+    /// <summary>The section editor (SYSTSECTION) from the repository tree.</summary>
+    public class EditorsSectionTests
+    {
+        [Fact]
+        public void SectionOpensOnItsRowAndAnEditIsSaved()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                s.SelectNode("TREESECT", "SECTFULLPATH", "SOLLAZO.");
+                frmRepEditorChildSection child = Assert.IsType<frmRepEditorChildSection>(s.Child);
+                Assert.Equal("Studio", s.Find<DalteRiaField>(s.Editor, "fldSECTFULLNAME").Text);
+                s.Type(s.Editor, "fldSECTFULLNAME", "Studio section");
+                s.Command("ItemSave");
+                Assert.False(child.IsDirtyB());
+                Assert.Equal("Studio section", s.ReadColumn("SELECT SECTFULLNAME FROM SYSTSECTION WHERE APPSYSTNAME='SOLLAZO' AND SECTFULLPATH='SOLLAZO.'"));
+            });
+        }
+
+        /// <summary>The system's command New section: the key dialog derives the full path from the father section chosen and the name.</summary>
+        internal static void NewSection(RepEditorSession s, string strName, string strFullName)
+        {
+            s.SelectNode("TREESYS", "APPSYSTNAME", "SOLLAZO");
+            s.Answer(f =>
+            {
+                s.Type(f, "fldSECTNAME", strName);
+                s.Find<Button>(f, "butOk").PerformClick();
+                return true;
+            });
+            s.Command("miNewSection");
+            s.Type(s.Editor, "fldSECTFULLNAME", strFullName);
+            s.Command("ItemSave");
+        }
+
+        [Fact]
+        public void ANewSectionIsNamedInItsKeyDialogUnderItsFatherAndDeleted()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                NewSection(s, "Sales", "Sales and orders");
+                Assert.False(s.Child.IsDirtyB());
+                Assert.Equal("Sales|SOLLAZO.|Sales and orders", s.ReadColumn("SELECT SECTNAME||'|'||FATHERSECT||'|'||SECTFULLNAME FROM SYSTSECTION WHERE APPSYSTNAME='SOLLAZO' AND SECTFULLPATH='SOLLAZO.Sales.'"));
+                TreeNodeRowset node = s.SelectNode("TREESECT", "SECTFULLPATH", "SOLLAZO.Sales.");
+                Assert.Same(node, s.Editor.TreeView.SelectedNode);
+
+                s.AnswerYes();
+                s.Command("ItemDel");
+                Assert.Equal("0", s.ReadColumn("SELECT COUNT(*) FROM SYSTSECTION WHERE SECTFULLPATH='SOLLAZO.Sales.'"));
+            });
+        }
+
+        /// <summary>Opening another section's node reads its lines: the commands still act on the selected section.</summary>
+        [Fact]
+        public void ANewProgramGoesUnderTheSelectedSectionAfterAnotherIsOpened()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                NewSection(s, "Sales", "Sales and orders");
+                TreeNodeRowset sales = s.SelectNode("TREESECT", "SECTFULLPATH", "SOLLAZO.Sales.");
+                TreeNodeRowset root = s.SelectNode("TREESECT", "SECTFULLPATH", "SOLLAZO.");
+                sales.IsChildrenRead = false;
+                sales.ReadChildren();
+                Assert.Equal("SOLLAZO.", s.Editor.CurrentSectFullPath);
+                s.Answer(f =>
+                {
+                    s.Type(f, "fldAPPNAMECASE", "Orders");
+                    s.Find<Button>(f, "butOk").PerformClick();
+                    return true;
+                });
+                s.Command("miItemNewProgram");
+                s.Command("ItemSave");
+                TreeNodeRowset program = Assert.IsType<TreeNodeRowset>(s.Editor.TreeView.SelectedNode);
+                Assert.Equal("ORDERS", program.Rowset.Fields["APPNAME"].GetValue(program.Rowset.LineFromBookmark(program.LineBookmark)));
+                TreeNode section = program.Parent;
+                while (!(section is TreeNodeRowset) || ((TreeNodeRowset)section).Rowset.RowsetDef.Name != "TREESECT")
+                    section = section.Parent;
+                Assert.Same(root, section);
+                Assert.Equal("SOLLAZO.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTAPP WHERE APPNAME='ORDERS'"));
+            });
+        }
+
+        [Fact]
+        public void TheKeyDialogRefusesANameBeginningWithADollar()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                s.SelectNode("TREESYS", "APPSYSTNAME", "SOLLAZO");
+                bool bStaysOpen = false;
+                s.Answer(f =>
+                {
+                    s.Type(f, "fldSECTNAME", "$Sales");
+                    s.Find<Button>(f, "butOk").PerformClick();
+                    RepEditorSession.Pump();
+                    bStaysOpen = f.Visible;
+                    return false;
+                });
+                s.Command("miNewSection");
+                Assert.True(bStaysOpen);
+                Assert.Equal("1", s.ReadColumn("SELECT COUNT(*) FROM SYSTSECTION"));
+            });
+        }
+
+        [Fact]
+        public void TheRootSectionOfASystemIsNotDeleted()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                s.SelectNode("TREESYS", "APPSYSTNAME", "SOLLAZO");
+                s.New("fldAPPSYSTNAMECASE", "Shop");
+                s.Command("ItemSave");
+                s.SelectNode("TREESECT", "SECTFULLPATH", "$ROOT.");
+                Assert.IsType<frmRepEditorChildSection>(s.Child);
+                Assert.Equal(sdAllow.NOT_ALLOWED, s.Child.RowsetTreeDefFramework.AllowDelete);
+                s.AnswerYes();
+                s.Command("ItemDel");
+                Assert.Equal("1", s.ReadColumn("SELECT COUNT(*) FROM SYSTSECTION WHERE APPSYSTNAME='SHOP' AND SECTFULLPATH='$ROOT.'"));
+                Assert.Equal("1", s.ReadColumn("SELECT COUNT(*) FROM SYSTMODULE WHERE APPSYSTNAME='SHOP'"));
+            });
+        }
+
+        [Fact]
+        public void ASectionExportedIsImportedBackThroughTheSystemWithItsPrograms()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                string strFile = Path.Combine(Path.GetTempPath(), "edA-" + Guid.NewGuid().ToString("N") + ".sys");
+                try
+                {
+                    NewSection(s, "Sales", "Sales and orders");
+                    s.Exec("INSERT INTO SYSTAPP (APPSYSTNAME, APPNAME, SECTFULLPATH, APPNAMECASE, APPSDESC) VALUES ('SOLLAZO', 'ORDERS', 'SOLLAZO.Sales.', 'Orders', 'Orders')");
+                    s.SelectNode("TREESECT", "SECTFULLPATH", "SOLLAZO.Sales.");
+                    EditorsModuleTests.AnswerFile(s, strFile);
+                    s.Command("miExportSection");
+                    Assert.True(File.Exists(strFile));
+
+                    s.Exec("DELETE FROM SYSTAPP WHERE APPNAME='ORDERS'");
+                    s.Exec("UPDATE SYSTSECTION SET SECTFULLNAME='Changed' WHERE SECTFULLPATH='SOLLAZO.Sales.'");
+                    s.SelectNode("TREESYS", "APPSYSTNAME", "SOLLAZO");
+                    EditorsModuleTests.AnswerFile(s, strFile);
+                    s.Command("miImportSection");
+                    Assert.Equal("Sales and orders", s.ReadColumn("SELECT SECTFULLNAME FROM SYSTSECTION WHERE SECTFULLPATH='SOLLAZO.Sales.'"));
+                    Assert.Equal("Orders|SOLLAZO.Sales.", s.ReadColumn("SELECT APPNAMECASE||'|'||SECTFULLPATH FROM SYSTAPP WHERE APPNAME='ORDERS'"));
+                    Assert.Equal("Studio", s.ReadColumn("SELECT APPSDESC FROM SYSTAPP WHERE APPNAME='MISAVIA'"));
+                    Assert.NotNull(s.SelectNode("TREEPRG", "APPNAME", "ORDERS"));
+                }
+                finally
+                {
+                    File.Delete(strFile);
+                }
+            });
+        }
+
+        [Fact]
+        public void AProgramExportedFromItsEditorIsImportedThroughTheSectionWithItsModule()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                string strFile = Path.Combine(Path.GetTempPath(), "edA-" + Guid.NewGuid().ToString("N") + ".sys");
+                try
+                {
+                    EditorsProgramTests.NewProgram(s, "Orders");
+                    s.SelectNode("TREEPRG", "APPNAME", "ORDERS");
+                    EditorsModuleTests.AnswerFile(s, strFile);
+                    s.Command("miExportProgram");
+                    Assert.True(File.Exists(strFile));
+
+                    s.Exec("DELETE FROM SYSTAPP WHERE APPNAME='ORDERS'");
+                    s.Exec("DELETE FROM SYSTMODULE WHERE MODNAME='ORDERS'");
+                    s.SelectNode("TREESECT", "SECTFULLPATH", "SOLLAZO.");
+                    EditorsModuleTests.AnswerFile(s, strFile);
+                    s.Command("miImportProgram");
+                    Assert.Equal("Orders|SOLLAZO.", s.ReadColumn("SELECT APPNAMECASE||'|'||SECTFULLPATH FROM SYSTAPP WHERE APPNAME='ORDERS'"));
+                    Assert.Equal("3|Orders", s.ReadColumn("SELECT MODTYPE||'|'||MODNAMECASE FROM SYSTMODULE WHERE MODNAME='ORDERS'"));
+                    Assert.NotNull(s.SelectNode("TREEPRG", "APPNAME", "ORDERS"));
+                }
+                finally
+                {
+                    File.Delete(strFile);
+                }
+            });
+        }
+
+        /// <summary>
+        /// The tools of the system and section editors (integrity check, micro repository
+        /// generator, comparison) open on the system or section chosen in the tree.
+        /// </summary>
+        [Theory]
+        [InlineData("TREESYS", "miCheckIntegr", "txtSystem,txtSection", "SOLLAZO\tStudio repository system|")]
+        [InlineData("TREESECT", "miCheckIntegr", "txtSystem,txtSection", "SOLLAZO\tStudio repository system|SOLLAZO.Sales.")]
+        [InlineData("TREESYS", "miURepGen", "comboBoxSys,editSection", "SOLLAZO|")]
+        [InlineData("TREESECT", "miURepGen", "comboBoxSys,editSection", "SOLLAZO|SOLLAZO.Sales.")]
+        [InlineData("TREESYS", "miCompareSystem", "fldAPPSYSTNAME,fldSECTFULLPATH", "SOLLAZO|")]
+        [InlineData("TREESECT", "miCompareSection", "fldAPPSYSTNAME,fldSECTFULLPATH", "SOLLAZO|Sales and orders")]
+        public void TheToolsOfTheSystemAndSectionOpenOnTheItemChosen(string strRowset, string strCommand, string strControls, string strShown)
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                NewSection(s, "Sales", "Sales and orders");
+                s.SelectNode("TREESYS", "APPSYSTNAME", "SOLLAZO");
+                if (strRowset == "TREESECT")
+                    s.SelectNode("TREESECT", "SECTFULLPATH", "SOLLAZO.Sales.");
+                string strRead = null;
+                s.Answer(f =>
+                {
+                    // the comparison's first source
+                    Control root = f.Controls.Find("ctlSource1", true).FirstOrDefault() ?? f;
+                    strRead = string.Join("|", strControls.Split(',').Select(c => root.Controls.Find(c, true)[0]).Select(c => c.Visible ? c.Text : ""));
+                    return false;
+                });
+                s.Command(strCommand);
+                Assert.Equal(strShown, strRead);
+            });
+        }
+    }
+}

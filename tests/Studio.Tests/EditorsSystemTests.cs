@@ -1,0 +1,77 @@
+using System;
+using System.IO;
+using DalteRia;
+using sollazo;
+using Xunit;
+
+namespace Studio.Tests
+{
+    /// <summary>The system editor (SYSTSYST) from the repository tree.</summary>
+    public class EditorsSystemTests
+    {
+        [Fact]
+        public void SystemOpensOnItsRowAndAnEditIsSaved()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                s.SelectNode("TREESYS", "APPSYSTNAME", "SOLLAZO");
+                frmRepEditorChildSystem child = Assert.IsType<frmRepEditorChildSystem>(s.Child);
+                Assert.Equal("Studio repository system", s.Find<DalteRiaField>(s.Editor, "fldSYSTDESC").Text);
+                s.Type(s.Editor, "fldSYSTDESC", "The studio's own system");
+                s.Command("ItemSave");
+                Assert.False(child.IsDirtyB());
+                Assert.Equal("The studio's own system", s.ReadColumn("SELECT SYSTDESC FROM SYSTSYST WHERE APPSYSTNAME='SOLLAZO'"));
+            });
+        }
+
+        [Fact]
+        public void ANewSystemNamedInItsKeyDialogGetsItsRootSectionAndGlobalModule()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                s.SelectNode("TREESYS", "APPSYSTNAME", "SOLLAZO");
+                s.New("fldAPPSYSTNAMECASE", "Shop");
+                s.Command("ItemSave");
+                Assert.False(s.Child.IsDirtyB());
+                Assert.Equal("Shop", s.ReadColumn("SELECT APPSYSTNAMECASE FROM SYSTSYST WHERE APPSYSTNAME='SHOP'"));
+                Assert.Equal("$ROOT.", s.ReadColumn("SELECT GROUP_CONCAT(SECTFULLPATH) FROM SYSTSECTION WHERE APPSYSTNAME='SHOP'"));
+                Assert.Equal("$ALL:1:$ROOT.", s.ReadColumn("SELECT GROUP_CONCAT(MODNAME||':'||MODTYPE||':'||SECTFULLPATH) FROM SYSTMODULE WHERE APPSYSTNAME='SHOP'"));
+                // the tree shows them under the new system, and the module opens
+                s.SelectNode("TREEMOD", "MODNAME", "$ALL");
+                Assert.IsType<frmRepEditorChildModule>(s.Child);
+                Assert.Equal("SHOP", s.Child.RowsetTree.RootRowset.Fields["APPSYSTNAME"].Value);
+            });
+        }
+
+        [Fact]
+        public void ASystemExportedIsImportedBackWithWhatItHolds()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                string strFile = Path.Combine(Path.GetTempPath(), "edA-" + Guid.NewGuid().ToString("N") + ".sys");
+                try
+                {
+                    s.SelectNode("TREESYS", "APPSYSTNAME", "SOLLAZO");
+                    s.New("fldAPPSYSTNAMECASE", "Shop");
+                    s.Type(s.Editor, "fldSYSTDESC", "The shop");
+                    s.Command("ItemSave");
+                    EditorsModuleTests.AnswerFile(s, strFile);
+                    s.Command("miExportSystem");
+                    Assert.True(File.Exists(strFile));
+
+                    s.Exec("DELETE FROM SYSTMODULE WHERE APPSYSTNAME='SHOP'");
+                    s.Exec("UPDATE SYSTSYST SET SYSTDESC='Changed' WHERE APPSYSTNAME='SHOP'");
+                    EditorsModuleTests.AnswerFile(s, strFile);
+                    s.Command("miImportSystem");
+                    Assert.Equal("The shop", s.ReadColumn("SELECT SYSTDESC FROM SYSTSYST WHERE APPSYSTNAME='SHOP'"));
+                    Assert.Equal("$ALL", s.ReadColumn("SELECT GROUP_CONCAT(MODNAME) FROM SYSTMODULE WHERE APPSYSTNAME='SHOP'"));
+                    Assert.Equal("Studio repository system", s.ReadColumn("SELECT SYSTDESC FROM SYSTSYST WHERE APPSYSTNAME='SOLLAZO'"));
+                }
+                finally
+                {
+                    File.Delete(strFile);
+                }
+            });
+        }
+    }
+}

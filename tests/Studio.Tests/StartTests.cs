@@ -1,0 +1,210 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DalteRia.Tests;
+using Microsoft.Win32;
+using Xunit;
+
+namespace Studio.Tests
+{
+    /// <summary>
+    /// The studio's start, through frmMain.Main itself: the switches, the framework's login dialog
+    /// (answered from here), the version check and the main window.
+    /// </summary>
+    public class StartTests
+    {
+        /// <summary>
+        /// Runs Main on a window thread; onIdle sees the open windows whenever the window loop is
+        /// idle (in the login and message dialogs too). False when Main did not end in time.
+        /// </summary>
+        private static bool RunMain(string[] args, Action<Form[]> onIdle)
+        {
+            Exception error = null;
+            Thread thread = new Thread(() =>
+            {
+                EventHandler idle = (s, e) =>
+                {
+                    try
+                    {
+                        onIdle(System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray());
+                    }
+                    catch (Exception ex)
+                    {
+                        error = error ?? ex;
+                        foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToArray())
+                            f.Close();
+                    }
+                };
+                System.Windows.Forms.Application.Idle += idle;
+                try
+                {
+                    typeof(sollazo.frmMain).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args });
+                }
+                finally
+                {
+                    System.Windows.Forms.Application.Idle -= idle;
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            bool bEnded = thread.Join(TimeSpan.FromSeconds(90));
+            if (error != null)
+                throw new Exception("window automation", error);
+            return bEnded;
+        }
+
+        /// <summary>Fills the framework's login dialog and confirms it.</summary>
+        private static void AnswerLogin(Form login, string strUser, string strPassword)
+        {
+            TextBox[] boxes = login.Controls.OfType<TextBox>().ToArray();
+            boxes.First(t => !t.UseSystemPasswordChar).Text = strUser;
+            boxes.First(t => t.UseSystemPasswordChar).Text = strPassword;
+            login.AcceptButton.PerformClick();
+        }
+
+        /// <summary>The text a message box shows (Mono keeps it in the box's own field).</summary>
+        private static string MessageOf(Form box)
+        {
+            FieldInfo field = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return field == null ? box.Text : (string)field.GetValue(box);
+        }
+
+        /// <summary>The window's first tool strip: its menu bar.</summary>
+        private static ToolStrip MenuBar(Control ctl)
+        {
+            foreach (Control child in ctl.Controls)
+            {
+                ToolStrip strip = child as ToolStrip ?? MenuBar(child);
+                if (strip != null)
+                    return strip;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void MainLogsInAndShowsTheMainWindowWithItsMenus()
+        {
+            using (Repository rep = new Repository())
+            {
+                string strTitle = null;
+                string[] arrMenus = null, arrTools = null;
+                bool bEnded = RunMain(new[] { "/C:" + rep.ConnectionName, "/NOSPLASH" }, forms =>
+                {
+                    Form login = forms.FirstOrDefault(f => f.Text == "Login");
+                    if (login != null)
+                        AnswerLogin(login, "$SUPERUSER", "");
+                    Form main = forms.OfType<sollazo.frmMain>().FirstOrDefault();
+                    if (main != null && arrMenus == null)
+                    {
+                        strTitle = main.Text;
+                        ToolStripItem[] items = MenuBar(main).Items.Cast<ToolStripItem>().Where(i => i.Available).ToArray();
+                        arrMenus = items.Select(i => i.Text.Replace("&", "")).ToArray();
+                        arrTools = ((ToolStripMenuItem)items[1]).DropDownItems.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Text.Replace("&", "")).ToArray();
+                        main.Close();
+                    }
+                });
+
+                Assert.True(bEnded, "Main did not end");
+                Assert.Equal("Studio - Connection to '" + rep.ConnectionName.ToUpperInvariant() + "' as '$SUPERUSER'", strTitle);
+                Assert.Equal(new[] { "File", "Tools", "Help" }, arrMenus);
+                Assert.Equal(new[] { "Repository editor", "Security editor", "UDA editor" }, arrTools);
+            }
+        }
+
+        [Fact]
+        public void AWrongPasswordIsRefusedWithTheFrameworksMessage()
+        {
+            using (Repository rep = new Repository())
+            {
+                List<string> lstMessages = new List<string>();
+                bool bMainShown = false;
+                int iLogins = 0;
+                bool bEnded = RunMain(new[] { "/C:" + rep.ConnectionName, "/NOSPLASH" }, forms =>
+                {
+                    bMainShown |= forms.OfType<sollazo.frmMain>().Any();
+                    Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    Form login = forms.FirstOrDefault(f => f.Text == "Login");
+                    if (box != null)
+                    {
+                        lstMessages.Add(MessageOf(box));
+                        box.Close();
+                    }
+                    else if (login != null && ++iLogins == 1)
+                        AnswerLogin(login, "$SUPERUSER", "wrong");
+                    else if (login != null)
+                        login.CancelButton.PerformClick();
+                });
+
+                Assert.True(bEnded, "Main did not end");
+                Assert.False(bMainShown);
+                Assert.Equal(new[] { "Invalid user or password." }, lstMessages);
+            }
+        }
+
+        /// <summary>
+        /// A repository of another version of the studio's system: the start offers to import the
+        /// install folder's SOLLAZO.SYS, backs the old one up, imports and logs in again.
+        /// </summary>
+        [Fact]
+        public void AnOutOfDateRepositoryGetsTheShippedSystemAtStart()
+        {
+            using (Repository rep = new Repository())
+            {
+                Assert.Equal(0, rep.Login());
+                using (DalteRia.SqlCommand cmd = rep.App.DataConnection.SqlCommands.Open("UPDATE APPSTR SET STRDESC = :VERSION WHERE STRNAME = 'Version'", DalteRia.SqlOptimization.SQL_OPTIMIZE_FOR_DEFAULT))
+                {
+                    cmd.SetParameterValue("VERSION", "7.0");
+                    Assert.Equal(0, cmd.Execute());
+                }
+                rep.App.DataConnection.Commit();
+                rep.App.Release();
+                // the install folder the setup registers (-i -oR), as the wizard's tests register it
+                using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Elvirio SQL\Rep++studio\08.00.006\installdir"))
+                    key.SetValue(null, Path.GetFullPath(Path.Combine(Repository.BaseDir, "..", "..")));
+
+                List<string> lstMessages = new List<string>();
+                bool bMainShown = false;
+                try
+                {
+                    Assert.True(RunMain(new[] { "/C:" + rep.ConnectionName, "/NOSPLASH" }, forms =>
+                    {
+                        Form login = forms.FirstOrDefault(f => f.Text == "Login");
+                        Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                        Form main = forms.OfType<sollazo.frmMain>().FirstOrDefault();
+                        if (login != null)
+                            AnswerLogin(login, "$SUPERUSER", "");
+                        else if (box != null)
+                        {
+                            lstMessages.Add(MessageOf(box));
+                            Button yes = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                            if (yes != null)
+                                yes.PerformClick();
+                            else
+                                box.Close();
+                        }
+                        else if (main != null)
+                        {
+                            bMainShown = true;
+                            main.Close();
+                        }
+                    }), "Main did not end");
+                }
+                finally
+                {
+                    foreach (string strBackup in Directory.GetFiles(Repository.BaseDir, "SOLLAZO_Backup_" + rep.ConnectionName.ToUpperInvariant() + "_*.SYS"))
+                        File.Delete(strBackup);
+                }
+
+                Assert.Equal(2, lstMessages.Count);
+                Assert.Contains("SOLLAZO_Backup_", lstMessages[1]);
+                Assert.True(bMainShown);
+                Assert.Equal(0, rep.Login());
+                Assert.Equal("8.0", rep.App.GetAtomText("Version", DalteRia.AtomType.Message));
+            }
+        }
+    }
+}

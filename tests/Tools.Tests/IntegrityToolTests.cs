@@ -1,0 +1,112 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DalteRia;
+using DalteRia.Tests;
+using sollazo;
+using sollazo.IntegrityTool;
+using Xunit;
+
+namespace Tools.Tests
+{
+    public class IntegrityToolTests
+    {
+        [Fact]
+        public void TheCheckListsTheFaultsOfTheSystemAndTheResultsIgnoreOneAndReportThem()
+        {
+            using (Repository rep = new Repository())
+            {
+                Connection cnx = rep.App.Connections.Open(rep.ConnectionName);
+                DeltaTests.Exec(cnx, "INSERT INTO SYSTSYST (APPSYSTNAME, SYSTDESC, SYSTLANGUE) VALUES (:S, :D, 2)", ":S", "TST", ":D", "Test system");
+                DeltaTests.Exec(cnx, "INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH) VALUES (:S, :P)", ":S", "TST", ":P", "TST.");
+                DeltaTests.Exec(cnx, "INSERT INTO SYSTTABLE (APPSYSTNAME, TABLENAME, SECTFULLPATH) VALUES (:S, :T, :P)", ":S", "TST", ":T", "T1", ":P", "TST.");
+                DeltaTests.Exec(cnx, "INSERT INTO SYSTTABLECOL (APPSYSTNAME, TABLENAME, COLNAME, SECTFULLPATH) VALUES (:S, :T, :C, :P)", ":S", "TST", ":T", "T1", ":C", "C9", ":P", "TST.");
+                DeltaTests.Exec(cnx, "INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH) VALUES (:S, :M, :N, 3, 2, :P)", ":S", "TST", ":M", "M1", ":N", "EMPTY", ":P", "TST.");
+                cnx.Close();
+                Assert.Equal(0, rep.Login());
+                rep.App.TypedInstance.Register(typeof(frmMain).Assembly);
+
+                string strConfig = Path.GetTempFileName();
+                List<string> lstPreview = null, lstResults = null;
+                int iAfterIgnore = -1;
+                string strReportTitle = null;
+                ToolUi.Run(() =>
+                {
+                    StudioControlTextTranslator translator = new StudioControlTextTranslator(rep.App, new[] { "frmRepIntegrityCheck", "frmIntegrityResults",
+                        "frmChangeSystem", "frmAddRemoveError", "frmErrorProperties", "frmLanguageConverterDlg" }, new HierarchyTranslator(false));
+                    DalteRia.Toolkit.Window.UIConfigurationHelper helper = new DalteRia.Toolkit.Window.UIConfigurationHelper(strConfig);
+                    RCIntegrityResults results;
+                    if (frmRepIntegrityCheck.ShowDialog(null, translator, helper, rep.App, "TST", out results) == DialogResult.OK)
+                        frmIntegrityResults.Show(null, translator, helper, rep.App, results);
+                }, forms =>
+                {
+                    frmRepIntegrityCheck check = forms.OfType<frmRepIntegrityCheck>().FirstOrDefault();
+                    frmIntegrityResults results = forms.OfType<frmIntegrityResults>().FirstOrDefault();
+                    Form preview = forms.FirstOrDefault(f => f.GetType().Name == "frmHtmlReportPreview");
+                    Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box != null)
+                        throw new System.Exception(ToolUi.MessageOf(box));
+                    if (preview != null)
+                    {
+                        strReportTitle = preview.Text;
+                        preview.Close();
+                    }
+                    else if (check != null && lstPreview == null)
+                    {
+                        check.btnNext.PerformClick();
+                        lstPreview = ToolUi.Find<ListView>(check, "lvPrevRes").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToList();
+                    }
+                    else if (results != null && lstResults == null)
+                    {
+                        ListView lv = ToolUi.Find<ListView>(results, "lvErrors");
+                        lstResults = Enumerable.Range(0, lv.VirtualListSize).Select(i => string.Join(" | ", lv.Items[i].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToList();
+                        lv.Items[0].Selected = true;
+                        ToolUi.FindItem(results, "ignoreToolStripMenuItem").PerformClick();
+                        iAfterIgnore = lv.VirtualListSize;
+                        ToolUi.FindItem(results, "printToolStripMenuItem").PerformClick();
+                        results.Close();
+                    }
+                });
+                File.Delete(strConfig);
+
+                Assert.Equal(new[] { "The column C9 of table T1 is not defined.", "The text EMPTY is empty." }, lstPreview);
+                Assert.Equal(new[] {
+                    " | 003 | Table | T1 | Reference | The column C9 of table T1 is not defined. | Section TST. of system TST",
+                    " | 016 | Text | EMPTY | Definition | The text EMPTY is empty. | Module M1 of section TST., system TST (Message)" }, lstResults);
+                Assert.Equal(1, iAfterIgnore);
+                Assert.NotNull(strReportTitle);
+            }
+        }
+    
+
+        [Fact]
+        public void SavedResultsLoadBackWithTheirLanguage()
+        {
+            using (Repository rep = new Repository())
+            {
+                Assert.Equal(0, rep.Login());
+                rep.App.TypedInstance.Register(typeof(frmMain).Assembly);
+                string strFile = Path.GetTempFileName();
+                using (RCIntegrityResults results = RCIntegrityResults.Create(rep.App, 0))
+                {
+                    results.AddError(1, DalteRia.IntegrityCheckEngine.IntegrityCheckEngine.IntegrityErrorIdE.ColumnUnused, DalteRia.IntegrityCheckEngine.IntegrityCheckEngine.SeverityE.Low,
+                        DalteRia.IntegrityCheckEngine.IntegrityCheckEngine.IntegrityComponentTypeE.Column, DalteRia.IntegrityCheckEngine.IntegrityCheckEngine.CategoryE.Unused,
+                        new[] { "TST", "TST.", "C7" }, new[] { "C7" }, "The column C7 is used by no table and no field.");
+                    Assert.True(results.Save(strFile));
+                }
+                using (RCIntegrityResults results = RCIntegrityResults.Create(rep.App, 0))
+                {
+                    LanguageCode eLang;
+                    Assert.True(results.Load(strFile, out eLang));
+                    Assert.Equal(rep.App.LanguageCode, eLang);
+                    Assert.Equal(1, results.LineCount);
+                    Assert.Equal("TST", results.SystemName);
+                    Assert.Equal("6,TST,TST.,C7|C7", results.GetUniqueOccurrence(0));
+                    Assert.Equal("Section TST. of system TST", results.GetErrorLocation(0, true));
+                }
+                File.Delete(strFile);
+            }
+        }
+    }
+}

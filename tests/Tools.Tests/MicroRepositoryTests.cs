@@ -1,0 +1,54 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DalteRia.Tests;
+using sollazo.MicroRepGenerator;
+using Xunit;
+
+namespace Tools.Tests
+{
+    public class MicroRepositoryTests
+    {
+        [Fact]
+        public void TheGeneratorWritesEachProgramsMicroRepositoryAndShowsItsLog()
+        {
+            string strInstall = ToolUi.RegisterInstallDir();
+            using (Repository rep = new Repository())
+            {
+                Assert.Equal(0, rep.Login());
+                string strResults = null, strLogs = null;
+                ToolUi.Run(() =>
+                {
+                    using (frmGenMicroRep frm = new frmGenMicroRep(rep.App, false, "SOLLAZO"))
+                        frm.ShowDialog();
+                }, forms =>
+                {
+                    frmGenMicroRep frm = forms.OfType<frmGenMicroRep>().FirstOrDefault();
+                    if (frm == null || strResults != null)
+                        return;
+                    // The log goes to the Logs tab through the generation log file.
+                    ToolUi.Find<RadioButton>(frm, "rdFile").Checked = true;
+                    ToolUi.Find<Button>(frm, "btnGen").PerformClick();
+                    strResults = ToolUi.Find<TextBox>(frm, "editResults").Text;
+                    strLogs = ToolUi.Find<TextBox>(frm, "editLogs").Text;
+                    frm.Close();
+                });
+
+                string strFile = Path.Combine(strInstall, "urep", "SOLLAZO.MISAVIA.2.xml");
+                try
+                {
+                    Assert.Contains("SOLLAZO.MISAVIA", strResults);
+                    Assert.Contains("Succeed", strResults);
+                    Assert.Contains("written to " + strFile, strLogs);
+                    Assert.Contains("<Rowset name=\"SYSTSYST\" table=\"SYSTSYST\">", File.ReadAllText(strFile));
+                    Assert.False(File.Exists(Path.Combine(strInstall, "sdprg.log")));
+                }
+                finally
+                {
+                    if (Directory.Exists(Path.Combine(strInstall, "urep")))
+                        Directory.Delete(Path.Combine(strInstall, "urep"), true);
+                }
+            }
+        }
+    }
+}

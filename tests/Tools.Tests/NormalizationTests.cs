@@ -1,0 +1,98 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DalteRia;
+using DalteRia.Tests;
+using sollazo.Normalization;
+using Xunit;
+
+namespace Tools.Tests
+{
+    public class NormalizationTests
+    {
+        internal static List<string> Rows(Connection cnx, string strSql, params string[] arrNameValues)
+        {
+            SqlCommand cmd = cnx.SqlCommands.Open(strSql);
+            for (int i = 0; i < arrNameValues.Length; i += 2)
+                cmd.SetParameterValue(arrNameValues[i], arrNameValues[i + 1]);
+            SqlCursor cur;
+            Assert.Equal(0, cmd.Execute(out cur));
+            List<string> rows = new List<string>();
+            using (cur)
+                while (cur.Fetch() == 0)
+                    rows.Add(string.Join(",", Enumerable.Range(0, cur.ColumnCount).Select(i => cur.GetColumnValue(i))));
+            return rows;
+        }
+
+        [Fact]
+        public void TheWizardRenamesARepositoryColumnAndDeletesTheColumnLeftUnused()
+        {
+            using (Repository rep = new Repository())
+            {
+                // The repository's table T1 (C1, C2) and the data connection's T1 (C1, C3).
+                Connection cnx = rep.App.Connections.Open(rep.ConnectionName);
+                DeltaTests.Exec(cnx, "INSERT INTO SYSTSYST (APPSYSTNAME, SYSTLANGUE) VALUES (:S, 2)", ":S", "TST");
+                DeltaTests.Exec(cnx, "INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH) VALUES (:S, :P)", ":S", "TST", ":P", "TST.");
+                DeltaTests.Exec(cnx, "INSERT INTO SYSTTABLE (APPSYSTNAME, TABLENAME, SECTFULLPATH) VALUES (:S, :T, :P)", ":S", "TST", ":T", "T1", ":P", "TST.");
+                for (int i = 1; i <= 2; i++)
+                {
+                    DeltaTests.Exec(cnx, "INSERT INTO SYSTCOL (APPSYSTNAME, COLNAME, SECTFULLPATH, COLTYPE, COLMAXSIZE) VALUES (:S, :C, :P, 1, 20)", ":S", "TST", ":C", "C" + i, ":P", "TST.");
+                    DeltaTests.Exec(cnx, "INSERT INTO SYSTTABLECOL (APPSYSTNAME, TABLENAME, COLNAME, SECTFULLPATH, COLPOS, COLPHYSNAME) VALUES (:S, :T, :C, :P, :N, :C)",
+                        ":S", "TST", ":T", "T1", ":C", "C" + i, ":P", "TST.", ":N", i.ToString());
+                }
+                DeltaTests.Exec(cnx, "CREATE TABLE T1 (C1 VARCHAR(20), C3 INTEGER)");
+                cnx.Close();
+                Assert.Equal(0, rep.Login());
+
+                List<string> lstRepCols = null, lstDbCols = null, lstMessages = new List<string>();
+                ToolUi.Run(() => frmNormWiz.Show(null, rep.App, "TST", "TST.", "", "%", "", null, 0, rep.App.DataConnection), forms =>
+                {
+                    frmSelectTables tables = forms.OfType<frmSelectTables>().FirstOrDefault();
+                    frmAssociateRepCol associate = forms.OfType<frmAssociateRepCol>().FirstOrDefault();
+                    frmDelUnusedCol unused = forms.OfType<frmDelUnusedCol>().FirstOrDefault();
+                    frmNormWiz wizard = forms.OfType<frmNormWiz>().FirstOrDefault();
+                    Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box != null)
+                    {
+                        lstMessages.Add(ToolUi.MessageOf(box));
+                        box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No" || b.Text == "OK").PerformClick();
+                        return;
+                    }
+                    if (tables != null)
+                        ToolUi.Find<Button>(tables, "btnOK").PerformClick();
+                    else if (associate != null)
+                    {
+                        ToolUi.Find<RadioButton>(associate, "rdoNew").Checked = true;
+                        ToolUi.Find<TextBox>(associate, "txtNewColumn").Text = "C4";
+                        ToolUi.Find<Button>(associate, "butOK").PerformClick();
+                    }
+                    else if (unused != null)
+                    {
+                        ListView lv = ToolUi.Find<ListView>(unused, "lvCols");
+                        foreach (ListViewItem item in lv.Items)
+                            item.Checked = true;
+                        ToolUi.Find<Button>(unused, "butOK").PerformClick();
+                    }
+                    else if (wizard != null && lstRepCols == null)
+                    {
+                        DDTableCtl[] ctls = wizard.Controls.Find("panelTbl", true).Single().Controls.OfType<DDTableCtl>().ToArray();
+                        DDTableCtl repT1 = ctls.Single(c => c.IsRepTable), dbT1 = ctls.Single(c => !c.IsRepTable);
+                        lstRepCols = repT1.Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
+                        lstDbCols = dbT1.Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
+                        repT1.Items.Cast<ListViewItem>().Single(i => i.Text == "C2").Selected = true;
+                        repT1.Rename();
+                        ToolUi.FindItem(wizard, "mnuSave").PerformClick();
+                        wizard.Close();
+                    }
+                });
+
+                Assert.Empty(lstMessages);
+                Assert.Equal(new[] { "C1", "C2" }, lstRepCols);
+                Assert.Equal(new[] { "C1", "C3" }, lstDbCols);
+                cnx = rep.App.RepositoryConnection;
+                Assert.Equal(new[] { "C1,C1", "C4,C2" }, Rows(cnx, "SELECT COLNAME, COLPHYSNAME FROM SYSTTABLECOL WHERE APPSYSTNAME = :S ORDER BY COLNAME", ":S", "TST"));
+                Assert.Equal(new[] { "C1", "C4" }, Rows(cnx, "SELECT COLNAME FROM SYSTCOL WHERE APPSYSTNAME = :S ORDER BY COLNAME", ":S", "TST"));
+            }
+        }
+    }
+}
