@@ -138,14 +138,17 @@ namespace Studio.Tests
             });
         }
 
-        /// <summary>Synchronize on an atom (an SQL atom) takes the tree to the list of its kind under its program.</summary>
-        [Fact]
-        public void SynchronizeTakesTheTreeToTheSqlAtomsOfTheSearchedAtomsProgram()
+        /// <summary>Synchronize on an atom (an SQL atom, a script: its list keys the language too) takes the tree to the list of its kind under its program.</summary>
+        [Theory]
+        [InlineData("LISTVIEWSQL", "GET_SYS_LANG", "SQL atoms")]
+        [InlineData("LISTVIEWSCRIPT", "SCRMAIN", "Scripts")]
+        public void SynchronizeTakesTheTreeToTheListOfTheSearchedAtomsKindUnderItsProgram(string strList, string strAtom, string strNode)
         {
             RepEditorSession.Run(true, s =>
             {
-                SearchAndSynchronize(s, "LISTVIEWSQL", "APPSTR", "STRNAME", "GET_SYS_LANG", "LISTVIEWMESSAGE");
-                Assert.Equal(@"SOLLAZO\SOLLAZO.\MISAVIA\SQL atoms", s.Editor.TreeView.SelectedNode.FullPath);
+                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, SECTFULLPATH, MODNAME, LANGUE, STRNAME, STRNAMECASE, STRTYPE, STRDESC) VALUES ('SOLLAZO', 'SOLLAZO.', 'MISAVIA', 2, 'SCRMAIN', 'scrMain', 4, 'x = 1')");
+                SearchAndSynchronize(s, strList, "APPSTR", "STRNAME", strAtom, "LISTVIEWMESSAGE");
+                Assert.Equal(@"SOLLAZO\SOLLAZO.\MISAVIA\" + strNode, s.Editor.TreeView.SelectedNode.FullPath);
                 Assert.DoesNotContain(s.Dialogs, d => d.StartsWith("MessageBox"));
             });
         }
