@@ -66,7 +66,10 @@ namespace Studio.Tests
             RepEditorSession.Pump();
             // the list's label editor (Mono keeps it in the list's item control)
             object itemControl = typeof(ListView).GetField("item_control", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(s.List);
-            ((TextBox)itemControl.GetType().GetField("edit_text_box", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(itemControl)).Text = strNewName;
+            TextBox box = (TextBox)itemControl.GetType().GetField("edit_text_box", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(itemControl);
+            // the box opens on the item's name (the list's first column)
+            Assert.Equal(strItem, box.Text);
+            box.Text = strNewName;
             s.AnswerYes();
             itemControl.GetType().GetMethod("EndEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(itemControl, new object[] { item });
             RepEditorSession.Pump();
