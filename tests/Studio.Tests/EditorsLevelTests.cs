@@ -88,6 +88,27 @@ namespace Studio.Tests
             });
         }
 
+        /// <summary>A rowset tree's program link opens the program in a window of its own, the kind of the item in its title.</summary>
+        [Fact]
+        public void AProgramLinkOpensTheProgramInAWindowTitledWithItsKind()
+        {
+            RepEditorSession.Run(false, s =>
+            {
+                s.SelectList("LISTVIEWCARD");
+                s.SelectItem("ACTION");
+                string strShown = null;
+                s.Answer(dlg =>
+                {
+                    strShown = dlg.GetType().Name + ": " + dlg.Text;
+                    dlg.Close();
+                    return true;
+                });
+                LinkLabel link = s.Find<LinkLabel>(s.Editor, "staLinkMODNAME");
+                typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+                Assert.Equal("frmSingleRepEditor: Studio - Program", strShown);
+            });
+        }
+
         /// <summary>
         /// The items of a list whose field holds a text, found by a direct search in a tab of their own;
         /// the tree is taken to another list, then Synchronize (the list's context menu) is run on the tab's item.
