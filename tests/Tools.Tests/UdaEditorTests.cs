@@ -22,10 +22,12 @@ namespace Tools.Tests
             using (Repository rep = new Repository())
             {
                 Connection cnx = rep.App.Connections.Open(rep.ConnectionName);
-                DeltaTests.Exec(cnx, "INSERT INTO USRDEFATTRLST (APPSYSTNAME, SECTFULLPATH, ATTRLSTNAME, ATTRLSTSDESC) VALUES (:S, :P, :L, :D)",
-                    ":S", "SOLLAZO", ":P", "SOLLAZO.", ":L", "COLORS", ":D", "The colours");
+                // The list COLORS and its section row (the section SOLLAZO. uses it), which the list does not show.
+                foreach (string strSystem in new[] { "$SYSTEM", "SOLLAZO" })
+                    DeltaTests.Exec(cnx, "INSERT INTO USRDEFATTRLST (APPSYSTNAME, SECTFULLPATH, ATTRLSTNAME, ATTRLSTSDESC) VALUES (:S, :P, :L, :D)",
+                        ":S", strSystem, ":P", strSystem == "SOLLAZO" ? "SOLLAZO." : "$ROOT.", ":L", "COLORS", ":D", "The colours");
                 DeltaTests.Exec(cnx, "INSERT INTO USRDEFATTR (APPSYSTNAME, SECTFULLPATH, ATTRLSTNAME, ATTRNAME, ATTRPROMPT) VALUES (:S, :P, :L, :A, :T)",
-                    ":S", "SOLLAZO", ":P", "SOLLAZO.", ":L", "COLORS", ":A", "BACKCOLOR", ":T", "Back colour");
+                    ":S", "$SYSTEM", ":P", "$ROOT.", ":L", "COLORS", ":A", "BACKCOLOR", ":T", "Back colour");
                 cnx.Close();
                 int iStep = 0;
                 string[] arrLists = null;
@@ -57,7 +59,7 @@ namespace Tools.Tests
                             f.Close();
                 });
                 Assert.Equal(2, iStep);
-                Assert.Equal(new[] { "SOLLAZO,SOLLAZO.,COLORS" }, arrLists);
+                Assert.Equal(new[] { "$SYSTEM,$ROOT.,COLORS" }, arrLists);
                 Assert.Equal("The colours", strDesc);
                 Assert.Equal("BACKCOLOR", strAttribute);
                 Assert.Equal("Back colour", strPrompt);
