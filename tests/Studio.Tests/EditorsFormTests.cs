@@ -70,7 +70,9 @@ namespace Studio.Tests
             {
                 s.Exec("INSERT INTO APPCTL (APPSYSTNAME, MODNAME, GRPNAME, CTLUNIQUEID, SECTFULLPATH, QUNAME, CTLPOSX, CTLPOSY, CTLEXTX, CTLEXTY) "
                     + "VALUES ('SOLLAZO', 'MISAVIA', 'SYSTACTION', '1', 'SOLLAZO.', 'ACTIONNAME', 10, 20, 100, 20)");
-                s.Exec("INSERT INTO USRDEFATTR (APPSYSTNAME, SECTFULLPATH, ATTRLSTNAME, ATTRNAME, ATTRCAT, ATTRPROMPT) VALUES ('SOLLAZO', 'SOLLAZO.', 'FORMS', 'COLOR', 2, 'Color')");
+                // the list FORMS (its attribute COLOR) and its row for the section SOLLAZO.
+                s.Exec("INSERT INTO USRDEFATTR (APPSYSTNAME, SECTFULLPATH, ATTRLSTNAME, ATTRNAME, ATTRCAT, ATTRPROMPT) VALUES ('$SYSTEM', '$ROOT.', 'FORMS', 'COLOR', 2, 'Color')");
+                s.Exec("INSERT INTO USRDEFATTRLST (APPSYSTNAME, SECTFULLPATH, ATTRLSTNAME) VALUES ('SOLLAZO', 'SOLLAZO.', 'FORMS')");
                 s.SelectList("LISTVIEWFORM");
                 s.SelectItem("SYSTACTION");
                 s.Find<Button>(s.Editor, "butEditForm").PerformClick();

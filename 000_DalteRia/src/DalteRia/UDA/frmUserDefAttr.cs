@@ -6,15 +6,16 @@ using System.Windows.Forms;
 namespace DalteRia.UDA
 {
     /// <summary>
-    /// The user-defined attributes of an item: the attributes the repository defines for the
-    /// item's category in its system (USRDEFATTR rows of the lists of the item's section or of a
-    /// section above it), each with its prompt and an input (a combo box when it has a choice
-    /// list). Their values travel as one text, a "NAME=value" line per attribute (AttrsVal). The
-    /// panel shows in the window given to AttachToForm.
+    /// The user-defined attributes of an item: the attributes of the item's category in the lists
+    /// (kept under "$SYSTEM") that the item's section or a section above it uses (the lists'
+    /// USRDEFATTRLST rows of the item's system), each with its prompt and an input (a combo box
+    /// when it has a choice list). Their values travel as one text, a "NAME=value" line per
+    /// attribute (AttrsVal). The panel shows in the window given to AttachToForm.
     /// </summary>
     public partial class frmUserDefAttr : Form
     {
-        private const string SQL_ATTRIBUTES = "SELECT ATTRNAME, ATTRPROMPT, ANSCHOICE, ANSDEFAULT, ATTRMAXSIZE, SECTFULLPATH FROM USRDEFATTR WHERE APPSYSTNAME = :SYSTEM AND ATTRCAT = :CATEGORY ORDER BY ATTRLSTNAME, ATTRNAME";
+        private const string SQL_ATTRIBUTES = "SELECT A.ATTRNAME, A.ATTRPROMPT, A.ANSCHOICE, A.ANSDEFAULT, A.ATTRMAXSIZE, L.SECTFULLPATH FROM USRDEFATTR A, USRDEFATTRLST L "
+            + "WHERE L.APPSYSTNAME = :SYSTEM AND A.APPSYSTNAME = :LISTSYSTEM AND A.ATTRLSTNAME = L.ATTRLSTNAME AND A.ATTRCAT = :CATEGORY ORDER BY A.ATTRLSTNAME, A.ATTRNAME";
 
         private readonly Application m_app;
         private readonly TableLayoutPanel m_pnlAttributes = new TableLayoutPanel { Name = "pnlUDA", Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
@@ -96,6 +97,7 @@ namespace DalteRia.UDA
                 {
                     SqlCursor cur;
                     cmd.SetParameterValue("SYSTEM", strSystem);
+                    cmd.SetParameterValue("LISTSYSTEM", "$SYSTEM");
                     cmd.SetParameterValue("CATEGORY", ((int)eCategory).ToString());
                     if (cmd.Execute(out cur) == 0)
                     {
