@@ -64,7 +64,7 @@ namespace Tools.Tests
                     DeltaTests.Exec(cnx, "INSERT INTO SYSTTABLE (APPSYSTNAME, TABLENAME, SECTFULLPATH) VALUES (:S, :T, :P)", ":S", "SOLLAZO", ":T", strTable, ":P", "SOLLAZO.");
                 cnx.Close();
                 int iStep = 0;
-                string strTitle = null, strNodes = null, strTables = null;
+                string strTitle = null, strNodes = null, strTables = null, strProperty = null;
                 ToolUi.RunStudio(new[] { "/C:" + rep.ConnectionName, "/NOSPLASH", "/REPOSITORYEDITOR" }, forms =>
                 {
                     frmMultiRepEditor editor = forms.OfType<frmMultiRepEditor>().FirstOrDefault();
@@ -77,6 +77,9 @@ namespace Tools.Tests
                         strTitle = view.Text;
                         strNodes = string.Join(",", All(view).OfType<sollazo.ShowRowsetTree.PanelItemRowsetTreeDefNode>().Select(p => p.Name));
                         strTables = string.Join(",", All(view).OfType<sollazo.ShowRowsetTree.PanelItemTable>().Select(p => p.Name));
+                        // A node selected shows its properties (its name first).
+                        All(view).OfType<sollazo.ShowRowsetTree.PanelItemRowsetTreeDefNode>().Single(p => p.Name == "SYSTACTIONTXT").Select();
+                        strProperty = Convert.ToString(((sollazo.ShowRowsetTree.ItemProperties)All(view).OfType<PropertyGrid>().Single(g => g.Name == "propertyGridNode").SelectedObject)[0].Value);
                         view.Close();
                     }
                     else if (editor != null && OpenActionTree(editor, ref iStep))
@@ -99,6 +102,7 @@ namespace Tools.Tests
                 Assert.Equal("SYSTACTION,SYSTACTIONTXT", strNodes);
                 // Each table in the repository's view and in the database's.
                 Assert.Equal("SYSTACTION,SYSTACTIONTXT,SYSTACTION,SYSTACTIONTXT", strTables);
+                Assert.Equal("SYSTACTIONTXT", strProperty);
             }
         }
 
