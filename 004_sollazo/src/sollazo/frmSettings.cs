@@ -179,8 +179,9 @@ namespace sollazo
       }
 
       // Storing "" when the choice equals the repository connection deletes the registry value, so
-      // the setting falls back to "same as repository" instead of pinning that name.
-      if (m_app.ConnectionName != fldDATACONNECTION.FieldDef.Value)
+      // the setting falls back to "same as repository" instead of pinning that name. The studio
+      // upper-cases the name it was started with, so the names are compared in any case.
+      if (!string.Equals(m_app.ConnectionName, fldDATACONNECTION.FieldDef.Value, StringComparison.OrdinalIgnoreCase))
       {
         m_settings.DataConnection = fldDATACONNECTION.FieldDef.Value;
       }
