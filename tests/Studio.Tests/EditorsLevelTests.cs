@@ -88,14 +88,19 @@ namespace Studio.Tests
             });
         }
 
-        /// <summary>A rowset tree's program link opens the program in a window of its own, the kind of the item in its title.</summary>
-        [Fact]
-        public void AProgramLinkOpensTheProgramInAWindowTitledWithItsKind()
+        /// <summary>A rowset tree's program (module) link opens the program (module) in a window of its own, the kind of the item in its title.</summary>
+        [Theory]
+        [InlineData("TREEPRG", "APPNAME", "MISAVIA", "ACTION", "Program")]
+        [InlineData("TREEMOD", "MODNAME", "TOOLS", "TOOLSTREE", "Module")]
+        public void AProgramOrModuleLinkOpensItInAWindowTitledWithItsKind(string strRowset, string strField, string strName, string strTree, string strKind)
         {
             RepEditorSession.Run(false, s =>
             {
-                s.SelectList("LISTVIEWCARD");
-                s.SelectItem("ACTION");
+                EditorsModuleTests.NewModule(s, "Tools", "2");
+                s.Exec("INSERT INTO MODCARD (APPSYSTNAME, MODNAME, CARDNAME, SECTFULLPATH, CARDNAMECASE) VALUES ('SOLLAZO', 'TOOLS', 'TOOLSTREE', 'SOLLAZO.', 'ToolsTree')");
+                s.Editor.TreeView.SelectedNode = SectionList(s, strName, "LISTVIEWCARD", strRowset, strField);
+                RepEditorSession.Pump();
+                s.SelectItem(strTree);
                 string strShown = null;
                 s.Answer(dlg =>
                 {
@@ -105,7 +110,7 @@ namespace Studio.Tests
                 });
                 LinkLabel link = s.Find<LinkLabel>(s.Editor, "staLinkMODNAME");
                 typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
-                Assert.Equal("frmSingleRepEditor: Studio - Program", strShown);
+                Assert.Equal("frmSingleRepEditor: Studio - " + strKind, strShown);
             });
         }
 
