@@ -94,6 +94,13 @@ namespace Studio.Tests
                 RenameItem(s, "ChoiceSystemList", "SystemChoices");
                 Assert.Equal("SYSTEMCHOICES/SystemChoices", s.ReadColumn("SELECT STRNAME||'/'||STRNAMECASE FROM APPSTR WHERE STRTYPE=1 AND STRNAMECASE='SystemChoices'"));
                 Assert.Equal("0|18", s.ReadColumn("SELECT SUM(LISTSQLNAME='CHOICESYSTEMLIST')||'|'||SUM(LISTSQLNAME='SYSTEMCHOICES') FROM APPQUEST"));
+
+                // an action, whose name is its last key (no name column of its own): the menu items that run it
+                s.Exec("INSERT INTO SYSTACTION (APPSYSTNAME, MODNAME, ACTIONNAME, SECTFULLPATH) VALUES ('SOLLAZO', 'MISAVIA', 'actOpen', 'SOLLAZO.')");
+                s.Exec("INSERT INTO SYSTMITEM (APPSYSTNAME, MODNAME, MITEMNAME, SECTFULLPATH, ACTIONNAME) VALUES ('SOLLAZO', 'MISAVIA', 'miOpen', 'SOLLAZO.', 'actOpen')");
+                s.SelectList("LISTVIEWACTION");
+                RenameItem(s, "actOpen", "actShow");
+                Assert.Equal("actShow|actShow", s.ReadColumn("SELECT A.ACTIONNAME||'|'||M.ACTIONNAME FROM SYSTACTION A, SYSTMITEM M WHERE M.MITEMNAME='miOpen'"));
             });
         }
 

@@ -164,16 +164,18 @@ namespace Studio.Tests
             });
         }
 
-        /// <summary>Synchronize on an atom (an SQL atom, a script: its list keys the language too) takes the tree to the list of its kind under its program.</summary>
+        /// <summary>Synchronize on an atom (an SQL atom, a script: its list keys the language too; an action: its list keys its name first) takes the tree to the list of its kind under its program.</summary>
         [Theory]
-        [InlineData("LISTVIEWSQL", "GET_SYS_LANG", "SQL atoms")]
-        [InlineData("LISTVIEWSCRIPT", "SCRMAIN", "Scripts")]
-        public void SynchronizeTakesTheTreeToTheListOfTheSearchedAtomsKindUnderItsProgram(string strList, string strAtom, string strNode)
+        [InlineData("LISTVIEWSQL", "APPSTR", "STRNAME", "GET_SYS_LANG", "SQL atoms")]
+        [InlineData("LISTVIEWSCRIPT", "APPSTR", "STRNAME", "SCRMAIN", "Scripts")]
+        [InlineData("LISTVIEWACTION", "SYSTACTION", "ACTIONNAME", "actOpen", "Actions")]
+        public void SynchronizeTakesTheTreeToTheListOfTheSearchedAtomsKindUnderItsProgram(string strList, string strTable, string strField, string strAtom, string strNode)
         {
             RepEditorSession.Run(true, s =>
             {
                 s.Exec("INSERT INTO APPSTR (APPSYSTNAME, SECTFULLPATH, MODNAME, LANGUE, STRNAME, STRNAMECASE, STRTYPE, STRDESC) VALUES ('SOLLAZO', 'SOLLAZO.', 'MISAVIA', 2, 'SCRMAIN', 'scrMain', 4, 'x = 1')");
-                SearchAndSynchronize(s, strList, "APPSTR", "STRNAME", strAtom, "LISTVIEWMESSAGE");
+                s.Exec("INSERT INTO SYSTACTION (APPSYSTNAME, MODNAME, ACTIONNAME, SECTFULLPATH) VALUES ('SOLLAZO', 'MISAVIA', 'actOpen', 'SOLLAZO.')");
+                SearchAndSynchronize(s, strList, strTable, strField, strAtom, "LISTVIEWMESSAGE");
                 Assert.Equal(@"SOLLAZO\SOLLAZO.\MISAVIA\" + strNode, s.Editor.TreeView.SelectedNode.FullPath);
                 Assert.DoesNotContain(s.Dialogs, d => d.StartsWith("MessageBox"));
             });

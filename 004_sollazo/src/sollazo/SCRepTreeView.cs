@@ -843,9 +843,10 @@ namespace sollazo
 
         /// <summary>
         /// arrPK must hold system, then section, then program or module name, as far as the editor
-        /// type needs them. Too few entries throws ArgumentOutOfRangeException, and an unmapped
-        /// type throws. Returns true when the editor node is found, even if it was already
-        /// selected.
+        /// type needs them (actions, menu items and macros: after their own name, the first key of
+        /// their lists, which show it first). Too few entries throws ArgumentOutOfRangeException,
+        /// and an unmapped type throws. Returns true when the editor node is found, even if it was
+        /// already selected.
         /// </summary>
         public bool SyncTreeviewChildEditor(List<String> arrPK, SCRepTreeView.NodeTypeE eEditorType)
         {
@@ -872,10 +873,12 @@ namespace sollazo
                 case NodeTypeE.SCRIPT:
                 case NodeTypeE.METASCRIPT:
                 case NodeTypeE.BLOB:
+                    nodeNav = FindModPrg(arrPK[0], arrPK[1], arrPK[2]);
+                    break;
                 case NodeTypeE.ACTION:
                 case NodeTypeE.MENUITEM:
                 case NodeTypeE.MACRO:
-                    nodeNav = FindModPrg(arrPK[0], arrPK[1], arrPK[2]);
+                    nodeNav = FindModPrg(arrPK[1], arrPK[2], arrPK[3]);
                     break;
                 default:
                     throw new Exception(string.Format("Cannot synchronize the treeview with this {0:G} editor type  !",eEditorType));
