@@ -33,9 +33,10 @@ namespace Studio.Tests
         public static void Run(bool bSqld, Action<RepEditorSession> body)
         {
             Exception error = null;
+            RepEditorSession session = null;
             Thread thread = new Thread(() =>
             {
-                using (RepEditorSession session = new RepEditorSession())
+                using (session = new RepEditorSession())
                 {
                     EventHandler idle = (s, e) => session.AnswerDialogs();
                     System.Windows.Forms.Application.Idle += idle;
@@ -50,7 +51,8 @@ namespace Studio.Tests
                     }
                     catch (Exception ex)
                     {
-                        error = ex;
+                        // an abort (the timeout below) is thrown again past here: its stack, where the thread hung, is kept now
+                        error = ex is ThreadAbortException ? new Exception(ex.ToString()) : ex;
                     }
                     finally
                     {
@@ -63,7 +65,13 @@ namespace Studio.Tests
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromSeconds(120)), "the editor did not end");
+            if (!thread.Join(TimeSpan.FromSeconds(120)))
+            {
+                // the hung thread is stopped where it waits: its stack (the error) and the dialogs seen tell where
+                thread.Abort();
+                thread.Join(TimeSpan.FromSeconds(10));
+                throw new Exception("the editor did not end; dialogs seen: " + string.Join(" | ", session.Dialogs), error);
+            }
             // the windows' fonts and images are released now, not by the finalizer while the next test draws
             // (libgdiplus' text layout is not safe from two threads: the test host aborted on a corrupt heap)
             GC.Collect();
@@ -140,6 +148,26 @@ namespace Studio.Tests
                 m_iAnswering--;
                 m_dtAnswered = DateTime.Now;
             }
+        }
+
+        /// <summary>
+        /// The next file dialog gets the file's full path as its name and is confirmed (Save or Open):
+        /// Mono's dialog form keeps its dialog (owner), whose fields are the name box and the button.
+        /// </summary>
+        public void AnswerFile(string strFile)
+        {
+            Answer(f =>
+            {
+                object dialog = Field(f, typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic), "owner");
+                ((ComboBox)Field(dialog, typeof(FileDialog), "fileNameComboBox")).Text = strFile;
+                ((Button)Field(dialog, typeof(FileDialog), "openSaveButton")).PerformClick();
+                return true;
+            });
+        }
+
+        private static object Field(object o, Type type, string strName)
+        {
+            return type.GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         /// <summary>The text a message box shows (Mono keeps it in the box's own field).</summary>

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -196,7 +195,7 @@ namespace Studio.Tests
                     s.SelectList("LISTVIEWBLOB");
                     s.SelectItem("blbPicture");
                     s.Find<Button>(s.Editor, "butCopy").PerformClick();
-                    FileDialogAnswer(s, strFile, "Save");
+                    s.AnswerFile(strFile);
                     s.Find<Button>(s.Editor, "butSaveToFile").PerformClick();
                     RepEditorSession.Pump();
                     Assert.Equal(data, File.ReadAllBytes(strFile));
@@ -257,31 +256,9 @@ namespace Studio.Tests
         /// <summary>The blob editor's import: its file dialog gets the file's name typed and opened.</summary>
         private static void LoadFromFile(RepEditorSession s, string strFile)
         {
-            FileDialogAnswer(s, strFile, "Open");
+            s.AnswerFile(strFile);
             s.Find<Button>(s.Editor, "butLoadFromFile").PerformClick();
             RepEditorSession.Pump();
-        }
-
-        /// <summary>The next file dialog gets the file's name typed and its button (Open, Save) clicked.</summary>
-        private static void FileDialogAnswer(RepEditorSession s, string strFile, string strButton)
-        {
-            s.Answer(f =>
-            {
-                List<Control> controls = new List<Control>();
-                AllControls(f, controls);
-                controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
-                controls.OfType<Button>().First(b => b.Text.Replace("&", "") == strButton).PerformClick();
-                return true;
-            });
-        }
-
-        private static void AllControls(Control root, List<Control> controls)
-        {
-            foreach (Control c in root.Controls)
-            {
-                controls.Add(c);
-                AllControls(c, controls);
-            }
         }
 
         [Fact]

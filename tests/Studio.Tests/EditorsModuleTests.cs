@@ -77,17 +77,6 @@ namespace Studio.Tests
             });
         }
     
-        /// <summary>The next file dialog gets the file's full path as its name and is confirmed (Save or Open).</summary>
-        internal static void AnswerFile(RepEditorSession s, string strFile)
-        {
-            s.Answer(f =>
-            {
-                f.Controls.OfType<ComboBox>().First(c => c.Text.EndsWith(".sys") || c.Text.Length == 0 || c.DropDownStyle == ComboBoxStyle.DropDown).Text = strFile;
-                f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-                return true;
-            });
-        }
-
         [Fact]
         public void AModuleExportedIsImportedBackWithItsAtoms()
         {
@@ -99,13 +88,13 @@ namespace Studio.Tests
                     NewModule(s, "Tools", "2");
                     s.Exec("INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH, STRDESC, STRNAMECASE) VALUES ('SOLLAZO', 'TOOLS', 'HELLO', 3, 2, 'SOLLAZO.', 'Hello', 'Hello')");
                     s.SelectNode("TREEMOD", "MODNAME", "TOOLS");
-                    AnswerFile(s, strFile);
+                    s.AnswerFile(strFile);
                     s.Command("miExportModule");
                     Assert.True(File.Exists(strFile));
 
                     s.Exec("DELETE FROM APPSTR WHERE MODNAME='TOOLS'");
                     s.Exec("UPDATE SYSTMODULE SET MODFULLNAME='Changed' WHERE MODNAME='TOOLS'");
-                    AnswerFile(s, strFile);
+                    s.AnswerFile(strFile);
                     s.Command("miImportModule");
                     Assert.Equal("Hello", s.ReadColumn("SELECT STRDESC FROM APPSTR WHERE MODNAME='TOOLS' AND STRNAME='HELLO'"));
                     Assert.Equal("Tools module|2", s.ReadColumn("SELECT MODFULLNAME||'|'||MODTYPE FROM SYSTMODULE WHERE MODNAME='TOOLS'"));

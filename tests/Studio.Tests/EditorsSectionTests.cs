@@ -140,14 +140,14 @@ namespace Studio.Tests
                     NewSection(s, "Sales", "Sales and orders");
                     s.Exec("INSERT INTO SYSTAPP (APPSYSTNAME, APPNAME, SECTFULLPATH, APPNAMECASE, APPSDESC) VALUES ('SOLLAZO', 'ORDERS', 'SOLLAZO.Sales.', 'Orders', 'Orders')");
                     s.SelectNode("TREESECT", "SECTFULLPATH", "SOLLAZO.Sales.");
-                    EditorsModuleTests.AnswerFile(s, strFile);
+                    s.AnswerFile(strFile);
                     s.Command("miExportSection");
                     Assert.True(File.Exists(strFile));
 
                     s.Exec("DELETE FROM SYSTAPP WHERE APPNAME='ORDERS'");
                     s.Exec("UPDATE SYSTSECTION SET SECTFULLNAME='Changed' WHERE SECTFULLPATH='SOLLAZO.Sales.'");
                     s.SelectNode("TREESYS", "APPSYSTNAME", "SOLLAZO");
-                    EditorsModuleTests.AnswerFile(s, strFile);
+                    s.AnswerFile(strFile);
                     s.Command("miImportSection");
                     Assert.Equal("Sales and orders", s.ReadColumn("SELECT SECTFULLNAME FROM SYSTSECTION WHERE SECTFULLPATH='SOLLAZO.Sales.'"));
                     Assert.Equal("Orders|SOLLAZO.Sales.", s.ReadColumn("SELECT APPNAMECASE||'|'||SECTFULLPATH FROM SYSTAPP WHERE APPNAME='ORDERS'"));
@@ -171,14 +171,14 @@ namespace Studio.Tests
                 {
                     EditorsProgramTests.NewProgram(s, "Orders");
                     s.SelectNode("TREEPRG", "APPNAME", "ORDERS");
-                    EditorsModuleTests.AnswerFile(s, strFile);
+                    s.AnswerFile(strFile);
                     s.Command("miExportProgram");
                     Assert.True(File.Exists(strFile));
 
                     s.Exec("DELETE FROM SYSTAPP WHERE APPNAME='ORDERS'");
                     s.Exec("DELETE FROM SYSTMODULE WHERE MODNAME='ORDERS'");
                     s.SelectNode("TREESECT", "SECTFULLPATH", "SOLLAZO.");
-                    EditorsModuleTests.AnswerFile(s, strFile);
+                    s.AnswerFile(strFile);
                     s.Command("miImportProgram");
                     Assert.Equal("Orders|SOLLAZO.", s.ReadColumn("SELECT APPNAMECASE||'|'||SECTFULLPATH FROM SYSTAPP WHERE APPNAME='ORDERS'"));
                     Assert.Equal("3|Orders", s.ReadColumn("SELECT MODTYPE||'|'||MODNAMECASE FROM SYSTMODULE WHERE MODNAME='ORDERS'"));

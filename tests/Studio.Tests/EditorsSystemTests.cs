@@ -55,13 +55,13 @@ namespace Studio.Tests
                     s.New("fldAPPSYSTNAMECASE", "Shop");
                     s.Type(s.Editor, "fldSYSTDESC", "The shop");
                     s.Command("ItemSave");
-                    EditorsModuleTests.AnswerFile(s, strFile);
+                    s.AnswerFile(strFile);
                     s.Command("miExportSystem");
                     Assert.True(File.Exists(strFile));
 
                     s.Exec("DELETE FROM SYSTMODULE WHERE APPSYSTNAME='SHOP'");
                     s.Exec("UPDATE SYSTSYST SET SYSTDESC='Changed' WHERE APPSYSTNAME='SHOP'");
-                    EditorsModuleTests.AnswerFile(s, strFile);
+                    s.AnswerFile(strFile);
                     s.Command("miImportSystem");
                     Assert.Equal("The shop", s.ReadColumn("SELECT SYSTDESC FROM SYSTSYST WHERE APPSYSTNAME='SHOP'"));
                     Assert.Equal("$ALL", s.ReadColumn("SELECT GROUP_CONCAT(MODNAME) FROM SYSTMODULE WHERE APPSYSTNAME='SHOP'"));
