@@ -36,31 +36,39 @@ namespace Studio.Tests
             RepEditorSession session = null;
             Thread thread = new Thread(() =>
             {
-                using (session = new RepEditorSession())
+                try
                 {
-                    EventHandler idle = (s, e) => session.AnswerDialogs();
-                    System.Windows.Forms.Application.Idle += idle;
-                    // a busy loop may not come idle: the dialogs are looked at twice a second too
-                    System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 500 };
-                    timer.Tick += idle;
-                    timer.Start();
-                    try
+                    using (session = new RepEditorSession())
                     {
-                        session.Open(bSqld);
-                        body(session);
+                        EventHandler idle = (s, e) => session.AnswerDialogs();
+                        System.Windows.Forms.Application.Idle += idle;
+                        // a busy loop may not come idle: the dialogs are looked at twice a second too
+                        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 500 };
+                        timer.Tick += idle;
+                        timer.Start();
+                        try
+                        {
+                            session.Open(bSqld);
+                            body(session);
+                        }
+                        catch (Exception ex)
+                        {
+                            // an abort (the timeout below) is thrown again past here: its stack, where the thread hung, is kept now
+                            error = ex is ThreadAbortException ? new Exception(ex.ToString()) : ex;
+                        }
+                        finally
+                        {
+                            System.Windows.Forms.Application.Idle -= idle;
+                            timer.Dispose();
+                            foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToArray())
+                                f.Dispose();
+                        }
                     }
-                    catch (Exception ex)
-                    {
-                        // an abort (the timeout below) is thrown again past here: its stack, where the thread hung, is kept now
-                        error = ex is ThreadAbortException ? new Exception(ex.ToString()) : ex;
-                    }
-                    finally
-                    {
-                        System.Windows.Forms.Application.Idle -= idle;
-                        timer.Dispose();
-                        foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToArray())
-                            f.Dispose();
-                    }
+                }
+                catch (Exception ex)
+                {
+                    // a repository not made (or not released) fails the test too, not the thread alone
+                    error = error ?? ex;
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
