@@ -161,9 +161,14 @@ namespace Studio.Tests
         /// <summary>
         /// The next file dialog gets the file's full path as its name and is confirmed (Save or Open):
         /// Mono's dialog form keeps its dialog (owner), whose fields are the name box and the button.
+        /// The dialog opens in the tests' folder, not in the folder it remembers: in a folder of pictures Mono
+        /// makes their thumbnails on a thread that holds a lock while it waits for the window thread, and
+        /// the button, pressed before they are done, waits for that lock (reproduced: the editor hangs as on the CI).
         /// </summary>
         public void AnswerFile(string strFile)
         {
+            typeof(FileDialog).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue", BindingFlags.Public | BindingFlags.Static)
+                .Invoke(null, new object[] { "FileDialog", "LastFolder", AppDomain.CurrentDomain.BaseDirectory });
             Answer(f =>
             {
                 object dialog = Field(f, typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic), "owner");
