@@ -78,7 +78,7 @@ namespace Studio.Tests
                 // the hung thread is stopped where it waits: its stack (the error) and the dialogs seen tell where
                 thread.Abort();
                 thread.Join(TimeSpan.FromSeconds(10));
-                throw new Exception("the editor did not end; dialogs seen: " + string.Join(" | ", session.Dialogs), error);
+                throw new Exception("the editor did not end; dialogs seen: " + string.Join(" | ", session?.Dialogs ?? new List<string>()), error);
             }
             // the windows' fonts and images are released now, not by the finalizer while the next test draws
             // (libgdiplus' text layout is not safe from two threads: the test host aborted on a corrupt heap)
