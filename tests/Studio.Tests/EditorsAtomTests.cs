@@ -33,37 +33,53 @@ namespace Studio.Tests
         public static void Run(bool bSqld, Action<RepEditorSession> body)
         {
             Exception error = null;
+            RepEditorSession session = null;
             Thread thread = new Thread(() =>
             {
-                using (RepEditorSession session = new RepEditorSession())
+                try
                 {
-                    EventHandler idle = (s, e) => session.AnswerDialogs();
-                    System.Windows.Forms.Application.Idle += idle;
-                    // a busy loop may not come idle: the dialogs are looked at twice a second too
-                    System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 500 };
-                    timer.Tick += idle;
-                    timer.Start();
-                    try
+                    using (session = new RepEditorSession())
                     {
-                        session.Open(bSqld);
-                        body(session);
+                        EventHandler idle = (s, e) => session.AnswerDialogs();
+                        System.Windows.Forms.Application.Idle += idle;
+                        // a busy loop may not come idle: the dialogs are looked at twice a second too
+                        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 500 };
+                        timer.Tick += idle;
+                        timer.Start();
+                        try
+                        {
+                            session.Open(bSqld);
+                            body(session);
+                        }
+                        catch (Exception ex)
+                        {
+                            // an abort (the timeout below) is thrown again past here: its stack, where the thread hung, is kept now
+                            error = ex is ThreadAbortException ? new Exception(ex.ToString()) : ex;
+                        }
+                        finally
+                        {
+                            System.Windows.Forms.Application.Idle -= idle;
+                            timer.Dispose();
+                            foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToArray())
+                                f.Dispose();
+                        }
                     }
-                    catch (Exception ex)
-                    {
-                        error = ex;
-                    }
-                    finally
-                    {
-                        System.Windows.Forms.Application.Idle -= idle;
-                        timer.Dispose();
-                        foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToArray())
-                            f.Dispose();
-                    }
+                }
+                catch (Exception ex)
+                {
+                    // a repository not made (or not released) fails the test too, not the thread alone
+                    error = error ?? ex;
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromSeconds(120)), "the editor did not end");
+            if (!thread.Join(TimeSpan.FromSeconds(120)))
+            {
+                // the hung thread is stopped where it waits: its stack (the error) and the dialogs seen tell where
+                thread.Abort();
+                thread.Join(TimeSpan.FromSeconds(10));
+                throw new Exception("the editor did not end; dialogs seen: " + string.Join(" | ", session?.Dialogs ?? new List<string>()), error);
+            }
             // the windows' fonts and images are released now, not by the finalizer while the next test draws
             // (libgdiplus' text layout is not safe from two threads: the test host aborted on a corrupt heap)
             GC.Collect();
@@ -140,6 +156,31 @@ namespace Studio.Tests
                 m_iAnswering--;
                 m_dtAnswered = DateTime.Now;
             }
+        }
+
+        /// <summary>
+        /// The next file dialog gets the file's full path as its name and is confirmed (Save or Open):
+        /// Mono's dialog form keeps its dialog (owner), whose fields are the name box and the button.
+        /// The dialog opens in the tests' folder, not in the folder it remembers: in a folder of pictures Mono
+        /// makes their thumbnails on a thread that holds a lock while it waits for the window thread, and
+        /// the button, pressed before they are done, waits for that lock (reproduced: the editor hangs as on the CI).
+        /// </summary>
+        public void AnswerFile(string strFile)
+        {
+            typeof(FileDialog).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue", BindingFlags.Public | BindingFlags.Static)
+                .Invoke(null, new object[] { "FileDialog", "LastFolder", AppDomain.CurrentDomain.BaseDirectory });
+            Answer(f =>
+            {
+                object dialog = Field(f, typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic), "owner");
+                ((ComboBox)Field(dialog, typeof(FileDialog), "fileNameComboBox")).Text = strFile;
+                ((Button)Field(dialog, typeof(FileDialog), "openSaveButton")).PerformClick();
+                return true;
+            });
+        }
+
+        private static object Field(object o, Type type, string strName)
+        {
+            return type.GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         /// <summary>The text a message box shows (Mono keeps it in the box's own field).</summary>
