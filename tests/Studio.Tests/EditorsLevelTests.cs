@@ -121,6 +121,23 @@ namespace Studio.Tests
         private static DevComponents.DotNetBar.TabItem SearchAndSynchronize(RepEditorSession s, string strList, string strTable, string strField, string strText, string strOtherList)
         {
             s.SelectList(strList);
+            DevComponents.DotNetBar.TabItem tabSearch = DirectSearch(s, strTable, strField, strText);
+            s.SelectItem(strText);
+
+            s.SelectList(strOtherList);
+            TabControlSB tabs = s.Find<TabControlSB>(s.Editor, "tabCtrlMultiSB");
+            tabs.SelectedTab = tabSearch;
+            RepEditorSession.Pump();
+            ContextMenu menu = s.Editor.BaseContextMenu;
+            typeof(ContextMenu).GetField("src_control", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(menu, s.List);
+            menu.MenuItems["ItemSynchronize"].PerformClick();
+            RepEditorSession.Pump();
+            return tabs.Tabs[0];
+        }
+
+        /// <summary>The direct search of the list shown for the items whose field holds a text: its tab of their own.</summary>
+        private static DevComponents.DotNetBar.TabItem DirectSearch(RepEditorSession s, string strTable, string strField, string strText)
+        {
             s.Answer(dlg =>
             {
                 ComboBox cbxField = dlg.Controls[0].Controls.OfType<ComboBox>().Single();
@@ -131,18 +148,8 @@ namespace Studio.Tests
             });
             s.Command("DirectSearch");
             TabControlSB tabs = s.Find<TabControlSB>(s.Editor, "tabCtrlMultiSB");
-            DevComponents.DotNetBar.TabItem tabSearch = tabs.SelectedTab;
-            Assert.NotSame(tabs.Tabs[0], tabSearch);
-            s.SelectItem(strText);
-
-            s.SelectList(strOtherList);
-            tabs.SelectedTab = tabSearch;
-            RepEditorSession.Pump();
-            ContextMenu menu = s.Editor.BaseContextMenu;
-            typeof(ContextMenu).GetField("src_control", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(menu, s.List);
-            menu.MenuItems["ItemSynchronize"].PerformClick();
-            RepEditorSession.Pump();
-            return tabs.Tabs[0];
+            Assert.NotSame(tabs.Tabs[0], tabs.SelectedTab);
+            return tabs.SelectedTab;
         }
 
         /// <summary>
@@ -178,6 +185,29 @@ namespace Studio.Tests
                 SearchAndSynchronize(s, strList, strTable, strField, strAtom, "LISTVIEWMESSAGE");
                 Assert.Equal(@"SOLLAZO\SOLLAZO.\MISAVIA\" + strNode, s.Editor.TreeView.SelectedNode.FullPath);
                 Assert.DoesNotContain(s.Dialogs, d => d.StartsWith("MessageBox"));
+            });
+        }
+
+        /// <summary>
+        /// A direct search's tab opened from a module's list reads its search again under the program whose list the
+        /// tree moves to: that program's line, not the line of the program chosen before.
+        /// </summary>
+        [Fact]
+        public void ASearchTabReadsItsSearchUnderTheProgramOfTheListTheTreeMovesTo()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                s.Exec("INSERT INTO SYSTAPP (APPSYSTNAME, SECTFULLPATH, APPNAME, APPNAMECASE) VALUES ('SOLLAZO', 'SOLLAZO.', 'OTHERPRG', 'OtherPrg')");
+                s.Editor.FormRefresh();
+                TreeNode prgList = SectionList(s, "MISAVIA", "LISTVIEWSQL", "TREEPRG", "APPNAME");
+                s.Editor.TreeView.SelectedNode = SectionList(s, "MISAVIA", "LISTVIEWSQL", "TREEMOD", "MODNAME");
+                RepEditorSession.Pump();
+                DirectSearch(s, "APPSTR", "STRNAME", "GET_SYS_LANG");
+
+                s.SelectNode("TREEPRG", "APPNAME", "OTHERPRG");
+                s.Editor.TreeView.SelectedNode = prgList;
+                RepEditorSession.Pump();
+                Assert.True(s.ListShows("GET_SYS_LANG"));
             });
         }
 

@@ -2190,6 +2190,8 @@ namespace sollazo
                 nodeRowsetTree = parentNode as TreeNodeRowset;
                 if (nodeRowsetTree != null)
                 {
+                    // the keys are those of the ancestor's own line, not of the line its rowset was left on
+                    nodeRowsetTree.Rowset.SelectLine(nodeRowsetTree.Rowset.LineFromBookmark(nodeRowsetTree.LineBookmark), false, false);
                     RowsetTreeDefHandlerForSelectionBuffer.BuildWhereClause(m_app.RowsetDefs[strRowsetTreeName].TableName, nodeRowsetTree.Rowset, ref strWhere);
 
                     // Every list except macros filters on MODNAME instead of APPNAME. For example,
