@@ -3,6 +3,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
@@ -18,7 +19,10 @@ namespace DevComponents.DotNetBar
         private bool m_bEnabled = true;
         private bool m_bVisible = true;
         private bool m_bBeginGroup;
-        private readonly ToolStripSeparator m_separator = new ToolStripSeparator();
+        /// <summary>The font of the items' views, made once: a Mono tool strip item without one makes a new font at each read.</summary>
+        internal static readonly Font ViewFont = SystemFonts.MessageBoxFont;
+
+        private readonly ToolStripSeparator m_separator = new ToolStripSeparator { Font = ViewFont };
 
         /// <summary>The item or bar whose collection holds this item.</summary>
         internal object m_parent;

@@ -9,7 +9,7 @@ namespace DevComponents.DotNetBar
 {
     public class ButtonItem : BaseItem
     {
-        private readonly ToolStripMenuItem m_view = new ToolStripMenuItem();
+        private readonly ToolStripMenuItem m_view = new ToolStripMenuItem { Font = ViewFont };
         private int m_iImageIndex = -1;
         private int m_iDisabledImageIndex = -1;
         private Image m_image;
