@@ -211,6 +211,23 @@ namespace Studio.Tests
             });
         }
 
+        /// <summary>The report of all items run on a direct search's tab reports the rows of the tab, not those of the whole list.</summary>
+        [Fact]
+        public void TheReportOfAllItemsOnASearchTabCoversTheTabsRows()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, SECTFULLPATH, MODNAME, LANGUE, STRNAME, STRNAMECASE, STRTYPE, STRDESC) VALUES ('SOLLAZO', 'SOLLAZO.', 'MISAVIA', 2, 'OTHERSQL', 'OtherSql', 1, 'SELECT 1')");
+                s.SelectList("LISTVIEWSQL");
+                DirectSearch(s, "APPSTR", "STRNAME", "GET_SYS_LANG");
+                s.Command("ManageReportAll");
+                Form preview = System.Windows.Forms.Application.OpenForms.OfType<DalteRia.HtmlReportPreview.frmHtmlReportPreview>().Single();
+                string strHtml = s.Find<TextBox>(preview, "txtReport").Text;
+                Assert.Contains("GET_SYS_LANG", strHtml);
+                Assert.DoesNotContain("OTHERSQL", strHtml);
+            });
+        }
+
         /// <summary>The list node of a kind of component under a section (or a module: TREEMOD, MODNAME) of the tree, shown.</summary>
         internal static TreeNode SectionList(RepEditorSession s, string strName, string strListName, string strRowset = "TREESECT", string strField = "SECTFULLPATH")
         {

@@ -99,6 +99,7 @@ namespace DalteRia
         {
             if (m_root == null)
                 return ErrorCode.errGeneralException;
+            m_app.OnDbBeforeReadRowsetTree(new RowsetTreeEventArgs(this));
             ErrorCode err = DbIo.ReadTree(m_root, bAppend);
             if (err == ErrorCode.errNoError)
                 RaiseAfterRead();

@@ -2472,9 +2472,10 @@ namespace sollazo
                 if (node != null)
                 {
                     string strWhere;
-                    // The panel's Tag keeps the WHERE clause used for the selected tab.
+                    // The panel's Tag keeps the WHERE clause used for the tab being filled: a
+                    // search's new tab, selected only after its read, else the selected tab.
                     // CmdManageReportAll reads it back to report on the same rows.
-                    TabControlPanelExt panel = SelectedTab.AttachedControl as TabControlPanelExt;
+                    TabControlPanelExt panel = (m_tabItemLastCreated ?? SelectedTab).AttachedControl as TabControlPanelExt;
 
                     strWhere = node.GetSelectSqlWhere();
                     panel.Tag = strWhere;
