@@ -52,6 +52,9 @@ namespace Studio.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             bool bEnded = thread.Join(TimeSpan.FromSeconds(90));
+            // the windows' fonts are freed by the finalizer now, while no window thread lays out text (README)
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             if (error != null)
                 throw new Exception("window automation", error);
             return bEnded;

@@ -104,6 +104,9 @@ namespace Tools.Tests
                 }
                 throw new TimeoutException("the tool's window did not close: " + strSeen + (strHung == null ? "" : "\nhung at:\n" + strHung), error);
             }
+            // the windows' fonts are freed by the finalizer now, while no window thread lays out text (README)
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             if (error != null)
                 throw new Exception("window automation", error);
         }
