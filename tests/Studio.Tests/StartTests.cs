@@ -73,14 +73,14 @@ namespace Studio.Tests
             return field == null ? box.Text : (string)field.GetValue(box);
         }
 
-        /// <summary>The window's first tool strip: its menu bar.</summary>
-        private static ToolStrip MenuBar(Control ctl)
+        /// <summary>The window's first control of the type (its first tool strip: its menu bar).</summary>
+        private static T First<T>(Control ctl) where T : Control
         {
             foreach (Control child in ctl.Controls)
             {
-                ToolStrip strip = child as ToolStrip ?? MenuBar(child);
-                if (strip != null)
-                    return strip;
+                T found = child as T ?? First<T>(child);
+                if (found != null)
+                    return found;
             }
             return null;
         }
@@ -101,7 +101,7 @@ namespace Studio.Tests
                     if (main != null && arrMenus == null)
                     {
                         strTitle = main.Text;
-                        ToolStripItem[] items = MenuBar(main).Items.Cast<ToolStripItem>().Where(i => i.Available).ToArray();
+                        ToolStripItem[] items = First<ToolStrip>(main).Items.Cast<ToolStripItem>().Where(i => i.Available).ToArray();
                         arrMenus = items.Select(i => i.Text.Replace("&", "")).ToArray();
                         arrTools = ((ToolStripMenuItem)items[1]).DropDownItems.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Text.Replace("&", "")).ToArray();
                         main.Close();
@@ -112,6 +112,76 @@ namespace Studio.Tests
                 Assert.Equal("Studio - Connection to '" + rep.ConnectionName.ToUpperInvariant() + "' as '$SUPERUSER'", strTitle);
                 Assert.Equal(new[] { "File", "Tools", "Help" }, arrMenus);
                 Assert.Equal(new[] { "Repository editor", "Security editor", "UDA editor" }, arrTools);
+            }
+        }
+
+        /// <summary>
+        /// Users of the repository (PROTUSER rows) who are not the super user: JOHN, granted the right
+        /// IsRepUser by the super user in the security console, gets the Repository editor the
+        /// /REPOSITORYEDITOR switch asks for; MARY, holding no right, finds its command disabled and
+        /// the switch ignored.
+        /// </summary>
+        [Fact]
+        public void AUserWithoutTheRightFindsTheRepositoryEditorRefused()
+        {
+            using (Repository rep = new Repository())
+            {
+                Assert.Equal(0, rep.Login());
+                foreach (string strUser in new[] { "JOHN", "MARY" })
+                {
+                    using (DalteRia.SqlCommand cmd = rep.App.DataConnection.SqlCommands.Open("INSERT INTO PROTUSER (USERID, USERNAME, USERPWD) VALUES (:USERID, :USERID, '')"))
+                    {
+                        cmd.SetParameterValue("USERID", strUser);
+                        Assert.Equal(0, cmd.Execute());
+                    }
+                }
+                rep.App.DataConnection.Commit();
+                rep.App.Release();
+
+                Assert.True(RunMain(new[] { "/C:" + rep.ConnectionName, "/NOSPLASH", "/SECURITYEDITOR" }, forms =>
+                {
+                    Form login = forms.FirstOrDefault(f => f.Text == "Login");
+                    Form console = forms.FirstOrDefault(f => f is sdProtec.SCProtec);
+                    if (login != null)
+                        AnswerLogin(login, "$SUPERUSER", "");
+                    else if (console != null)
+                    {
+                        First<DataGridView>(console).Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "JOHN").Cells["IsRepUser"].Value = true;
+                        console.Close();
+                    }
+                }), "Main did not end");
+
+                string strLogin = null;
+                bool? bEnabled = null;
+                bool bEditorShown = false;
+                Action<Form[]> onIdle = forms =>
+                {
+                    Form login = forms.FirstOrDefault(f => f.Text == "Login");
+                    Form main = forms.OfType<sollazo.frmMain>().FirstOrDefault();
+                    sollazo.frmMultiRepEditor editor = forms.OfType<sollazo.frmMultiRepEditor>().FirstOrDefault();
+                    if (login != null)
+                        AnswerLogin(login, strLogin, "");
+                    else if (editor != null)
+                    {
+                        bEditorShown = true;
+                        editor.Close();
+                    }
+                    else if (main != null)
+                    {
+                        ToolStripMenuItem tools = (ToolStripMenuItem)First<ToolStrip>(main).Items.Cast<ToolStripItem>().Where(i => i.Available).ElementAt(1);
+                        bEnabled = tools.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text.Replace("&", "") == "Repository editor").Enabled;
+                        main.Close();
+                    }
+                };
+                strLogin = "JOHN";
+                Assert.True(RunMain(new[] { "/C:" + rep.ConnectionName, "/NOSPLASH", "/REPOSITORYEDITOR" }, onIdle), "Main did not end");
+                Assert.True(bEditorShown);
+
+                strLogin = "MARY";
+                bEditorShown = false;
+                Assert.True(RunMain(new[] { "/C:" + rep.ConnectionName, "/NOSPLASH", "/REPOSITORYEDITOR" }, onIdle), "Main did not end");
+                Assert.False(bEditorShown);
+                Assert.False(bEnabled);
             }
         }
 
