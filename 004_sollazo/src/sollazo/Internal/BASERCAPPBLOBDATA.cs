@@ -1,7 +1,7 @@
 using System;
 using DalteRia;
 
-namespace misavia.Internal
+namespace sollazo.Internal
 {
 	/// <summary>
 	/// Typed wrapper for AppBlobData; it has the same field set as AppBlobDesc but is a separate
@@ -16,7 +16,7 @@ namespace misavia.Internal
 
 		public static RCAppBlobData Create (DalteRia.Application app)
 		{
-			return app.RowsetDefs["AppBlobData"].Rowsets.Create(RowsetType.Instance) as RCAppBlobData;
+			return app.RowsetDefs["AppBlobData"].Rowsets.Create(RowsetType.Default) as RCAppBlobData;
 		}
 		/// <summary>
 		/// The type is swapped only for the duration of the create call and restored in finally.
@@ -32,7 +32,7 @@ namespace misavia.Internal
             // Without finally a failed create would leave the factory mapped to the caller's type.
             try
             {
-                newRowset = rsDef.Rowsets.Create(DalteRia.RowsetType.Instance);
+                newRowset = rsDef.Rowsets.Create(DalteRia.RowsetType.Default);
             }
             finally
             {

@@ -1,7 +1,7 @@
 using System;
 using DalteRia;
 
-namespace misavia
+namespace sollazo
 {
 	/// <summary>
 	/// Priority 200 overrides the base registration.
