@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DalteRia;
 using DalteRia.Tests;
 using sollazo;
+using sollazo.Delta;
 using sollazo.IntegrityTool;
 using Xunit;
 
@@ -79,6 +80,33 @@ namespace Tools.Tests
             }
         }
     
+
+        [Fact]
+        public void TheCheckOpensOnItsOptionsAfterTheDeltaDialogWasCancelled()
+        {
+            using (Repository rep = new Repository())
+            {
+                string strTests = null;
+                EditorToolsMenuTests.RunFromMenu(rep, new[] { "Tools", "Wizards", "Compare (delta)" }, (forms, editor) =>
+                {
+                    frmDeltaParameters delta = forms.OfType<frmDeltaParameters>().FirstOrDefault();
+                    frmRepIntegrityCheck check = forms.OfType<frmRepIntegrityCheck>().FirstOrDefault();
+                    if (delta != null)
+                        ToolUi.Find<Button>(delta, "btnCancel").PerformClick();
+                    else if (check == null)
+                        ToolUi.Menu(editor, "Tools", "Wizards", "Integrity check").PerformClick();
+                    else
+                    {
+                        // The options show the check's own lines: every test is chosen.
+                        strTests = ToolUi.Find<Control>(check, "fldTestComp").Text;
+                        check.Close();
+                        return true;
+                    }
+                    return false;
+                });
+                Assert.Equal("1023", strTests);
+            }
+        }
 
         [Fact]
         public void SavedResultsLoadBackWithTheirLanguage()

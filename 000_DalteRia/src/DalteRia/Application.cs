@@ -14,6 +14,8 @@ namespace DalteRia
     public class Application : IDisposable
     {
         private static Application s_current;
+        // The current application when Create made this one: current again once this one is disposed.
+        private Application m_previous;
         private static readonly List<Application> s_pool = new List<Application>();
 
         private readonly RowsetDefs m_rowsetDefs = new RowsetDefs();
@@ -47,16 +49,19 @@ namespace DalteRia
         }
 
         #region Creation
-        /// <summary>The application made last by Create (or taken from the pool).</summary>
+        /// <summary>The application made last by Create and not disposed (or taken from the pool).</summary>
         public static Application GetApplication()
         {
             return s_current;
         }
 
+        /// <summary>A new application, the current one until it is disposed (a tool's own, made while the program's is current).</summary>
         public static Application Create()
         {
-            s_current = new Application();
-            return s_current;
+            Application app = new Application();
+            app.m_previous = s_current;
+            s_current = app;
+            return app;
         }
 
         /// <summary>
@@ -315,7 +320,7 @@ namespace DalteRia
             lock (s_pool)
                 s_pool.Remove(this);
             if (ReferenceEquals(s_current, this))
-                s_current = null;
+                s_current = m_previous != null && m_previous.m_bInitialized ? m_previous : null;
         }
 
         internal void AddDefinitions(IEnumerable<RowsetDefData> rowsets, IEnumerable<RowsetTreeDefData> trees, IEnumerable<MacroData> macros)

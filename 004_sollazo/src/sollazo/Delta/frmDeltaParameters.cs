@@ -152,6 +152,9 @@ namespace sollazo.Delta
                     m_deltaObj.Dispose();
                     m_deltaObj = null;
                 }
+                // The dialog's own application: the studio's is the current one again.
+                if (m_app != null)
+                    m_app.Dispose();
                 if (m_configHelper != null)
                     m_configHelper = null;
                 if (components != null)
