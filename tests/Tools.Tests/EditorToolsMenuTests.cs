@@ -133,7 +133,7 @@ namespace Tools.Tests
         {
             using (Repository rep = new Repository())
             {
-                string strRowset = null, strField = null;
+                string strRowset = null, strField = null, strShown = null;
                 int iLines = 0;
                 object state = null;
                 RunFromMenu(rep, new[] { "Tools", "Editor settings" }, (forms, editor) =>
@@ -141,19 +141,22 @@ namespace Tools.Tests
                     frmFieldConfigurationUI dlg = forms.OfType<frmFieldConfigurationUI>().FirstOrDefault();
                     if (dlg == null)
                         return false;
-                    // The editor's fields are listed; the first one is hidden.
-                    RCFldConfig lines = (RCFldConfig)ToolUi.Find<DalteRia.Toolkit.Window.DataGridViewRowset>(dlg, "dataGrdViewField").Rowset;
+                    // The editor's fields are listed with their states; the first one is hidden through its drop-down.
+                    DalteRia.Toolkit.Window.DataGridViewRowset grid = ToolUi.Find<DalteRia.Toolkit.Window.DataGridViewRowset>(dlg, "dataGrdViewField");
+                    RCFldConfig lines = (RCFldConfig)grid.Rowset;
                     iLines = lines.LineCount;
                     lines.SelectLine(0, false, false);
                     strRowset = lines.fldRowsetName.Value;
                     strField = lines.fldFieldName.Value;
-                    lines.fldState.ValueAsInt = (int)FieldConfiguration.FieldStateE.Hidden;
+                    strShown = (string)grid.Rows[0].Cells[1].Value;
+                    grid.Rows[0].Cells[1].Value = "Hidden";
                     ToolUi.Find<Button>(dlg, "butOk").PerformClick();
                     FieldConfiguration conf = (FieldConfiguration)typeof(frmMultiRepEditor).GetField("m_fieldConfiguration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor);
                     state = ((Hashtable)conf.RowsetFields[strRowset])[strField];
                     return true;
                 });
                 Assert.True(iLines > 0);
+                Assert.Equal("Default", strShown);
                 Assert.Equal((int)FieldConfiguration.FieldStateE.Hidden, state);
                 // Kept in the user's file for the next session.
                 Assert.Contains("<" + strField + ">4</" + strField + ">", File.ReadAllText(Path.Combine(SCUtil.GetConfigationPath(), "FieldConfiguration_$SUPERUSER.cfg")));
