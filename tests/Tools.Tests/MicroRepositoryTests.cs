@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DalteRia.Tests;
+using sollazo;
 using sollazo.MicroRepGenerator;
 using Xunit;
 
@@ -48,6 +49,59 @@ namespace Tools.Tests
                     if (Directory.Exists(Path.Combine(strInstall, "urep")))
                         Directory.Delete(Path.Combine(strInstall, "urep"), true);
                 }
+            }
+        }
+
+        [Fact]
+        public void ASucceededGenerationIsShownAsAnInformation()
+        {
+            string strInstall = ToolUi.RegisterInstallDir();
+            using (Repository rep = new Repository())
+            {
+                int iStep = 0;
+                string strTitle = null, strMessage = null;
+                try
+                {
+                    // The system editor's command, its log shown in a message box (the generator's default).
+                    ToolUi.RunStudio(new[] { "/C:" + rep.ConnectionName, "/NOSPLASH", "/REPOSITORYEDITOR" }, forms =>
+                    {
+                        frmMain main = forms.OfType<frmMain>().FirstOrDefault();
+                        frmMultiRepEditor editor = forms.OfType<frmMultiRepEditor>().FirstOrDefault();
+                        frmGenMicroRep frm = forms.OfType<frmGenMicroRep>().FirstOrDefault();
+                        Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                        if (box != null)
+                        {
+                            strTitle = box.Text;
+                            strMessage = ToolUi.MessageOf(box);
+                            ToolUi.Answer(box, "OK");
+                        }
+                        else if (frm != null && iStep == 1)
+                        {
+                            iStep = 2;
+                            ToolUi.Find<Button>(frm, "btnGen").PerformClick();
+                            frm.Close();
+                        }
+                        else if (editor != null && iStep == 0)
+                        {
+                            iStep = 1;
+                            ToolUi.Find<Button>(editor, "btnURepGen").PerformClick();
+                        }
+                        else if (editor != null && iStep == 2)
+                        {
+                            iStep = 3;
+                            editor.Close();
+                        }
+                        else if (main != null && editor == null && iStep == 3)
+                            main.Close();
+                    });
+                }
+                finally
+                {
+                    if (Directory.Exists(Path.Combine(strInstall, "urep")))
+                        Directory.Delete(Path.Combine(strInstall, "urep"), true);
+                }
+                Assert.Equal("Information", strTitle);
+                Assert.Contains("SOLLAZO.MISAVIA (2):", strMessage);
             }
         }
     }

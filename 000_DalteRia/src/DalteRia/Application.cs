@@ -278,8 +278,10 @@ namespace DalteRia
             }
             if ((iOptions & OutputToLogFile) != 0)
                 System.IO.File.AppendAllText(m_tool.GetDir(DirType.DIR_PRG), strLog + Environment.NewLine);
-            else if ((iOptions & NoOutput) == 0)
+            else if ((iOptions & NoOutput) == 0 && err != 0)
                 Dialogs.ShowError(strLog);
+            else if ((iOptions & NoOutput) == 0)
+                Dialogs.ShowInformation(strLog);
             return err;
         }
 

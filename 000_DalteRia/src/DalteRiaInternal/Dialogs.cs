@@ -12,6 +12,11 @@ namespace DalteRiaInternal
             MessageBox.Show(strMessage, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
+        public static void ShowInformation(string strMessage)
+        {
+            MessageBox.Show(strMessage, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
         /// <summary>The login dialog: user and password; false when cancelled.</summary>
         public static bool AskLogin(string strTitle, ref string strUser, ref string strPassword)
         {
