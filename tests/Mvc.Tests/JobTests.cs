@@ -219,6 +219,16 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void ValuesAreGivenAsThePagesShowThem()
+        {
+            HttpClient client = m_site.NewClient();
+            Assert.Contains("<td>Linden Hotel</td><td>01/01/2024</td><td>Open</td><td>100.50</td>", client.Get("/Orders/Index"));
+            string strJson = client.Post("/Orders/OnActionAjaxPostBack/ORDERS/2", "ORDERS_ORDERDATE", "01/10/2024", "ORDERS_AMOUNT", "1,125.50", "strSenderId", "toupper").Text();
+            Assert.Contains("\\\"ORDERS_ORDERDATE\\\":\\\"01/10/2024\\\"", strJson);
+            Assert.Contains("\\\"ORDERS_AMOUNT\\\":\\\"1,125.50\\\"", strJson);
+        }
+
+        [Fact]
         public void AutoComplete()
         {
             HttpClient client = m_site.NewClient();

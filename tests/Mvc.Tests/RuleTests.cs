@@ -51,7 +51,7 @@ namespace Mvc.Tests
             HttpClient client = m_site.NewClient();
             Assert.Contains("<span class=\"field-validation-error\" id=\"ORDERS_AMOUNT_validationMessage\">Error: Amount: the value is not valid.</span>",
                 client.Post("/Orders/Edit/ORDERS/5", "ORDERS_AMOUNT", "abc", "DalteRiaSaveID", "Save").Text());
-            Assert.Contains("value=\"200.5\"", m_site.NewClient().Get("/Orders/Edit/ORDERS/5"));
+            Assert.Contains("value=\"200.50\"", m_site.NewClient().Get("/Orders/Edit/ORDERS/5"));
             // in a search only that box is in error; the required fields left empty ask for nothing
             Assert.Equal("DalteRia_Mvc_ProcessAjaxCallResults({\"FieldErrors\":[{\"Key\":\"ORDERS_AMOUNT\",\"Value\":\"Error: Amount: the value is not valid.\"}]})",
                 client.Post("/Orders/DirectSearch/ORDERS/AMOUNT", "AMOUNT_op", "EQ", "ORDERS_AMOUNT", "abc").Text());

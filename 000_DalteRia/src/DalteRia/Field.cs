@@ -87,19 +87,18 @@ namespace DalteRia
             return field == null ? null : field.FieldDef;
         }
 
-        /// <summary>The value of a line; the external value is the choice list's code for the stored value.</summary>
+        /// <summary>
+        /// The value of a line; the external value is the choice list's code for the stored value, else the
+        /// value as the pages and windows show it (dates and numbers in the current culture).
+        /// </summary>
         public virtual string GetValue(int iLine, bool bExtValue)
         {
             string strValue = m_rowset.GetRaw(iLine, m_def.m_index);
             if (bExtValue && strValue != null)
             {
                 ChoiceList cl = m_def.ChoiceList;
-                if (cl != null && cl.Count > 0)
-                {
-                    string strExt = cl.ConvertValueToCode(strValue);
-                    if (strExt != null)
-                        strValue = strExt;
-                }
+                string strExt = cl != null && cl.Count > 0 ? cl.ConvertValueToCode(strValue) : null;
+                strValue = strExt ?? ToExternal(strValue);
             }
             // a NULL reads as the empty text its callers write, trim and join into keys (IsNull tells it apart)
             return strValue ?? string.Empty;
@@ -139,12 +138,8 @@ namespace DalteRia
             if (bExtValue && strValue != null)
             {
                 ChoiceList cl = m_def.ChoiceList;
-                if (cl != null && cl.Count > 0)
-                {
-                    string strStored = cl.ConvertCodeToValue(strValue);
-                    if (strStored != null)
-                        strValue = strStored;
-                }
+                string strStored = cl != null && cl.Count > 0 ? cl.ConvertCodeToValue(strValue) : null;
+                strValue = strStored ?? FromExternal(strValue) ?? strValue;
             }
             // a text the field's type cannot read stays as it is, for Validate to refuse
             strValue = Normalize(strValue) ?? (string.IsNullOrEmpty(strValue) ? null : strValue);
@@ -220,6 +215,18 @@ namespace DalteRia
         internal virtual string Normalize(string strValue)
         {
             return strValue;
+        }
+
+        /// <summary>The external form of a stored value (see GetValue).</summary>
+        internal virtual string ToExternal(string strValue)
+        {
+            return strValue;
+        }
+
+        /// <summary>The stored form of an external value; null when the type cannot read it.</summary>
+        internal virtual string FromExternal(string strValue)
+        {
+            return Normalize(strValue);
         }
 
         public override string ToString()

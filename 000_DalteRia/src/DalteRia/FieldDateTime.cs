@@ -23,5 +23,22 @@ namespace DalteRia
                 return dt.ToString(Format, CultureInfo.InvariantCulture);
             return null;
         }
+
+        /// <summary>The value in the current culture: a date's short date, a time's long time, else both.</summary>
+        internal override string ToExternal(string strValue)
+        {
+            DateTime dt;
+            if (!DateTime.TryParseExact(strValue, Format, CultureInfo.InvariantCulture, DateTimeStyles.None, out dt))
+                return strValue;
+            return FieldDef.Type == FieldType.FieldType_Date ? dt.ToShortDateString()
+                : FieldDef.Type == FieldType.FieldType_Time ? dt.ToLongTimeString() : dt.ToString();
+        }
+
+        internal override string FromExternal(string strValue)
+        {
+            DateTime dt;
+            return DateTime.TryParse(strValue, CultureInfo.CurrentCulture, DateTimeStyles.None, out dt)
+                ? dt.ToString(Format, CultureInfo.InvariantCulture) : Normalize(strValue);
+        }
     }
 }

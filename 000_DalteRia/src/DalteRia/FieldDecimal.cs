@@ -29,5 +29,20 @@ namespace DalteRia
             return decimal.TryParse(strValue.Trim(), NumberStyles.Any, CultureInfo.InvariantCulture, out d)
                 ? d.ToString(CultureInfo.InvariantCulture) : null;
         }
+
+        /// <summary>With decimals, the value as the pages show it: that many decimals and the culture's separators.</summary>
+        internal override string ToExternal(string strValue)
+        {
+            decimal d;
+            return FieldDef.Precision > 0 && decimal.TryParse(strValue, NumberStyles.Any, CultureInfo.InvariantCulture, out d)
+                ? d.ToString("N" + FieldDef.Precision, CultureInfo.CurrentCulture) : strValue;
+        }
+
+        internal override string FromExternal(string strValue)
+        {
+            decimal d;
+            return strValue != null && decimal.TryParse(strValue.Trim(), NumberStyles.Any, CultureInfo.CurrentCulture, out d)
+                ? d.ToString(CultureInfo.InvariantCulture) : Normalize(strValue);
+        }
     }
 }
