@@ -726,9 +726,7 @@ namespace DalteRia.Framework.Web.MVC2
             actionResult = LoadDataOfTheLastRequest(strNodeName, strPrimaryKey, out rs, out rsSB);
             if (actionResult == null)
             {
-                bool bIsChanged;
-
-                UpdateNodeLine(rs,formValues, out bIsChanged);
+                UpdatePostedLine(rs, strNodeName, strPrimaryKey, formValues);
 
                 // strSenderId is the HTML id of the changed control; if it maps to no field the
                 // hook is skipped.
@@ -762,9 +760,7 @@ namespace DalteRia.Framework.Web.MVC2
             actionResult = LoadDataOfTheLastRequest(strNodeName, strPrimaryKey, out rs, out rsSB);
             if (actionResult == null)
             {
-                bool bIsChanged;
-
-                UpdateNodeLine(rs,formValues, out bIsChanged);
+                UpdatePostedLine(rs, strNodeName, strPrimaryKey, formValues);
                 
                 // Action ids are upper-cased before the hook, so overrides compare against
                 // upper-case names.
@@ -841,6 +837,36 @@ namespace DalteRia.Framework.Web.MVC2
             JavaScriptSerializer jsEncoder = new JavaScriptSerializer();
 
             return jsEncoder.Serialize(dicData);
+        }
+
+        /// <summary>
+        /// Applies the values of an Ajax postback to its line. A new line only takes them: it is kept by
+        /// its own save, not by the cache or the database as a line that is read again is.
+        /// </summary>
+        [NonAction]
+        protected virtual void UpdatePostedLine(Rowset rs, string strNodeName, string strPrimaryKey, FormCollection formValues)
+        {
+            bool bIsChanged;
+            if (IsNewLineKey(strNodeName, strPrimaryKey))
+            {
+                m_transHandler.UpdateFieldData(formValues, rs.Fields, m_listErrors, out bIsChanged);
+            }
+            else
+            {
+                UpdateNodeLine(rs, formValues, out bIsChanged);
+            }
+        }
+
+        /// <summary>
+        /// True when the key names no line of the node itself: none, or only its parent's, as the
+        /// pages of Create carry.
+        /// </summary>
+        [NonAction]
+        protected virtual bool IsNewLineKey(string strNodeName, string strPrimaryKey)
+        {
+            RowsetTreeDefNode nodeDef = m_transHandler.RowsetTree.RowsetTreeDef.FindNode(strNodeName);
+            return String.IsNullOrEmpty(strPrimaryKey) || (nodeDef != null &&
+                   m_transHandler.DecodeKey(strPrimaryKey).Length < Util.BuildFlatHierarchyPrimaryKeyFieldNames(nodeDef, true, "", false).Length);
         }
 
         [NonAction]
@@ -1077,8 +1103,8 @@ namespace DalteRia.Framework.Web.MVC2
 
         /// <summary>
         /// Rebuilds the state behind an AJAX call. With no node name only the selection buffer is
-        /// loaded; with a node but no key a new line is created; otherwise the line is read,
-        /// falling back to its parent. Returns null on success, else an error result; rsTrans or
+        /// loaded; with a node but no key of its own (IsNewLineKey) a new line is created; otherwise
+        /// the line is read, falling back to its parent. Returns null on success, else an error result; rsTrans or
         /// rsSB stays null for the branch not taken.
         /// </summary>
         [NonAction]
@@ -1096,7 +1122,7 @@ namespace DalteRia.Framework.Web.MVC2
                 // the call throws.
                 bSuccess= m_selBufHandler.Index(SBCache, out rsSB, m_listErrors);
             }
-            else if (String.IsNullOrEmpty(strPrimaryKey))
+            else if (IsNewLineKey(strNodeName, strPrimaryKey))
             {
                 bSuccess = m_transHandler.CreateNodeLine(TransactionCache, strNodeName, strPrimaryKey, out rsTrans, m_listErrors);
             }

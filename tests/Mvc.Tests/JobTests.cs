@@ -219,6 +219,20 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void FieldPostBackOfANewDetailLine()
+        {
+            HttpClient client = m_site.NewClient();
+            Assert.Contains("DalteRia_Mvc_AjaxPostToAction(this, &#39;/Orders/OnFieldAjaxPostBack/LINES/5&#39;)", client.Get("/Orders/Create/LINES/5"));
+            string strJson = client.Post("/Orders/OnFieldAjaxPostBack/LINES/5", "LINES_LINENO", "9", "LINES_PRODUCT", "Glue", "LINES_QTY", "4",
+                "LINES_PRICE", "2.50", "strSenderId", "LINES_QTY").Text();
+            Assert.Contains("\\\"LINES_TOTAL\\\":\\\"10.00\\\"", strJson);
+            // the postback kept nothing: the line's save makes it once
+            HttpResponseMessage response = client.Post("/Orders/Create/LINES/5", "LINES_LINENO", "9", "LINES_PRODUCT", "Glue", "LINES_QTY", "4",
+                "LINES_PRICE", "2.50", "DalteRiaSaveID", "Save");
+            Assert.Equal(HttpStatusCode.Found, response.StatusCode);
+        }
+
+        [Fact]
         public void ValuesAreGivenAsThePagesShowThem()
         {
             HttpClient client = m_site.NewClient();
