@@ -14,6 +14,8 @@ namespace DalteRia.Example
             // the direct search link appends "/?strValue=..." to its URL, so its two values stand in the path
             routes.MapRoute("DirectSearch", "{controller}/DirectSearch/{strRowsetName}/{strFieldName}",
                 new { action = "DirectSearch" });
+            // a search method asking for arguments keeps its name in the path, where its form posts it back
+            routes.MapRoute("Search", "{controller}/Search/{strExtraInfo}", new { action = "Search" }, new { strNodeName = "^$" });
             // without a node, the other values go to the query string (the route cannot skip a segment)
             routes.MapRoute("NoNode", "{controller}/{action}", new { controller = "Orders", action = "Index" }, new { strNodeName = "^$" });
             routes.MapRoute("NoKey", "{controller}/{action}/{strNodeName}", new { controller = "Orders", action = "Index" }, new { strPrimaryKey = "^$" });

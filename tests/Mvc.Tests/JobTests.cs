@@ -147,13 +147,15 @@ namespace Mvc.Tests
         {
             HttpClient client = m_site.NewClient();
             string strIndex = client.Get("/Orders/Index");
-            Assert.Contains("DalteRia_Popup_OpenWindow(&#39;/Orders/Search?strExtraInfo=BYCUSTOMER&#39;)", strIndex);
+            Assert.Contains("DalteRia_Popup_OpenWindow(&#39;/Orders/Search/BYCUSTOMER&#39;)", strIndex);
 
             Assert.Equal("DalteRia_Filter_RefreshSB_In_Opener();", client.Get("/Orders/Search?strExtraInfo=OPENORDERS"));
             Assert.Equal(new[] { "Linden Hotel", "Cedar Tools", "Kapok Textiles", "Dogwood Inn" }, Customers(client.Get("/Orders/Index")));
 
-            Assert.Contains("name=\"ARGS_CUSTNAME\"", client.Get("/Orders/Search?strExtraInfo=BYCUSTOMER"));
-            client.Post("/Orders/Search?strExtraInfo=BYCUSTOMER", "ARGS_CUSTNAME", "%Books%");
+            // the form of a search method with arguments posts back to that method
+            string strForm = client.Get("/Orders/Search/BYCUSTOMER");
+            Assert.Contains("name=\"ARGS_CUSTNAME\"", strForm);
+            client.Post(Regex.Match(strForm, "<form action=\"([^\"]*)\"").Groups[1].Value, "ARGS_CUSTNAME", "%Books%");
             Assert.Equal(new[] { "Alder Books" }, Customers(client.Get("/Orders/Index")));
 
             Assert.Contains("value=\"Fir\"", client.Get("/Orders/DirectSearch/ORDERS/CUSTNAME/?strValue=Fir"));
