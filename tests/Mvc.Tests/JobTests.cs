@@ -135,6 +135,7 @@ namespace Mvc.Tests
             string strForm = client.Get("/Orders/Filter");
             Assert.Contains("<select id=\"CUSTNAME_op\" name=\"CUSTNAME_op\">", strForm);
             Assert.Contains("name=\"ORDERS_SB_AMOUNT_Bet\"", strForm);
+            Assert.Matches("<input class=\"auto [^\"]*\" id=\"ORDERS_SB_ORDERNO\"", strForm);                    // a key, not disabled
 
             HttpResponseMessage response = client.Post("/Orders/Filter", "CUSTNAME_op", "EQ", "ORDERS_SB_CUSTNAME", "%e%", "AMOUNT_op", "BETWEEN",
                 "ORDERS_SB_AMOUNT", "150", "ORDERS_SB_AMOUNT_Bet", "300", "AndOr", "And");

@@ -28,10 +28,11 @@ namespace DalteRia
         public RowsetTreeDef RowsetTreeDef { get { return m_def; } }
         public Rowset RootRowset { get { return m_root; } }
 
+        /// <summary>A rowset of the node, of the type its definition gives (GRPTYPE; Transaction when none).</summary>
         internal Rowset CreateRowset(RowsetTreeDefNode node, Rowset father, RowsetLine fatherLine)
         {
-            return m_app.CreateObj<Rowset>(node.RowsetDef, null,
-                new RowsetInit { Tree = this, Node = node, Father = father, FatherLine = fatherLine, Type = DalteRia.RowsetType.Transaction });
+            return m_app.CreateObj<Rowset>(node.RowsetDef, null, new RowsetInit { Tree = this, Node = node, Father = father, FatherLine = fatherLine,
+                Type = node.RowsetType == DalteRia.RowsetType.Default ? DalteRia.RowsetType.Transaction : node.RowsetType });
         }
 
         /// <summary>An empty rowset for a child node whose father rowset has no current line.</summary>
