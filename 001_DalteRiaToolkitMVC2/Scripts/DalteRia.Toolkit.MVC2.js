@@ -1,6 +1,7 @@
 // Client side of the DalteRia.Toolkit.MVC2 helpers: Ajax calls of the pager drop-down and of
-// GetCallBackUrlScript, and the Sys.Mvc options and links that AjaxOptions.ToJavascriptString and
-// AjaxHelper write (the insertion modes, Function.createDelegate, AsyncHyperlink/AsyncForm).
+// GetCallBackUrlScript, the Sys.Mvc options and links that AjaxOptions.ToJavascriptString and
+// AjaxHelper write (the insertion modes, Function.createDelegate, AsyncHyperlink/AsyncForm), and the
+// jQuery plugins the input helpers' attributes ask for, where the page loads them.
 
 var Sys = window.Sys || {};
 Sys.Mvc = Sys.Mvc || {};
@@ -107,3 +108,36 @@ function DalteRia_MVC_MakeCall(strUrl) {
     });
     DalteRia_Mvc_AjaxCall(strUrl, { httpMethod: "GET" });
 }
+
+// The options of autoNumeric 1.9 from the "auto {mNum: 7, mDec: 2, aDec: '.', aSep: ',', aNeg: '-'}"
+// class of the numeric helpers: their count of integer digits and sign become its vMax and vMin.
+function DalteRia_Mvc_GetNumericOptions(strClass) {
+    var options = {}, match, re = /(\w+)\s*:\s*(?:'([^']*)'|([^,}\s]+))/g;
+    strClass = strClass.substring(strClass.indexOf("{"));
+    while ((match = re.exec(strClass)) != null)
+        options[match[1]] = match[2] != null ? match[2] : match[3];
+    if (options.mNum) {
+        options.vMax = new Array(+options.mNum + 1).join("9") + (+options.mDec > 0 ? "." + new Array(+options.mDec + 1).join("9") : "");
+        options.vMin = options.aNeg ? "-" + options.vMax : "0";
+    }
+    return options;
+}
+
+// Input masks (input_mask, with the page's $.mask.definitions), number formats (the "auto" class) and
+// auto-complete boxes (AutoCompleteUrl: the choice's code goes to the hidden field that follows the box).
+if (window.jQuery) jQuery(function ($) {
+    if ($.fn.mask) $("input[input_mask]").each(function () {
+        $(this).mask($(this).attr("input_mask"));
+    });
+    if ($.fn.autoNumeric) $("input.auto").each(function () {
+        $(this).autoNumeric("init", DalteRia_Mvc_GetNumericOptions(this.className));
+    });
+    if ($.fn.autocomplete) $("input[AutoCompleteUrl]").each(function () {
+        var box = $(this), strUrl = box.attr("AutoCompleteUrl") + "?" + box.attr("AutoCompleteUrlParams");
+        box.autocomplete({
+            minLength: +box.attr("AutoCompleteMinLength") || 1,
+            source: function (request, fnResponse) { $.getJSON(strUrl, { term: request.term }, fnResponse); },
+            select: function (e, ui) { box.next("input[type=hidden]").val(ui.item.id).trigger("change"); }
+        });
+    });
+});

@@ -246,6 +246,21 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void PagesLoadJQueryAndThePluginsTheirScriptsCall()
+        {
+            HttpClient client = m_site.NewClient();
+            string strEdit = client.Get("/Orders/Edit/ORDERS/1");
+            string strScripts = "";
+            foreach (Match match in Regex.Matches(strEdit, "<script src=\"([^\"]*)\""))
+                strScripts += client.Get(match.Groups[1].Value);
+            Assert.Contains("jQuery v3.", strScripts);
+            Assert.Contains("$.mask = {", strScripts);                                              // masked input: $.mask.definitions
+            Assert.Contains("@version: 1.9.", strScripts);                                       // autoNumeric's 1.x options: aSep, aDec, mDec
+            Assert.Contains("widget(\"ui.autocomplete\"", strScripts);
+            Assert.Contains("$(this).mask($(this).attr(\"input_mask\"));", strScripts);                // the toolkit's script applies them
+        }
+
+        [Fact]
         public void AutoComplete()
         {
             HttpClient client = m_site.NewClient();
