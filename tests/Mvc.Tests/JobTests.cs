@@ -135,6 +135,7 @@ namespace Mvc.Tests
             string strForm = client.Get("/Orders/Filter");
             Assert.Contains("<select id=\"CUSTNAME_op\" name=\"CUSTNAME_op\">", strForm);
             Assert.Contains("name=\"ORDERS_SB_AMOUNT_Bet\"", strForm);
+            Assert.Matches("<input class=\"auto [^\"]*\" id=\"ORDERS_SB_ORDERNO\"", strForm);                    // a key, not disabled
 
             HttpResponseMessage response = client.Post("/Orders/Filter", "CUSTNAME_op", "EQ", "ORDERS_SB_CUSTNAME", "%e%", "AMOUNT_op", "BETWEEN",
                 "ORDERS_SB_AMOUNT", "150", "ORDERS_SB_AMOUNT_Bet", "300", "AndOr", "And");
@@ -147,13 +148,15 @@ namespace Mvc.Tests
         {
             HttpClient client = m_site.NewClient();
             string strIndex = client.Get("/Orders/Index");
-            Assert.Contains("DalteRia_Popup_OpenWindow(&#39;/Orders/Search?strExtraInfo=BYCUSTOMER&#39;)", strIndex);
+            Assert.Contains("DalteRia_Popup_OpenWindow(&#39;/Orders/Search/BYCUSTOMER&#39;)", strIndex);
 
             Assert.Equal("DalteRia_Filter_RefreshSB_In_Opener();", client.Get("/Orders/Search?strExtraInfo=OPENORDERS"));
             Assert.Equal(new[] { "Linden Hotel", "Cedar Tools", "Kapok Textiles", "Dogwood Inn" }, Customers(client.Get("/Orders/Index")));
 
-            Assert.Contains("name=\"ARGS_CUSTNAME\"", client.Get("/Orders/Search?strExtraInfo=BYCUSTOMER"));
-            client.Post("/Orders/Search?strExtraInfo=BYCUSTOMER", "ARGS_CUSTNAME", "%Books%");
+            // the form of a search method with arguments posts back to that method
+            string strForm = client.Get("/Orders/Search/BYCUSTOMER");
+            Assert.Contains("name=\"ARGS_CUSTNAME\"", strForm);
+            client.Post(Regex.Match(strForm, "<form action=\"([^\"]*)\"").Groups[1].Value, "ARGS_CUSTNAME", "%Books%");
             Assert.Equal(new[] { "Alder Books" }, Customers(client.Get("/Orders/Index")));
 
             Assert.Contains("value=\"Fir\"", client.Get("/Orders/DirectSearch/ORDERS/CUSTNAME/?strValue=Fir"));
@@ -216,6 +219,45 @@ namespace Mvc.Tests
 
             strJson = client.Post("/Orders/OnActionAjaxPostBack/ORDERS/4", "strSenderId", "toupper").Text();
             Assert.Contains("\\\"ORDERS_CUSTNAME\\\":\\\"CEDAR TOOLS\\\"", strJson);
+        }
+
+        [Fact]
+        public void FieldPostBackOfANewDetailLine()
+        {
+            HttpClient client = m_site.NewClient();
+            Assert.Contains("DalteRia_Mvc_AjaxPostToAction(this, &#39;/Orders/OnFieldAjaxPostBack/LINES/5&#39;)", client.Get("/Orders/Create/LINES/5"));
+            string strJson = client.Post("/Orders/OnFieldAjaxPostBack/LINES/5", "LINES_LINENO", "9", "LINES_PRODUCT", "Glue", "LINES_QTY", "4",
+                "LINES_PRICE", "2.50", "strSenderId", "LINES_QTY").Text();
+            Assert.Contains("\\\"LINES_TOTAL\\\":\\\"10.00\\\"", strJson);
+            // the postback kept nothing: the line's save makes it once
+            HttpResponseMessage response = client.Post("/Orders/Create/LINES/5", "LINES_LINENO", "9", "LINES_PRODUCT", "Glue", "LINES_QTY", "4",
+                "LINES_PRICE", "2.50", "DalteRiaSaveID", "Save");
+            Assert.Equal(HttpStatusCode.Found, response.StatusCode);
+        }
+
+        [Fact]
+        public void ValuesAreGivenAsThePagesShowThem()
+        {
+            HttpClient client = m_site.NewClient();
+            Assert.Contains("<td>Linden Hotel</td><td>01/01/2024</td><td>Open</td><td>100.50</td>", client.Get("/Orders/Index"));
+            string strJson = client.Post("/Orders/OnActionAjaxPostBack/ORDERS/2", "ORDERS_ORDERDATE", "01/10/2024", "ORDERS_AMOUNT", "1,125.50", "strSenderId", "toupper").Text();
+            Assert.Contains("\\\"ORDERS_ORDERDATE\\\":\\\"01/10/2024\\\"", strJson);
+            Assert.Contains("\\\"ORDERS_AMOUNT\\\":\\\"1,125.50\\\"", strJson);
+        }
+
+        [Fact]
+        public void PagesLoadJQueryAndThePluginsTheirScriptsCall()
+        {
+            HttpClient client = m_site.NewClient();
+            string strEdit = client.Get("/Orders/Edit/ORDERS/1");
+            string strScripts = "";
+            foreach (Match match in Regex.Matches(strEdit, "<script src=\"([^\"]*)\""))
+                strScripts += client.Get(match.Groups[1].Value);
+            Assert.Contains("jQuery v3.", strScripts);
+            Assert.Contains("$.mask = {", strScripts);                                              // masked input: $.mask.definitions
+            Assert.Contains("@version: 1.9.", strScripts);                                       // autoNumeric's 1.x options: aSep, aDec, mDec
+            Assert.Contains("widget(\"ui.autocomplete\"", strScripts);
+            Assert.Contains("$(this).mask($(this).attr(\"input_mask\"));", strScripts);                // the toolkit's script applies them
         }
 
         [Fact]
