@@ -43,6 +43,7 @@ namespace Studio.Tests
                 s.Command("ItemSave");
                 Assert.False(s.Child.IsDirtyB());
                 Assert.Equal("Amount|3|10|2", s.ReadColumn("SELECT COLNAMECASE || '|' || COLTYPE || '|' || COLMAXSIZE || '|' || COLNUMDEC FROM SYSTCOL WHERE APPSYSTNAME='SOLLAZO' AND COLNAME='AMOUNT'"));
+                Assert.Equal("1", s.ReadColumn("SELECT COUNT(*) FROM SYSTCOL WHERE COLNAME='AMOUNT' AND COLCREATION IS NOT NULL"));
                 Assert.True(s.ListShows("AMOUNT"));
             });
         }

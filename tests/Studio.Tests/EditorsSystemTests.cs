@@ -43,6 +43,22 @@ namespace Studio.Tests
             });
         }
 
+        /// <summary>A new system shows its creation date (and last modification) from its key dialog on, and keeps it.</summary>
+        [Fact]
+        public void ANewSystemCarriesItsCreationDate()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                s.SelectNode("TREESYS", "APPSYSTNAME", "SOLLAZO");
+                s.New("fldAPPSYSTNAMECASE", "Shop");
+                string strCreated = s.Find<DalteRiaField>(s.Editor, "fldCREATIONDATE").Text;
+                Assert.InRange(DateTime.Parse(strCreated), DateTime.Now.AddMinutes(-1), DateTime.Now);
+                Assert.Equal(strCreated, s.Find<DalteRiaField>(s.Editor, "fldLASTMODIFDATE").Text);
+                s.Command("ItemSave");
+                Assert.Equal(strCreated, s.ReadColumn("SELECT CREATIONDATE FROM SYSTSYST WHERE APPSYSTNAME='SHOP'"));
+            });
+        }
+
         [Fact]
         public void ASystemExportedIsImportedBackWithWhatItHolds()
         {

@@ -86,6 +86,7 @@ namespace Studio.Tests
                 Assert.Equal("MessageBoxForm: The table has no primary key.", s.Dialogs.Last());
                 Assert.False(table.IsDirtyB(), "saved");
                 Assert.Equal("Orders", s.ReadColumn("SELECT TABLENAMECASE FROM SYSTTABLE WHERE APPSYSTNAME='SOLLAZO' AND TABLENAME='ORDERS'"));
+                Assert.Equal("1", s.ReadColumn("SELECT COUNT(*) FROM SYSTTABLE WHERE TABLENAME='ORDERS' AND TABLECREATION IS NOT NULL"));
                 Assert.Equal("3", s.ReadColumn("SELECT COUNT(*) FROM SYSTTABLECOL WHERE APPSYSTNAME='SOLLAZO' AND TABLENAME='ORDERS'"));
                 Assert.Equal("10", s.ReadColumn("SELECT COLPOS FROM SYSTTABLECOL WHERE TABLENAME='ORDERS' AND COLNAME='APPSYSTNAME'"));
 
