@@ -220,10 +220,13 @@ namespace Studio.Tests
 
         /// <summary>
         /// A repository of another version of the studio's system: the start offers to import the
-        /// install folder's SOLLAZO.SYS, backs the old one up, imports and logs in again.
+        /// install folder's SOLLAZO.SYS, backs the old one up, imports and logs in again. The install
+        /// folder is the one registered, or (none there) the one the user chooses when asked for it.
         /// </summary>
-        [Fact]
-        public void AnOutOfDateRepositoryGetsTheShippedSystemAtStart()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void AnOutOfDateRepositoryGetsTheShippedSystemAtStart(bool bRegistered)
         {
             using (Repository rep = new Repository())
             {
@@ -235,9 +238,10 @@ namespace Studio.Tests
                 }
                 rep.App.DataConnection.Commit();
                 rep.App.Release();
-                // the install folder the setup registers (-i -oR), as the wizard's tests register it
+                // the install folder the setup registers (-i -oR), as the wizard's tests register it; else a folder without the system file
+                string strInstallDir = Path.GetFullPath(Path.Combine(Repository.BaseDir, "..", ".."));
                 using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Elvirio SQL\Rep++studio\08.00.006\installdir"))
-                    key.SetValue(null, Path.GetFullPath(Path.Combine(Repository.BaseDir, "..", "..")));
+                    key.SetValue(null, bRegistered ? strInstallDir : Path.GetTempPath());
 
                 List<string> lstMessages = new List<string>();
                 bool bMainShown = false;
@@ -248,8 +252,16 @@ namespace Studio.Tests
                         Form login = forms.FirstOrDefault(f => f.Text == "Login");
                         Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
                         Form main = forms.OfType<sollazo.frmMain>().FirstOrDefault();
+                        Form folder = forms.FirstOrDefault(f => f.GetType().Name == "DialogForm");
                         if (login != null)
                             AnswerLogin(login, "$SUPERUSER", "");
+                        else if (folder != null)
+                        {
+                            // Mono's folder dialog (the form's owner) takes the install folder, then OK
+                            FolderBrowserDialog dialog = (FolderBrowserDialog)typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic).GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(folder);
+                            dialog.SelectedPath = strInstallDir;
+                            folder.AcceptButton.PerformClick();
+                        }
                         else if (box != null)
                         {
                             lstMessages.Add(MessageOf(box));
@@ -270,6 +282,8 @@ namespace Studio.Tests
                 {
                     foreach (string strBackup in Directory.GetFiles(Repository.BaseDir, "SOLLAZO_Backup_" + rep.ConnectionName.ToUpperInvariant() + "_*.SYS"))
                         File.Delete(strBackup);
+                    using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Elvirio SQL\Rep++studio\08.00.006\installdir"))
+                        key.SetValue(null, strInstallDir);
                 }
 
                 Assert.Equal(2, lstMessages.Count);

@@ -770,7 +770,7 @@ namespace sollazo
                                         "Please choose your install directory:";
                                     if (fbd.ShowDialog() == DialogResult.OK)
                                     {
-                                        sollazoSysFileDir = fbd.SelectedPath;
+                                        sollazoSysFileDir = Path.Combine(fbd.SelectedPath, @"rep\base");
                                         sollazoSysFilePath = Path.Combine(sollazoSysFileDir, "SOLLAZO.SYS");
                                     }
                                 }
