@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DalteRia;
@@ -295,6 +297,54 @@ namespace Studio.Tests
                 s.SelectItem("MOVEDSQL");
                 Drop(s, target, 1);
                 Assert.Equal("SOLLAZO.SALES.|SALESMOD", s.ReadColumn("SELECT SECTFULLPATH || '|' || MODNAME FROM APPSTR WHERE STRNAME='MOVEDSQL'"));
+            });
+        }
+
+        /// <summary>The entries of the editor's menu bar and context menu that show no text or a check mark.</summary>
+        private static void AddBlankEntries(RepEditorSession s, string strWhere, List<string> lstBlank)
+        {
+            Func<DevComponents.DotNetBar.BaseItem, IEnumerable<DevComponents.DotNetBar.BaseItem>> barItems = null;
+            barItems = i => new[] { i }.Concat(i.SubItems.Cast<DevComponents.DotNetBar.BaseItem>().SelectMany(barItems));
+            lstBlank.AddRange(s.Editor.MainBar.Bars.Cast<DevComponents.DotNetBar.Bar>().SelectMany(b => b.Items.Cast<DevComponents.DotNetBar.BaseItem>()).SelectMany(barItems)
+                .Where(i => i.Visible && string.IsNullOrEmpty(i.Text) && !(i is DevComponents.DotNetBar.DockContainerItem)).Select(i => strWhere + " " + i.Name));
+            Func<Menu, IEnumerable<MenuItem>> menuItems = null;
+            menuItems = m => m.MenuItems.Cast<MenuItem>().SelectMany(i => new[] { i }.Concat(menuItems(i)));
+            lstBlank.AddRange(menuItems(s.Editor.BaseContextMenu).Where(i => i.Visible && (string.IsNullOrEmpty(i.Text) || i.Checked)).Select(i => strWhere + " [" + i.Text + "]"));
+        }
+
+        /// <summary>
+        /// No entry of the editor's menus and of the tree's context menu is blank or check-marked, on each kind of
+        /// item; the compare dialog's connection and copy buttons show a text.
+        /// </summary>
+        [Fact]
+        public void EveryMenuEntryAndTheCompareDialogsButtonsShowTheirTexts()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                List<string> lstBlank = new List<string>();
+                foreach (string[] arrNode in new[] { new[] { "TREESYS", "APPSYSTNAME", "SOLLAZO" }, new[] { "TREESECT", "SECTFULLPATH", "SOLLAZO." }, new[] { "TREEPRG", "APPNAME", "MISAVIA" }, new[] { "TREEMOD", "MODNAME", "MISAVIA" } })
+                {
+                    s.SelectNode(arrNode[0], arrNode[1], arrNode[2]);
+                    AddBlankEntries(s, arrNode[0], lstBlank);
+                }
+                foreach (string strList in new[] { "LISTVIEWCOL", "LISTVIEWFIELD", "LISTVIEWGROUP", "LISTVIEWCARD", "LISTVIEWSQL" })
+                {
+                    s.SelectList(strList);
+                    ((ListViewRowset)s.List).SelectedItem = s.List.Items[0];
+                    RepEditorSession.Pump();
+                    AddBlankEntries(s, strList, lstBlank);
+                }
+                Assert.Empty(lstBlank);
+
+                s.SelectNode("TREESYS", "APPSYSTNAME", "SOLLAZO");
+                string[] arrTexts = null;
+                s.Answer(dlg =>
+                {
+                    arrTexts = new[] { "btnConnect", "btnOneToTwo", "btnTwoToOne", "cbAutoSelect" }.SelectMany(n => dlg.Controls.Find(n, true)).Select(c => c.Text).ToArray();
+                    return false;
+                });
+                s.Command("miCompareSystem");
+                Assert.Equal(new[] { "...", "...", ">", "<", "Auto" }, arrTexts);
             });
         }
 

@@ -172,8 +172,9 @@ namespace Toolkit.Tests
             holder.ExecuteCmd("Save");
             Assert.Equal(1, iRuns);
 
+            // clicked: the state the program editor gives the commands it enables (no check mark)
             holder.SetCmdState("Save", CmdHolder.CmdStateE.CS_CLICKED);
-            Assert.True(menuItem.Checked);
+            Assert.True(menuItem.Enabled && !menuItem.Checked);
             holder.ExecuteCmd(menuItem);
             Assert.Equal(2, iRuns);
 

@@ -192,35 +192,31 @@ namespace DalteRia.Toolkit.Window
                 ((Control)trigger).Click -= click;
         }
 
-        /// <summary>Shows a state on a trigger: visible unless hidden, enabled when enabled or clicked, checked when clicked.</summary>
+        /// <summary>
+        /// Shows a state on a trigger: visible unless hidden, enabled when enabled or clicked (the
+        /// state the program editor gives its commands it enables: no check mark).
+        /// </summary>
         protected virtual void ShowTriggerState(object trigger, CmdStateE eState)
         {
             bool bVisible = eState != CmdStateE.CMD_HIDDEN;
             bool bEnabled = eState == CmdStateE.CMD_ENABLED || eState == CmdStateE.CS_CLICKED;
-            bool bChecked = eState == CmdStateE.CS_CLICKED;
             if (trigger is ToolStripItem)
             {
                 ToolStripItem item = (ToolStripItem)trigger;
                 item.Visible = bVisible;
                 item.Enabled = bEnabled;
-                if (item is ToolStripButton)
-                    ((ToolStripButton)item).Checked = bChecked;
-                else if (item is ToolStripMenuItem)
-                    ((ToolStripMenuItem)item).Checked = bChecked;
             }
             else if (trigger is MenuItem)
             {
                 MenuItem item = (MenuItem)trigger;
                 item.Visible = bVisible;
                 item.Enabled = bEnabled;
-                item.Checked = bChecked;
             }
             else if (trigger is ToolBarButton)
             {
                 ToolBarButton button = (ToolBarButton)trigger;
                 button.Visible = bVisible;
                 button.Enabled = bEnabled;
-                button.Pushed = bChecked;
             }
             else if (trigger is Control)
             {

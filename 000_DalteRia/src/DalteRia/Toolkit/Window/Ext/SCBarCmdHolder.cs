@@ -35,8 +35,6 @@ namespace DalteRia.Toolkit.Window.Ext
             }
             item.Visible = eState != CmdStateE.CMD_HIDDEN;
             item.Enabled = eState == CmdStateE.CMD_ENABLED || eState == CmdStateE.CS_CLICKED;
-            if (item is ButtonItem)
-                ((ButtonItem)item).Checked = eState == CmdStateE.CS_CLICKED;
         }
     }
 }
