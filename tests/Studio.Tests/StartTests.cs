@@ -119,6 +119,48 @@ namespace Studio.Tests
         }
 
         /// <summary>
+        /// Help › About over the small main window at the screen's top: the box shows the framework's
+        /// version and stays on the screen.
+        /// </summary>
+        [Fact]
+        public void AboutShowsTheVersionsOnTheScreen()
+        {
+            using (Repository rep = new Repository())
+            {
+                string strInfo = null;
+                int iTop = -1;
+                Form aboutShown = null;
+                Assert.True(RunMain(new[] { "/C:" + rep.ConnectionName, "/NOSPLASH" }, forms =>
+                {
+                    Form login = forms.FirstOrDefault(f => f.Text == "Login");
+                    Form about = forms.FirstOrDefault(f => f is DalteRia.About.frmAbout);
+                    Form main = forms.OfType<sollazo.frmMain>().FirstOrDefault();
+                    if (login != null)
+                        AnswerLogin(login, "$SUPERUSER", "");
+                    else if (about != null)
+                    {
+                        strInfo = about.Controls["lblInfo"].Text;
+                        iTop = about.Top - Screen.FromControl(about).WorkingArea.Top;
+                        aboutShown = about;
+                        about.Close();
+                    }
+                    else if (main != null && strInfo == null)
+                    {
+                        // the box is shown from the window loop, not from within its idle time
+                        strInfo = "";
+                        main.Location = new System.Drawing.Point(0, 0);
+                        ToolStripMenuItem help = (ToolStripMenuItem)First<ToolStrip>(main).Items.Cast<ToolStripItem>().Where(i => i.Available).ElementAt(2);
+                        main.BeginInvoke((Action)help.DropDownItems.Cast<ToolStripItem>().Single(i => i.Available && i.Text.Replace("&", "") == "About").PerformClick);
+                    }
+                    else if (main != null && aboutShown != null && aboutShown.IsDisposed)
+                        main.Close();
+                }), "Main did not end");
+                Assert.Contains("\nDalteRia 8.0.0.0\n", strInfo);
+                Assert.True(iTop >= 0, "top " + iTop);
+            }
+        }
+
+        /// <summary>
         /// Users of the repository (PROTUSER rows) who are not the super user: JOHN, granted the right
         /// IsRepUser by the super user in the security console, gets the Repository editor the
         /// /REPOSITORYEDITOR switch asks for; MARY, holding no right, finds its command disabled and
