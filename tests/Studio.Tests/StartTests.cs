@@ -119,6 +119,48 @@ namespace Studio.Tests
         }
 
         /// <summary>
+        /// Help › About over the small main window at the screen's top: the box shows the framework's
+        /// version and stays on the screen.
+        /// </summary>
+        [Fact]
+        public void AboutShowsTheVersionsOnTheScreen()
+        {
+            using (Repository rep = new Repository())
+            {
+                string strInfo = null;
+                int iTop = -1;
+                Form aboutShown = null;
+                Assert.True(RunMain(new[] { "/C:" + rep.ConnectionName, "/NOSPLASH" }, forms =>
+                {
+                    Form login = forms.FirstOrDefault(f => f.Text == "Login");
+                    Form about = forms.FirstOrDefault(f => f is DalteRia.About.frmAbout);
+                    Form main = forms.OfType<sollazo.frmMain>().FirstOrDefault();
+                    if (login != null)
+                        AnswerLogin(login, "$SUPERUSER", "");
+                    else if (about != null)
+                    {
+                        strInfo = about.Controls["lblInfo"].Text;
+                        iTop = about.Top - Screen.FromControl(about).WorkingArea.Top;
+                        aboutShown = about;
+                        about.Close();
+                    }
+                    else if (main != null && strInfo == null)
+                    {
+                        // the box is shown from the window loop, not from within its idle time
+                        strInfo = "";
+                        main.Location = new System.Drawing.Point(0, 0);
+                        ToolStripMenuItem help = (ToolStripMenuItem)First<ToolStrip>(main).Items.Cast<ToolStripItem>().Where(i => i.Available).ElementAt(2);
+                        main.BeginInvoke((Action)help.DropDownItems.Cast<ToolStripItem>().Single(i => i.Available && i.Text.Replace("&", "") == "About").PerformClick);
+                    }
+                    else if (main != null && aboutShown != null && aboutShown.IsDisposed)
+                        main.Close();
+                }), "Main did not end");
+                Assert.Contains("\nDalteRia 8.0.0.0\n", strInfo);
+                Assert.True(iTop >= 0, "top " + iTop);
+            }
+        }
+
+        /// <summary>
         /// Users of the repository (PROTUSER rows) who are not the super user: JOHN, granted the right
         /// IsRepUser by the super user in the security console, gets the Repository editor the
         /// /REPOSITORYEDITOR switch asks for; MARY, holding no right, finds its command disabled and
@@ -220,10 +262,13 @@ namespace Studio.Tests
 
         /// <summary>
         /// A repository of another version of the studio's system: the start offers to import the
-        /// install folder's SOLLAZO.SYS, backs the old one up, imports and logs in again.
+        /// install folder's SOLLAZO.SYS, backs the old one up, imports and logs in again. The install
+        /// folder is the one registered, or (none there) the one the user chooses when asked for it.
         /// </summary>
-        [Fact]
-        public void AnOutOfDateRepositoryGetsTheShippedSystemAtStart()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void AnOutOfDateRepositoryGetsTheShippedSystemAtStart(bool bRegistered)
         {
             using (Repository rep = new Repository())
             {
@@ -235,9 +280,10 @@ namespace Studio.Tests
                 }
                 rep.App.DataConnection.Commit();
                 rep.App.Release();
-                // the install folder the setup registers (-i -oR), as the wizard's tests register it
+                // the install folder the setup registers (-i -oR), as the wizard's tests register it; else a folder without the system file
+                string strInstallDir = Path.GetFullPath(Path.Combine(Repository.BaseDir, "..", ".."));
                 using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Elvirio SQL\Rep++studio\08.00.006\installdir"))
-                    key.SetValue(null, Path.GetFullPath(Path.Combine(Repository.BaseDir, "..", "..")));
+                    key.SetValue(null, bRegistered ? strInstallDir : Path.GetTempPath());
 
                 List<string> lstMessages = new List<string>();
                 bool bMainShown = false;
@@ -248,8 +294,16 @@ namespace Studio.Tests
                         Form login = forms.FirstOrDefault(f => f.Text == "Login");
                         Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
                         Form main = forms.OfType<sollazo.frmMain>().FirstOrDefault();
+                        Form folder = forms.FirstOrDefault(f => f.GetType().Name == "DialogForm");
                         if (login != null)
                             AnswerLogin(login, "$SUPERUSER", "");
+                        else if (folder != null)
+                        {
+                            // Mono's folder dialog (the form's owner) takes the install folder, then OK
+                            FolderBrowserDialog dialog = (FolderBrowserDialog)typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic).GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(folder);
+                            dialog.SelectedPath = strInstallDir;
+                            folder.AcceptButton.PerformClick();
+                        }
                         else if (box != null)
                         {
                             lstMessages.Add(MessageOf(box));
@@ -270,6 +324,8 @@ namespace Studio.Tests
                 {
                     foreach (string strBackup in Directory.GetFiles(Repository.BaseDir, "SOLLAZO_Backup_" + rep.ConnectionName.ToUpperInvariant() + "_*.SYS"))
                         File.Delete(strBackup);
+                    using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Elvirio SQL\Rep++studio\08.00.006\installdir"))
+                        key.SetValue(null, strInstallDir);
                 }
 
                 Assert.Equal(2, lstMessages.Count);
