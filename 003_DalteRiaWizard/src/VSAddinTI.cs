@@ -259,7 +259,7 @@ namespace DalteRia.Wizard
             dalteRiaAdaptorInfo = new InfoDalteRiaInit();
             // This path does not call Utility.GetApplication or change the UI culture, unlike the
             // typed-instance path.
-            application = dalteRiaAdaptorInfo.InitFromResx();
+            application = dalteRiaAdaptorInfo.InitFromResx((IServiceProvider)this);
             if (application != null)
             {
                 dictContext.Add(ContextDicEntryName.ApplicationEntry, application);

@@ -190,9 +190,17 @@ namespace DalteRia.Wizard
 		{
 		}
 
+		/// <summary>
+		/// After the generation, the repository settings of the run stay in the project
+		/// (InfoDalteRiaInit.xml), without the password: the add-in commands make their
+		/// design-time application from them (Application.GetApplicationForDesign).
+		/// </summary>
 		public  virtual void  RunFinished()
 		{
 			LaunchWizardGenerator();
+			object  initInfo;
+			if (m_project != null && m_dictContext.TryGetValue(ContextDicEntryName.DalteRiaInitInfoEntry, out initInfo))
+				InfoBase.SaveToFile(m_project, HelperDTE.GetProjectPath(m_project), null, "None", new InfoDalteRiaInit((InfoDalteRiaInit)initInfo) { Password = "" });
 		}
 		#endregion
 		#endregion

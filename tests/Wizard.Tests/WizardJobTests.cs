@@ -45,6 +45,8 @@ namespace Wizard.Tests
             Assert.Contains("this.txtSTRNAME.FieldFullName = new DalteRia.Toolkit.UI.FldFullName(\"APPSTRATOM\", \"STRNAME\");", strForm);
             Assert.Contains("new MESSAGEForm()", Read(project, "Program.cs"));
             Assert.Contains("<NTier>TwoTiers</NTier>", Read(project, "InfoNTier.xml"));
+            Assert.Contains("public partial class RCAPPSTRATOMLANG", Read(project, "Models/Internal/defRTCMESSAGE.cs"));
+            Assert.Contains("<RepConnectionName>WIZARDTEST</RepConnectionName><SystemName>SOLLAZO</SystemName>", Read(project, "InfoDalteRiaInit.xml"));
         }
 
         [Fact]

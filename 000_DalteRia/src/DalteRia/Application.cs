@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Xml.Linq;
 using DalteRiaInternal;
 
 namespace DalteRia
@@ -107,10 +108,24 @@ namespace DalteRia
             return 0;
         }
 
-        /// <summary>The application the design tools work with: the initialized current one, else null.</summary>
+        /// <summary>
+        /// The application the design tools work with. When the provider hands out the project item
+        /// worked on (EnvDTE.ProjectItem), it is the one of the settings the wizard wrote into the
+        /// item's project (InfoDalteRiaInit.xml beside the project file: connections, system, program,
+        /// user, password, language), taken as OpenFromPool does, or null when it cannot be opened.
+        /// Else it is the initialized current one, else null.
+        /// </summary>
         public static Application GetApplicationForDesign(IServiceProvider sp)
         {
-            return s_current != null && s_current.m_bInitialized ? s_current : null;
+            EnvDTE.ProjectItem item = sp == null ? null : sp.GetService(typeof(EnvDTE.ProjectItem)) as EnvDTE.ProjectItem;
+            string strSettings = item == null ? null : System.IO.Path.Combine(System.IO.Path.GetDirectoryName(item.ContainingProject.FullName), "InfoDalteRiaInit.xml");
+            if (strSettings == null || !System.IO.File.Exists(strSettings))
+                return s_current != null && s_current.m_bInitialized ? s_current : null;
+            XElement init = XElement.Parse(System.IO.File.ReadAllText(strSettings));
+            bool bReuse;
+            return OpenFromPool((string)init.Element("SystemName"), (string)init.Element("ProgramName"), (string)init.Element("RepConnectionName"), (string)init.Element("UserName"),
+                (string)init.Element("Password"), (LanguageCode)Enum.Parse(typeof(LanguageCode), (string)init.Element("Language")), 0, 0, 0, 0, out bReuse, null,
+                (string)init.Element("DataConnectionName"));
         }
 
         public bool IsProgramStarted()
