@@ -1,9 +1,12 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Text;
 using DalteRia;
 using DalteRia.Wizard;
 using DalteRia.Wizard.Example;
 using Microsoft.Win32;
+using Xunit;
 
 namespace Wizard.Tests
 {
@@ -79,6 +82,32 @@ namespace Wizard.Tests
             project.Globals["$DalteRiaTestContext$"] = strContext;
             ((EnvDTE.ProjectItems)project.ProjectItems).AddFromTemplate(Template(strJob), strItem);
             return project;
+        }
+
+        /// <summary>
+        /// Runs an add-in command as a Visual Studio started anew does: the example host in a new
+        /// process, on the solution of the project's folder, the item (its path there) selected.
+        /// Returns the files it lists.
+        /// </summary>
+        public static string Exec(FolderProject project, string strCommand, string strItem)
+        {
+            ProcessStartInfo start = new ProcessStartInfo("mono", string.Format("\"{0}\" exec \"{1}\" {2} \"{3}\"", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WizardExample.exe"),
+                Path.GetDirectoryName(project.Folder), strCommand, strItem)) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (Process process = Process.Start(start))
+            {
+                StringBuilder sbOutput = new StringBuilder(), sbErrors = new StringBuilder();
+                process.OutputDataReceived += (s, e) => sbOutput.AppendLine(e.Data);
+                process.ErrorDataReceived += (s, e) => sbErrors.AppendLine(e.Data);
+                process.BeginOutputReadLine();
+                process.BeginErrorReadLine();
+                bool bEnded = process.WaitForExit(60000);
+                if (!bEnded)
+                    process.Kill();
+                process.WaitForExit();
+                Assert.True(bEnded && process.ExitCode == 0, strCommand + ": " + sbErrors);
+                return sbOutput.ToString();
+            }
         }
 
         public static string NewFolder()

@@ -3,6 +3,7 @@ using System.CodeDom.Compiler;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using DalteRia.Wizard;
 using DalteRia.Toolkit.Remoting.Edmx;
 using DalteRia.Wizard.Example;
@@ -110,13 +111,10 @@ namespace Wizard.Tests
             Assert.Contains("/// <summary>Value of the field.</summary>", strTyped);
             Assert.Contains("TIFolder=\"Models\"", Read(project, "Models/TypedConfig.xml"));
 
-            // The add-in's command on the Models folder regenerates what the folder holds.
+            // The add-in's command on the Models folder, in a new Visual Studio, regenerates what the
+            // folder holds from the repository the project's settings name.
             File.WriteAllText(strFile, "changed");
-            FolderDte dte = (FolderDte)((EnvDTE.Project)project).DTE;
-            dte.SelectedProjectItems.Add(project.ProjectItems.List.Single(i => i.Name == "Models"));
-            object objIn = null, objOut = null;
-            bool bHandled = false;
-            new VSAddinTI(dte).Exec("DalteRia.Wizard.VSNetConnector.VSAddinTI.UpdateTypedInstances" + 800, EnvDTE.vsCommandExecOption.vsCommandExecOptionDoDefault, ref objIn, ref objOut, ref bHandled);
+            WizardFixture.Exec(project, "DalteRia.Wizard.VSNetConnector.VSAddinTI.UpdateTypedInstances800", "Proj/Models");
 
             Assert.Equal(strTyped, File.ReadAllText(strFile));
         }
@@ -124,20 +122,15 @@ namespace Wizard.Tests
         [Fact]
         public void TypeScriptInstancesOfTheAddIn()
         {
-            string strFolder = WizardFixture.NewFolder();
-            Directory.CreateDirectory(Path.Combine(strFolder, "Scripts", "SpaModels"));
-            File.WriteAllText(Path.Combine(strFolder, "Scripts", "SpaModels", "RCAPPSTRATOMLANG.ts"), "old");
-            FolderDte dte = new FolderDte(m_fixture.InstallDir);
-            FolderProject project = dte.Solution.AddProject("Proj", strFolder);
-            m_fixture.NewProject("WPF");  // the repository opened for design, as the studio leaves it
-            dte.SelectedProjectItems.Add(project.ProjectItems.List[0].ProjectItems.List[0]);
-            object objIn = null, objOut = null;
-            bool bHandled = false;
+            FolderProject project = m_fixture.NewProject("WF");
+            string strTs = Path.Combine(project.Folder, "Scripts", "SpaModels", "RCAPPSTRATOMLANG.ts");
+            Directory.CreateDirectory(Path.GetDirectoryName(strTs));
+            File.WriteAllText(strTs, "old");
 
-            new VSAddinTI(dte).Exec("DalteRia.Wizard.VSNetConnector.VSAddinTI.UpdateTypeScriptInstances" + 800, EnvDTE.vsCommandExecOption.vsCommandExecOptionDoDefault, ref objIn, ref objOut, ref bHandled);
+            string strListed = WizardFixture.Exec(project, "DalteRia.Wizard.VSNetConnector.VSAddinTI.UpdateTypeScriptInstances800", "Proj/Scripts/SpaModels");
 
-            string strTs = Read(project, "Scripts/SpaModels/RCAPPSTRATOMLANG.ts");
-            Assert.Contains("export interface RCAPPSTRATOMLANG {", strTs);
+            Assert.Contains(strTs, strListed);
+            Assert.Contains("export interface RCAPPSTRATOMLANG {", File.ReadAllText(strTs));
         }
 
         [Fact]
@@ -194,47 +187,55 @@ namespace Wizard.Tests
             string strProject = Path.Combine(strFolder, "WF.wdx"), strItem = Path.Combine(strFolder, "WF_Models.wdx");
             File.Copy(m_fixture.Context("WF"), strProject);
             File.Copy(m_fixture.Context("TI"), strItem);
-            FolderDte dte = new FolderDte(Path.Combine(m_fixture.InstallDir, "Wizards", "VSInstallFiles"));
-            VSAddinTester tester = new VSAddinTester(dte);
-            // What the command does once the files are picked in its dialog, its log open.
-            Type logger = typeof(VSAddinTester).Assembly.GetType("DalteRia.Wizard.Logger");
-            logger.GetField("FilePath", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, Path.Combine(strFolder, "DalteRia.Wizard.log"));
-            logger.GetMethod("CreateLogFile", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
-            MethodInfo create = typeof(VSAddinTester).GetMethod("CreateProjectFromFile", BindingFlags.Instance | BindingFlags.NonPublic);
+            string strLog = Path.Combine(strFolder, "DalteRia.Wizard.log");
+            typeof(VSAddinTester).Assembly.GetType("DalteRia.Wizard.Logger").GetField("FilePath", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, strLog);
+            TextWriter stdout = Console.Out;
+            StringWriter listed = new StringWriter();
+            // The files picked in the command's dialog, as a user types them; another window fails the test.
+            EventHandler pick = (s, e) =>
+            {
+                foreach (Form dialog in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
+                {
+                    ComboBox fileName = dialog.Controls.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (fileName == null)
+                    {
+                        listed.WriteLine("unexpected window " + dialog.Text);
+                        dialog.Close();
+                        continue;
+                    }
+                    fileName.Text = string.Format("\"{0}\" \"{1}\"", strProject, strItem);
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                }
+            };
+            System.Windows.Forms.Application.Idle += pick;
+            Console.SetOut(listed);
             try
             {
-                Assert.True((bool)create.Invoke(tester, new object[] { strProject, strFolder }));
-                Assert.True((bool)create.Invoke(tester, new object[] { strItem, strFolder }));
+                // It ends showing its log, which Mono cannot open: the host reports it, as Visual Studio does.
+                Program.Main(new[] { "exec", strFolder, "DalteRia.Wizard.VSNetConnector.VSAddinTester.WizardTesterAddin800" });
             }
             finally
             {
-                logger.GetMethod("CloseLogFile", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+                Console.SetOut(stdout);
+                System.Windows.Forms.Application.Idle -= pick;
             }
 
-            FolderProject project = (FolderProject)dte.Solution.Projects.List.Single();
-            Assert.Equal("WF", project.Name);
-            Assert.Contains("class MESSAGEForm", Read(project, "MESSAGEForm.cs"));
-            Assert.Contains("class defRTCMESSAGE", Read(project, "Models/Internal/defRTCMESSAGE.cs"));
+            Assert.Contains(Path.Combine("WF", "MESSAGEForm.cs"), listed.ToString());
+            Assert.DoesNotContain("unexpected", listed.ToString());
+            string strReport = File.ReadAllText(strLog);
+            Assert.Contains("Creating item: Models in project: WF", strReport);
+            Assert.DoesNotContain("Cannot", strReport);
         }
 
         /// <summary>
-        /// An assembly with an Entity Framework model (WizardModel.csdl) and its POCO types: an atom
-        /// and its texts, by language.
+        /// The model assembly that the README builds for the EDMX context ($ModelAssembly$): the
+        /// Entity Framework model WizardModel.csdl and its POCO types.
         /// </summary>
-        private static string BuildModelAssembly(string strFolder)
+        private string BuildModelAssembly(string strFolder)
         {
-            string strCsdl = Path.Combine(strFolder, "WizardModel.csdl");
-            File.WriteAllText(strCsdl, @"<Schema Namespace=""WizardModel"" xmlns=""http://schemas.microsoft.com/ado/2009/11/edm"">
-  <EntityType Name=""Atom""><Property Name=""STRNAME"" Type=""String"" /><Property Name=""STRTYPE"" Type=""String"" /><Property Name=""Note"" Type=""String"" />
-    <NavigationProperty Name=""APPSTRATOMLANG"" Relationship=""WizardModel.AtomTexts"" FromRole=""Atom"" ToRole=""Text"" /></EntityType>
-  <EntityType Name=""AtomLang""><Property Name=""LANGUE"" Type=""String"" /></EntityType>
-  <Association Name=""AtomTexts""><End Role=""Atom"" Type=""WizardModel.Atom"" Multiplicity=""1"" /><End Role=""Text"" Type=""WizardModel.AtomLang"" Multiplicity=""*"" /></Association>
-</Schema>");
             CompilerParameters parameters = new CompilerParameters(new[] { "System.dll" }, Path.Combine(strFolder, "WizardModel.dll"));
-            parameters.EmbeddedResources.Add(strCsdl);
-            CompilerResults results = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(parameters,
-                "namespace WizardModel { public class Atom { public string STRNAME { get; set; } public string STRTYPE { get; set; } public string Note { get; set; } public System.Collections.Generic.List<AtomLang> APPSTRATOMLANG { get; set; } }"
-                + " public class AtomLang { public string LANGUE { get; set; } } }");
+            parameters.EmbeddedResources.Add(Path.Combine(m_fixture.InstallDir, "Wizards", "Tests", "WizardModel.csdl"));
+            CompilerResults results = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromFile(parameters, Path.Combine(m_fixture.InstallDir, "Wizards", "Tests", "WizardModel.cs"));
             Assert.False(results.Errors.HasErrors);
             return parameters.OutputAssembly;
         }
