@@ -57,12 +57,13 @@ namespace Studio.Tests
             RepEditorSession.Pump();
         }
 
-        /// <summary>An item of the list renamed as a user does after F2 (Rename): the label's edit box ends with the new name, the rename confirmed.</summary>
+        /// <summary>An item of the list renamed as a user does: F2 (WM_KEYDOWN) opens the label's edit box, which ends with the new name, the rename confirmed.</summary>
         internal static void RenameItem(RepEditorSession s, string strItem, string strNewName)
         {
             s.SelectItem(strItem);
             ListViewItem item = ((ListViewRowset)s.List).SelectedItem;
-            item.BeginEdit();
+            Message key = Message.Create(s.List.Handle, 0x100, (System.IntPtr)Keys.F2, System.IntPtr.Zero);
+            s.List.PreProcessMessage(ref key);
             RepEditorSession.Pump();
             // the list's label editor (Mono keeps it in the list's item control)
             object itemControl = typeof(ListView).GetField("item_control", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(s.List);
@@ -73,6 +74,17 @@ namespace Studio.Tests
             s.AnswerYes();
             itemControl.GetType().GetMethod("EndEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(itemControl, new object[] { item });
             RepEditorSession.Pump();
+        }
+
+        [Fact]
+        public void AListNodeOfTheTreeShowsItsListUnderTheTree()
+        {
+            RepEditorSession.Run(false, s =>
+            {
+                s.SelectList("LISTVIEWCOL");
+                Assert.Same(s.Editor, s.List.FindForm());
+                Assert.True(s.List.Visible);
+            });
         }
 
         [Fact]
