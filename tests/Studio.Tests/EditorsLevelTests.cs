@@ -267,6 +267,8 @@ namespace Studio.Tests
                 RepEditorSession.Pump();
                 s.SelectItem("AMOUNT");
                 Drop(s, sales, 1);
+                // the move is committed: a rollback keeps it
+                s.Repo.App.DataConnection.Rollback();
                 Assert.Equal("SOLLAZO.SALES.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTCOL WHERE APPSYSTNAME='SOLLAZO' AND COLNAME='AMOUNT'"));
 
                 // the move read the tree again: its nodes are found anew

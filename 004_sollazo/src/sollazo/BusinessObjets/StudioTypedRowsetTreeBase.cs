@@ -358,8 +358,12 @@ namespace sollazo.BusinessObjets
             string strErr;
             bool bOK = SCUtil.MoveTo(Application, eComponentType, strSystem
                                 , strComponentName, strNewSectionPath, out strErr);
-            if (!bOK)
+            // the move is made without a commit: it is committed here, as a move between systems is
+            if (bOK)
+                Application.DataConnection.Commit();
+            else
             {
+                Application.DataConnection.Rollback();
                 ErrValidationInfos.SetError(strErr);
             }
             return bOK;
