@@ -260,11 +260,13 @@ namespace Studio.Tests
             Pump();
         }
 
-        /// <summary>New item: the key dialog gets the name in its field strKeyField and is confirmed.</summary>
-        public void New(string strKeyField, string strName)
+        /// <summary>New item: the key dialog (seen first by look) gets the name in its field strKeyField and is confirmed.</summary>
+        public void New(string strKeyField, string strName, Action<Form> look = null)
         {
             Answer(f =>
             {
+                if (look != null)
+                    look(f);
                 Type(f, strKeyField, strName);
                 Find<Button>(f, "butOk").PerformClick();
                 return true;

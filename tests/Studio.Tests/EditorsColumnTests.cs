@@ -20,6 +20,7 @@ namespace Studio.Tests
                 Assert.IsType<frmRepEditorChildColumn>(s.Child);
                 Assert.Equal("ACCESSCAT", s.Find<DalteRiaField>(s.Editor, "fldCOLNAMECASE").Text);
                 Assert.Equal("Name", s.Find<DalteRiaStat>(s.Editor, "staCOLNAMECASE").Text);
+                Assert.Equal("SOLLAZO|SOLLAZO.", s.Find<DalteRiaField>(s.Editor, "fldAPPSYSTNAME").Text + "|" + s.Find<DalteRiaField>(s.Editor, "fldSECTFULLPATH").Text);
 
                 s.Type(s.Editor, "fldCOLFULLNAME", "Access category");
                 s.Command("ItemSave");
@@ -34,8 +35,10 @@ namespace Studio.Tests
             RepEditorSession.Run(false, s =>
             {
                 s.SelectList("LISTVIEWCOL");
-                s.New("fldCOLNAMECASE", "Amount");
+                string strSections = null;
+                s.New("fldCOLNAMECASE", "Amount", f => strSections = string.Join(",", ((ComboBox)s.Find<DalteRiaField>(f, "fldSECTFULLPATH").Controls[0]).Items.Cast<object>()));
                 Assert.Equal("frmRepEditorChildColumnPK: New column", s.Dialogs.Last());
+                Assert.Equal("SOLLAZO.", strSections);
                 Assert.Equal("AMOUNT", s.Child.RowsetTree.RootRowset.Fields["COLNAME"].Value);
                 s.Type(s.Editor, "fldCOLTYPE", "Decimal");
                 s.Type(s.Editor, "fldCOLMAXSIZE", "10");

@@ -202,6 +202,9 @@ namespace sollazo
             // The system and section links work only when a column line is loaded.
             bool t_enabled = (m_column.rsColumn.LineCount != 0);       
             SCUtil.EnableControl( t_enabled, new object[] { staLinkAPPSYSTNAME, staLinkSECTFULLPATH } );
+            // The system and section lists are read again for this column's system.
+            fldAPPSYSTNAME.FieldDef.ReadChoiceList();
+            fldSECTFULLPATH.FieldDef.ReadChoiceList();
 			// Protection is set without changing values, so the loaded size and decimals are shown
 			// as stored.
 			this.ChangeFieldProtectionv(false);

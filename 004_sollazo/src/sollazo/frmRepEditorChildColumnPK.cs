@@ -33,6 +33,8 @@ namespace sollazo
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
+			// The section list is read again for the new column's system.
+			fldSECTFULLPATH.FieldDef.ReadChoiceList();
 		}
 
 
