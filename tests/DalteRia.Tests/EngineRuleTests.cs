@@ -76,6 +76,19 @@ namespace DalteRia.Tests
                 Assert.Equal(0, rs.FindValue(false, "GRPNAME", "SYSTMENUITEM", "QUNAME", "MITEMPOS"));
                 Assert.Equal(((int)FieldType.Integer).ToString(), rs.Fields["QUTYPE"].Value);
                 Assert.Equal(strType, rs.Fields["QUTYPE"].Value);
+
+                // a source column set: the join fills its fields again (emptied when no row joins), then FldAfterJoin
+                int iAfter = 0;
+                repo.App.FldAfterJoin += (o, e) => iAfter++;
+                rs.Fields["QUNAME"].Value = "NOSUCHFIELD";
+                Assert.Equal("", rs.Fields["QUTYPE"].Value);
+                rs.Fields["QUNAME"].Value = "MITEMPOS";
+                Assert.Equal(strType, rs.Fields["QUTYPE"].Value);
+                Assert.Equal(2, iAfter);
+                // a handler that makes the join itself skips the engine's
+                repo.App.FldBeforeJoin += (o, e) => e.EventState = EventState.SkipNativeAndCCBefore;
+                rs.Fields["QUNAME"].Value = "NOSUCHFIELD";
+                Assert.Equal(strType, rs.Fields["QUTYPE"].Value);
             }
         }
 

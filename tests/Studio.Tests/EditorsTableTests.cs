@@ -88,6 +88,8 @@ namespace Studio.Tests
                 Assert.Equal("Orders", s.ReadColumn("SELECT TABLENAMECASE FROM SYSTTABLE WHERE APPSYSTNAME='SOLLAZO' AND TABLENAME='ORDERS'"));
                 Assert.Equal("3", s.ReadColumn("SELECT COUNT(*) FROM SYSTTABLECOL WHERE APPSYSTNAME='SOLLAZO' AND TABLENAME='ORDERS'"));
                 Assert.Equal("10", s.ReadColumn("SELECT COLPOS FROM SYSTTABLECOL WHERE TABLENAME='ORDERS' AND COLNAME='APPSYSTNAME'"));
+                // each column shows the type and size of its column definition
+                Assert.Equal("VARCHAR(254)", s.ReadColumn("SELECT COLTYPEDESC FROM SYSTTABLECOL WHERE TABLENAME='ORDERS' AND COLNAME='APPSYSTNAME'"));
 
                 // the list shows the new table; opened again, it holds what was saved
                 s.SelectList("LISTVIEWCOL");

@@ -503,6 +503,48 @@ namespace DalteRia
                 FldChange(e.Field, e);
         }
 
+        /// <summary>
+        /// The native join of a field set: when its column is a source column of a join of its rowset's
+        /// spicing, the join's fields take the joined row's values (none when no row joins), as a read
+        /// gives them. FldBeforeJoin may skip it (SkipNativeAndCCBefore, Cancel); FldAfterJoin follows.
+        /// </summary>
+        internal void OnFldJoin(Field f, int iLine)
+        {
+            Rowset rs = f.Rowset;
+            foreach (JoinDefinition j in rs.RowsetDef.Spicing.JoinDefinitions)
+            {
+                if (!j.JoinColumns.Exists(c => string.Equals(c.SourceTableColumn, f.FieldDef.ColPhysName, StringComparison.OrdinalIgnoreCase)))
+                    continue;
+                FieldEventArgs e = new FieldEventArgs(f);
+                if (FldBeforeJoin != null)
+                    FldBeforeJoin(f, e);
+                if ((e.EventState & (EventState.SkipNativeAndCCBefore | EventState.Cancel)) == 0)
+                {
+                    // the line's values of the source columns, the field set giving its own
+                    List<string> conds = new List<string>(), cols = new List<string>();
+                    foreach (JoinColumns c in j.JoinColumns)
+                    {
+                        Field src = string.Equals(c.SourceTableColumn, f.FieldDef.ColPhysName, StringComparison.OrdinalIgnoreCase) ? f
+                            : new List<Field>(rs.Fields).Find(x => string.Equals(x.FieldDef.ColPhysName, c.SourceTableColumn, StringComparison.OrdinalIgnoreCase));
+                        conds.Add(j.Reference + "." + c.JoinTableColumn + "=" + BindValue(src == null ? null : src.GetValue(iLine, false)));
+                    }
+                    List<Field> dest = j.DestinationFields.ConvertAll(n => rs.Fields[n]).FindAll(x => x != null);
+                    dest.ForEach(x => cols.Add(j.Reference + "." + x.FieldDef.ColPhysName));
+                    SqlCursor cur;
+                    if (dest.Count > 0 && DataConnection.Execute("SELECT " + string.Join(", ", cols.ToArray()) + " FROM " + j.JoinTableName + " " + j.Reference
+                        + " WHERE " + string.Join(" AND ", conds.ToArray()), out cur) == 0)
+                        using (cur)
+                        {
+                            bool bFound = cur.Fetch() == 0;
+                            for (int i = 0; i < dest.Count; i++)
+                                dest[i].SetValue(iLine, false, SetFieldOpt.Normal, bFound ? cur.GetColumnValue(i) : null);
+                        }
+                }
+                if ((e.EventState & (EventState.SkipCCAfterMask | EventState.Cancel)) == 0 && FldAfterJoin != null)
+                    FldAfterJoin(f, new FieldEventArgs(f));
+            }
+        }
+
         /// <summary>Raised by the field controls when a typed answer is validated: before it is set, then after.</summary>
         internal void OnFldValidAns(bool bAfter, FieldEventArgs e)
         {

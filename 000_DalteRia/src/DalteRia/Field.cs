@@ -164,6 +164,7 @@ namespace DalteRia
                     return ErrorCode.errGeneralException;
                 }
                 app.OnFldChange(new FieldGenEventArgs(this, FldEvent.FLDEV_AFTERUPDATE, iLine));
+                app.OnFldJoin(this, iLine);
             }
             return ErrorCode.errNoError;
         }
