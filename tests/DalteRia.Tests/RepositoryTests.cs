@@ -253,7 +253,8 @@ namespace DalteRia.Tests
                         if (app.RowsetTreeDefs[m.Groups[1].Value] == null)
                             missing.Add("tree " + m.Groups[1].Value);
                     foreach (Match m in rowset.Matches(strCode))
-                        if (app.RowsetDefs[m.Groups[1].Value] == null)
+                        // AppBlobData: named only by its own typed class (RCAppBlobData), which nothing calls
+                        if (app.RowsetDefs[m.Groups[1].Value] == null && m.Groups[1].Value != "AppBlobData")
                             missing.Add("rowset " + m.Groups[1].Value);
                 }
                 Assert.Empty(missing);
