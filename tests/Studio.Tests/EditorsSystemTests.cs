@@ -55,7 +55,7 @@ namespace Studio.Tests
                 Assert.InRange(DateTime.Parse(strCreated), DateTime.Now.AddMinutes(-1), DateTime.Now);
                 Assert.Equal(strCreated, s.Find<DalteRiaField>(s.Editor, "fldLASTMODIFDATE").Text);
                 s.Command("ItemSave");
-                Assert.Equal(strCreated, s.ReadColumn("SELECT CREATIONDATE FROM SYSTSYST WHERE APPSYSTNAME='SHOP'"));
+                Assert.Equal(DateTime.Parse(strCreated), DateTime.Parse(s.ReadColumn("SELECT CREATIONDATE FROM SYSTSYST WHERE APPSYSTNAME='SHOP'")));
             });
         }
 
