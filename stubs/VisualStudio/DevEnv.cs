@@ -1,3 +1,5 @@
+// Stand-in for Visual Studio's devenv.exe (part of the Visual Studio stand-in, see Program.cs): the
+// /installvstemplates command the setup runs after copying templates.
 using System;
 using System.IO;
 using System.Linq;

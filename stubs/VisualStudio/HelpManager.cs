@@ -1,3 +1,5 @@
+// Stand-in for the Help Viewer's content managers HlpCtntMgr.exe (Help Viewer 2.x) and
+// HelpLibManager.exe (Help Library Manager 1.0), part of the Visual Studio stand-in (see Program.cs).
 using System;
 using System.IO;
 

@@ -1,3 +1,5 @@
+// Stand-in for the Visual Studio installer's instance store (part of the Visual Studio stand-in, see
+// Program.cs): each VS2017+ instance and its installed packages, as the Setup Configuration lists them.
 using System;
 using System.Collections.Generic;
 using System.IO;

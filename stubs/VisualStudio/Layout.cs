@@ -1,3 +1,5 @@
+// Stand-in for installed Visual Studio versions (part of the Visual Studio stand-in, see Program.cs):
+// their install folders, registry keys, help viewers and reg.exe, laid out by `VisualStudio.exe ROOT`.
 using System;
 using System.IO;
 using Microsoft.Win32;

@@ -1,3 +1,5 @@
+// Stand-in for Windows' reg.exe (part of the Visual Studio stand-in, see Program.cs): the IMPORT
+// command the setup runs on its .reg files.
 using System;
 using System.IO;
 using Microsoft.Win32;

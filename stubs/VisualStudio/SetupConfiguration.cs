@@ -1,3 +1,5 @@
+// Stand-in for Visual Studio's Setup Configuration COM server (Microsoft.VisualStudio.Setup.Configuration;
+// part of the Visual Studio stand-in, see Program.cs): the instances, their packages and their state.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,3 +1,5 @@
+// Stand-in for Visual Studio's VSIXInstaller.exe (part of the Visual Studio stand-in, see Program.cs):
+// installs and uninstalls extension packages.
 using System;
 using System.IO;
 using System.IO.Compression;
