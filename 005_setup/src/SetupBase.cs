@@ -468,6 +468,13 @@ namespace setup
                     strErrorMsg = process.StandardError.ReadToEnd();
                     strOutMsg = process.StandardOutput.ReadToEnd();
                     nCode = process.ExitCode;
+                    // A Linux exit status keeps the low 8 bits of a code (VSIXInstaller's 1001 comes
+                    // as 233): a tool's code that does not fit is then the last line it writes to
+                    // its error output.
+                    if (Environment.OSVersion.Platform == PlatformID.Unix
+                        && int.TryParse(strErrorMsg.Substring(strErrorMsg.TrimEnd().LastIndexOf('\n') + 1), out int nWholeCode)
+                        && (nWholeCode & 0xFF) == nCode)
+                        nCode = nWholeCode;
                     Log.LogDiag("Process return the exit code " + nCode);
                     if (strErrorMsg.Trim() != "")
                     {

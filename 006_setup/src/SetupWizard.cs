@@ -937,8 +937,8 @@ namespace setup
         }
 
         /// <summary>
-        /// Returns true only when the uninstall command exited with 0. A missing instance or
-        /// package returns false.
+        /// Returns true when the uninstall command exited with 0 or the package is not installed.
+        /// A missing instance returns false.
         /// </summary>
         private bool ExecuteVSIXUninstallPackage(string strPackageID, VSVersion eVersion, bool bSilent)
         {
@@ -955,6 +955,9 @@ namespace setup
                 List<VSSetupPackageReference> lstPackages = setupInstance.Packages;
                 // Matches on exact ID and a case-insensitive "vsix" type.
                 vsixPkg = lstPackages.Find(p => p.Id == strPackageID && p.Type.ToLower() == "vsix");
+                // A package that is not installed leaves nothing to remove: uninstalling stays
+                // idempotent, as for the add-in and the toolbox.
+                bErr = vsixPkg == null;
                 if (vsixPkg != null)
                 {
                     // Uninstall the VSIX package installed on this machine

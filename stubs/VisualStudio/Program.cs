@@ -26,7 +26,7 @@ namespace VisualStudio
                 case "devenv":
                     return DevEnv.Run(Path.GetDirectoryName(strExe), args);
                 case "vsixinstaller":
-                    return VSIXInstaller.Run(Path.GetDirectoryName(strExe), args);
+                    return GiveWholeCode(VSIXInstaller.Run(Path.GetDirectoryName(strExe), args));
                 case "hlpctntmgr":
                 case "helplibmanager":
                     return HelpManager.Run(Path.GetDirectoryName(strExe), args);
@@ -41,6 +41,18 @@ namespace VisualStudio
                     Layout.Create(Path.GetFullPath(args[0]));
                     return 0;
             }
+        }
+
+        /// <summary>
+        /// A Linux exit status keeps the low 8 bits of a code (1001 comes as 233): a code that does
+        /// not fit is also written, last, to the error output, where the setup takes it whole
+        /// (SetupBase.Execute), as the real tool's exit code reaches it on Windows.
+        /// </summary>
+        private static int GiveWholeCode(int nCode)
+        {
+            if ((nCode & ~0xFF) != 0)
+                Console.Error.WriteLine(nCode);
+            return nCode;
         }
 
         /// <summary>The value of a "/name:value" or "/name value" argument, or null.</summary>

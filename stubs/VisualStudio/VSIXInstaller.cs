@@ -11,8 +11,7 @@ namespace VisualStudio
     /// <summary>
     /// VSIXInstaller [/instanceIds:ID] [/admin] [/quiet] FILE | /uninstall:PACKAGEID: extracts the
     /// package into Common7\IDE\Extensions\&lt;id&gt; (1001 when already there) or removes it
-    /// (2003 when absent), and keeps the instance's package list up to date. (A Linux exit status
-    /// keeps the low 8 bits only: 1001 and 2003 reach the caller as 233 and 211.)
+    /// (2003 when absent), and keeps the instance's package list up to date.
     /// </summary>
     public static class VSIXInstaller
     {

@@ -81,6 +81,24 @@ namespace Setup.Tests
             Assert.False(File.Exists(strTemplate));
             Assert.False(Directory.Exists(strWizardKey));
             Assert.Empty(Directory.GetDirectories(strExtensions));
+            Assert.Equal(0, run.ExitCode);
+        }
+
+        [Fact]
+        public void InstallAndUninstallAgainSucceed()
+        {
+            string strPackage = SetupRun.VSFile("VS2015", "Common7", "IDE", "Extensions", "DalteRia.AddInVSIX.Elvirio.61328292-d09f-41fb-b626-48883c57a118");
+            var run = new SetupRun();
+
+            run.Run("-i", "-oW", "-tVS2015").Run("-i", "-oW", "-tVS2015");
+            Assert.Contains("Info - VS2015: Add-in VSIX package 'DalteRia.AddInV80.vsix' has been installed.", run.Output);
+            Assert.True(Directory.Exists(strPackage));
+            Assert.Equal(0, run.ExitCode);
+
+            run.Run("-u", "-oW", "-tVS2015").Run("-u", "-oW", "-tVS2015");
+            Assert.Contains("Warning - VS2015: The add-in was not registred", run.Output);
+            Assert.False(Directory.Exists(strPackage));
+            Assert.Equal(0, run.ExitCode);
         }
 
         [Fact]
