@@ -170,8 +170,7 @@ namespace setup
                 // as success.
                 if (eCharSetWidth == CharSetWidth.None)
                 {
-                    ptrKey.DeleteValue(strName, false);
-                    int i = 0;
+                    int i = GetStatus(() => ptrKey.DeleteValue(strName));
                     if (i == 0 || i == ERROR_FILE_NOT_FOUND)
                     {
                         Log.LogDiag("Registry key value '" + strName + "' removed.");
@@ -204,10 +203,22 @@ namespace setup
         /// </summary>
         private static int SetValue(RegistryKey key, string strName, string strValue)
         {
+            return GetStatus(() => key.SetValue(strName, strValue, RegistryValueKind.String));
+        }
+        /// <summary>
+        /// Runs a registry call; returns 0, ERROR_FILE_NOT_FOUND when the key or value does not
+        /// exist, or the error code.
+        /// </summary>
+        private static int GetStatus(Action registryCall)
+        {
             try
             {
-                key.SetValue(strName, strValue, RegistryValueKind.String);
+                registryCall();
                 return 0;
+            }
+            catch (ArgumentException)
+            {
+                return ERROR_FILE_NOT_FOUND;
             }
             catch (Exception ex)
             {
@@ -222,20 +233,7 @@ namespace setup
             bool status = false;
             int i = ERROR_FILE_NOT_FOUND;
             string strKey = DalteRiaRegistryKey;
-            try
-            {
-                LocalMachine64.DeleteSubKey(strKey);
-                i = 0;
-            }
-            catch (ArgumentException)
-            {
-                // The key does not exist.
-                i = ERROR_FILE_NOT_FOUND;
-            }
-            catch (Exception ex)
-            {
-                i = ex.HResult;
-            }
+            i = GetStatus(() => LocalMachine64.DeleteSubKey(strKey));
             if (i == 0)
             {
                 status = true;

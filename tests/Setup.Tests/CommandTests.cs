@@ -248,6 +248,8 @@ namespace Setup.Tests
             Assert.Contains("Rep++ character set = Unicode", run.Run("-wU").Run("-w").Output);
             Assert.Contains("Rep++ character set = Ansi", run.Run("-wA").Run("-w").Output);
             Assert.Contains("Rep++ character set = None", run.Run("-wD").Run("-w").Output);
+            // removing the value when it is already gone still succeeds
+            Assert.Contains(Done, run.Run("-wD").Output);
             Assert.Equal(0, run.ExitCode);
         }
 
