@@ -546,7 +546,7 @@ namespace setup
             // Cuts the path at the first "\bin\sd" found, ignoring case. For example,
             // C:\X\bin\sdwin32 becomes C:\X. With no match, the executable directory itself is
             // returned.
-            int nIndex = strExePath.IndexOf(@"\bin\sd", StringComparison.OrdinalIgnoreCase);
+            int nIndex = strExePath.IndexOf(@"\bin\sd".Replace('\\', Path.DirectorySeparatorChar), StringComparison.OrdinalIgnoreCase);
 
             strPath = nIndex == -1 ? strExePath : strExePath.Substring(0, nIndex);
             return strPath;

@@ -480,7 +480,7 @@ namespace setup {
             int     iIndex;
             string  strDalteRiaPath;
             
-			iIndex = strExePath.IndexOf("\\bin\\sd", StringComparison.OrdinalIgnoreCase);
+			iIndex = strExePath.IndexOf("\\bin\\sd".Replace('\\', Path.DirectorySeparatorChar), StringComparison.OrdinalIgnoreCase);
             
 			if (iIndex == -1)
             {

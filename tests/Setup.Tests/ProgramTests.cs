@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using Xunit;
 
@@ -33,6 +34,22 @@ namespace Setup.Tests
             Assert.Contains(strMessage, run.Output);
             Assert.Contains("    -i      Install", run.Output);
             Assert.Equal(1, run.ExitCode);
+        }
+
+        [Fact]
+        public void RunFromItsOwnFolderFindsTheInstallWithoutPath()
+        {
+            var run = new SetupRun();
+            string strExe = Path.Combine(run.BasePath, "bin", "sdnet", "setup.exe");
+            File.Copy(typeof(setup.SetupBase).Assembly.Location, strExe);
+
+            using (Process process = Process.Start(new ProcessStartInfo(strExe, "-w") { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                Assert.Contains("Rep++ character set = ", process.StandardOutput.ReadToEnd());
+                process.WaitForExit();
+                Assert.Equal(0, process.ExitCode);
+            }
+            Assert.True(File.Exists(Path.Combine(run.BasePath, "setup.log")));
         }
 
         [Fact]
