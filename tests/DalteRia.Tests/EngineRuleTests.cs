@@ -54,6 +54,7 @@ namespace DalteRia.Tests
                 Assert.Equal(typeof(RCMenuItem), factory.GetTypeAssociateWithRowsetDef(def));
                 factory.AddRowsetDef(def, null);
                 Assert.Equal(typeof(HighMenuItem), def.Rowsets.Create().GetType());
+                app.TypedInstance.Register(typeof(RCMenuItemLanguage).Assembly);
                 Assert.IsType<RCMenuItemLanguage>(app.RowsetDefs["SYSTMENUITEMTXT"].Rowsets.Create());
             }
         }

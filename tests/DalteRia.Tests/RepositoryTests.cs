@@ -221,7 +221,6 @@ namespace DalteRia.Tests
             {
                 Assert.Equal(0, repo.Login());
                 Application app = repo.App;
-                app.TypedInstance.RegisterAll(true);
                 System.Collections.Generic.List<string> failed = new System.Collections.Generic.List<string>();
                 foreach (RowsetTreeDef def in app.RowsetTreeDefs)
                     if (def.RowsetTrees.Create().ReadFromDb() != ErrorCode.errNoError)

@@ -1,10 +1,9 @@
-extern alias SetupUI;
 using System;
 using System.IO;
 using System.Reflection;
 using Microsoft.Win32;
 using Xunit;
-using UI = SetupUI::setup;
+using UI = setup;
 
 namespace Setup.Tests
 {
