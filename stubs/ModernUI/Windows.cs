@@ -1,7 +1,9 @@
 // Stand-in for FirstFloor.ModernUI (see Presentation.cs): windows, dialogs, tabs and navigation.
 using System;
+using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Markup;
 using FirstFloor.ModernUI.Presentation;
 using FirstFloor.ModernUI.Windows.Navigation;
@@ -40,13 +42,18 @@ namespace FirstFloor.ModernUI.Windows.Navigation
 
 namespace FirstFloor.ModernUI.Windows.Controls
 {
-    /// <summary>Loads the page of a relative XAML URI, telling the pages left and reached.</summary>
-    internal static class Navigator
+    /// <summary>
+    /// Shows the page of a relative XAML URI, made at its first visit and kept for the next ones,
+    /// telling the pages left and reached.
+    /// </summary>
+    internal class PageFrame : ContentControl
     {
-        public static bool Navigate(ContentControl host, Uri source)
+        private readonly Dictionary<Uri, object> m_pages = new Dictionary<Uri, object>();
+
+        public bool Navigate(Uri source)
         {
             var leaving = new NavigatingCancelEventArgs { Source = source };
-            IContent current = host.Content as IContent;
+            IContent current = Content as IContent;
             if (current != null)
             {
                 current.OnNavigatingFrom(leaving);
@@ -54,16 +61,42 @@ namespace FirstFloor.ModernUI.Windows.Controls
                     return false;
                 current.OnNavigatedFrom(new NavigationEventArgs { Source = source, Content = current });
             }
-            host.Content = source == null ? null : Application.LoadComponent(source);
-            (host.Content as IContent)?.OnNavigatedTo(new NavigationEventArgs { Source = source, Content = host.Content });
+            object page = null;
+            if (source != null && !m_pages.TryGetValue(source, out page))
+                m_pages[source] = page = Application.LoadComponent(source);
+            Content = page;
+            (page as IContent)?.OnNavigatedTo(new NavigationEventArgs { Source = source, Content = page });
             return true;
         }
     }
 
-    /// <summary>The main window: a menu of link groups over the page of ContentSource.</summary>
+    /// <summary>
+    /// The main window: a menu of its link groups, each opening its links, over the page of
+    /// ContentSource; a link shows the page it names.
+    /// </summary>
     public class ModernWindow : Window
     {
+        private readonly PageFrame m_frame = new PageFrame();
         private Uri m_contentSource;
+
+        public ModernWindow()
+        {
+            var style = new Style(typeof(MenuItem));
+            style.Setters.Add(new Setter(ItemsControl.ItemsSourceProperty, new Binding("Links")));
+            style.Setters.Add(new Setter(ItemsControl.DisplayMemberPathProperty, "DisplayName"));
+            var menu = new Menu { ItemsSource = MenuLinkGroups, DisplayMemberPath = "DisplayName", ItemContainerStyle = style };
+            menu.AddHandler(MenuItem.ClickEvent, new RoutedEventHandler((sender, e) =>
+            {
+                Link link = ((FrameworkElement)e.OriginalSource).DataContext as Link;
+                if (link != null)
+                    ContentSource = link.Source;
+            }));
+            var panel = new DockPanel();
+            DockPanel.SetDock(menu, Dock.Top);
+            panel.Children.Add(menu);
+            panel.Children.Add(m_frame);
+            Content = panel;
+        }
 
         public LinkGroupCollection MenuLinkGroups { get; } = new LinkGroupCollection();
 
@@ -72,7 +105,7 @@ namespace FirstFloor.ModernUI.Windows.Controls
             get { return m_contentSource; }
             set
             {
-                if (Navigator.Navigate(this, value))
+                if (value != m_contentSource && m_frame.Navigate(value))
                     m_contentSource = value;
             }
         }
@@ -93,12 +126,40 @@ namespace FirstFloor.ModernUI.Windows.Controls
         List
     }
 
-    /// <summary>Tabs: one link a tab, showing the page of SelectedSource.</summary>
+    /// <summary>
+    /// Tabs: its links in a row (Tab) or a column (List) beside the page of SelectedSource; a link
+    /// shows the page it names.
+    /// </summary>
     public class ModernTab : ContentControl
     {
+        private readonly ListBox m_lstLinks = new ListBox { DisplayMemberPath = "DisplayName", SelectedValuePath = "Source" };
+        private readonly PageFrame m_frame = new PageFrame();
+        private TabLayout m_layout;
         private Uri m_selectedSource;
 
-        public TabLayout Layout { get; set; }
+        public ModernTab()
+        {
+            m_lstLinks.ItemsSource = Links;
+            m_lstLinks.SelectionChanged += (sender, e) => SelectedSource = m_lstLinks.SelectedValue as Uri;
+            var panel = new DockPanel();
+            panel.Children.Add(m_lstLinks);
+            panel.Children.Add(m_frame);
+            Content = panel;
+            Layout = TabLayout.Tab;
+        }
+
+        public TabLayout Layout
+        {
+            get { return m_layout; }
+            set
+            {
+                m_layout = value;
+                var row = new FrameworkElementFactory(typeof(StackPanel));
+                row.SetValue(StackPanel.OrientationProperty, value == TabLayout.Tab ? Orientation.Horizontal : Orientation.Vertical);
+                m_lstLinks.ItemsPanel = new ItemsPanelTemplate(row);
+                DockPanel.SetDock(m_lstLinks, value == TabLayout.Tab ? Dock.Top : Dock.Left);
+            }
+        }
 
         public LinkCollection Links { get; } = new LinkCollection();
 
@@ -107,8 +168,9 @@ namespace FirstFloor.ModernUI.Windows.Controls
             get { return m_selectedSource; }
             set
             {
-                if (Navigator.Navigate(this, value))
+                if (value != m_selectedSource && m_frame.Navigate(value))
                     m_selectedSource = value;
+                m_lstLinks.SelectedValue = m_selectedSource;
             }
         }
     }
