@@ -59,7 +59,7 @@ namespace Tools.Tests
                             f.Close();
                 });
                 Assert.Equal(2, iStep);
-                Assert.Equal(new[] { "$SYSTEM,$ROOT.,COLORS" }, arrLists);
+                Assert.Equal(new[] { "COLORS,$SYSTEM,$ROOT." }, arrLists);
                 Assert.Equal("The colours", strDesc);
                 Assert.Equal("BACKCOLOR", strAttribute);
                 Assert.Equal("Back colour", strPrompt);

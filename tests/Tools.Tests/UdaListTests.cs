@@ -68,10 +68,13 @@ namespace Tools.Tests
             using (Repository rep = new Repository())
             {
                 bool bAsked = false;
+                string strShown = null;
                 List<string> rows = RunEditor(rep, editor =>
                 {
                     editor.CommandHolder.ExecuteCmd("ItemNew");
                     editor.CommandHolder.ExecuteCmd("ItemSave");
+                    // The list's name in its box and first in the list pane.
+                    strShown = ToolUi.Find<DalteRiaField>(editor, "fldATTRLSTNAME").Text + "," + ToolUi.Find<ListView>(editor, "listView1").Items[0].Text;
                 }, form =>
                 {
                     if (form is frmRepEditorChildUDAListPK && !bAsked)
@@ -84,6 +87,7 @@ namespace Tools.Tests
                     return Box(form, "OK");
                 }, "SELECT APPSYSTNAME, SECTFULLPATH, ATTRLSTNAME FROM USRDEFATTRLST");
                 Assert.Equal(new[] { "$SYSTEM,$ROOT.,SIZES" }, rows);
+                Assert.Equal("SIZES,SIZES", strShown);
             }
         }
 
@@ -98,6 +102,24 @@ namespace Tools.Tests
             DeltaTests.Exec(cnx, "INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME, FATHERSECT) VALUES (:S, :P, :N, :F)", ":S", "TST", ":P", "$ROOT.SALES.", ":N", "SALES", ":F", "$ROOT");
             cnx.Close();
             return rep;
+        }
+
+        [Fact]
+        public void TheAttributesToolbarRemovesAnAttributeAndAddsOneTheListSaves()
+        {
+            using (Repository rep = RepositoryWithAList())
+            {
+                List<string> rows = RunEditor(rep, editor =>
+                {
+                    ToolUi.Find<ListView>(editor, "listView1").Items[0].Selected = true;
+                    ToolStrip bar = ToolUi.Find<ToolStrip>(editor, "tbAttributes");
+                    bar.Items["butDelete"].PerformClick();
+                    bar.Items["butNew"].PerformClick();
+                    UdaEditorTests.Type(editor, "fldATTRNAME", "SIZE");
+                    editor.CommandHolder.ExecuteCmd("ItemSave");
+                }, form => Box(form, "OK"), "SELECT ATTRLSTNAME, ATTRNAME FROM USRDEFATTR");
+                Assert.Equal(new[] { "COLORS,SIZE" }, rows);
+            }
         }
 
         [Fact]

@@ -43,8 +43,8 @@ namespace DalteRia.Framework.Window
 
         private void AddButton(string strName, sdToolbarCmd eCmd, int iImageIndex)
         {
-            // disabled until a handler is set (AdjustStateSink)
-            ToolStripButton but = new ToolStripButton { Name = strName, Tag = ((int)eCmd).ToString(), ImageIndex = iImageIndex, Enabled = false, DisplayStyle = ToolStripItemDisplayStyle.Image, ToolTipText = strName.Substring(3) };
+            // disabled until a handler is set (AdjustStateSink); named too, for the image lists come empty
+            ToolStripButton but = new ToolStripButton { Name = strName, Tag = ((int)eCmd).ToString(), ImageIndex = iImageIndex, Enabled = false, DisplayStyle = ToolStripItemDisplayStyle.ImageAndText, Text = strName.Substring(3), ToolTipText = strName.Substring(3) };
             Items.Add(but);
         }
 

@@ -91,6 +91,9 @@ namespace DalteRia.Toolkit.FldControlUtil
                     // a definition and the delta's copy of it for the second source hold the lines of two sources, never the same line
                     if (def.Name == own.Name + DalteRia.Toolkit.Window.Ext.DeltaObject.Source2Suffix || own.Name == def.Name + DalteRia.Toolkit.Window.Ext.DeltaObject.Source2Suffix)
                         continue;
+                    // nor do two nodes of one rowset tree (a list and the sections using it, both on its table)
+                    if (own.ActiveRowset != null && own.ActiveRowset.RowsetTree != null && def.ActiveRowset.RowsetTree == own.ActiveRowset.RowsetTree)
+                        continue;
                     if (string.Equals(def.TableName, own.TableName, StringComparison.OrdinalIgnoreCase) && def.FieldDefs[fd.Name] != null)
                         best = def;
                 }
