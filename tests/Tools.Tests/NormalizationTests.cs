@@ -94,5 +94,54 @@ namespace Tools.Tests
                 Assert.Equal(new[] { "C1", "C4" }, Rows(cnx, "SELECT COLNAME FROM SYSTCOL WHERE APPSYSTNAME = :S ORDER BY COLNAME", ":S", "TST"));
             }
         }
+        [Fact]
+        public void TheNormalizationAfterTheUpdateWizardOnASystemListsTheColumnsOfItsRootSection()
+        {
+            using (Repository rep = new Repository())
+            {
+                // The system DEMO (first in the tree): its table T1 (C1, C2) in $ROOT.; the database's T1 lacks C2.
+                Connection cnx = rep.App.Connections.Open(rep.ConnectionName);
+                DeltaTests.Exec(cnx, "INSERT INTO SYSTSYST (APPSYSTNAME, SYSTLANGUE) VALUES (:S, 2)", ":S", "DEMO");
+                DeltaTests.Exec(cnx, "INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME) VALUES (:S, :P, :N)", ":S", "DEMO", ":P", "$ROOT.", ":N", "$ROOT");
+                DeltaTests.Exec(cnx, "INSERT INTO SYSTTABLE (APPSYSTNAME, TABLENAME, SECTFULLPATH) VALUES (:S, :T, :P)", ":S", "DEMO", ":T", "T1", ":P", "$ROOT.");
+                foreach (string strCol in new[] { "C1", "C2" })
+                {
+                    DeltaTests.Exec(cnx, "INSERT INTO SYSTCOL (APPSYSTNAME, COLNAME, SECTFULLPATH, COLTYPE, COLMAXSIZE) VALUES (:S, :C, :P, 1, 20)", ":S", "DEMO", ":C", strCol, ":P", "$ROOT.");
+                    DeltaTests.Exec(cnx, "INSERT INTO SYSTTABLECOL (APPSYSTNAME, TABLENAME, COLNAME, SECTFULLPATH, COLPOS) VALUES (:S, :T, :C, :P, :N)",
+                        ":S", "DEMO", ":T", "T1", ":C", strCol, ":P", "$ROOT.", ":N", strCol.Substring(1));
+                }
+                DeltaTests.Exec(cnx, "CREATE TABLE T1 (C1 VARCHAR(20))");
+                cnx.Close();
+                List<string> lstAsked = new List<string>();
+                string[] arrRepCols = null;
+                bool bStarted = false;
+                ToolUi.RunStudio(new[] { "/C:" + rep.ConnectionName, "/NOSPLASH", "/REPOSITORYEDITOR" }, forms =>
+                {
+                    sollazo.frmMultiRepEditor editor = forms.OfType<sollazo.frmMultiRepEditor>().FirstOrDefault();
+                    frmNormWiz wizard = forms.OfType<frmNormWiz>().FirstOrDefault();
+                    Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box != null)
+                    {
+                        lstAsked.Add(ToolUi.MessageOf(box));
+                        ToolUi.Answer(box, lstAsked.Count == 1 ? "Yes" : "No");
+                    }
+                    else if (wizard != null)
+                    {
+                        arrRepCols = ToolUi.Find<ListView>(wizard, "listViewColList").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                        wizard.Close();
+                    }
+                    else if (editor != null && !bStarted)
+                    {
+                        bStarted = true;
+                        ToolUi.Menu(editor, "Tools", "Wizards", "Database update wizard").PerformClick();
+                    }
+                    else
+                        foreach (Form f in forms.Reverse())
+                            f.Close();
+                });
+                Assert.Equal("Run the normalization wizard on the data connection?", lstAsked[0]);
+                Assert.Equal(new[] { "C1", "C2" }, arrRepCols);
+            }
+        }
     }
 }

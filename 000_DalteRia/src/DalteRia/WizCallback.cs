@@ -61,8 +61,9 @@ namespace DalteRia
                     changed.Add(strTable);
             }
             data.Commit();
+            // the section handed on is the system's root one when the whole system was updated
             if (WizardClosing != null)
-                WizardClosing(strSystem, strSectFullPath, string.Empty, string.Join(",", changed.ToArray()), data);
+                WizardClosing(strSystem, string.IsNullOrEmpty(strSectFullPath) ? "$ROOT." : strSectFullPath, string.Empty, string.Join(",", changed.ToArray()), data);
             return 0;
         }
 
