@@ -56,7 +56,7 @@ namespace Studio.Tests
                 s.SelectItem("ACCESSCAT");
                 string strListed = EditorsTableTests.DeleteCancelledInIntegrityDialog(s);
                 Assert.Equal("frmIntegrityColumn: The column cannot be deleted while these use it.", s.Dialogs.Last());
-                Assert.Equal("SOLLAZO. - ACCESSCAT", strListed);
+                Assert.Equal("SOLLAZO. - SYSTMENULIST,SOLLAZO. - ACCESSCAT", strListed);
                 Assert.Equal("ACCESSCAT", s.ReadColumn("SELECT COLNAME FROM SYSTCOL WHERE APPSYSTNAME='SOLLAZO' AND COLNAME='ACCESSCAT'"));
             });
         }

@@ -58,11 +58,7 @@ namespace Tools.Tests
         {
             using (Repository rep = new Repository())
             {
-                // The repository defines the tables the tree ACTION reads.
-                Connection cnx = rep.App.Connections.Open(rep.ConnectionName);
-                foreach (string strTable in new[] { "SYSTACTION", "SYSTACTIONTXT" })
-                    DeltaTests.Exec(cnx, "INSERT INTO SYSTTABLE (APPSYSTNAME, TABLENAME, SECTFULLPATH) VALUES (:S, :T, :P)", ":S", "SOLLAZO", ":T", strTable, ":P", "SOLLAZO.");
-                cnx.Close();
+                // The tree ACTION of the studio's own system, whose tables the shipped system defines.
                 int iStep = 0;
                 string strTitle = null, strNodes = null, strTables = null, strProperty = null;
                 ToolUi.RunStudio(new[] { "/C:" + rep.ConnectionName, "/NOSPLASH", "/REPOSITORYEDITOR" }, forms =>

@@ -539,6 +539,8 @@ namespace DalteRia.Framework.Window
         {
             ReadRowsetTree();
             AfterOpenV(OpenItemModeE.ITEM_OPEN_MODE_EDIT);
+            // read again, as an item opened, it is unchanged by what its editor fills in for display
+            RowsetTree.ResetState();
             DisplayFields();
         }
         #endregion
