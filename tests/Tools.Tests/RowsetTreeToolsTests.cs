@@ -28,17 +28,17 @@ namespace Tools.Tests
             return null;
         }
 
-        /// <summary>Steps 0 and 1: the rowset trees' list chosen, then the rowset tree ACTION opened in its editor (false past them).</summary>
-        private static bool OpenActionTree(frmMultiRepEditor editor, ref int iStep)
+        /// <summary>Steps 0 and 1: a list chosen (the rowset trees' by default), then its item opened in its editor (false past them).</summary>
+        private static bool OpenFromList(frmMultiRepEditor editor, ref int iStep, string strList = "LISTVIEWCARD", string strItem = "ACTION")
         {
             if (iStep > 1)
                 return false;
             if (++iStep == 1)
-                editor.TreeView.SelectedNode = FindList(editor.TreeView.Nodes, "LISTVIEWCARD");
+                editor.TreeView.SelectedNode = FindList(editor.TreeView.Nodes, strList);
             else
             {
                 ListViewRowset lv = (ListViewRowset)editor.SCTreeViewSBEditor.ListviewSB;
-                lv.SelectedItem = lv.Items.Cast<ListViewItem>().First(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == "ACTION"));
+                lv.SelectedItem = lv.Items.Cast<ListViewItem>().First(i => i.Text == strItem);
             }
             return true;
         }
@@ -78,7 +78,7 @@ namespace Tools.Tests
                         strProperty = Convert.ToString(((sollazo.ShowRowsetTree.ItemProperties)All(view).OfType<PropertyGrid>().Single(g => g.Name == "propertyGridNode").SelectedObject)[0].Value);
                         view.Close();
                     }
-                    else if (editor != null && OpenActionTree(editor, ref iStep))
+                    else if (editor != null && OpenFromList(editor, ref iStep))
                     {
                     }
                     else if (editor != null && iStep == 2)
@@ -127,7 +127,7 @@ namespace Tools.Tests
                         ToolUi.Find<TextBox>(sqlCmds, "textWhere").Text = "SYSTACTION.ACTIONCAT = 1";
                         ToolUi.Find<Button>(sqlCmds, "btnOK").PerformClick();
                     }
-                    else if (editor != null && OpenActionTree(editor, ref iStep))
+                    else if (editor != null && OpenFromList(editor, ref iStep))
                     {
                     }
                     else if (editor != null && iStep == 2)
@@ -150,6 +150,48 @@ namespace Tools.Tests
                 Assert.StartsWith("The rowset SYSTACTIONTXT repeats", strWarning);
                 Assert.Contains("SYSTACTION.ACTIONCAT = 1", NormalizationTests.Rows(rep.App.Connections.Open(rep.ConnectionName),
                     "SELECT DMLCMD FROM MODCARDGRP WHERE APPSYSTNAME = :S AND CARDNAME = :C AND GRPNAME = :G", ":S", "SOLLAZO", ":C", "ACTION", ":G", "SYSTACTION").Single());
+            }
+        }
+
+        [Fact]
+        public void TheSqlCommandsEditorOfARowsetOffersTheTablesOfItsSystemToJoin()
+        {
+            using (Repository rep = new Repository())
+            {
+                int iStep = 0;
+                string strSelect = null;
+                List<string> lstTables = null;
+                ToolUi.RunStudio(new[] { "/C:" + rep.ConnectionName, "/NOSPLASH", "/REPOSITORYEDITOR" }, forms =>
+                {
+                    frmMultiRepEditor editor = forms.OfType<frmMultiRepEditor>().FirstOrDefault();
+                    frmSqlCmdsEditor sqlCmds = forms.OfType<frmSqlCmdsEditor>().FirstOrDefault();
+                    Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box != null)
+                        throw new InvalidOperationException(box.Text + ": " + ToolUi.MessageOf(box));
+                    if (sqlCmds != null)
+                    {
+                        strSelect = ToolUi.Find<TextBox>(sqlCmds, "textPreviewSelectCmd").Text;
+                        lstTables = ((DataGridViewComboBoxColumn)ToolUi.Find<DataGridView>(sqlCmds, "gridJoin").Columns["colJoinJoinTable"]).Items.Cast<string>().ToList();
+                        ToolUi.Find<Button>(sqlCmds, "btnCancel").PerformClick();
+                    }
+                    else if (editor != null && OpenFromList(editor, ref iStep, "LISTVIEWGROUP", "SYSTMODULE"))
+                    {
+                    }
+                    else if (editor != null && iStep == 2)
+                    {
+                        // Info tab, "Modify the Sql Commands..."
+                        iStep = 3;
+                        TabPage info = ToolUi.Find<TabPage>(editor, "tabPageInfo");
+                        ((TabControl)info.Parent).SelectedTab = info;
+                        ToolUi.Find<Button>(editor, "btnSqlCmds").PerformClick();
+                    }
+                    else if (iStep == 3)
+                        foreach (Form f in forms)
+                            f.Close();
+                });
+                Assert.Equal(3, iStep);
+                Assert.StartsWith("SELECT SYSTMODULE.APPSYSTNAME AS APPSYSTNAME", strSelect);
+                Assert.Contains("SYSTACTION", lstTables);
             }
         }
     }

@@ -301,7 +301,7 @@ namespace sollazo {
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.gridJoin.DefaultCellStyle = dataGridViewCellStyle2;
-            this.gridJoin.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
+            this.gridJoin.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystrokeOrF2;
             this.gridJoin.Location = new System.Drawing.Point(10, 10);
             this.gridJoin.Name = "gridJoin";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -440,7 +440,7 @@ namespace sollazo {
             dataGridViewCellStyle6.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle6.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.gridOrderBy.DefaultCellStyle = dataGridViewCellStyle6;
-            this.gridOrderBy.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
+            this.gridOrderBy.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystrokeOrF2;
             this.gridOrderBy.Location = new System.Drawing.Point(10, 10);
             this.gridOrderBy.Name = "gridOrderBy";
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -549,7 +549,7 @@ namespace sollazo {
             dataGridViewCellStyle10.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle10.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.gridGroupBy.DefaultCellStyle = dataGridViewCellStyle10;
-            this.gridGroupBy.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
+            this.gridGroupBy.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystrokeOrF2;
             this.gridGroupBy.Location = new System.Drawing.Point(10, 10);
             this.gridGroupBy.Name = "gridGroupBy";
             dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -651,7 +651,7 @@ namespace sollazo {
             dataGridViewCellStyle13.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle13.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.gridComputedFields.DefaultCellStyle = dataGridViewCellStyle13;
-            this.gridComputedFields.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
+            this.gridComputedFields.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystrokeOrF2;
             this.gridComputedFields.Location = new System.Drawing.Point(10, 10);
             this.gridComputedFields.Name = "gridComputedFields";
             dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;

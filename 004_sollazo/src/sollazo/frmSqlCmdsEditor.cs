@@ -23,9 +23,10 @@ namespace sollazo {
         private frmRepEditorChild m_frmEditor;
         private HierarchyTranslator m_hierarchyTranslator;
         /// <summary>
-        /// Liste des tables accessibles
+        /// Liste des tables accessibles (none until Load reads them: the join grid enters its first
+        /// cell when it makes its handle, before Load)
         /// </summary>
-        private List<String> m_lstAccessibleTables;
+        private List<String> m_lstAccessibleTables = new List<String>();
         /// <summary>
         /// Permet d'empêcher certains traitements pendant le chargement de la grille
         /// </summary>
