@@ -73,6 +73,8 @@ namespace Tools.Tests
                         strTitle = view.Text;
                         strNodes = string.Join(",", All(view).OfType<sollazo.ShowRowsetTree.PanelItemRowsetTreeDefNode>().Select(p => p.Name));
                         strTables = string.Join(",", All(view).OfType<sollazo.ShowRowsetTree.PanelItemTable>().Select(p => p.Name));
+                        // An item painted draws its frame.
+                        All(view).OfType<sollazo.ShowRowsetTree.PanelItemTable>().First().Refresh();
                         // A node selected shows its properties (its name first).
                         All(view).OfType<sollazo.ShowRowsetTree.PanelItemRowsetTreeDefNode>().Single(p => p.Name == "SYSTACTIONTXT").Select();
                         strProperty = Convert.ToString(((sollazo.ShowRowsetTree.ItemProperties)All(view).OfType<PropertyGrid>().Single(g => g.Name == "propertyGridNode").SelectedObject)[0].Value);

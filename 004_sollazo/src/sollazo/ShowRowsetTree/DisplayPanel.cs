@@ -514,7 +514,9 @@ namespace sollazo.ShowRowsetTree
       tme.dwFlags = TME_HOVER;
 			tme.dwHoverTime = HOVER_DEFAULT;
 			tme.cbSize = (uint)Marshal.SizeOf(tme);
-			TrackMouseEvent(ref tme);
+			// a Windows call (Mono's user32 has none)
+			if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+				TrackMouseEvent(ref tme);
     }
 
     /// <summary>

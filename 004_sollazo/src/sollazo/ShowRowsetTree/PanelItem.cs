@@ -151,8 +151,10 @@ namespace sollazo.ShowRowsetTree
 			{
 				base.WndProc(ref msg);
 
-				IntPtr windowDc = GetWindowDC(msg.HWnd);
-				System.Drawing.Graphics graph = System.Drawing.Graphics.FromHdc(windowDc);
+				// Mono's windows have no window DC: there the frame is drawn on the window's area
+				bool bWindows = Environment.OSVersion.Platform == PlatformID.Win32NT;
+				IntPtr windowDc = bWindows ? GetWindowDC(msg.HWnd) : IntPtr.Zero;
+				System.Drawing.Graphics graph = bWindows ? System.Drawing.Graphics.FromHdc(windowDc) : System.Drawing.Graphics.FromHwnd(msg.HWnd);
 				int iWidth = this.Bounds.Width - 1;
 				int iHeight = this.Bounds.Height - 1;
 
@@ -164,7 +166,8 @@ namespace sollazo.ShowRowsetTree
 				graph.Dispose();
 
 				// The DC from GetWindowDC must be released, or each paint leaks one.
-				ReleaseDC(msg.HWnd, windowDc);
+				if (bWindows)
+					ReleaseDC(msg.HWnd, windowDc);
 				msg.Result = IntPtr.Zero;
 			}
 			else
