@@ -151,6 +151,8 @@ namespace sollazo
                     m_editorFactory.Dispose();
                     m_editorFactory = null;
                 }
+                // The wizard's event is the process's: an editor closed no longer offers the normalization.
+                WizCallback.WizardClosing -= new WizCallback.WizardEventHandler(OnWizardClosing);
                 if (components != null)
                 {
                     components.Dispose();
