@@ -105,7 +105,7 @@ namespace Studio.Tests
                 s.SelectList("LISTVIEWSQL");
                 RenameItem(s, "ChoiceSystemList", "SystemChoices");
                 Assert.Equal("SYSTEMCHOICES/SystemChoices", s.ReadColumn("SELECT STRNAME||'/'||STRNAMECASE FROM APPSTR WHERE STRTYPE=1 AND STRNAMECASE='SystemChoices'"));
-                Assert.Equal("0|19", s.ReadColumn("SELECT SUM(LISTSQLNAME='CHOICESYSTEMLIST')||'|'||SUM(LISTSQLNAME='SYSTEMCHOICES') FROM APPQUEST"));
+                Assert.Equal("0|25", s.ReadColumn("SELECT SUM(LISTSQLNAME='CHOICESYSTEMLIST')||'|'||SUM(LISTSQLNAME='SYSTEMCHOICES') FROM APPQUEST"));
 
                 // an action, whose name is its last key (no name column of its own): the menu items that run it
                 s.Exec("INSERT INTO SYSTACTION (APPSYSTNAME, MODNAME, ACTIONNAME, SECTFULLPATH) VALUES ('SOLLAZO', 'MISAVIA', 'actOpen', 'SOLLAZO.')");

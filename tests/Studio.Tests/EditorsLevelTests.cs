@@ -350,6 +350,52 @@ namespace Studio.Tests
             });
         }
 
+        /// <summary>The combos of the fields shown that offer no choice (but a text typed in none), or show none for the value their field holds.</summary>
+        private static void AddBlankCombos(Control root, string strWhere, List<string> lstBlank)
+        {
+            Func<Control, IEnumerable<Control>> controls = null;
+            controls = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(controls(x)));
+            foreach (DalteRiaField fld in controls(root).OfType<DalteRiaField>().Where(f => f.FieldDef != null && f.FieldDef.IsVisible && f.Controls.Count == 1 && f.Controls[0] is ComboBox))
+            {
+                ComboBox cbx = (ComboBox)fld.Controls[0];
+                string strValue = fld.FieldDef.Value ?? "";
+                if ((cbx.Items.Count == 0 && (strValue != "" || cbx.DropDownStyle == ComboBoxStyle.DropDownList)) || (strValue != "" && cbx.SelectedIndex < 0))
+                    lstBlank.Add(strWhere + " " + fld.Name);
+            }
+        }
+
+        /// <summary>
+        /// Every combo of the program, column, field, blob and chaining editors, of the key dialogs of columns, fields
+        /// and rowsets and of the field generator shows the value its field holds and offers its choices.
+        /// </summary>
+        [Fact]
+        public void EveryComboOfTheEditorsAndTheirDialogsShowsItsValueAndOffersItsChoices()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                s.Exec("INSERT INTO SYSTMENULIST (APPOWNSYSTNAME, SECTFULLPATH, MENUPROG, APPSYSTNAME, APPSUBSYSTNAME, MENUPOS, ACCESSCAT, MENU_ITEM_TYPE) VALUES ('SOLLAZO', 'SOLLAZO.', 'PRGMAIN', 'SOLLAZO', 'SOLLAZO.', 1, 0, 'P')");
+                s.Exec("INSERT INTO APPBLOB (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBNAMECASE, BLOBTYPE) VALUES ('SOLLAZO', 'MISAVIA', 'BLBLOGO', 2, 'SOLLAZO.', 'blbLogo', 1)");
+                List<string> lstBlank = new List<string>();
+                s.SelectNode("TREEPRG", "APPNAME", "MISAVIA");
+                AddBlankCombos(s.Editor, "TREEPRG", lstBlank);
+                foreach (string strList in new[] { "LISTVIEWCOL", "LISTVIEWFIELD", "LISTVIEWGROUP", "LISTVIEWBLOB", "LISTVIEWCHAINING" })
+                {
+                    s.SelectList(strList);
+                    AddBlankCombos(s.Editor, strList, lstBlank);
+                    if (strList == "LISTVIEWFIELD")
+                    {
+                        s.Answer(f => { AddBlankCombos(f, f.Name, lstBlank); return false; });
+                        s.Command("miGenerateField");
+                    }
+                    s.Answer(f => { AddBlankCombos(f, f.Name, lstBlank); return false; });
+                    s.Command("ItemNew");
+                }
+                Assert.Equal(new[] { "frmRepEditorChildColumnPK", "frmFieldGenerator", "frmRepEditorChildFieldPK", "frmRepEditorChildRowsetPK", "frmRepEditorChildBlobPK", "frmRepEditorChildChainPK" },
+                    s.Dialogs.Select(d => d.Split(':')[0]));
+                Assert.Empty(lstBlank);
+            });
+        }
+
         [Fact]
         public void AboutTellsTheSystemProgramUserAndConnection()
         {

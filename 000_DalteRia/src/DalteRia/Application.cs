@@ -418,13 +418,13 @@ namespace DalteRia
             return cl;
         }
 
-        /// <summary>A field's choice list: its choice text (an atom name or the list itself), or the rows of its SQL atom.</summary>
+        /// <summary>A field's choice list: its choice text (an atom name, "@" before it or not, or the list itself), or the rows of its SQL atom.</summary>
         internal ChoiceList BuildFieldChoiceList(FieldDef fd)
         {
             ChoiceList cl = CreateObj<ChoiceList>(ChoiceType.CHOICE_TYPE_STRING, fd);
             string strText = fd.m_data.ChoiceText;
             if (!string.IsNullOrEmpty(strText))
-                cl.List = IsAtomExist(strText) ? GetAtomText(strText) : strText;
+                cl.List = IsAtomExist(strText.TrimStart('@')) ? GetAtomText(strText.TrimStart('@')) : strText;
             else if (!string.IsNullOrEmpty(fd.m_data.ChoiceSqlName) && DataConnection != null)
             {
                 FieldEventArgs e = new FieldEventArgs(null);

@@ -97,6 +97,8 @@ namespace sollazo
 			m_app.FldChange += m_evFldChange;
 			fldAPPSYSTNAME.FieldDef.Value = appFilterValue;
 			fldSECTFULLPATHDEST.FieldDef.Value = sectionFilterValue;
+			// The destination sections are read again for this system.
+			fldSECTFULLPATHDEST.FieldDef.ReadChoiceList();
 			fldColOrphan.Checked = true;
 			// Fills the source section choices from the destination section, then defaults the
 			// source to the destination.

@@ -979,13 +979,14 @@ namespace sollazo
         //--------------------------------------------------------------------------
         private void BuildChoiceLists(bool bForce)
         {
-            // The column and SQL command lists are rebuilt only when forced or when the system or
-            // section differs from the values cached at the last build; the cache is updated after
-            // both lists are rebuilt.
+            // The column, SQL command and section lists are rebuilt only when forced or when the
+            // system or section differs from the values cached at the last build; the cache is
+            // updated after the lists are rebuilt.
             if (bForce || m_strColSystName != fldAPPSYSTNAME.FieldDef.Value || m_strColSectFullPath != fldSECTFULLPATH.FieldDef.Value)
             {
                 BuildColNameListv();
                 BuildListOfSqlCmds();
+                fldSECTFULLPATH.FieldDef.ReadChoiceList();
                 m_strColSystName = fldAPPSYSTNAME.FieldDef.Value;
                 m_strColSectFullPath = fldSECTFULLPATH.FieldDef.Value;
             }

@@ -97,6 +97,8 @@ namespace sollazo
 
             bool bHasLines = m_chainingMenu.rsChainingMenu.LineCount != 0;
             SCUtil.EnableControl(bHasLines, new object[] { staLinkAPPOWNSYSTNAME, staLinkSECTFULLPATH, staLinkMENUDESC });
+            // The section list is read again for this item's owner system.
+            fldSECTFULLPATH.FieldDef.ReadChoiceList();
 
             // A top-level editor with no father node always allows updates; a child one takes the
             // framework default.

@@ -16,6 +16,8 @@ namespace sollazo
 			: base( rs, "TITLE_NEW_FIELD" )
 		{
 			InitializeComponent();
+			// The section list is read again for the new field's system.
+			fldSectFullPath.FieldDef.ReadChoiceList();
 		}
 		protected override void Dispose( bool bDisposing )
 		{

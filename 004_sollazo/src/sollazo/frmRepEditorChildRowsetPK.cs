@@ -15,6 +15,9 @@ namespace sollazo
             : base(rs, "TITLE_NEW_GROUP")
         {
             InitializeComponent();
+            // The section and module lists are read again for the new rowset's system and section.
+            fldSectFullPath.FieldDef.ReadChoiceList();
+            fldModName.FieldDef.ReadChoiceList();
             // Fills the table list from the current application system and section, so
             // InitializeComponent must run first.
             frmRepEditorChildRowset.BuildTableListV(this.fldTableName.FieldDef, this.fldAppSystName.FieldDef.Value, this.fldSectFullPath.FieldDef.Value);
