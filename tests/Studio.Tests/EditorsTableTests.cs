@@ -28,14 +28,18 @@ namespace Studio.Tests
             RepEditorSession.Pump();
         }
 
-        /// <summary>The item's delete confirmed, then its integrity dialog cancelled (closed when it offers no Cancel): the references the dialog listed.</summary>
+        /// <summary>The item's delete confirmed, then its integrity dialog cancelled (closed when it offers no Cancel): the references the dialog listed (under its heading).</summary>
         internal static string DeleteCancelledInIntegrityDialog(RepEditorSession s)
         {
             string strListed = null;
             s.Answer(box => { box.DialogResult = DialogResult.Yes; return true; });
             s.Answer(dlg =>
             {
-                strListed = string.Join(",", dlg.Controls.Find("pnlMain", true)[0].Controls.OfType<ListBox>().SelectMany(l => l.Items.Cast<object>()));
+                // the heading as laid out once shown
+                Control lblHeading = dlg.Controls.Find("lblIntegMessage", true)[0];
+                lblHeading.Parent.PerformLayout();
+                strListed = (lblHeading.Height > 0 ? "" : "(no heading) ")
+                    + string.Join(",", dlg.Controls.Find("pnlMain", true)[0].Controls.OfType<ListBox>().SelectMany(l => l.Items.Cast<object>()));
                 Control[] arrCancel = dlg.Controls.Find("butCancel", true);
                 if (arrCancel.Length == 1)
                     ((Button)arrCancel[0]).PerformClick();

@@ -516,7 +516,7 @@ namespace sollazo
 			// the group height so no blank area remains.
 			if(IntegrityFoundCount == 1)
 			{
-				grpOptions.Visible = false;
+				pnlOptions.Visible = false;
 				int nModify = grpOptions.Height;
 				// For example, with a group height of 72 the top panel goes from 112 to 40.
 				pnlTop.Height -= nModify;
