@@ -558,19 +558,24 @@ namespace Studio.Tests
             });
         }
 
-        [Fact]
-        public void MessageOpensOnItsLanguageTextAndAnEditIsSaved()
+        [Theory]
+        [InlineData("LISTVIEWMESSAGE", 3, "$ANSRE", "ADD_COL_TO_TABLE", "Add a column to the table")]
+        [InlineData("LISTVIEWERROR", 2, "$RAD", "Ask_CreateChainMenu_Prg", "Create the program's entry in the chaining menu?")]
+        public void MessageOpensOnItsLanguageTextAndAnEditIsSaved(string strList, int iType, string strFirst, string strOther, string strOtherText)
         {
             RepEditorSession.Run(true, s =>
             {
-                s.SelectList("LISTVIEWMESSAGE");
-                // the list opens on its first message
+                s.SelectList(strList);
+                // the list opens on its first message (or error); another one of the list opens on its own text
                 frmRepEditorChildMessage child = Assert.IsType<frmRepEditorChildMessage>(s.Child);
-                Assert.Equal("A value is required.", s.Find<DalteRiaField>(s.Editor, "fldSTRDESC").Text);
+                Assert.Equal(s.ReadColumn("SELECT STRDESC FROM APPSTR WHERE STRNAME='" + strFirst + "' AND STRTYPE=" + iType), s.Find<DalteRiaField>(s.Editor, "fldSTRDESC").Text);
+                s.SelectItem(strOther);
+                Assert.Equal(strOtherText, s.Find<DalteRiaField>(s.Editor, "fldSTRDESC").Text);
+                s.SelectItem(strFirst);
                 s.Type(s.Editor, "fldSTRDESC", "A value is required!");
                 s.Command("ItemSave");
                 Assert.False(child.IsDirtyB());
-                Assert.Equal("A value is required!", s.ReadColumn("SELECT STRDESC FROM APPSTR WHERE STRNAME='$ANSRE' AND LANGUE=2"));
+                Assert.Equal("A value is required!", s.ReadColumn("SELECT STRDESC FROM APPSTR WHERE STRNAME='" + strFirst + "' AND LANGUE=2"));
             });
         }
     }

@@ -15,6 +15,8 @@ namespace DalteRia
         private readonly RowsetTreeDef m_def;
         private readonly Rowset m_root;
         private readonly Dictionary<RowsetTreeDefNode, Rowset> m_orphans = new Dictionary<RowsetTreeDefNode, Rowset>();
+        /// <summary>The key values of the read by primary key under way (its select's ":KEYn").</summary>
+        private string[] m_arrReadKeys;
 
         public RowsetTree(IntPtr pobj) : base(pobj)
         {
@@ -101,7 +103,7 @@ namespace DalteRia
             if (m_root == null)
                 return ErrorCode.errGeneralException;
             m_app.OnDbBeforeReadRowsetTree(new RowsetTreeEventArgs(this));
-            ErrorCode err = DbIo.ReadTree(m_root, bAppend);
+            ErrorCode err = DbIo.ReadTree(m_root, bAppend, m_arrReadKeys);
             if (err == ErrorCode.errNoError)
                 RaiseAfterRead();
             return err;
@@ -122,6 +124,12 @@ namespace DalteRia
         /// <summary>Reads the root line whose key equals the values (a null value: any), with its children.</summary>
         public ErrorResult ReadFromDbUsingPrimaryKey(string[] arrKey, bool bSelectChild)
         {
+            return ReadFromDbUsingPrimaryKey(arrKey, bSelectChild, false);
+        }
+
+        /// <summary>As above; bOwnRead: through the tree's own read (ReadItemCore), as an editor reads its item.</summary>
+        internal ErrorResult ReadFromDbUsingPrimaryKey(string[] arrKey, bool bSelectChild, bool bOwnRead)
+        {
             RowsetTreeDefNode root = m_def.Root;
             string strSaveWhere = root.GetSelectSqlWhere();
             List<FieldDef> keys = root.RowsetDef.KeyFields();
@@ -132,17 +140,25 @@ namespace DalteRia
             try
             {
                 root.SetSelectSqlWhere(conds.Count == 0 ? string.Empty : "WHERE " + string.Join(" AND ", conds.ToArray()));
-                ErrorCode err = DbIo.ReadTree(m_root, false, arrKey);
+                m_arrReadKeys = arrKey;
+                ErrorCode err = bOwnRead ? ReadItemCore() : DbIo.ReadTree(m_root, false, arrKey);
                 if (err == ErrorCode.errNoError && m_root.LineCount > 0)
                     m_root.SelectLine(0, bSelectChild, false);
-                if (err == ErrorCode.errNoError)
+                if (err == ErrorCode.errNoError && !bOwnRead)
                     RaiseAfterRead();
                 return err != ErrorCode.errNoError ? err : m_root.LineCount > 0 ? ErrorCode.errNoError : ErrorCode.NotFound;
             }
             finally
             {
+                m_arrReadKeys = null;
                 root.SetSelectSqlWhere(strSaveWhere);
             }
+        }
+
+        /// <summary>The read of an editor's item (a typed tree reads through its ReadFromDb(bool), as it reads itself).</summary>
+        internal virtual ErrorCode ReadItemCore()
+        {
+            return DoReadFromDb(false);
         }
 
         /// <summary>

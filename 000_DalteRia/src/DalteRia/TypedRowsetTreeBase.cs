@@ -52,6 +52,11 @@ namespace DalteRia
             return (ErrorCode)(bAppend ? ReadFromDb(true) : ReadFromDb());
         }
 
+        internal override ErrorCode ReadItemCore()
+        {
+            return (ErrorCode)ReadFromDb(false);
+        }
+
         internal override ErrorCode UpdateToDbCore(bool bDispErr, bool bLineOnly)
         {
             return (ErrorCode)(bLineOnly ? UpdateLineToDb(bDispErr) : UpdateToDb(bDispErr));

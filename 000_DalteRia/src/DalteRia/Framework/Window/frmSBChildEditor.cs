@@ -268,7 +268,7 @@ namespace DalteRia.Framework.Window
                     Field f = rsSB.Fields[fd.Name];
                     keys.Add(f == null ? string.Empty : f.GetValue(rsSB.CurrentLine, false));
                 }
-                RowsetTree.ReadFromDbUsingPrimaryKey(keys.ToArray(), true);
+                RowsetTree.ReadFromDbUsingPrimaryKey(keys.ToArray(), true, true);
             }
             m_rowsetTreeDefHandler.RowsetTree = RowsetTree;
             m_rowsetTreeDefHandler.KeepUndo();
