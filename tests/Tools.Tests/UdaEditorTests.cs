@@ -26,12 +26,13 @@ namespace Tools.Tests
                 foreach (string strSystem in new[] { "$SYSTEM", "SOLLAZO" })
                     DeltaTests.Exec(cnx, "INSERT INTO USRDEFATTRLST (APPSYSTNAME, SECTFULLPATH, ATTRLSTNAME, ATTRLSTSDESC) VALUES (:S, :P, :L, :D)",
                         ":S", strSystem, ":P", strSystem == "SOLLAZO" ? "SOLLAZO." : "$ROOT.", ":L", "COLORS", ":D", "The colours");
-                DeltaTests.Exec(cnx, "INSERT INTO USRDEFATTR (APPSYSTNAME, SECTFULLPATH, ATTRLSTNAME, ATTRNAME, ATTRPROMPT) VALUES (:S, :P, :L, :A, :T)",
+                // a text attribute of the fields, in an edit box
+                DeltaTests.Exec(cnx, "INSERT INTO USRDEFATTR (APPSYSTNAME, SECTFULLPATH, ATTRLSTNAME, ATTRNAME, ATTRPROMPT, ATTRCAT, ATTRTYPE, ATTRCTLTYPE) VALUES (:S, :P, :L, :A, :T, 1, 8, 10)",
                     ":S", "$SYSTEM", ":P", "$ROOT.", ":L", "COLORS", ":A", "BACKCOLOR", ":T", "Back colour");
                 cnx.Close();
                 int iStep = 0;
                 string[] arrLists = null;
-                string strDesc = null, strAttribute = null, strPrompt = null;
+                string strDesc = null, strAttribute = null, strPrompt = null, strCombos = null;
                 ToolUi.RunStudio(new[] { "/C:" + rep.ConnectionName, "/NOSPLASH", "/UDAEDITOR" }, forms =>
                 {
                     frmUDAEditor editor = forms.OfType<frmUDAEditor>().FirstOrDefault();
@@ -52,6 +53,9 @@ namespace Tools.Tests
                         strDesc = ToolUi.Find<DalteRiaField>(editor, "fldATTRLSTSDESC").Text;
                         strAttribute = ToolUi.Find<DalteRiaField>(editor, "fldATTRNAME").Text;
                         strPrompt = ToolUi.Find<DalteRiaField>(editor, "fldATTRPROMPT").Text;
+                        // the category, type and control type lists: the saved choice and the count of choices offered
+                        strCombos = string.Join(",", new[] { "fldATTRCAT", "fldATTRTYPE", "fldCTLTYPE" }.Select(n => editor.Controls.Find(n, true).Single())
+                            .Select(c => c.Text + ":" + (c as ComboBox ?? c.Controls.OfType<ComboBox>().Single()).Items.Count));
                         editor.Close();
                     }
                     else if (iStep == 2)
@@ -63,6 +67,7 @@ namespace Tools.Tests
                 Assert.Equal("The colours", strDesc);
                 Assert.Equal("BACKCOLOR", strAttribute);
                 Assert.Equal("Back colour", strPrompt);
+                Assert.Equal("Field:6,Text:35,Edit text:10", strCombos);
             }
         }
     }
