@@ -28,6 +28,9 @@ namespace Studio.Tests
                 Assert.IsType<frmRepEditorChildRowset>(s.Child);
                 Assert.False(s.Child.IsDirtyB());
                 Assert.Equal("ADDMODULE", s.Find<DalteRiaField>(s.Editor, "fldROWSETNAMECASE").Text);
+                // its field options and buttons read in English, in the hierarchy's terms
+                Assert.Equal("Field outside the rowset", s.Find<CheckBox>(s.Editor, "fldCBFldOutOfRowset").Text);
+                Assert.Equal("Properties...", s.Find<Button>(s.Editor, "butInfo").Text);
                 Assert.Equal(s.ReadColumn("SELECT GROUP_CONCAT(QUNAME) FROM (SELECT QUNAME FROM APPQUEST WHERE APPSYSTNAME='SOLLAZO' AND MODNAME='MISAVIA' AND GRPNAME='ADDMODULE' ORDER BY QUINDEX, QUNAME)"), string.Join(",", FieldList(s)));
 
                 s.Type(s.Editor, "fldROWSETSDESC", "Modules to add");
