@@ -101,9 +101,15 @@ namespace Studio.Tests
         {
             RepEditorSession.Run(true, s =>
             {
+                s.Exec("INSERT INTO SYSTACTION (APPSYSTNAME, MODNAME, ACTIONNAME, SECTFULLPATH) VALUES ('SOLLAZO', 'MISAVIA', 'actOpen', 'SOLLAZO.')");
                 s.SelectList("LISTVIEWMENUITEM");
                 s.New("fldMITEMNAME", "miOpen");
                 Assert.IsType<frmRepEditorChildMenuItems>(s.Child);
+                // the action list, entered, offers the action of the item's module (global, as MISAVIA is) once
+                DalteRiaField fldAction = s.Find<DalteRiaField>(s.Editor, "fldACTIONNAME");
+                fldAction.Focus();
+                RepEditorSession.Pump();
+                Assert.Equal("actOpen", fldAction.FieldDef.ChoiceList.List);
                 s.Command("ItemSave");
                 Assert.False(s.Child.IsDirtyB());
                 Assert.Equal("2", s.ReadColumn("SELECT LANGUE FROM SYSTMITEMTXT WHERE UPPER(MITEMNAME)='MIOPEN'"));

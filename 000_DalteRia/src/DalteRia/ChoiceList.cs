@@ -163,7 +163,7 @@ namespace DalteRia
             return 0;
         }
 
-        /// <summary>Merges another list: append, append what is missing, remove what the other holds, and sorted variants.</summary>
+        /// <summary>Merges another list: append what is missing (then sort, but for the appending merges), or remove what the other holds.</summary>
         public int MergeFrom(MergeTypeWithSort eType, ChoiceList other)
         {
             switch (eType)
@@ -171,15 +171,11 @@ namespace DalteRia
                 case MergeTypeWithSort.RemoveFromListByToList:
                     m_choices.RemoveAll(c => other.FindCode(c.Code) >= 0);
                     return 0;
-                case MergeTypeWithSort.APPEND_MERGE:
-                    foreach (Choice c in other.m_choices)
-                        m_choices.Add(new Choice { Code = c.Code, Value = c.Value, Desc = c.Desc });
-                    return 0;
                 default:
                     foreach (Choice c in other.m_choices)
                         if (FindCode(c.Code) < 0)
                             m_choices.Add(new Choice { Code = c.Code, Value = c.Value, Desc = c.Desc });
-                    if (eType != MergeTypeWithSort.AppendUniqueToList)
+                    if (eType != MergeTypeWithSort.AppendUniqueToList && eType != MergeTypeWithSort.APPEND_MERGE)
                         Sort(ChoiceSortBy.BY_VALUE, true);
                     return 0;
             }
