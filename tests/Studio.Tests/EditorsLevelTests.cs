@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DalteRia;
 using DalteRia.Framework.Window;
@@ -348,6 +350,97 @@ namespace Studio.Tests
                 s.Command("miCompareSystem");
                 Assert.Equal(new[] { "...", "...", ">", "<", "Auto" }, arrTexts);
             });
+        }
+
+        /// <summary>The French words of the forms' designer texts, which their text atoms replace with English ones.</summary>
+        private static readonly Regex s_french = new Regex(@"[\u00C0-\u00FF]|\b(de|des|du|la|le|les|un|une|par|sans|avec|ou|en|Valider|Langue|Ajouter|Enlever|Rapports|Aide|Vider|Invalider|Laisser|Casse|Mosaique|Positionnement|Actualiser|Annuler|Composants|Remplacer|Configurer|Recherche|globales|Comparaison)\b|\b[dl]'\w");
+
+        /// <summary>
+        /// The texts under root that read French (labels, buttons, check boxes, groups, tabs, tool strip and context menu
+        /// items, the form's own context menus included, and their tooltips, list and grid column headers), and the blank
+        /// headers over a grid's column of values.
+        /// </summary>
+        private static void AddFrenchTexts(Control root, Form form, string strWhere, List<string> lstFound)
+        {
+            Func<Control, IEnumerable<Control>> controls = null;
+            controls = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(controls(x)));
+            List<ContextMenuStrip> lstMenus = new List<ContextMenuStrip>();
+            for (Type t = form.GetType(); t != typeof(Form); t = t.BaseType)
+                lstMenus.AddRange(t.GetFields(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.NonPublic).Select(fi => fi.GetValue(form)).OfType<ContextMenuStrip>());
+            foreach (Control c in new[] { root }.Concat(controls(root)).Concat(lstMenus))
+            {
+                List<string> lstTexts = new List<string>();
+                if (c is Label || c is ButtonBase || c is GroupBox || c is TabPage)
+                    lstTexts.Add(c.Text);
+                foreach (ToolStrip strip in new[] { c as ToolStrip, c.ContextMenuStrip }.Where(t => t != null))
+                    lstTexts.AddRange(strip.Items.Cast<ToolStripItem>().SelectMany(i => new[] { i.Text, i.ToolTipText }));
+                if (c is ListView)
+                    lstTexts.AddRange(((ListView)c).Columns.Cast<ColumnHeader>().Select(h => h.Text));
+                foreach (DataGridViewColumn col in (c as DataGridView)?.Columns.Cast<DataGridViewColumn>() ?? Enumerable.Empty<DataGridViewColumn>())
+                {
+                    lstTexts.Add(col.ToolTipText);
+                    if (col.Visible && !(col is DataGridViewButtonColumn) && !(col is DataGridViewImageColumn))
+                        lstTexts.Add(string.IsNullOrEmpty(col.HeaderText) ? "(blank header)" : col.HeaderText);
+                }
+                lstFound.AddRange(lstTexts.Where(t => t != null && (t == "(blank header)" || s_french.IsMatch(t))).Select(t => strWhere + " " + c.Name + ": " + t));
+            }
+        }
+
+        /// <summary>
+        /// No editor of an item, of either mode, shows a French designer text or a blank column header where its text atom
+        /// gives the English one; nor do the key dialogs, the rowset's SQL commands editor and the compare dialog.
+        /// </summary>
+        [Fact]
+        public void EveryEditorAndItsDialogsShowTheirTextsInEnglish()
+        {
+            List<string> lstFrench = new List<string>();
+            RepEditorSession.Run(true, s =>
+            {
+                s.Exec("INSERT INTO SYSTMENULIST (APPOWNSYSTNAME, SECTFULLPATH, MENUPROG, APPSYSTNAME, APPSUBSYSTNAME, MENUPOS, ACCESSCAT, MENU_ITEM_TYPE) VALUES ('SOLLAZO', 'SOLLAZO.', 'PRGMAIN', 'SOLLAZO', 'SOLLAZO.', 1, 0, 'P')");
+                s.Exec("INSERT INTO APPBLOB (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBNAMECASE, BLOBTYPE) VALUES ('SOLLAZO', 'MISAVIA', 'BLBLOGO', 2, 'SOLLAZO.', 'blbLogo', 1)");
+                s.Exec("INSERT INTO SYSTACTION (APPSYSTNAME, MODNAME, ACTIONNAME, SECTFULLPATH) VALUES ('SOLLAZO', 'MISAVIA', 'actOpen', 'SOLLAZO.')");
+                s.Exec("INSERT INTO SYSTMITEM (APPSYSTNAME, MODNAME, MITEMNAME, SECTFULLPATH, ACTIONNAME) VALUES ('SOLLAZO', 'MISAVIA', 'miOpen', 'SOLLAZO.', 'actOpen')");
+                s.Exec("INSERT INTO APPMACRO (APPSYSTNAME, APPNAME, MACROUNIQUENAME, SECTFULLPATH, MACROTYPE) VALUES ('SOLLAZO', 'MISAVIA', 'macOne', 'SOLLAZO.', 2)");
+                s.Exec("INSERT INTO MODGRP (APPSYSTNAME, MODNAME, GRPNAME, SECTFULLPATH, GRPNAMECASE) VALUES ('SOLLAZO', 'MISAVIA', 'FRMONE', 'SOLLAZO.', 'frmOne')");
+                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, SECTFULLPATH, MODNAME, LANGUE, STRNAME, STRNAMECASE, STRTYPE, STRDESC) VALUES ('SOLLAZO', 'SOLLAZO.', 'MISAVIA', 2, 'SCRMAIN', 'scrMain', 4, 'x = 1')");
+                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, SECTFULLPATH, MODNAME, LANGUE, STRNAME, STRNAMECASE, STRTYPE, STRDESC) VALUES ('SOLLAZO', 'SOLLAZO.', 'MISAVIA', 2, 'MSCRMAIN', 'mscrMain', 5, 'x = 1')");
+                s.Command("ResetFilter");
+                foreach (string[] arrNode in new[] { new[] { "TREESYS", "APPSYSTNAME", "SOLLAZO" }, new[] { "TREESECT", "SECTFULLPATH", "SOLLAZO." }, new[] { "TREEPRG", "APPNAME", "MISAVIA" }, new[] { "TREEMOD", "MODNAME", "MISAVIA" } })
+                {
+                    s.SelectNode(arrNode[0], arrNode[1], arrNode[2]);
+                    AddFrenchTexts(s.Editor, s.Child, arrNode[0], lstFrench);
+                }
+                foreach (string strList in new[] { "LISTVIEWTABLE", "LISTVIEWCOL", "LISTVIEWFIELD", "LISTVIEWGROUP", "LISTVIEWCARD", "LISTVIEWSQL", "LISTVIEWMESSAGE", "LISTVIEWERROR", "LISTVIEWSCRIPT",
+                    "LISTVIEWMSCRIPT", "LISTVIEWBLOB", "LISTVIEWACTION", "LISTVIEWMENUITEM", "LISTVIEWCHAINING", "LISTVIEWMACRO", "LISTVIEWFORM" })
+                {
+                    s.SelectList(strList);
+                    AddFrenchTexts(s.Editor, s.Child, strList, lstFrench);
+                    s.Answer(f => { AddFrenchTexts(f, f, f.Name, lstFrench); return false; });
+                    s.Command("ItemNew");
+                }
+
+                // the SQL commands editor of a rowset of a table
+                s.SelectList("LISTVIEWGROUP");
+                s.Answer(f => { AddFrenchTexts(f, f, f.Name, lstFrench); return false; });
+                s.SelectItem("SYSTAPP");
+                Button btnSqlCmds = s.Find<Button>(s.Editor, "btnSqlCmds");
+                ((TabControl)btnSqlCmds.Parent.Parent).SelectedTab = (TabPage)btnSqlCmds.Parent;
+                btnSqlCmds.PerformClick();
+                RepEditorSession.Pump();
+
+                s.SelectNode("TREESYS", "APPSYSTNAME", "SOLLAZO");
+                s.Answer(f => { AddFrenchTexts(f, f, f.Name, lstFrench); return false; });
+                s.Command("miCompareSystem");
+                Assert.Equal(new[] { "frmSqlCmdsEditor", "frmDeltaParameters" }, s.Dialogs.Skip(s.Dialogs.Count - 2).Select(d => d.Split(':')[0]));
+            });
+            // the HTML files, in the data mode
+            RepEditorSession.Run(false, s =>
+            {
+                s.Exec("INSERT INTO MODHTMLFILE (APPSYSTNAME, MODNAME, HTMLFILENAMEUC, SECTFULLPATH, HTMLFILENAME, HTMLOPT) VALUES ('SOLLAZO', 'MISAVIA', 'page.htm', 'SOLLAZO.', 'page.htm', 0)");
+                s.SelectList("LISTVIEWHTMLFILE");
+                AddFrenchTexts(s.Editor, s.Child, "LISTVIEWHTMLFILE", lstFrench);
+            });
+            Assert.True(lstFrench.Count == 0, string.Join("\n", lstFrench));
         }
 
         /// <summary>The combos of the fields shown that offer no choice (but a text typed in none), or show none for the value their field holds.</summary>
