@@ -103,6 +103,28 @@ namespace Studio.Tests
         }
 
         [Fact]
+        public void ASavedColumnDeletedInTheToolBarGivesWayToTheNextOneAndTheLastOneToNone()
+        {
+            RepEditorSession.Run(false, s =>
+            {
+                NewTable(s, "Orders", "APPSYSTNAME", "TABLENAME", "COLNAME");
+                s.Command("ItemSave");
+                DalteRia.Framework.Window.RowsetTreeDefNodeToolbar bar = s.Find<DalteRia.Framework.Window.RowsetTreeDefNodeToolbar>(s.Editor, "tbTableColumn");
+                ClickToolButton(bar, "butFirst");
+                ClickToolButton(bar, "butNext");
+                string strShown = "";
+                for (int i = 0; i < 3; i++)
+                {
+                    ClickToolButton(bar, "butDelete");
+                    Rowset rs = bar.RowsetTreeDefNodeHandler.Rowset;
+                    strShown += (rs.CurrentLine < 0 ? "none" : rs.Fields["COLNAME"].Value) + ";";
+                }
+                Assert.Equal("TABLENAME;APPSYSTNAME;none;", strShown);
+                Assert.False(bar.Items["butFirst"].Enabled);
+            });
+        }
+
+        [Fact]
         public void ATablesPrimaryKeyAndForeignKeyAreMadeInTheirDialogs()
         {
             RepEditorSession.Run(false, s =>

@@ -495,10 +495,10 @@ namespace DalteRia.Framework.Window
                 case sdToolbarCmd.sdDUPLICATE_LINE:
                     return SelectLine(rs.DuplicateLine() == 0 ? rs.CurrentLine : -1);
                 case sdToolbarCmd.sdDELETE_LINE:
+                    // the line that followed takes its place, else the one before, else none
+                    int iUndelLine = rs.CurrentUndelLine;
                     rs.DeleteLine();
-                    if (!m_bSeeDelLine && rs.UndelLineCount > 0)
-                        rs.SelectUndelLine(Math.Min(rs.UndelLineFromLine(rs.CurrentLine) + 1, rs.UndelLineCount - 1));
-                    return SelectLine(rs.CurrentLine);
+                    return SelectLine(m_bSeeDelLine ? rs.CurrentLine : rs.LineFromUndelLine(Math.Min(iUndelLine, rs.UndelLineCount - 1)));
                 case sdToolbarCmd.TBC_ELN_UNDELETED:
                     rs.LineState = rs.ThisLineState(rs.CurrentLine) == LineState.LineStateDeleted ? LineState.LS_Modified : rs.LineState;
                     return SelectLine(rs.CurrentLine);
