@@ -155,8 +155,11 @@ namespace Tools.Tests
             }
         }
 
-        [Fact]
-        public void TheSqlCommandsEditorOfARowsetOffersTheTablesOfItsSystemToJoin()
+        [Theory]
+        [InlineData("SYSTMODULE")]
+        // Its one field is a key: no update command is made, and the editor shows the others.
+        [InlineData("ADDMODULE")]
+        public void TheSqlCommandsEditorOfARowsetOffersTheTablesOfItsSystemToJoin(string strRowset)
         {
             using (Repository rep = new Repository())
             {
@@ -176,7 +179,7 @@ namespace Tools.Tests
                         lstTables = ((DataGridViewComboBoxColumn)ToolUi.Find<DataGridView>(sqlCmds, "gridJoin").Columns["colJoinJoinTable"]).Items.Cast<string>().ToList();
                         ToolUi.Find<Button>(sqlCmds, "btnCancel").PerformClick();
                     }
-                    else if (editor != null && OpenFromList(editor, ref iStep, "LISTVIEWGROUP", "SYSTMODULE"))
+                    else if (editor != null && OpenFromList(editor, ref iStep, "LISTVIEWGROUP", strRowset))
                     {
                     }
                     else if (editor != null && iStep == 2)

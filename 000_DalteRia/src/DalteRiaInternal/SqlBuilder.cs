@@ -33,7 +33,7 @@ namespace DalteRiaInternal
 
         private static void Default(RowsetDef def, string strHost, out string strInsert, out string strUpdate, out string strDelete)
         {
-            strInsert = strUpdate = strDelete = null;
+            strInsert = strUpdate = strDelete = string.Empty;
             if (string.IsNullOrEmpty(def.TableName) || def.IsDistinct)
                 return;
             List<string> cols = new List<string>(), vals = new List<string>(), sets = new List<string>(), keys = new List<string>();
@@ -52,7 +52,7 @@ namespace DalteRiaInternal
                 return;
             string strWhere = " WHERE " + string.Join(" AND ", keys.ToArray());
             strInsert = "INSERT INTO " + def.TableName + " (" + string.Join(", ", cols.ToArray()) + ") VALUES (" + string.Join(", ", vals.ToArray()) + ")";
-            strUpdate = sets.Count == 0 ? null : "UPDATE " + def.TableName + " SET " + string.Join(", ", sets.ToArray()) + strWhere;
+            strUpdate = sets.Count == 0 ? string.Empty : "UPDATE " + def.TableName + " SET " + string.Join(", ", sets.ToArray()) + strWhere;
             strDelete = "DELETE FROM " + def.TableName + strWhere;
         }
     }
