@@ -115,6 +115,7 @@ namespace Tools.Tests
                 List<string> lstAsked = new List<string>();
                 string[] arrRepCols = null;
                 bool bStarted = false;
+                System.Drawing.Point ptOffScreen = System.Drawing.Point.Empty;
                 ToolUi.RunStudio(new[] { "/C:" + rep.ConnectionName, "/NOSPLASH", "/REPOSITORYEDITOR" }, forms =>
                 {
                     sollazo.frmMultiRepEditor editor = forms.OfType<sollazo.frmMultiRepEditor>().FirstOrDefault();
@@ -128,6 +129,9 @@ namespace Tools.Tests
                     else if (wizard != null)
                     {
                         arrRepCols = ToolUi.Find<ListView>(wizard, "listViewColList").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                        // Wider than a small screen with Mono's font, it is centred there: its left and top stay on the screen.
+                        System.Drawing.Rectangle area = Screen.FromControl(wizard).WorkingArea;
+                        ptOffScreen = new System.Drawing.Point(System.Math.Max(0, area.Left - wizard.Left), System.Math.Max(0, area.Top - wizard.Top));
                         wizard.Close();
                     }
                     else if (editor != null && !bStarted)
@@ -141,6 +145,7 @@ namespace Tools.Tests
                 });
                 Assert.Equal("Run the normalization wizard on the data connection?", lstAsked[0]);
                 Assert.Equal(new[] { "C1", "C2" }, arrRepCols);
+                Assert.Equal(System.Drawing.Point.Empty, ptOffScreen);
             }
         }
     }

@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -30,17 +29,6 @@ namespace DalteRia.About
             Controls.Add(lbl);
             Controls.Add(butOk);
             AcceptButton = butOk;
-        }
-
-        /// <summary>
-        /// Centred on its owner, the box stays on the screen as Windows keeps it (Mono does not:
-        /// over the studio's small main window at the screen's top, its top was above the screen).
-        /// </summary>
-        protected override void OnShown(EventArgs e)
-        {
-            base.OnShown(e);
-            Rectangle area = Screen.FromControl(this).WorkingArea;
-            Location = new Point(Math.Max(area.Left, Math.Min(Left, area.Right - Width)), Math.Max(area.Top, Math.Min(Top, area.Bottom - Height)));
         }
     }
 }

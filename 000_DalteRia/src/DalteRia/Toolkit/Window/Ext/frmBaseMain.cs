@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
 using DevComponents.DotNetBar;
@@ -31,6 +33,44 @@ namespace DalteRia.Toolkit.Window.Ext
         public frmBaseMain()
         {
             ConfigurationSaveMode = ConfigSaveModeE.Automatic;
+        }
+
+        static frmBaseMain()
+        {
+            System.Windows.Forms.Application.AddMessageFilter(new ScreenKeeper());
+        }
+
+        /// <summary>
+        /// Keeps each window of the program within the screen wherever it is placed, as Windows keeps
+        /// the windows it centres (Mono does not: a box centred on a small owner near the screen's
+        /// edge, or a window its font made wider than the screen centred there, lay partly off it).
+        /// </summary>
+        private class ScreenKeeper : IMessageFilter
+        {
+            private readonly HashSet<Form> m_forms = new HashSet<Form>();
+
+            public bool PreFilterMessage(ref Message m)
+            {
+                Control ctl = Control.FromHandle(m.HWnd);
+                Form form = ctl == null ? null : ctl.TopLevelControl as Form;
+                if (form != null && m_forms.Add(form))
+                {
+                    form.Disposed += (s, e) => m_forms.Remove((Form)s);
+                    form.LocationChanged += KeepOnScreen;
+                    KeepOnScreen(form, EventArgs.Empty);
+                }
+                return false;
+            }
+
+            private static void KeepOnScreen(object sender, EventArgs e)
+            {
+                Form form = (Form)sender;
+                Rectangle area = Screen.FromControl(form).WorkingArea;
+                if (form.WindowState != FormWindowState.Normal)
+                    return;
+                form.Size = new Size(Math.Min(form.Width, area.Width), Math.Min(form.Height, area.Height));
+                form.Location = new Point(Math.Max(area.Left, Math.Min(form.Left, area.Right - form.Width)), Math.Max(area.Top, Math.Min(form.Top, area.Bottom - form.Height)));
+            }
         }
 
         /// <summary>
