@@ -9,8 +9,26 @@ using DalteRia.Tests;
 using Microsoft.Win32;
 using Xunit;
 
+namespace System.Runtime.CompilerServices
+{
+    internal sealed class ModuleInitializerAttribute : Attribute { }
+}
+
 namespace Studio.Tests
 {
+    internal static class MachineRegistry
+    {
+        /// <summary>
+        /// Mono's machine registry of this test process is its own: the install folder the tests register
+        /// (a temporary one when the studio must ask for it) does not reach the test projects run beside it.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Init()
+        {
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Path.GetTempPath(), "studio-tests-" + Guid.NewGuid().ToString("N")));
+        }
+    }
+
     /// <summary>
     /// The studio's start, through frmMain.Main itself: the switches, the framework's login dialog
     /// (answered from here), the version check and the main window.
