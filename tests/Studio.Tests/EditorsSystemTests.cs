@@ -59,6 +59,20 @@ namespace Studio.Tests
             });
         }
 
+        /// <summary>A new system takes the studio's language from its key dialog on (without one, a new field of it ended the studio).</summary>
+        [Fact]
+        public void ANewSystemTakesTheStudiosLanguage()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                s.SelectNode("TREESYS", "APPSYSTNAME", "SOLLAZO");
+                s.New("fldAPPSYSTNAMECASE", "Shop");
+                Assert.Equal("English", s.Find<DalteRiaField>(s.Editor, "fldSYSTLANGUE").Text);
+                s.Command("ItemSave");
+                Assert.Equal("2", s.ReadColumn("SELECT SYSTLANGUE FROM SYSTSYST WHERE APPSYSTNAME='SHOP'"));
+            });
+        }
+
         [Fact]
         public void ASystemExportedIsImportedBackWithWhatItHolds()
         {

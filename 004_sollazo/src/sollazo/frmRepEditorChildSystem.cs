@@ -283,6 +283,8 @@ namespace sollazo
                 String sLanguageValue = fldSYSTLANGUE.FieldDef.ChoiceList.GetCode(nLanguageCode - 1);
                 fldSYSTLANGUE.FieldDef.DefaultValue = sLanguageValue;
                 fldSYSTLANGUE.FieldDef.Refresh();
+                // the new system's line is made before its key is asked: it takes the default as well
+                fldSYSTLANGUE.FieldDef.Value = sLanguageValue;
             }
 
             return bResult;
