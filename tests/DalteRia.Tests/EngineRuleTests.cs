@@ -68,7 +68,7 @@ namespace DalteRia.Tests
                 RowsetDef def = repo.App.RowsetDefs["GRPAPPQUEST"];
                 string strInsert, strUpdate, strDelete, strSelect;
                 def.BuildSqlCommand("", out strSelect, out strInsert, out strUpdate, out strDelete);
-                Assert.Contains("LEFT OUTER JOIN SYSTQUEST J ON APPQUEST.APPSYSTNAME=J.APPSYSTNAME AND APPQUEST.QUNAME=J.QUNAME", strSelect);
+                Assert.Contains("LEFT OUTER JOIN SYSTQUEST J USING (APPSYSTNAME, QUNAME)", strSelect);
                 Assert.DoesNotContain("QUTYPE", strInsert);
                 Rowset rs = def.Rowsets.Create();
                 Assert.Equal(0, rs.ReadFromDb("SELECT APPQUEST.QUNAME, J.QUTYPE FROM APPQUEST LEFT OUTER JOIN SYSTQUEST J ON APPQUEST.APPSYSTNAME=J.APPSYSTNAME AND APPQUEST.QUNAME=J.QUNAME WHERE APPQUEST.GRPNAME='SYSTMENUITEM' AND APPQUEST.QUNAME='MITEMPOS'"));

@@ -66,6 +66,24 @@ namespace Studio.Tests
         }
     
         [Fact]
+        public void AColumnAFieldUsesIsDeletedWhenItsIntegrityDialogIsConfirmed()
+        {
+            RepEditorSession.Run(false, s =>
+            {
+                s.Exec("INSERT INTO SYSTCOL (APPSYSTNAME, SECTFULLPATH, COLNAME, COLNAMECASE, COLTYPE, COLMAXSIZE) VALUES ('SOLLAZO', 'SOLLAZO.', 'TMPCOL', 'TMPCOL', 1, 10)");
+                s.Exec("UPDATE SYSTQUEST SET COLNAME='TMPCOL' WHERE APPSYSTNAME='SOLLAZO' AND QUNAME='ACCESSCAT'");
+                s.SelectList("LISTVIEWCOL");
+                s.SelectItem("TMPCOL");
+                s.AnswerYes();
+                s.Answer(dlg => { s.Find<Button>(dlg, "btnOK").PerformClick(); return true; });
+                s.Command("ItemDel");
+                Assert.Equal("frmIntegrityColumn: The column cannot be deleted while these use it.", s.Dialogs.Last());
+                Assert.Null(s.ReadColumn("SELECT COLNAME FROM SYSTCOL WHERE APPSYSTNAME='SOLLAZO' AND COLNAME='TMPCOL'"));
+                Assert.Null(s.ReadColumn("SELECT COLNAME FROM SYSTQUEST WHERE APPSYSTNAME='SOLLAZO' AND QUNAME='ACCESSCAT'"));
+            });
+        }
+
+        [Fact]
         public void AColumnOpensInANewWindowAndIsMovedToAnotherSection()
         {
             RepEditorSession.Run(false, s =>

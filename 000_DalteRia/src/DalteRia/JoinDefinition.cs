@@ -40,14 +40,20 @@ namespace DalteRia
             get { return string.IsNullOrEmpty(JoinTableAlias) ? JoinTableName : JoinTableAlias; }
         }
 
-        /// <summary>The FROM clause part: "LEFT OUTER JOIN T A ON S.C=A.C AND ...".</summary>
-        internal string BuildClause()
+        /// <summary>
+        /// The FROM clause part: "LEFT OUTER JOIN T A ON S.C=A.C AND ...", or "... USING (C, ...)" when the main table's
+        /// columns join those of the same names, so that a where clause the code gives names them unqualified.
+        /// </summary>
+        internal string BuildClause(string strMainTable)
         {
             string strKind = JoinType == JoinTypes.Inner ? "INNER JOIN" : JoinType == JoinTypes.RightOuter ? "RIGHT OUTER JOIN"
                 : JoinType == JoinTypes.Cross ? "CROSS JOIN" : "LEFT OUTER JOIN";
             string strClause = strKind + " " + JoinTableName + (string.IsNullOrEmpty(JoinTableAlias) ? "" : " " + JoinTableAlias);
             if (JoinType == JoinTypes.Cross || JoinColumns.Count == 0)
                 return strClause;
+            if (JoinType != JoinTypes.RightOuter && string.Equals(SourceTableName, strMainTable, System.StringComparison.OrdinalIgnoreCase)
+                && JoinColumns.TrueForAll(c => string.Equals(c.SourceTableColumn, c.JoinTableColumn, System.StringComparison.OrdinalIgnoreCase)))
+                return strClause + " USING (" + string.Join(", ", JoinColumns.ConvertAll(c => c.SourceTableColumn).ToArray()) + ")";
             List<string> conds = new List<string>();
             foreach (JoinColumns c in JoinColumns)
                 conds.Add(SourceTableName + "." + c.SourceTableColumn + "=" + Reference + "." + c.JoinTableColumn);

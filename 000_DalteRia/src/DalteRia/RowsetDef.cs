@@ -186,7 +186,7 @@ namespace DalteRia
         {
             StringBuilder sb = new StringBuilder(SelectKeyword + BuildSelectList(sp, bPrefixCol) + " FROM " + TableName);
             foreach (JoinDefinition j in sp.JoinDefinitions)
-                sb.Append(' ').Append(j.BuildClause());
+                sb.Append(' ').Append(j.BuildClause(TableName));
             return sb.ToString();
         }
 
