@@ -1,7 +1,10 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using DalteRia;
 using sollazo;
+using sollazo.IntegrityTool;
 using Xunit;
 
 namespace Studio.Tests
@@ -70,6 +73,31 @@ namespace Studio.Tests
                 Assert.Equal("English", s.Find<DalteRiaField>(s.Editor, "fldSYSTLANGUE").Text);
                 s.Command("ItemSave");
                 Assert.Equal("2", s.ReadColumn("SELECT SYSTLANGUE FROM SYSTSYST WHERE APPSYSTNAME='SHOP'"));
+            });
+        }
+
+        /// <summary>Tools › Wizards › Integrity check at "Include all errors" lists a low error (an unused column) and leaves the warnings out (a table without column).</summary>
+        [Fact]
+        public void TheIntegrityCheckOfAllErrorsListsTheLowOnesButNotTheWarnings()
+        {
+            RepEditorSession.Run(false, s =>
+            {
+                s.Exec("INSERT INTO SYSTCOL (APPSYSTNAME, SECTFULLPATH, COLNAME, COLNAMECASE, COLTYPE, COLMAXSIZE) VALUES ('SOLLAZO', 'SOLLAZO.', 'SPARE', 'SPARE', 1, 10)");
+                s.Exec("INSERT INTO SYSTTABLE (APPSYSTNAME, SECTFULLPATH, TABLENAME, TABLENAMECASE) VALUES ('SOLLAZO', 'SOLLAZO.', 'EMPTYTBL', 'EMPTYTBL')");
+                s.SelectNode("TREESYS", "APPSYSTNAME", "SOLLAZO");
+                s.Answer(dlg =>
+                {
+                    s.Find<TrackBar>(dlg, "tbErrorLevel").Value = 2;
+                    s.Find<Button>(dlg, "btnNext").PerformClick();
+                    return true;
+                });
+                s.Command("IntegrityWizard");
+                frmIntegrityResults results = System.Windows.Forms.Application.OpenForms.OfType<frmIntegrityResults>().Single();
+                ListView lv = s.Find<ListView>(results, "lvErrors");
+                string[] arrComponents = Enumerable.Range(0, lv.VirtualListSize).Select(i => lv.Items[i].SubItems[3].Text).ToArray();
+                results.Close();
+                Assert.Contains("SPARE", arrComponents);
+                Assert.DoesNotContain("EMPTYTBL", arrComponents);
             });
         }
 

@@ -64,8 +64,8 @@ namespace DalteRia.IntegrityCheckEngine
         {
             Critical = 0,
             Serious = 1,
-            Warning = 2,
-            Low = 3
+            Low = 2,
+            Warning = 3
         }
 
         /// <summary>An error of the catalogue: what it is about and its message ({0}, {1}... take the parameters).</summary>
