@@ -120,7 +120,8 @@ namespace Studio.Tests
                 s.Answer(box => { box.DialogResult = DialogResult.OK; return true; });
                 s.Command("miGenerateField");
 
-                Assert.Equal("Amount", strOrphans);
+                // with two columns of the studio's own tables that no field is made on (its fields of those names read COLNAME and MODTYPE)
+                Assert.Equal("Amount,COLNAME_LOGICAL,MODTYPECREATE", strOrphans);
                 Assert.Equal(new[] { "frmFieldGenerator: ", "MessageBoxForm: 1 field was created.", "frmFieldRename: Rename the field", "MessageBoxForm: 1 field was created." }, s.Dialogs.Skip(s.Dialogs.Count - 4).Select(d => d.StartsWith("frmFieldGenerator") ? "frmFieldGenerator: " : d));
                 Assert.Equal("Amount|AMOUNT|" + (int)FieldType.FieldType_Double + "|10|2|Order amount", s.ReadColumn("SELECT Q.QUNAMECASE || '|' || Q.COLNAME || '|' || Q.QUTYPE || '|' || Q.ANSMAXCHR || '|' || Q.ANSNUMDEC || '|' || T.QUDESC FROM SYSTQUEST Q, SYSTQUESTTXT T WHERE Q.APPSYSTNAME='SOLLAZO' AND Q.QUNAME='AMOUNT' AND T.APPSYSTNAME=Q.APPSYSTNAME AND T.QUNAME=Q.QUNAME AND T.LANGUE=2"));
                 Assert.Equal("AccessCat2|ACCESSCAT", s.ReadColumn("SELECT QUNAMECASE || '|' || COLNAME FROM SYSTQUEST WHERE APPSYSTNAME='SOLLAZO' AND QUNAME='ACCESSCAT2'"));

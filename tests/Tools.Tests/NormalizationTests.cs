@@ -94,6 +94,47 @@ namespace Tools.Tests
                 Assert.Equal(new[] { "C1", "C4" }, Rows(cnx, "SELECT COLNAME FROM SYSTCOL WHERE APPSYSTNAME = :S ORDER BY COLNAME", ":S", "TST"));
             }
         }
+
+        [Fact]
+        public void TheWizardOnTheStudiosOwnSectionKnowsTheColumnsOfItsTables()
+        {
+            using (Repository rep = new Repository())
+            {
+                string[] arrModuleCols = null;
+                bool bStarted = false;
+                ToolUi.RunStudio(new[] { "/C:" + rep.ConnectionName, "/NOSPLASH", "/REPOSITORYEDITOR" }, forms =>
+                {
+                    sollazo.frmMultiRepEditor editor = forms.OfType<sollazo.frmMultiRepEditor>().FirstOrDefault();
+                    frmSelectTables tables = forms.OfType<frmSelectTables>().FirstOrDefault();
+                    frmNormWiz wizard = forms.OfType<frmNormWiz>().FirstOrDefault();
+                    Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box != null)
+                        throw new System.InvalidOperationException(box.Text + ": " + ToolUi.MessageOf(box));
+                    if (tables != null)
+                        ToolUi.Find<Button>(tables, "btnOK").PerformClick();
+                    else if (wizard != null)
+                    {
+                        // The repository's table of modules, with the column of the type a new module takes.
+                        arrModuleCols = wizard.Controls.Find("panelTbl", true).Single().Controls.OfType<DDTableCtl>()
+                            .Single(c => c.IsRepTable && c.TableName == "SYSTMODULE").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                        wizard.Close();
+                    }
+                    else if (editor != null && !bStarted)
+                    {
+                        // The section SOLLAZO. chosen in the tree
+                        bStarted = true;
+                        ((DalteRia.Toolkit.Window.TreeNodeBase)editor.TreeView.Nodes[0]).ReadChildren();
+                        editor.TreeView.SelectedNode = editor.TreeView.Nodes[0].Nodes[0];
+                        ToolUi.Menu(editor, "Tools", "Wizards", "Normalization wizard").PerformClick();
+                    }
+                    else
+                        foreach (Form f in forms.Reverse())
+                            f.Close();
+                });
+                Assert.Contains("MODTYPECREATE", arrModuleCols);
+            }
+        }
+
         [Fact]
         public void TheNormalizationAfterTheUpdateWizardOnASystemListsTheColumnsOfItsRootSection()
         {
