@@ -156,10 +156,10 @@ namespace Tools.Tests
         }
 
         [Theory]
-        [InlineData("SYSTMODULE")]
-        // Its one field is a key: no update command is made, and the editor shows the others.
-        [InlineData("ADDMODULE")]
-        public void TheSqlCommandsEditorOfARowsetOffersTheTablesOfItsSystemToJoin(string strRowset)
+        [InlineData("SYSTMODULE", "SELECT SYSTMODULE.APPSYSTNAME AS APPSYSTNAME")]
+        // It reads distinct rows (DISTINCT=1) through its one field, a key: its select keeps DISTINCT, and no insert, update or delete is made.
+        [InlineData("ADDMODULE", "SELECT DISTINCT SYSTMODULE.APPSYSTNAME AS APPSYSTNAME")]
+        public void TheSqlCommandsEditorOfARowsetOffersTheTablesOfItsSystemToJoin(string strRowset, string strSelectStart)
         {
             using (Repository rep = new Repository())
             {
@@ -195,7 +195,7 @@ namespace Tools.Tests
                             f.Close();
                 });
                 Assert.Equal(3, iStep);
-                Assert.StartsWith("SELECT SYSTMODULE.APPSYSTNAME AS APPSYSTNAME", strSelect);
+                Assert.StartsWith(strSelectStart, strSelect);
                 Assert.Contains("SYSTACTION", lstTables);
             }
         }
