@@ -129,6 +129,28 @@ namespace Studio.Tests
         }
 
         [Fact]
+        public void TheToolBarsMovesGoOverADeletedColumn()
+        {
+            RepEditorSession.Run(false, s =>
+            {
+                NewTable(s, "Orders", "APPSYSTNAME", "TABLENAME", "COLNAME");
+                s.Command("ItemSave");
+                DalteRia.Framework.Window.RowsetTreeDefNodeToolbar bar = s.Find<DalteRia.Framework.Window.RowsetTreeDefNodeToolbar>(s.Editor, "tbTableColumn");
+                ClickToolButton(bar, "butFirst");
+                ClickToolButton(bar, "butDelete");
+                string strShown = "";
+                foreach (string strButton in new[] { "butNext", "butPrevious", "butLast", "butFirst" })
+                {
+                    ClickToolButton(bar, strButton);
+                    strShown += bar.RowsetTreeDefNodeHandler.Rowset.Fields["COLNAME"].Value + ";";
+                }
+                Assert.Equal("TABLENAME;COLNAME;TABLENAME;COLNAME;", strShown);
+                // the first column left: none before it
+                Assert.False(bar.Items["butPrevious"].Enabled);
+            });
+        }
+
+        [Fact]
         public void ATablesPrimaryKeyAndForeignKeyAreMadeInTheirDialogs()
         {
             RepEditorSession.Run(false, s =>

@@ -444,10 +444,10 @@ namespace DalteRia.Framework.Window
                     return IsDirtyB();
                 case sdToolbarCmd.First:
                 case sdToolbarCmd.Previous:
-                    return bLine && m_rowset.CurrentLine > 0;
+                    return bLine && (m_bSeeDelLine ? m_rowset.CurrentLine : m_rowset.CurrentUndelLine) > 0;
                 case sdToolbarCmd.Next:
                 case sdToolbarCmd.Last:
-                    return bLine && m_rowset.CurrentLine < m_rowset.LineCount - 1;
+                    return bLine && (m_bSeeDelLine ? m_rowset.CurrentLine : m_rowset.CurrentUndelLine) < DisplayedLineCount - 1;
                 case sdToolbarCmd.Replace:
                     return bLine && EffectiveAllowUpdate;
                 default:
@@ -507,14 +507,15 @@ namespace DalteRia.Framework.Window
                     return SelectLine(Math.Min(rs.CurrentLine, rs.LineCount - 1));
                 case sdToolbarCmd.Save:
                     return Root.SaveChanges();
+                // a node that does not see deleted lines moves among the others
                 case sdToolbarCmd.First:
-                    return SelectLine(0);
+                    return SelectLine(m_bSeeDelLine ? 0 : rs.LineFromUndelLine(0));
                 case sdToolbarCmd.Previous:
-                    return SelectLine(rs.CurrentLine - 1);
+                    return SelectLine(m_bSeeDelLine ? rs.CurrentLine - 1 : rs.LineFromUndelLine(rs.CurrentUndelLine - 1));
                 case sdToolbarCmd.Next:
-                    return SelectLine(rs.CurrentLine + 1);
+                    return SelectLine(m_bSeeDelLine ? rs.CurrentLine + 1 : rs.LineFromUndelLine(rs.CurrentUndelLine + 1));
                 case sdToolbarCmd.Last:
-                    return SelectLine(rs.LineCount - 1);
+                    return SelectLine(m_bSeeDelLine ? rs.LineCount - 1 : rs.LineFromUndelLine(rs.UndelLineCount - 1));
                 case sdToolbarCmd.ChoiceList:
                     FieldDef fd = ((RowsetTreeDefHandlerBase)Root).CurrentFieldDef;
                     return fd != null && fd.PopupChoiceList(fd.Prompt) == 0;
