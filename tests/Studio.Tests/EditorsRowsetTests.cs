@@ -156,6 +156,46 @@ namespace Studio.Tests
             });
         }
 
+        /// <summary>
+        /// A join of the rowset's SQL commands editor opens its options ("...") on the columns of its two tables; the pair
+        /// chosen there is kept in the join.
+        /// </summary>
+        [Fact]
+        public void TheJoinOptionsOfferTheTablesColumnsAndKeepThePairChosen()
+        {
+            RepEditorSession.Run(false, s =>
+            {
+                s.SelectList("LISTVIEWGROUP");
+                s.SelectItem("ADDMODULE");
+                string strOffered = null, strJoin = null;
+                s.Answer(dlg =>
+                {
+                    DataGridView gridJoin = s.Find<DataGridView>(dlg, "gridJoin");
+                    gridJoin.Rows.Add(new object[] { "SYSTMODULE", "SYSTSYST" });
+                    s.Answer(helper =>
+                    {
+                        DataGridView gridJoinCols = s.Find<DataGridView>(helper, "gridJoinCols");
+                        strOffered = string.Join(",", ((DataGridViewComboBoxColumn)gridJoinCols.Columns["colJoinCol"]).Items.Cast<object>());
+                        gridJoinCols.Rows.Add(new object[] { "APPSYSTNAME", "APPSYSTNAME" });
+                        s.AnswerYes();
+                        s.Find<Button>(helper, "btnOK").PerformClick();
+                        return true;
+                    });
+                    typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(gridJoin, new object[] { new DataGridViewCellEventArgs(gridJoin.Columns["colMoreJoinOptions"].Index, 0) });
+                    strJoin = (string)gridJoin.Rows[0].Cells["colDestFldsAndJoinCols"].Value;
+                    return false;
+                });
+                Button btnSqlCmds = s.Find<Button>(s.Editor, "btnSqlCmds");
+                ((TabControl)btnSqlCmds.Parent.Parent).SelectedTab = (TabPage)btnSqlCmds.Parent;
+                btnSqlCmds.PerformClick();
+                RepEditorSession.Pump();
+                Assert.Equal(new[] { "frmSqlCmdsEditor", "frmSqlCmdsEditorHelper", "MessageBoxForm" }, s.Dialogs.Select(d => d.Split(':')[0]));
+                Assert.Equal(s.ReadColumn("SELECT GROUP_CONCAT(COLNAME) FROM (SELECT COLNAME FROM SYSTTABLECOL WHERE APPSYSTNAME='SOLLAZO' AND TABLENAME='SYSTSYST' ORDER BY COLPOS)"), strOffered);
+                Assert.Equal(":APPSYSTNAME;APPSYSTNAME", strJoin);
+            });
+        }
+
         [Fact]
         public void ARowsetATreeHoldsIsNotDeletedWhenItsIntegrityDialogIsCancelled()
         {

@@ -379,7 +379,7 @@ namespace sollazo
             this.colSrcCol,
             this.colJoinCol,
             this.colJoinColumnsDelete});
-			this.gridJoinCols.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
+			this.gridJoinCols.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystrokeOrF2;
 			this.gridJoinCols.Location = new System.Drawing.Point(6, 19);
 			this.gridJoinCols.Name = "gridJoinCols";
 			this.gridJoinCols.Size = new System.Drawing.Size(478, 164);
@@ -419,7 +419,7 @@ namespace sollazo
 			this.gridDestFlds.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colDestFld,
             this.colDestFieldsDelete});
-			this.gridDestFlds.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
+			this.gridDestFlds.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystrokeOrF2;
 			this.gridDestFlds.Location = new System.Drawing.Point(6, 19);
 			this.gridDestFlds.Name = "gridDestFlds";
 			this.gridDestFlds.Size = new System.Drawing.Size(478, 164);
