@@ -27,6 +27,22 @@ namespace Studio.Tests
             });
         }
 
+        /// <summary>A click on the module list's Add and Remove buttons reaches them: no other group of the page lies over them.</summary>
+        [Fact]
+        public void TheModuleListsAddAndRemoveButtonsTakeTheirClicks()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                s.SelectNode("TREEPRG", "APPNAME", "MISAVIA");
+                foreach (string strButton in new[] { "butAdd", "butRemove" })
+                {
+                    Button but = s.Find<Button>(s.Editor, strButton);
+                    Control page = but.Parent.Parent;
+                    Assert.Same(but.Parent, page.GetChildAtPoint(page.PointToClient(but.PointToScreen(new System.Drawing.Point(but.Width / 2, but.Height / 2)))));
+                }
+            });
+        }
+
         /// <summary>The section's command New program: the key dialog gets the name.</summary>
         internal static void NewProgram(RepEditorSession s, string strName)
         {

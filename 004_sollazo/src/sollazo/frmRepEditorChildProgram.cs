@@ -2075,7 +2075,6 @@ namespace sollazo
             this.flowLayoutPanel1.Controls.Add(this.btnCheckIn);
             this.flowLayoutPanel1.Controls.Add(this.btnCheckOut);
             this.flowLayoutPanel1.Controls.Add(this.btnUndoCheckOut);
-            this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flowLayoutPanel1.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.flowLayoutPanel1.Location = new System.Drawing.Point(3, 16);
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
