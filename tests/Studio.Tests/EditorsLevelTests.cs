@@ -489,6 +489,25 @@ namespace Studio.Tests
             });
         }
 
+        /// <summary>
+        /// A copy-from dialog and the compare dialog read their titles (a copy-from dialog's own text atom, the compare dialog's
+        /// line in its text atom), not the names of their classes.
+        /// </summary>
+        [Fact]
+        public void TheCopyFromAndCompareDialogsReadTheirTitles()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                s.SelectList("LISTVIEWGROUP");
+                s.SelectItem("ADDMODULE");
+                s.Command("miCopyFrom");
+                Assert.Equal("Copy a rowset", s.Child.CopyFromForm.Text);
+                s.SelectNode("TREESYS", "APPSYSTNAME", "SOLLAZO");
+                s.Command("miCompareSystem");
+                Assert.Equal("frmDeltaParameters: Compare", s.Dialogs.Single());
+            });
+        }
+
         [Fact]
         public void AboutTellsTheSystemProgramUserAndConnection()
         {
