@@ -106,15 +106,22 @@ namespace Studio.Tests
             });
         }
 
+        /// <summary>A saved table of three columns, its column tool bar on the first one.</summary>
+        private static DalteRia.Framework.Window.RowsetTreeDefNodeToolbar SavedTablesColumnBar(RepEditorSession s)
+        {
+            NewTable(s, "Orders", "APPSYSTNAME", "TABLENAME", "COLNAME");
+            s.Command("ItemSave");
+            DalteRia.Framework.Window.RowsetTreeDefNodeToolbar bar = s.Find<DalteRia.Framework.Window.RowsetTreeDefNodeToolbar>(s.Editor, "tbTableColumn");
+            ClickToolButton(bar, "butFirst");
+            return bar;
+        }
+
         [Fact]
         public void ASavedColumnDeletedInTheToolBarGivesWayToTheNextOneAndTheLastOneToNone()
         {
             RepEditorSession.Run(false, s =>
             {
-                NewTable(s, "Orders", "APPSYSTNAME", "TABLENAME", "COLNAME");
-                s.Command("ItemSave");
-                DalteRia.Framework.Window.RowsetTreeDefNodeToolbar bar = s.Find<DalteRia.Framework.Window.RowsetTreeDefNodeToolbar>(s.Editor, "tbTableColumn");
-                ClickToolButton(bar, "butFirst");
+                DalteRia.Framework.Window.RowsetTreeDefNodeToolbar bar = SavedTablesColumnBar(s);
                 ClickToolButton(bar, "butNext");
                 string strShown = "";
                 for (int i = 0; i < 3; i++)
@@ -133,10 +140,7 @@ namespace Studio.Tests
         {
             RepEditorSession.Run(false, s =>
             {
-                NewTable(s, "Orders", "APPSYSTNAME", "TABLENAME", "COLNAME");
-                s.Command("ItemSave");
-                DalteRia.Framework.Window.RowsetTreeDefNodeToolbar bar = s.Find<DalteRia.Framework.Window.RowsetTreeDefNodeToolbar>(s.Editor, "tbTableColumn");
-                ClickToolButton(bar, "butFirst");
+                DalteRia.Framework.Window.RowsetTreeDefNodeToolbar bar = SavedTablesColumnBar(s);
                 ClickToolButton(bar, "butDelete");
                 string strShown = "";
                 foreach (string strButton in new[] { "butNext", "butPrevious", "butLast", "butFirst" })
