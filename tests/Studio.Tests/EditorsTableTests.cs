@@ -107,6 +107,25 @@ namespace Studio.Tests
         }
 
         [Fact]
+        public void TheColumnDialogListsTheSystemsColumnsByTheirNames()
+        {
+            RepEditorSession.Run(false, s =>
+            {
+                s.SelectList("LISTVIEWTABLE");
+                s.SelectItem("APPBLOB");
+                string strShown = null;
+                s.Answer(dlg =>
+                {
+                    ListViewRowset list = s.Find<ListViewRowset>(dlg, "lvAvailableCol");
+                    strShown = string.Join(",", list.Columns.Cast<ColumnHeader>().Select(c => c.Text)) + ": " + list.Items[0].Text;
+                    return false;
+                });
+                ClickToolButton(s.Find<ToolStrip>(s.Editor, "tbTableColumn"), "butNew");
+                Assert.Equal("COLNAME,Full name: ACCESSCAT", strShown);
+            });
+        }
+
+        [Fact]
         public void ASavedColumnDeletedInTheToolBarGivesWayToTheNextOneAndTheLastOneToNone()
         {
             RepEditorSession.Run(false, s =>
