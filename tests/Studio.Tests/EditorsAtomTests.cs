@@ -238,6 +238,18 @@ namespace Studio.Tests
             get { return Editor.CurrentEditor; }
         }
 
+        /// <summary>The colour the screen shows at a point of a window (what is drawn there, as a user sees it).</summary>
+        public static System.Drawing.Color ScreenColor(Control ctl, System.Drawing.Point pt)
+        {
+            Pump();
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(1, 1))
+            {
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
+                    g.CopyFromScreen(ctl.PointToScreen(pt), System.Drawing.Point.Empty, new System.Drawing.Size(1, 1));
+                return bmp.GetPixel(0, 0);
+            }
+        }
+
         public T Find<T>(Control root, string strName) where T : Control
         {
             Control[] found = root.Controls.Find(strName, true);

@@ -39,6 +39,26 @@ namespace Studio.Tests
         }
 
         [Fact]
+        public void ShowRowsetTreeDrawsTheHeaderOfEachBox()
+        {
+            RepEditorSession.Run(false, s =>
+            {
+                s.SelectList("LISTVIEWCARD");
+                s.SelectItem("ACTION");
+                string strHeaders = null;
+                s.Answer(dlg =>
+                {
+                    // the header's colour above its name (the list's own colour where it is not drawn)
+                    strHeaders = string.Join(",", dlg.Controls.Find("SYSTACTION", true).Concat(dlg.Controls.Find("SYSTACTIONTXT", true))
+                        .Select(box => box.Name + " " + RepEditorSession.ScreenColor(box, new System.Drawing.Point(box.ClientSize.Width / 2, 1)).ToArgb().ToString("X")));
+                    return false;
+                });
+                s.Find<Button>(s.Editor, "btnShowRowsetTree").PerformClick();
+                Assert.Equal("SYSTACTION FFD4DDEF,SYSTACTION FFD4DDEF,SYSTACTION FFD4DDEF,SYSTACTIONTXT FFD4DDEF,SYSTACTIONTXT FFD4DDEF,SYSTACTIONTXT FFD4DDEF", strHeaders);
+            });
+        }
+
+        [Fact]
         public void ANewRowsetTreeIsNamedInItsKeyDialogOnItsRootRowsetAndSaved()
         {
             RepEditorSession.Run(false, s =>

@@ -280,6 +280,18 @@ namespace sollazo.ShowRowsetTree
 
 			base.OnDrawColumnHeader(e);
 		}		
+
+		// Mono keeps the rows of a list laid out while its panel is hidden (Redraw, SetFont) over its
+		// header: shown, the list is laid out again
+		protected override void OnParentVisibleChanged(EventArgs e)
+		{
+			base.OnParentVisibleChanged(e);
+			if (this.Visible)
+			{
+				this.BeginUpdate();
+				this.EndUpdate();
+			}
+		}
 		
 		public bool Selected
 		{
