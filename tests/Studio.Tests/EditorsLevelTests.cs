@@ -31,6 +31,29 @@ namespace Studio.Tests
         }
 
         [Fact]
+        public void TheUdaEditorsExportDialogHidesTheImportsEmptyOption()
+        {
+            RepEditorSession.Run(false, s =>
+            {
+                s.Exec("INSERT INTO USRDEFATTRLST (APPSYSTNAME, SECTFULLPATH, ATTRLSTNAME) VALUES ('$SYSTEM', '$ROOT.', 'COLORS')");
+                s.Command("ToolsUDAEditor");
+                frmUDAEditor uda = System.Windows.Forms.Application.OpenForms.OfType<frmUDAEditor>().Single();
+                s.Find<ListView>(uda, "listView1").Items[0].Selected = true;
+                int iShown = 0, iBack = 1;
+                s.Answer(dlg =>
+                {
+                    Control fld = s.Find<Control>(dlg, "fldEMPTYUDA");
+                    iBack = dlg.BackColor.ToArgb();
+                    iShown = RepEditorSession.ScreenColor(dlg, new System.Drawing.Point(fld.Left + fld.Width / 2, fld.Top + fld.Height / 2)).ToArgb();
+                    return false;
+                });
+                uda.CommandHolder.ExecuteCmd(frmUDAEditor.MANAGE_UDA_EXPORT);
+                // the dialog's own colour where the option stands
+                Assert.Equal(iBack, iShown);
+            });
+        }
+
+        [Fact]
         public void FindReplaceAndAdminReplaceWorkOnTheEditorsKindOfComponent()
         {
             RepEditorSession.Run(true, s =>

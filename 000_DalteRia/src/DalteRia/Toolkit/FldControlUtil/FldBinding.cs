@@ -350,6 +350,17 @@ namespace DalteRia.Toolkit.FldControlUtil
         {
             Attach();
             m_display();
+            // Mono shows a window once its creation (this event) is done, as it was to be when made:
+            // one its field hides is hidden again then
+            if (m_bVisibleShown == false)
+                m_ctl.BeginInvoke((MethodInvoker)delegate
+                {
+                    if (m_bVisibleShown == false && !m_ctl.IsDisposed)
+                    {
+                        m_ctl.Visible = true;
+                        m_ctl.Visible = false;
+                    }
+                });
         }
 
         private void OnHandleDestroyed(object sender, EventArgs e)
