@@ -123,6 +123,8 @@ namespace Studio.Tests
             {
                 s.SelectList("LISTVIEWTABLE");
                 s.SelectItem("APPBLOB");
+                // the grid shows the type of the studio's own columns
+                Assert.Equal("VARCHAR(254)", Assert.IsType<frmRepEditorChildTable>(s.Child).RowsetTree.RootRowset.ChildRowsets[0].Fields["COLTYPEDESC"].Value);
                 string strShown = null;
                 s.Answer(dlg =>
                 {
