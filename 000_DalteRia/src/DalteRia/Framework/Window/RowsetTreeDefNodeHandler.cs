@@ -168,6 +168,18 @@ namespace DalteRia.Framework.Window
             get { return m_rowset == null ? 0 : m_bSeeDelLine ? m_rowset.LineCount : m_rowset.UndelLineCount; }
         }
 
+        /// <summary>The current line's place among the lines shown.</summary>
+        private int DisplayedCurrentLine
+        {
+            get { return m_bSeeDelLine ? m_rowset.CurrentLine : m_rowset.CurrentUndelLine; }
+        }
+
+        /// <summary>The line shown at a place (see DisplayedLineCount).</summary>
+        private int LineFromDisplayedLine(int iDisplayedLine)
+        {
+            return m_bSeeDelLine ? iDisplayedLine : m_rowset.LineFromUndelLine(iDisplayedLine);
+        }
+
         public int CurrentLine
         {
             get { return m_rowset == null ? -1 : m_rowset.CurrentLine; }
@@ -444,10 +456,10 @@ namespace DalteRia.Framework.Window
                     return IsDirtyB();
                 case sdToolbarCmd.First:
                 case sdToolbarCmd.Previous:
-                    return bLine && (m_bSeeDelLine ? m_rowset.CurrentLine : m_rowset.CurrentUndelLine) > 0;
+                    return bLine && DisplayedCurrentLine > 0;
                 case sdToolbarCmd.Next:
                 case sdToolbarCmd.Last:
-                    return bLine && (m_bSeeDelLine ? m_rowset.CurrentLine : m_rowset.CurrentUndelLine) < DisplayedLineCount - 1;
+                    return bLine && DisplayedCurrentLine < DisplayedLineCount - 1;
                 case sdToolbarCmd.Replace:
                     return bLine && EffectiveAllowUpdate;
                 default:
@@ -509,13 +521,13 @@ namespace DalteRia.Framework.Window
                     return Root.SaveChanges();
                 // a node that does not see deleted lines moves among the others
                 case sdToolbarCmd.First:
-                    return SelectLine(m_bSeeDelLine ? 0 : rs.LineFromUndelLine(0));
+                    return SelectLine(LineFromDisplayedLine(0));
                 case sdToolbarCmd.Previous:
-                    return SelectLine(m_bSeeDelLine ? rs.CurrentLine - 1 : rs.LineFromUndelLine(rs.CurrentUndelLine - 1));
+                    return SelectLine(LineFromDisplayedLine(DisplayedCurrentLine - 1));
                 case sdToolbarCmd.Next:
-                    return SelectLine(m_bSeeDelLine ? rs.CurrentLine + 1 : rs.LineFromUndelLine(rs.CurrentUndelLine + 1));
+                    return SelectLine(LineFromDisplayedLine(DisplayedCurrentLine + 1));
                 case sdToolbarCmd.Last:
-                    return SelectLine(m_bSeeDelLine ? rs.LineCount - 1 : rs.LineFromUndelLine(rs.UndelLineCount - 1));
+                    return SelectLine(LineFromDisplayedLine(DisplayedLineCount - 1));
                 case sdToolbarCmd.ChoiceList:
                     FieldDef fd = ((RowsetTreeDefHandlerBase)Root).CurrentFieldDef;
                     return fd != null && fd.PopupChoiceList(fd.Prompt) == 0;
