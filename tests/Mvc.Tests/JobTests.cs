@@ -245,13 +245,17 @@ namespace Mvc.Tests
             Assert.Contains("\\\"ORDERS_AMOUNT\\\":\\\"1,125.50\\\"", strJson);
         }
 
-        [Fact]
-        public void PagesLoadJQueryAndThePluginsTheirScriptsCall()
+        [Theory]
+        [InlineData("/Orders/Edit/ORDERS/1")]
+        [InlineData("/Orders/Filter")]                                                                  // the pop-ups
+        [InlineData("/Orders/Search/BYCUSTOMER")]
+        [InlineData("/Orders/DirectSearch/ORDERS/AMOUNT/?strValue=")]
+        public void PagesLoadJQueryAndThePluginsTheirScriptsCall(string strPage)
         {
             HttpClient client = m_site.NewClient();
-            string strEdit = client.Get("/Orders/Edit/ORDERS/1");
+            string strHtml = client.Get(strPage);
             string strScripts = "";
-            foreach (Match match in Regex.Matches(strEdit, "<script src=\"([^\"]*)\""))
+            foreach (Match match in Regex.Matches(strHtml, "<script src=\"([^\"]*)\""))
                 strScripts += client.Get(match.Groups[1].Value);
             Assert.Contains("jQuery v3.", strScripts);
             Assert.Contains("$.mask = {", strScripts);                                              // masked input: $.mask.definitions

@@ -5,6 +5,10 @@
 <%-- Pop-up window of a field's direct search. --%>
 <html>
 <head>
+    <script src="<%= Url.Content("~/Scripts/jquery.min.js") %>" type="text/javascript"></script>
+    <script src="<%= Url.Content("~/Scripts/jquery-ui.min.js") %>" type="text/javascript"></script>
+    <script src="<%= Url.Content("~/Scripts/jquery.maskedinput.js") %>" type="text/javascript"></script>
+    <script src="<%= Url.Content("~/Scripts/autoNumeric.js") %>" type="text/javascript"></script>
     <script src="<%= Url.Content("~/Scripts/DalteRia.Toolkit.MVC2.js") %>" type="text/javascript"></script>
     <script src="<%= Url.Content("~/Scripts/DalteRia.Framework.Web.MVC2.js") %>" type="text/javascript"></script>
 </head>
