@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Globalization;
 using System.IO;
 
 using DalteRia;
@@ -55,11 +56,12 @@ namespace DalteRia.Example
                                   "PRIORITY VARCHAR(1), PHONE VARCHAR(14), AMOUNT NUMERIC(10,2), CHANNEL VARCHAR(1), URGENT VARCHAR(1), SALESREP VARCHAR(2), PIN VARCHAR(4), NOTES VARCHAR(200))") == 0, cnx.ErrorMessage);
                 Check(cnx.Execute("CREATE TABLE LINES (ORDERNO INTEGER NOT NULL, LINENO INTEGER NOT NULL, PRODUCT VARCHAR(30), QTY INTEGER, " +
                                   "PRICE NUMERIC(8,2), TOTAL NUMERIC(10,2), PRIMARY KEY (ORDERNO, LINENO))") == 0, cnx.ErrorMessage);
+                // the dates as the engine stores and compares them (FieldDateTime)
                 for (int i = 0; i < s_arrCustomers.Length; i++)
                 {
                     Insert(cnx, "INSERT INTO ORDERS (ORDERNO, CUSTNAME, ORDERDATE, STATUS, PRIORITY, PHONE, AMOUNT, CHANNEL, URGENT, SALESREP, NOTES) " +
                                 "VALUES (:ORDERNO, :CUSTNAME, :ORDERDATE, :STATUS, :PRIORITY, :PHONE, :AMOUNT, :CHANNEL, :URGENT, :SALESREP, :NOTES)",
-                           (i + 1).ToString(), s_arrCustomers[i], new DateTime(2024, 1, 1).AddDays(i * 9).ToString("yyyy-MM-dd"), s_arrStatus[i % 3],
+                           (i + 1).ToString(), s_arrCustomers[i], new DateTime(2024, 1, 1).AddDays(i * 9).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), s_arrStatus[i % 3],
                            s_arrPriorities[i % 3], "514555" + (1000 + i).ToString(), (100 + i * 25).ToString() + ".50", s_arrChannels[i % 3],
                            i % 2 == 0 ? "N" : "Y", s_arrSalesReps[i % 4], "Order of " + s_arrCustomers[i]);
                 }

@@ -144,6 +144,16 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void DateFilterFindsTheSeededOrders()
+        {
+            HttpClient client = m_site.NewClient();
+            client.Post("/Orders/Filter", "ORDERDATE_op", "EQ", "ORDERS_SB_ORDERDATE", "01/10/2024", "AndOr", "And");
+            Assert.Equal(new[] { "Alder Books" }, Customers(client.Get("/Orders/Index")));
+            client.Post("/Orders/Filter", "ORDERDATE_op", "BETWEEN", "ORDERS_SB_ORDERDATE", "01/10/2024", "ORDERS_SB_ORDERDATE_Bet", "02/06/2024", "AndOr", "And");
+            Assert.Equal(new[] { "Alder Books", "Juniper Labs", "Cedar Tools", "Ivy Florist" }, Customers(client.Get("/Orders/Index")));
+        }
+
+        [Fact]
         public void SearchMethodsAndDirectSearch()
         {
             HttpClient client = m_site.NewClient();
