@@ -4,6 +4,7 @@
 
 var DalteRia_Mvc_Data = null;
 var DalteRia_Mvc_IsDirty = false;
+var DalteRia_Mvc_UpdateUrl = null;    // where the page's line takes its changes (GetClientData): UpdateExisting or UpdateNew
 
 function DalteRia_Mvc_Form() {
     return document.forms.length > 0 ? document.forms[0] : null;
@@ -80,7 +81,7 @@ function DalteRia_Mvc_Navigate(strUrl, bAutoSubmitChanges, bCheckIsDirty) {
     if (!strUrl) return;
     var form = DalteRia_Mvc_Form();
     if (DalteRia_Mvc_IsDirty && bAutoSubmitChanges && form)
-        DalteRia_Mvc_EnsureChangesAreSaved(form.action);
+        DalteRia_Mvc_EnsureChangesAreSaved(DalteRia_Mvc_UpdateUrl);
     else if (DalteRia_Mvc_IsDirty && bCheckIsDirty && !confirm("Unsaved changes will be lost. Continue?"))
         return;
     window.location.href = strUrl;

@@ -611,11 +611,13 @@ namespace DalteRia.Framework.Web.MVC2
                 RouteValueDictionary routeValues = htmlHelper.ViewContext.RouteData.Values;
                 // The CDATA markers are wrapped in script comments so the block is valid whether
                 // the page is parsed as HTML or as XHTML.
-                String strTemplate = "<script type=\"text/javascript\">\r\n//<![CDATA[\r\nDalteRia_Mvc_SetData({0});\r\n//]]>\r\n</script>";
+                // The page's update URL goes with it: the client posts its unsaved changes there
+                // before it leaves the page (DalteRia_Mvc_EnsureChangesAreSaved).
+                String strTemplate = "<script type=\"text/javascript\">\r\n//<![CDATA[\r\nDalteRia_Mvc_UpdateUrl = '{1}';\r\nDalteRia_Mvc_SetData({0});\r\n//]]>\r\n</script>";
                 // The JSON is produced for the node and key of the current route; it is inserted
                 // verbatim into the script block.
                 String strJson = tc.GetJsonData( rowset, (String)routeValues["strNodeName"], (String)routeValues["strPrimaryKey"], null );
-                strRetValue = String.Format( strTemplate, strJson );
+                strRetValue = String.Format( strTemplate, strJson, htmlHelper.DalteRiaGetUpdateUrl() );
             }
             return strRetValue;
         }

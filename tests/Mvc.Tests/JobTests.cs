@@ -232,6 +232,17 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void LeavingAChangedPageKeepsItsChanges()
+        {
+            HttpClient client = m_site.NewClient();
+            // the page's script posts its form there before it leaves the page, and runs the answer
+            string strUrl = Regex.Match(client.Get("/Orders/Edit/ORDERS/6"), "DalteRia_Mvc_UpdateUrl = '([^']*)';").Groups[1].Value;
+            Assert.Equal("/Orders/UpdateExisting/ORDERS/6", strUrl);
+            Assert.StartsWith("\"DalteRia_Mvc_SetData(", client.Post(strUrl, "ORDERS_CUSTNAME", "Birch Bistro", "ORDERS_STATUS", "Closed").Text());
+            Assert.Contains("value=\"Birch Bistro\"", client.Get("/Orders/Edit/ORDERS/6"));
+        }
+
+        [Fact]
         public void FieldPostBackOfANewDetailLine()
         {
             HttpClient client = m_site.NewClient();
