@@ -144,6 +144,16 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void DateFilterFindsTheSeededOrders()
+        {
+            HttpClient client = m_site.NewClient();
+            client.Post("/Orders/Filter", "ORDERDATE_op", "EQ", "ORDERS_SB_ORDERDATE", "01/10/2024", "AndOr", "And");
+            Assert.Equal(new[] { "Alder Books" }, Customers(client.Get("/Orders/Index")));
+            client.Post("/Orders/Filter", "ORDERDATE_op", "BETWEEN", "ORDERS_SB_ORDERDATE", "01/10/2024", "ORDERS_SB_ORDERDATE_Bet", "02/06/2024", "AndOr", "And");
+            Assert.Equal(new[] { "Alder Books", "Juniper Labs", "Cedar Tools", "Ivy Florist" }, Customers(client.Get("/Orders/Index")));
+        }
+
+        [Fact]
         public void SearchMethodsAndDirectSearch()
         {
             HttpClient client = m_site.NewClient();
@@ -222,6 +232,17 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void LeavingAChangedPageKeepsItsChanges()
+        {
+            HttpClient client = m_site.NewClient();
+            // the page's script posts its form there before it leaves the page, and runs the answer
+            string strUrl = Regex.Match(client.Get("/Orders/Edit/ORDERS/6"), "DalteRia_Mvc_UpdateUrl = '([^']*)';").Groups[1].Value;
+            Assert.Equal("/Orders/UpdateExisting/ORDERS/6", strUrl);
+            Assert.StartsWith("\"DalteRia_Mvc_SetData(", client.Post(strUrl, "ORDERS_CUSTNAME", "Birch Bistro", "ORDERS_STATUS", "Closed").Text());
+            Assert.Contains("value=\"Birch Bistro\"", client.Get("/Orders/Edit/ORDERS/6"));
+        }
+
+        [Fact]
         public void FieldPostBackOfANewDetailLine()
         {
             HttpClient client = m_site.NewClient();
@@ -245,13 +266,17 @@ namespace Mvc.Tests
             Assert.Contains("\\\"ORDERS_AMOUNT\\\":\\\"1,125.50\\\"", strJson);
         }
 
-        [Fact]
-        public void PagesLoadJQueryAndThePluginsTheirScriptsCall()
+        [Theory]
+        [InlineData("/Orders/Edit/ORDERS/1")]
+        [InlineData("/Orders/Filter")]                                                                  // the pop-ups
+        [InlineData("/Orders/Search/BYCUSTOMER")]
+        [InlineData("/Orders/DirectSearch/ORDERS/AMOUNT/?strValue=")]
+        public void PagesLoadJQueryAndThePluginsTheirScriptsCall(string strPage)
         {
             HttpClient client = m_site.NewClient();
-            string strEdit = client.Get("/Orders/Edit/ORDERS/1");
+            string strHtml = client.Get(strPage);
             string strScripts = "";
-            foreach (Match match in Regex.Matches(strEdit, "<script src=\"([^\"]*)\""))
+            foreach (Match match in Regex.Matches(strHtml, "<script src=\"([^\"]*)\""))
                 strScripts += client.Get(match.Groups[1].Value);
             Assert.Contains("jQuery v3.", strScripts);
             Assert.Contains("$.mask = {", strScripts);                                              // masked input: $.mask.definitions
