@@ -1,3 +1,5 @@
+using System;
+
 using DalteRia;
 using DalteRia.Framework.Web.MVC2;
 using DalteRia.Toolkit.MVC2;
@@ -16,16 +18,17 @@ namespace DalteRia.Example.Controllers
         }
 
         /// <summary>
-        /// A line's total follows its quantity and price.
+        /// A line's total follows its quantity and price, as the field postback and the save set them.
         /// </summary>
-        public override void OnFieldAjaxPostBack(Field fldSender)
+        public override void OnAfterFieldValueChange(EventArgs e)
         {
-            Rowset rs = fldSender.Rowset;
+            Rowset rs = ((FieldCancelEventArgs)e).Field.Rowset;
 
             if (rs.RowsetDef.Name == "LINES" && !rs.Fields["QTY"].IsNull() && !rs.Fields["PRICE"].IsNull())
             {
                 rs.Fields["TOTAL"].ExtValue = (decimal.Parse(rs.Fields["QTY"].Value) * decimal.Parse(rs.Fields["PRICE"].Value)).ToString();
             }
+            base.OnAfterFieldValueChange(e);
         }
 
         /// <summary>

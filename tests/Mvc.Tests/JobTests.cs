@@ -236,6 +236,16 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void LineTotalIsSaved()
+        {
+            HttpClient client = m_site.NewClient();
+            client.Post("/Orders/OnFieldAjaxPostBack/LINES/1;1;4", "LINES_QTY", "4", "LINES_PRICE", "1,234.50", "strSenderId", "LINES_QTY");
+            // the save does not post the total, whose control is disabled
+            Assert.Equal(HttpStatusCode.Found, client.Post("/Orders/Edit/LINES/1;1;4", "LINES_QTY", "4", "LINES_PRICE", "1,234.50", "DalteRiaSaveID", "Save").StatusCode);
+            Assert.Matches("id=\"LINES_TOTAL\"[^>]*value=\"4,938.00\"", m_site.NewClient().Get("/Orders/Edit/LINES/1;1;4"));
+        }
+
+        [Fact]
         public void ValuesAreGivenAsThePagesShowThem()
         {
             HttpClient client = m_site.NewClient();
