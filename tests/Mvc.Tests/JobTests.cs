@@ -268,6 +268,7 @@ namespace Mvc.Tests
             Assert.Contains("@version: 1.9.", strScripts);                                       // autoNumeric's 1.x options: aSep, aDec, mDec
             Assert.Contains("widget(\"ui.autocomplete\"", strScripts);
             Assert.Contains("$(this).mask($(this).attr(\"input_mask\"));", strScripts);                // the toolkit's script applies them
+            Assert.Contains("window.mvcClientValidationMetadata", strScripts);                        // the client validation rules' script
         }
 
         [Fact]
@@ -283,7 +284,7 @@ namespace Mvc.Tests
         public void ClientValidationRulesFromFieldDefinitions()
         {
             string strEdit = m_site.NewClient().Get("/Orders/Edit/LINES/1;1;1");
-            Assert.Contains("{\"FieldName\":\"Field.LINES_QTY\",\"ReplaceValidationMessageContents\":false,\"ValidationMessageId\":null,\"ValidationRules\":[" +
+            Assert.Contains("{\"FieldName\":\"LINES_QTY\",\"ReplaceValidationMessageContents\":true,\"ValidationMessageId\":\"LINES_QTY_validationMessage\",\"ValidationRules\":[" +
                 "{\"ErrorMessage\":\"Quantity: An answer is required\",\"ValidationParameters\":{},\"ValidationType\":\"required\"}," +
                 "{\"ErrorMessage\":\"Quantity: Value out of range\",\"ValidationParameters\":{\"min\":\"1\",\"max\":\"999\"},\"ValidationType\":\"range\"}," +
                 "{\"ErrorMessage\":\"Quantity: Size out of range\",\"ValidationParameters\":{\"min\":1,\"max\":3},\"ValidationType\":\"length\"}]}", strEdit);

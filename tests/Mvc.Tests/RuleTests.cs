@@ -72,7 +72,7 @@ namespace Mvc.Tests
         public void ValidationRulesOfMasksRangesAndSizes()
         {
             string strEdit = m_site.NewClient().Get("/Orders/Edit/ORDERS/1");
-            Assert.Contains("{\"FieldName\":\"Field.ORDERS_PHONE\",\"ReplaceValidationMessageContents\":false,\"ValidationMessageId\":null,\"ValidationRules\":[" +
+            Assert.Contains("{\"FieldName\":\"ORDERS_PHONE\",\"ReplaceValidationMessageContents\":true,\"ValidationMessageId\":\"ORDERS_PHONE_validationMessage\",\"ValidationRules\":[" +
                 "{\"ErrorMessage\":\"Phone: The value must be a valid formated string\",\"ValidationParameters\":{\"pattern\":\"(999) 999-9999\"},\"ValidationType\":\"regex\"}," +
                 "{\"ErrorMessage\":\"Phone: Size out of range\",\"ValidationParameters\":{\"max\":14},\"ValidationType\":\"length\"}]}", strEdit);
             Assert.Contains("\"ValidationParameters\":{\"min\":\"0\",\"max\":\"100000\"},\"ValidationType\":\"range\"", strEdit);

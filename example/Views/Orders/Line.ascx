@@ -5,6 +5,7 @@
 <%-- The form of one line of ORDERS or LINES, used by the Create and Edit views of both nodes. --%>
 <%= Html.DalteRiaToolbar(Model.SelectionBuffer, Model.Transaction, "Toolbar") %>
 <% Html.EnableClientValidation(); %>
+<script src="<%= Url.Content("~/Scripts/MicrosoftMvcValidation.js") %>" type="text/javascript"></script>
 <% using (Html.BeginForm()) { %>
     <% foreach (Field fld in Model.Transaction.Fields) {
            if (!fld.FieldDef.IsVisible) continue;
@@ -17,7 +18,7 @@
         <%= fld.FieldDef.Name == "SALESREP" ? Html.DalteRiaFldAutoCompleteTextBox(fld) : Html.DalteRiaFldGeneric(fld, null, attrs) %>
         <%= Html.DalteRiaDirectSearchlink(fld) %>
         <%= Html.ValidationMessage(strHtmlId) %>
-        <% ViewContext.ViewData["Field." + strHtmlId] = fld; Html.Validate("Field." + strHtmlId); %>
+        <% ViewContext.ViewData[strHtmlId] = fld; Html.Validate(strHtmlId); %>
     </div>
     <% } %>
     <input type="submit" name="<%= Html.DalteRia_GetSaveButtonName() %>" value="<%: Html.DalteRiaText("Save") %>" />
