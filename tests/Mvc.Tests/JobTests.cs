@@ -257,6 +257,16 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void LineTotalIsSaved()
+        {
+            HttpClient client = m_site.NewClient();
+            client.Post("/Orders/OnFieldAjaxPostBack/LINES/1;1;4", "LINES_QTY", "4", "LINES_PRICE", "1,234.50", "strSenderId", "LINES_QTY");
+            // the save does not post the total, whose control is disabled
+            Assert.Equal(HttpStatusCode.Found, client.Post("/Orders/Edit/LINES/1;1;4", "LINES_QTY", "4", "LINES_PRICE", "1,234.50", "DalteRiaSaveID", "Save").StatusCode);
+            Assert.Matches("id=\"LINES_TOTAL\"[^>]*value=\"4,938.00\"", m_site.NewClient().Get("/Orders/Edit/LINES/1;1;4"));
+        }
+
+        [Fact]
         public void ValuesAreGivenAsThePagesShowThem()
         {
             HttpClient client = m_site.NewClient();
@@ -298,10 +308,11 @@ namespace Mvc.Tests
         public void ClientValidationRulesFromFieldDefinitions()
         {
             string strEdit = m_site.NewClient().Get("/Orders/Edit/LINES/1;1;1");
-            Assert.Contains("{\"FieldName\":\"Field.LINES_QTY\",\"ReplaceValidationMessageContents\":false,\"ValidationMessageId\":null,\"ValidationRules\":[" +
+            Assert.Contains("{\"FieldName\":\"LINES_QTY\",\"ReplaceValidationMessageContents\":true,\"ValidationMessageId\":\"LINES_QTY_validationMessage\",\"ValidationRules\":[" +
                 "{\"ErrorMessage\":\"Quantity: An answer is required\",\"ValidationParameters\":{},\"ValidationType\":\"required\"}," +
                 "{\"ErrorMessage\":\"Quantity: Value out of range\",\"ValidationParameters\":{\"min\":\"1\",\"max\":\"999\"},\"ValidationType\":\"range\"}," +
                 "{\"ErrorMessage\":\"Quantity: Size out of range\",\"ValidationParameters\":{\"min\":1,\"max\":3},\"ValidationType\":\"length\"}]}", strEdit);
+            Assert.Contains("<script src=\"/Scripts/MicrosoftMvcValidation.js\"", strEdit);                 // the script that applies them
         }
     }
 }
