@@ -123,14 +123,17 @@ function DalteRia_Mvc_GetNumericOptions(strClass) {
     return options;
 }
 
-// Input masks (input_mask, with the page's $.mask.definitions), number formats (the "auto" class) and
-// auto-complete boxes (AutoCompleteUrl: the choice's code goes to the hidden field that follows the box).
+// Input masks (input_mask, with the page's $.mask.definitions), number formats (the "auto" class), date
+// pickers (date_format, in jQuery UI's tokens) and auto-complete boxes (AutoCompleteUrl: the choice's code goes to the hidden field that follows the box).
 if (window.jQuery) jQuery(function ($) {
     if ($.fn.mask) $("input[input_mask]").each(function () {
         $(this).mask($(this).attr("input_mask"));
     });
     if ($.fn.autoNumeric) $("input.auto").each(function () {
         $(this).autoNumeric("init", DalteRia_Mvc_GetNumericOptions(this.className));
+    });
+    if ($.fn.datepicker) $("input[date_format]").each(function () {
+        $(this).datepicker({ dateFormat: $(this).attr("date_format") });
     });
     if ($.fn.autocomplete) $("input[AutoCompleteUrl]").each(function () {
         var box = $(this), strUrl = box.attr("AutoCompleteUrl") + "?" + box.attr("AutoCompleteUrlParams");

@@ -5,6 +5,7 @@
 <%-- Pop-up window of a search method that asks for arguments. --%>
 <html>
 <head>
+    <link href="<%= Url.Content("~/Scripts/jquery-ui.min.css") %>" rel="stylesheet" type="text/css" />
     <script src="<%= Url.Content("~/Scripts/jquery.min.js") %>" type="text/javascript"></script>
     <script src="<%= Url.Content("~/Scripts/jquery-ui.min.js") %>" type="text/javascript"></script>
     <script src="<%= Url.Content("~/Scripts/jquery.maskedinput.js") %>" type="text/javascript"></script>
