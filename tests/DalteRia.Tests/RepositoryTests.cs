@@ -210,6 +210,8 @@ namespace DalteRia.Tests
                 Assert.Equal(0, cur.Fetch());
                 Assert.Equal("exported", cur.GetColumnValue(0));
                 cur.Close();
+                // a text's line breaks (CRLF) come as they went
+                Assert.StartsWith("\r\n", other.App.GetAtomText("CREATE_SKIPPED_SINGLE", AtomType.Message));
             }
             File.Delete(strFile);
         }

@@ -37,7 +37,7 @@ namespace DalteRia
                 return (int)ErrorCode.errGeneralException;
             try
             {
-                using (XmlWriter w = XmlWriter.Create(m_strFile, new XmlWriterSettings { Indent = true }))
+                using (XmlWriter w = XmlWriter.Create(m_strFile, SysFile.WriterSettings))
                 {
                     w.WriteStartElement("Backup");
                     foreach (string strTable in strTableList.Split(','))

@@ -64,6 +64,12 @@ namespace DalteRiaInternal
             return strWhere;
         }
 
+        /// <summary>The settings of a file of rows (export, backup): a text keeps its line breaks, its CR written as a character reference, which the reader keeps.</summary>
+        internal static XmlWriterSettings WriterSettings
+        {
+            get { return new XmlWriterSettings { Indent = true, NewLineHandling = NewLineHandling.Entitize }; }
+        }
+
         /// <summary>Writes the rows a select gives as a Table element (none when there is no row).</summary>
         internal static void WriteTable(XmlWriter w, SqliteCommand cmd, string strTable)
         {
@@ -110,8 +116,7 @@ namespace DalteRiaInternal
         {
             try
             {
-                XmlWriterSettings settings = new XmlWriterSettings { Indent = true };
-                using (XmlWriter w = XmlWriter.Create(strFile, settings))
+                using (XmlWriter w = XmlWriter.Create(strFile, WriterSettings))
                 {
                     w.WriteStartElement("Repository");
                     w.WriteAttributeString("scope", eScope.ToString());
