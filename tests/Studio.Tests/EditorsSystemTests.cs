@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DalteRia;
 using sollazo;
@@ -98,6 +99,26 @@ namespace Studio.Tests
                 results.Close();
                 Assert.Contains("SPARE", arrComponents);
                 Assert.DoesNotContain("EMPTYTBL", arrComponents);
+            });
+        }
+
+        [Fact]
+        public void ANewSystemWithoutANameShowsItsErrorByTheNameBox()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                string strError = null;
+                s.SelectNode("TREESYS", "APPSYSTNAME", "SOLLAZO");
+                s.Answer(f =>
+                {
+                    s.Find<Button>(f, "butOk").PerformClick();
+                    ErrorProvider errors = (ErrorProvider)typeof(frmRepEditorChildPK).GetField("fldErrProvider", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    strError = errors.GetError(s.Find<Control>(f, "fldAPPSYSTNAMECASE"));
+                    f.Close();
+                    return true;
+                });
+                s.Command("ItemNew");
+                Assert.Equal("a value is required.", strError);
             });
         }
 

@@ -753,7 +753,7 @@ namespace DalteRia
 
         /// <summary>
         /// Validates every field of the current line (required values, sizes, numbers); the first
-        /// invalid field is returned and an error is added to Application.Errors.
+        /// invalid field is returned, an error is added to Application.Errors and FldOnError raised.
         /// </summary>
         public ErrorResult ValidActiveLine(bool bDisplayError, out FieldDef fldDefInvalid)
         {
@@ -777,6 +777,8 @@ namespace DalteRia
                         // the error's readers show a field error by its field or after its prompt, so the message holds no prompt
                         string strMsg = err == ErrorCode.ValueRequired ? "a value is required." : "the value is not valid.";
                         m_app.Errors.Add((int)err, ErrorLevel.EL_VALIDATION_ERROR, strMsg, f.FieldDef.Name, ObjType.OBJTYPE_FIELD_DEF, f.FieldDef);
+                        // and told as a refused answer is, for the windows to show it by its field
+                        m_app.OnFldOnError(new FieldGenEventArgs(f, FldEvent.WhenValidate, CurrentLine) { ErrorText = strMsg });
                         if (bDisplayError)
                             DalteRiaInternal.Dialogs.ShowError(f.FieldDef.Prompt + ": " + strMsg);
                     }
