@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -13,34 +14,48 @@ namespace Tools.Tests
 {
     public class IntegrityToolTests
     {
+        /// <summary>
+        /// The system TST, logged in: its table T1 names the column C9, which is not defined (a table's
+        /// fault, of reference), and its text EMPTY is empty (a text's, of definition).
+        /// </summary>
+        private static void LoginOnFaultySystem(Repository rep)
+        {
+            Connection cnx = rep.App.Connections.Open(rep.ConnectionName);
+            DeltaTests.Exec(cnx, "INSERT INTO SYSTSYST (APPSYSTNAME, SYSTDESC, SYSTLANGUE) VALUES (:S, :D, 2)", ":S", "TST", ":D", "Test system");
+            DeltaTests.Exec(cnx, "INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH) VALUES (:S, :P)", ":S", "TST", ":P", "TST.");
+            DeltaTests.Exec(cnx, "INSERT INTO SYSTTABLE (APPSYSTNAME, TABLENAME, SECTFULLPATH) VALUES (:S, :T, :P)", ":S", "TST", ":T", "T1", ":P", "TST.");
+            DeltaTests.Exec(cnx, "INSERT INTO SYSTTABLECOL (APPSYSTNAME, TABLENAME, COLNAME, SECTFULLPATH) VALUES (:S, :T, :C, :P)", ":S", "TST", ":T", "T1", ":C", "C9", ":P", "TST.");
+            DeltaTests.Exec(cnx, "INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH) VALUES (:S, :M, :N, 3, 2, :P)", ":S", "TST", ":M", "M1", ":N", "EMPTY", ":P", "TST.");
+            cnx.Close();
+            Assert.Equal(0, rep.Login());
+            rep.App.TypedInstance.Register(typeof(frmMain).Assembly);
+        }
+
+        /// <summary>The check's options on TST, as the studio opens them; the results window after, if asked.</summary>
+        private static void RunCheck(Repository rep, string strConfig, bool bResults, Action<Form[]> onIdle)
+        {
+            ToolUi.Run(() =>
+            {
+                StudioControlTextTranslator translator = new StudioControlTextTranslator(rep.App, new[] { "frmRepIntegrityCheck", "frmIntegrityResults",
+                    "frmChangeSystem", "frmAddRemoveError", "frmErrorProperties", "frmLanguageConverterDlg" }, new HierarchyTranslator(false));
+                DalteRia.Toolkit.Window.UIConfigurationHelper helper = new DalteRia.Toolkit.Window.UIConfigurationHelper(strConfig);
+                RCIntegrityResults results;
+                if (frmRepIntegrityCheck.ShowDialog(null, translator, helper, rep.App, "TST", out results) == DialogResult.OK && bResults)
+                    frmIntegrityResults.Show(null, translator, helper, rep.App, results);
+            }, onIdle);
+        }
+
         [Fact]
         public void TheCheckListsTheFaultsOfTheSystemAndTheResultsIgnoreOneAndReportThem()
         {
             using (Repository rep = new Repository())
             {
-                Connection cnx = rep.App.Connections.Open(rep.ConnectionName);
-                DeltaTests.Exec(cnx, "INSERT INTO SYSTSYST (APPSYSTNAME, SYSTDESC, SYSTLANGUE) VALUES (:S, :D, 2)", ":S", "TST", ":D", "Test system");
-                DeltaTests.Exec(cnx, "INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH) VALUES (:S, :P)", ":S", "TST", ":P", "TST.");
-                DeltaTests.Exec(cnx, "INSERT INTO SYSTTABLE (APPSYSTNAME, TABLENAME, SECTFULLPATH) VALUES (:S, :T, :P)", ":S", "TST", ":T", "T1", ":P", "TST.");
-                DeltaTests.Exec(cnx, "INSERT INTO SYSTTABLECOL (APPSYSTNAME, TABLENAME, COLNAME, SECTFULLPATH) VALUES (:S, :T, :C, :P)", ":S", "TST", ":T", "T1", ":C", "C9", ":P", "TST.");
-                DeltaTests.Exec(cnx, "INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH) VALUES (:S, :M, :N, 3, 2, :P)", ":S", "TST", ":M", "M1", ":N", "EMPTY", ":P", "TST.");
-                cnx.Close();
-                Assert.Equal(0, rep.Login());
-                rep.App.TypedInstance.Register(typeof(frmMain).Assembly);
-
+                LoginOnFaultySystem(rep);
                 string strConfig = Path.GetTempFileName();
                 List<string> lstPreview = null, lstResults = null;
                 int iAfterIgnore = -1;
                 string strReportTitle = null;
-                ToolUi.Run(() =>
-                {
-                    StudioControlTextTranslator translator = new StudioControlTextTranslator(rep.App, new[] { "frmRepIntegrityCheck", "frmIntegrityResults",
-                        "frmChangeSystem", "frmAddRemoveError", "frmErrorProperties", "frmLanguageConverterDlg" }, new HierarchyTranslator(false));
-                    DalteRia.Toolkit.Window.UIConfigurationHelper helper = new DalteRia.Toolkit.Window.UIConfigurationHelper(strConfig);
-                    RCIntegrityResults results;
-                    if (frmRepIntegrityCheck.ShowDialog(null, translator, helper, rep.App, "TST", out results) == DialogResult.OK)
-                        frmIntegrityResults.Show(null, translator, helper, rep.App, results);
-                }, forms =>
+                RunCheck(rep, strConfig, true, forms =>
                 {
                     frmRepIntegrityCheck check = forms.OfType<frmRepIntegrityCheck>().FirstOrDefault();
                     frmIntegrityResults results = forms.OfType<frmIntegrityResults>().FirstOrDefault();
@@ -80,6 +95,45 @@ namespace Tools.Tests
             }
         }
     
+
+        [Fact]
+        public void TheOptionsChoosersShowTheChosenTestsAndCategoriesAndTheCheckRunsJustThose()
+        {
+            using (Repository rep = new Repository())
+            {
+                LoginOnFaultySystem(rep);
+                string strConfig = Path.GetTempFileName();
+                List<string> lstShown = new List<string>(), lstPreview = null;
+                RunCheck(rep, strConfig, false, forms =>
+                {
+                    frmRepIntegrityCheck check = forms.OfType<frmRepIntegrityCheck>().FirstOrDefault();
+                    Form chooser = forms.FirstOrDefault(f => f.Name == "frmAddRemoveItem");
+                    Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box != null)
+                        throw new Exception(ToolUi.MessageOf(box));
+                    if (chooser != null)
+                    {
+                        // the choices shown ticked; then the table's and the text's tests, the faults of reference
+                        CheckedListBox lst = ToolUi.Find<CheckedListBox>(chooser, "lstChoices");
+                        lstShown.Add(string.Join(",", lst.CheckedItems.Cast<object>()));
+                        for (int i = 0; i < lst.Items.Count; i++)
+                            lst.SetItemChecked(i, new[] { "Table", "Text", "Reference" }.Contains((string)lst.Items[i]));
+                        ToolUi.Find<Button>(chooser, "butOk").PerformClick();
+                    }
+                    else if (check != null && lstPreview == null)
+                    {
+                        ToolUi.Find<Button>(check, "btnAddRemTst").PerformClick();
+                        ToolUi.Find<Button>(check, "btnAddRemCat").PerformClick();
+                        check.btnNext.PerformClick();
+                        lstPreview = ToolUi.Find<ListView>(check, "lvPrevRes").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToList();
+                    }
+                });
+                File.Delete(strConfig);
+
+                Assert.Equal(new[] { "System,Section,Table,Column,Field,Program,Module,Rowset,Rowset tree,Text", "Reference,Definition,Unused" }, lstShown);
+                Assert.Equal(new[] { "The column C9 of table T1 is not defined." }, lstPreview);
+            }
+        }
 
         [Fact]
         public void TheCheckOpensOnItsOptionsAfterTheDeltaDialogWasCancelled()

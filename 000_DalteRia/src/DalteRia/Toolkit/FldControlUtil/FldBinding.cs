@@ -266,9 +266,8 @@ namespace DalteRia.Toolkit.FldControlUtil
         /// The choice's code as a flag when the field is a whole number whose choice is a bit
         /// (a field of flags: "1056" holds "32"), else 0.
         /// </summary>
-        public long GetChoiceFlag(string strCode)
+        public static long GetChoiceFlag(FieldDef fd, string strCode)
         {
-            FieldDef fd = FieldDef;
             long lFlag;
             if (fd == null || (fd.Type != FieldType.Integer && fd.Type != FieldType.ptSmallIntCompType && fd.Type != FieldType.ptLongIntCompType)
                 || !long.TryParse(strCode, System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out lFlag) || lFlag <= 0 || (lFlag & (lFlag - 1)) != 0)
@@ -289,6 +288,20 @@ namespace DalteRia.Toolkit.FldControlUtil
             long lValue;
             long.TryParse(strValue, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out lValue);
             return (bOn ? lValue | lFlag : lValue & ~lFlag).ToString(System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>True when a field's value holds a choice: its flag in a field of flags, else as HasChoice.</summary>
+        public static bool HasChoice(FieldDef fd, string strValue, string strCode)
+        {
+            long lFlag = GetChoiceFlag(fd, strCode);
+            return lFlag != 0 ? HasFlag(strValue, lFlag) : HasChoice(strValue, strCode);
+        }
+
+        /// <summary>A field's value with a choice added or taken out: its flag in a field of flags, else as SetChoice.</summary>
+        public static string SetChoice(FieldDef fd, string strValue, string strCode, bool bOn)
+        {
+            long lFlag = GetChoiceFlag(fd, strCode);
+            return lFlag != 0 ? SetFlag(strValue, lFlag, bOn) : SetChoice(strValue, strCode, bOn);
         }
 
         /// <summary>

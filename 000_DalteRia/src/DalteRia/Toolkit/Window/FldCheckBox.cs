@@ -57,9 +57,7 @@ namespace DalteRia.Toolkit.Window
             m_bDisplaying = true;
             try
             {
-                string strCode = m_binding.GetChoiceCode(ChoiceIndex);
-                long lFlag = m_binding.GetChoiceFlag(strCode);
-                Checked = lFlag != 0 ? FldBinding.HasFlag(m_binding.GetValue(false), lFlag) : FldBinding.HasChoice(m_binding.GetValue(false), strCode);
+                Checked = FldBinding.HasChoice(fd, m_binding.GetValue(false), m_binding.GetChoiceCode(ChoiceIndex));
                 if (BindEnabled)
                     Enabled = fd.IsSelectable && m_binding.HasLine;
                 if (BindVisible)
@@ -75,9 +73,7 @@ namespace DalteRia.Toolkit.Window
         {
             if (!m_bDisplaying && m_binding.HasLine)
             {
-                string strCode = m_binding.GetChoiceCode(ChoiceIndex);
-                long lFlag = m_binding.GetChoiceFlag(strCode);
-                string strValue = lFlag != 0 ? FldBinding.SetFlag(m_binding.GetValue(false), lFlag, Checked) : FldBinding.SetChoice(m_binding.GetValue(false), strCode, Checked);
+                string strValue = FldBinding.SetChoice(FieldDef, m_binding.GetValue(false), m_binding.GetChoiceCode(ChoiceIndex), Checked);
                 if (!m_binding.Commit(strValue, false))
                     DisplayField();
             }

@@ -5,8 +5,8 @@ using DalteRia.Toolkit.FldControlUtil;
 namespace DalteRia.Toolkit.Window
 {
     /// <summary>
-    /// Chooses the choices a multiple choice field holds ("A,B"): one check box per choice of its
-    /// choice list; OK puts the values checked in the field.
+    /// Chooses the choices a multiple choice field holds ("A,B"), or the flags a field of flags holds
+    /// ("12"): one check box per choice of its choice list; OK puts the values checked in the field.
     /// </summary>
     public class frmAddRemoveItem : Form
     {
@@ -23,7 +23,7 @@ namespace DalteRia.Toolkit.Window
             ChoiceList cl = field.FieldDef.ChoiceList;
             string strValue = field.Value;
             for (int i = 0; cl != null && i < cl.Count; i++)
-                m_lstChoices.Items.Add(cl.GetDesc(i), FldBinding.HasChoice(strValue, cl.GetValue(i)));
+                m_lstChoices.Items.Add(cl.GetDesc(i), FldBinding.HasChoice(field.FieldDef, strValue, cl.GetValue(i)));
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true };
             Button butCancel = new Button { Name = "butCancel", Text = "Cancel", DialogResult = DialogResult.Cancel };
             Button butOk = new Button { Name = "butOk", Text = "OK", DialogResult = DialogResult.OK };
@@ -44,7 +44,7 @@ namespace DalteRia.Toolkit.Window
             ChoiceList cl = m_field.FieldDef.ChoiceList;
             string strValue = string.Empty;
             for (int i = 0; i < m_lstChoices.Items.Count; i++)
-                strValue = FldBinding.SetChoice(strValue, cl.GetValue(i), m_lstChoices.GetItemChecked(i));
+                strValue = FldBinding.SetChoice(m_field.FieldDef, strValue, cl.GetValue(i), m_lstChoices.GetItemChecked(i));
             m_field.Value = strValue;
         }
     }
