@@ -135,12 +135,16 @@ namespace Tools.Tests
             }
         }
 
-        [Fact]
-        public void TheNormalizationAfterTheUpdateWizardOnASystemListsTheColumnsOfItsRootSection()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void TheNormalizationAfterTheUpdateWizardOnASystemListsTheColumnsOfItsRootSection(bool bDataConnection)
         {
             using (Repository rep = new Repository())
+            using (Repository data = new Repository(false))
             {
-                // The system DEMO (first in the tree): its table T1 (C1, C2) in $ROOT.; the database's T1 lacks C2.
+                // The system DEMO (first in the tree): its table T1 (C1, C2) in $ROOT.; the database's T1 lacks C2,
+                // or the studio settings name another data connection, without T1, for the repository.
                 Connection cnx = rep.App.Connections.Open(rep.ConnectionName);
                 DeltaTests.Exec(cnx, "INSERT INTO SYSTSYST (APPSYSTNAME, SYSTLANGUE) VALUES (:S, 2)", ":S", "DEMO");
                 DeltaTests.Exec(cnx, "INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME) VALUES (:S, :P, :N)", ":S", "DEMO", ":P", "$ROOT.", ":N", "$ROOT");
@@ -151,10 +155,13 @@ namespace Tools.Tests
                     DeltaTests.Exec(cnx, "INSERT INTO SYSTTABLECOL (APPSYSTNAME, TABLENAME, COLNAME, SECTFULLPATH, COLPOS) VALUES (:S, :T, :C, :P, :N)",
                         ":S", "DEMO", ":T", "T1", ":C", strCol, ":P", "$ROOT.", ":N", strCol.Substring(1));
                 }
-                DeltaTests.Exec(cnx, "CREATE TABLE T1 (C1 VARCHAR(20))");
+                if (bDataConnection)
+                    sollazo.frmSettings.Settings.SetDataConnection(rep.ConnectionName.ToUpperInvariant(), data.ConnectionName);
+                else
+                    DeltaTests.Exec(cnx, "CREATE TABLE T1 (C1 VARCHAR(20))");
                 cnx.Close();
                 List<string> lstAsked = new List<string>();
-                string[] arrRepCols = null;
+                string[] arrRepCols = null, arrDbTables = null;
                 bool bStarted = false;
                 System.Drawing.Point ptOffScreen = System.Drawing.Point.Empty;
                 ToolUi.RunStudio(new[] { "/C:" + rep.ConnectionName, "/NOSPLASH", "/REPOSITORYEDITOR" }, forms =>
@@ -170,6 +177,7 @@ namespace Tools.Tests
                     else if (wizard != null)
                     {
                         arrRepCols = ToolUi.Find<ListView>(wizard, "listViewColList").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                        arrDbTables = wizard.Controls.Find("panelTbl", true).Single().Controls.OfType<DDTableCtl>().Where(c => !c.IsRepTable).Select(c => c.TableName).ToArray();
                         // Wider than a small screen with Mono's font, it is centred there: its left and top stay on the screen.
                         System.Drawing.Rectangle area = Screen.FromControl(wizard).WorkingArea;
                         ptOffScreen = new System.Drawing.Point(System.Math.Max(0, area.Left - wizard.Left), System.Math.Max(0, area.Top - wizard.Top));
@@ -184,8 +192,14 @@ namespace Tools.Tests
                         foreach (Form f in forms.Reverse())
                             f.Close();
                 });
+                sollazo.frmSettings.Settings.SetDataConnection(rep.ConnectionName.ToUpperInvariant(), "");
                 Assert.Equal("Run the normalization wizard on the data connection?", lstAsked[0]);
                 Assert.Equal(new[] { "C1", "C2" }, arrRepCols);
+                Assert.Equal(new[] { "T1" }, arrDbTables);
+                // the table is made in the data connection only
+                foreach (Repository db in new[] { rep, data })
+                    Assert.Equal(new[] { (db == data) == bDataConnection ? "1" : "0" },
+                        Rows(db.App.Connections.Open(db.ConnectionName), "SELECT COUNT(*) FROM sqlite_master WHERE name = :T", ":T", "T1"));
                 Assert.Equal(System.Drawing.Point.Empty, ptOffScreen);
             }
         }

@@ -15,12 +15,11 @@ namespace DalteRia
 
         public static event WizardEventHandler WizardClosing;
 
-        /// <summary>Runs the update on the application's data connection; 0 when done.</summary>
-        public static int CallWizardF(IntPtr hwndParent, string strSystem, string strSectFullPath)
+        /// <summary>Runs the update on the data connection given; 0 when done.</summary>
+        public static int CallWizardF(IntPtr hwndParent, string strSystem, string strSectFullPath, Connection data)
         {
             Application app = Application.GetApplication();
             Connection rep = app == null ? null : app.RepositoryConnection;
-            Connection data = app == null ? null : app.DataConnection;
             if (rep == null || data == null)
                 return (int)ErrorCode.ConnectionFailed;
             List<string> changed = new List<string>();

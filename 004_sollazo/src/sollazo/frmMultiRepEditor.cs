@@ -359,7 +359,7 @@ namespace sollazo
             // the form is not refreshed.
             if (CloseRow())
             {
-                WizCallback.CallWizardF(Handle, this.CurrentSystemName, this.CurrentSectFullPath);
+                WizCallback.CallWizardF(Handle, this.CurrentSystemName, this.CurrentSectFullPath, ((frmRepEditorChild)BaseSBEditor.CurrentEditor).DataConnection);
                 FormRefresh();
             }
         }

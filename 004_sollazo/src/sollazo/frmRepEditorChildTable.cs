@@ -1076,7 +1076,7 @@ namespace sollazo
             // afterwards.
             if (m_table != null && CloseRow())  
             {
-                DalteRia.WizCallback.CallWizardF(m_repEditor.Handle, GetSystemFromEditor(), GetSectionFromEditor());
+                DalteRia.WizCallback.CallWizardF(m_repEditor.Handle, GetSystemFromEditor(), GetSectionFromEditor(), DataConnection);
                 FormRefresh(false);
             }
 
