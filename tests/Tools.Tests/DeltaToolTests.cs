@@ -30,10 +30,12 @@ namespace Tools.Tests
                 Connection cnx2 = rep2.App.Connections.Open(rep2.ConnectionName);
                 DeltaTests.Exec(cnx2, "UPDATE APPSTR SET STRDESC = :D WHERE APPSYSTNAME = :S AND STRNAME = :N", ":D", "Other text", ":S", "SOLLAZO", ":N", "Version");
                 DeltaTests.Exec(cnx2, "INSERT INTO SYSTCOL (APPSYSTNAME, COLNAME, SECTFULLPATH) VALUES (:S, :C, :P)", ":S", "SOLLAZO", ":C", "NEWCOL", ":P", "SOLLAZO.");
+                DeltaTests.Exec(cnx2, "UPDATE SYSTCOL SET COLMAXSIZE = 60 WHERE COLNAME = :C", ":C", "ACCESSCAT");
+                DeltaTests.Exec(cnx2, "UPDATE SYSTCOL SET COLMAXSIZE = 80 WHERE COLNAME = :C", ":C", "HTMLOPTGENVALID");
                 cnx2.Close();
 
                 int iStep = 0;
-                string strResult = null, strLeave = null, strDetails = null;
+                string strResult = null, strLeave = null, strDetails = null, strColumn = null;
                 // The parameters dialog, modal over the editor: the editor closes once its loop has ended.
                 Form dialog = null;
                 List<string> lstSrc1 = null, lstSrc2 = null;
@@ -45,6 +47,13 @@ namespace Tools.Tests
                     FormConnectionSelection connection = forms.OfType<FormConnectionSelection>().FirstOrDefault();
                     FormDeltaReportTreeView report = forms.OfType<FormDeltaReportTreeView>().FirstOrDefault();
                     Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    // The details of the item of that name are asked for.
+                    System.Action<string> showDiff = strItem =>
+                    {
+                        foreach (TreeView tree in new[] { ToolUi.Find<TreeView>(report, "treeViewSrc1"), ToolUi.Find<TreeView>(report, "treeViewSrc2") })
+                            tree.SelectedNode = All(tree.Nodes).Last(n => n.Text.Contains(strItem));
+                        ToolUi.FindItem(report, "tsBtnShowDiff").PerformClick();
+                    };
                     if (box != null)
                     {
                         // Leaving the report is confirmed.
@@ -65,16 +74,25 @@ namespace Tools.Tests
                         TreeView tree1 = ToolUi.Find<TreeView>(report, "treeViewSrc1"), tree2 = ToolUi.Find<TreeView>(report, "treeViewSrc2");
                         lstSrc1 = All(tree1.Nodes).Select(n => n.FullPath).ToList();
                         lstSrc2 = All(tree2.Nodes).Select(n => n.FullPath).ToList();
-                        tree1.SelectedNode = All(tree1.Nodes).Last(n => n.Text.Contains("Version"));
-                        tree2.SelectedNode = All(tree2.Nodes).Last(n => n.Text.Contains("Version"));
-                        ToolUi.FindItem(report, "tsBtnShowDiff").PerformClick();
+                        showDiff("Version");
                     }
                     else if (iStep == 41 && forms.OfType<FormDeltaAtomDetails>().Any())
                     {
                         // The atom's details compare its two texts.
-                        iStep = 5;
+                        iStep = 42;
                         FormDeltaAtomDetails details = forms.OfType<FormDeltaAtomDetails>().Single();
                         strDetails = ToolUi.FindItem(details, "toolStripStatusLabelInfo").Text;
+                        showDiff("ACCESSCAT");
+                    }
+                    else if (iStep == 42 && forms.OfType<FormDeltaReportDetails>().Count() == 2)
+                    {
+                        // The next column's details come in the window of the first.
+                        iStep = 5;
+                        showDiff("HTMLOPTGENVALID");
+                        FormDeltaReportDetails details = forms.OfType<FormDeltaReportDetails>().Single(f => !(f is FormDeltaAtomDetails));
+                        SplitContainer panes = ToolUi.Find<SplitContainer>(details, "splitContainerResults");
+                        strColumn = string.Join(" ", details.Text, ToolUi.Find<TextBox>(panes.Panel1, "fldCOLMAXSIZE").Text, ToolUi.Find<TextBox>(panes.Panel2, "fldCOLNAME").Text,
+                            ToolUi.Find<TextBox>(panes.Panel2, "fldCOLMAXSIZE").Text);
                         forms.OfType<FormDeltaReportMDI>().Single().Close();
                     }
                     else if (parameters != null && iStep == 1)
@@ -111,12 +129,13 @@ namespace Tools.Tests
                         main.Close();
                 });
 
-                Assert.Contains("[2 differences found]", strResult);
+                Assert.Contains("[4 differences found]", strResult);
                 Assert.Equal("Leave the comparison?", strLeave);
                 Assert.Equal(lstSrc1.Count, lstSrc2.Count);
                 Assert.Contains(lstSrc2, p => p.EndsWith("Columns\\NEWCOL"));
                 Assert.Contains(lstSrc1, p => p.Contains("Messages\\") && p.Contains("Version"));
                 Assert.Equal("1 change - 0 removal - 0 insertion", strDetails);
+                Assert.Equal("HTMLOPTGENVALID 11 HTMLOPTGENVALID 80", strColumn);
             }
         }
 

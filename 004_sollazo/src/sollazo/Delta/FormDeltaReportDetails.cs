@@ -164,9 +164,12 @@ namespace sollazo.Delta
             DeltaReportBaseControl ctlChildRight = (DeltaReportBaseControl)splitContainerResults.Panel2.Controls[0];
 
             // Order matters here: load left, attach right to the left definition, then load right.
+            // Each pane shows the new node's lines before its caption takes the key shown.
+            m_deltaObjUIUtil.DisplayControls(ctlChildLeft);
             ctlChildLeft.LoadControlContent();
             //Important to fill ControlList at Left
             m_deltaObjUIUtil.AttachControlToRowsetDef(ctlChildRight.Controls, rowsetDefLeft);
+            m_deltaObjUIUtil.DisplayControls(ctlChildRight);
             ctlChildRight.LoadControlContent();
         }
 

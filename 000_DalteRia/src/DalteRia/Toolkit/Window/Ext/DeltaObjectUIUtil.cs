@@ -36,6 +36,12 @@ namespace DalteRia.Toolkit.Window.Ext
             Attach(controls, Source2Names(nodeSrc1));
         }
 
+        /// <summary>Shows in the field controls under ctl the lines ReadData made current (a window kept for the next item).</summary>
+        public void DisplayControls(Control ctl)
+        {
+            FldBinding.DisplayFields(ctl);
+        }
+
         private static void Attach(Control.ControlCollection controls, Dictionary<string, string> names)
         {
             string strName;
