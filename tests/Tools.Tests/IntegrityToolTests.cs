@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DalteRia;
+using DalteRia.IntegrityCheckEngine;
 using DalteRia.Tests;
 using sollazo;
 using sollazo.Delta;
@@ -105,6 +106,37 @@ namespace Tools.Tests
                     return false;
                 });
                 Assert.Equal("1023", strTests);
+            }
+        }
+
+        [Fact]
+        public void TheResultsCountTheFaultsOfEachSeverityAtLoad()
+        {
+            using (Repository rep = new Repository())
+            {
+                Assert.Equal(0, rep.Login());
+                rep.App.TypedInstance.Register(typeof(frmMain).Assembly);
+                string strConfig = Path.GetTempFileName();
+                string strCounts = null;
+                ToolUi.Run(() =>
+                {
+                    RCIntegrityResults results = RCIntegrityResults.Create(rep.App, 0);
+                    // The faults as a check finds them: not in the order of their severity.
+                    IntegrityCheckEngine.SeverityE[] arrSeverities = { IntegrityCheckEngine.SeverityE.Low, IntegrityCheckEngine.SeverityE.Critical,
+                        IntegrityCheckEngine.SeverityE.Low, IntegrityCheckEngine.SeverityE.Serious };
+                    for (int i = 0; i < arrSeverities.Length; i++)
+                        results.AddError(i + 1, IntegrityCheckEngine.IntegrityErrorIdE.ColumnUnused, arrSeverities[i], IntegrityCheckEngine.IntegrityComponentTypeE.Column,
+                            IntegrityCheckEngine.CategoryE.Unused, new[] { "TST", "TST.", "C" + i }, new[] { "C" + i }, "The column C" + i + " is used by no table and no field.");
+                    StudioControlTextTranslator translator = new StudioControlTextTranslator(rep.App, new[] { "frmIntegrityResults", "frmErrorProperties" }, new HierarchyTranslator(false));
+                    frmIntegrityResults.Show(null, translator, new DalteRia.Toolkit.Window.UIConfigurationHelper(strConfig), rep.App, results);
+                }, forms =>
+                {
+                    frmIntegrityResults results = forms.OfType<frmIntegrityResults>().Single();
+                    strCounts = string.Join(", ", new[] { "tsCritical", "tsSerious", "tsLow" }.Select(n => ToolUi.FindItem(results, n).Text));
+                    results.Close();
+                });
+                File.Delete(strConfig);
+                Assert.Equal("1 critical, 1 serious, 2 low", strCounts);
             }
         }
 

@@ -289,9 +289,9 @@ namespace sollazo.IntegrityTool
                 int             iChoiceLen  = cl2.Count;
          
                 indices = new int[iChoiceLen];
-                // Choices are walked in code order so that each search starts after the run found
-                // before it.
-                cl2.Sort(ChoiceSortBy.ByCode, true);
+                // Choices are walked in value order, the order the rows are sorted in, so that each
+                // search starts after the run found before it.
+                cl2.Sort(ChoiceSortBy.BY_VALUE, true);
 
                 m_rowsetWorkResult.SelectLine(0, false, false);
                 m_rowsetWorkResult.Sort(f.FieldDef.Name, Order.Ascending);
