@@ -84,6 +84,26 @@ namespace Studio.Tests
         }
 
         [Fact]
+        public void AColumnATableUsesIsDeletedWithItsTableColumnWhenItsIntegrityDialogIsConfirmed()
+        {
+            RepEditorSession.Run(false, s =>
+            {
+                s.Exec("INSERT INTO SYSTCOL (APPSYSTNAME, SECTFULLPATH, COLNAME, COLNAMECASE, COLTYPE, COLMAXSIZE) VALUES ('SOLLAZO', 'SOLLAZO.', 'TMPCOL', 'TMPCOL', 1, 10)");
+                EditorsTableTests.NewTable(s, "Orders", "APPSYSTNAME", "TMPCOL");
+                s.Command("ItemSave");
+                s.SelectList("LISTVIEWCOL");
+                s.SelectItem("TMPCOL");
+                s.AnswerYes();
+                s.Answer(dlg => { s.Find<Button>(dlg, "btnOK").PerformClick(); return true; });
+                s.Command("ItemDel");
+                Assert.Equal("frmIntegrityColumn: The column cannot be deleted while these use it.", s.Dialogs.Last());
+                Assert.Null(s.ReadColumn("SELECT COLNAME FROM SYSTCOL WHERE APPSYSTNAME='SOLLAZO' AND COLNAME='TMPCOL'"));
+                Assert.Equal("APPSYSTNAME", s.ReadColumn("SELECT GROUP_CONCAT(COLNAME) FROM SYSTTABLECOL WHERE TABLENAME='ORDERS'"));
+                Assert.False(s.ListShows("TMPCOL"));
+            });
+        }
+
+        [Fact]
         public void AColumnOpensInANewWindowAndIsMovedToAnotherSection()
         {
             RepEditorSession.Run(false, s =>
