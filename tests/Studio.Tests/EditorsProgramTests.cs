@@ -68,6 +68,7 @@ namespace Studio.Tests
                 Assert.Equal("Orders|SOLLAZO.", s.ReadColumn("SELECT APPNAMECASE||'|'||SECTFULLPATH FROM SYSTAPP WHERE APPSYSTNAME='SOLLAZO' AND APPNAME='ORDERS'"));
                 Assert.Equal("1", s.ReadColumn("SELECT COUNT(*) FROM SYSTAPP WHERE APPNAME='ORDERS' AND APPCREATION IS NOT NULL"));
                 Assert.Equal("3|Orders", s.ReadColumn("SELECT MODTYPE||'|'||MODNAMECASE FROM SYSTMODULE WHERE APPSYSTNAME='SOLLAZO' AND MODNAME='ORDERS'"));
+                Assert.Equal("SOLLAZO.", s.ReadColumn("SELECT GROUP_CONCAT(SECTFULLPATH) FROM SYSTAPPTXT WHERE APPSYSTNAME='SOLLAZO' AND APPNAME='ORDERS'"));
 
                 s.SelectNode("TREEPRG", "APPNAME", "ORDERS");
                 s.AnswerYes();

@@ -91,7 +91,7 @@ namespace Studio.Tests
                 Assert.False(table.IsDirtyB(), "saved");
                 Assert.Equal("Orders", s.ReadColumn("SELECT TABLENAMECASE FROM SYSTTABLE WHERE APPSYSTNAME='SOLLAZO' AND TABLENAME='ORDERS'"));
                 Assert.Equal("1", s.ReadColumn("SELECT COUNT(*) FROM SYSTTABLE WHERE TABLENAME='ORDERS' AND TABLECREATION IS NOT NULL"));
-                Assert.Equal("3", s.ReadColumn("SELECT COUNT(*) FROM SYSTTABLECOL WHERE APPSYSTNAME='SOLLAZO' AND TABLENAME='ORDERS'"));
+                Assert.Equal("3", s.ReadColumn("SELECT COUNT(*) FROM SYSTTABLECOL WHERE APPSYSTNAME='SOLLAZO' AND TABLENAME='ORDERS' AND SECTFULLPATH='SOLLAZO.'"));
                 Assert.Equal("10", s.ReadColumn("SELECT COLPOS FROM SYSTTABLECOL WHERE TABLENAME='ORDERS' AND COLNAME='APPSYSTNAME'"));
                 // each column shows the type and size of its column definition
                 Assert.Equal("VARCHAR(254)", s.ReadColumn("SELECT COLTYPEDESC FROM SYSTTABLECOL WHERE TABLENAME='ORDERS' AND COLNAME='APPSYSTNAME'"));
