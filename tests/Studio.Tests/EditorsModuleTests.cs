@@ -34,6 +34,8 @@ namespace Studio.Tests
             s.SelectNode("TREESECT", "SECTFULLPATH", "SOLLAZO.");
             s.Answer(f =>
             {
+                // no label without its input (the section's, hidden as the system's)
+                Assert.Equal(s.Find<DalteRiaField>(f, "fldSECTFULLPATH").Visible, f.Controls.Find("staSECTFULLPATH", true)[0].Visible);
                 s.Type(f, "fldMODNAMECASE", strName);
                 s.Choose(f, "fldMODTYPE", strType);
                 s.Find<Button>(f, "butOk").PerformClick();

@@ -202,7 +202,7 @@ namespace sollazo
 			this.staSECTFULLPATH.Location = new System.Drawing.Point(8, 45);
 			this.staSECTFULLPATH.Name = "staSECTFULLPATH";
 			this.staSECTFULLPATH.Prefix = false;
-			this.staSECTFULLPATH.RowsetName = "TREESECT";
+			this.staSECTFULLPATH.RowsetName = "TREEMOD";
 			this.staSECTFULLPATH.Size = new System.Drawing.Size(96, 16);
 			this.staSECTFULLPATH.TabIndex = 25;
 			this.staSECTFULLPATH.TabStop = false;
