@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using DalteRia;
@@ -65,20 +66,26 @@ namespace Studio.Tests
             });
         }
     
+        /// <summary>A column TMPCOL, given its user, deleted with its integrity dialog confirmed: the column is gone.</summary>
+        private static void DeletedWhenItsIntegrityDialogIsConfirmed(RepEditorSession s, Action use)
+        {
+            s.Exec("INSERT INTO SYSTCOL (APPSYSTNAME, SECTFULLPATH, COLNAME, COLNAMECASE, COLTYPE, COLMAXSIZE) VALUES ('SOLLAZO', 'SOLLAZO.', 'TMPCOL', 'TMPCOL', 1, 10)");
+            use();
+            s.SelectList("LISTVIEWCOL");
+            s.SelectItem("TMPCOL");
+            s.AnswerYes();
+            s.Answer(dlg => { s.Find<Button>(dlg, "btnOK").PerformClick(); return true; });
+            s.Command("ItemDel");
+            Assert.Equal("frmIntegrityColumn: The column cannot be deleted while these use it.", s.Dialogs.Last());
+            Assert.Null(s.ReadColumn("SELECT COLNAME FROM SYSTCOL WHERE APPSYSTNAME='SOLLAZO' AND COLNAME='TMPCOL'"));
+        }
+
         [Fact]
         public void AColumnAFieldUsesIsDeletedWhenItsIntegrityDialogIsConfirmed()
         {
             RepEditorSession.Run(false, s =>
             {
-                s.Exec("INSERT INTO SYSTCOL (APPSYSTNAME, SECTFULLPATH, COLNAME, COLNAMECASE, COLTYPE, COLMAXSIZE) VALUES ('SOLLAZO', 'SOLLAZO.', 'TMPCOL', 'TMPCOL', 1, 10)");
-                s.Exec("UPDATE SYSTQUEST SET COLNAME='TMPCOL' WHERE APPSYSTNAME='SOLLAZO' AND QUNAME='ACCESSCAT'");
-                s.SelectList("LISTVIEWCOL");
-                s.SelectItem("TMPCOL");
-                s.AnswerYes();
-                s.Answer(dlg => { s.Find<Button>(dlg, "btnOK").PerformClick(); return true; });
-                s.Command("ItemDel");
-                Assert.Equal("frmIntegrityColumn: The column cannot be deleted while these use it.", s.Dialogs.Last());
-                Assert.Null(s.ReadColumn("SELECT COLNAME FROM SYSTCOL WHERE APPSYSTNAME='SOLLAZO' AND COLNAME='TMPCOL'"));
+                DeletedWhenItsIntegrityDialogIsConfirmed(s, () => s.Exec("UPDATE SYSTQUEST SET COLNAME='TMPCOL' WHERE APPSYSTNAME='SOLLAZO' AND QUNAME='ACCESSCAT'"));
                 Assert.Null(s.ReadColumn("SELECT COLNAME FROM SYSTQUEST WHERE APPSYSTNAME='SOLLAZO' AND QUNAME='ACCESSCAT'"));
             });
         }
@@ -88,16 +95,11 @@ namespace Studio.Tests
         {
             RepEditorSession.Run(false, s =>
             {
-                s.Exec("INSERT INTO SYSTCOL (APPSYSTNAME, SECTFULLPATH, COLNAME, COLNAMECASE, COLTYPE, COLMAXSIZE) VALUES ('SOLLAZO', 'SOLLAZO.', 'TMPCOL', 'TMPCOL', 1, 10)");
-                EditorsTableTests.NewTable(s, "Orders", "APPSYSTNAME", "TMPCOL");
-                s.Command("ItemSave");
-                s.SelectList("LISTVIEWCOL");
-                s.SelectItem("TMPCOL");
-                s.AnswerYes();
-                s.Answer(dlg => { s.Find<Button>(dlg, "btnOK").PerformClick(); return true; });
-                s.Command("ItemDel");
-                Assert.Equal("frmIntegrityColumn: The column cannot be deleted while these use it.", s.Dialogs.Last());
-                Assert.Null(s.ReadColumn("SELECT COLNAME FROM SYSTCOL WHERE APPSYSTNAME='SOLLAZO' AND COLNAME='TMPCOL'"));
+                DeletedWhenItsIntegrityDialogIsConfirmed(s, () =>
+                {
+                    EditorsTableTests.NewTable(s, "Orders", "APPSYSTNAME", "TMPCOL");
+                    s.Command("ItemSave");
+                });
                 Assert.Equal("APPSYSTNAME", s.ReadColumn("SELECT GROUP_CONCAT(COLNAME) FROM SYSTTABLECOL WHERE TABLENAME='ORDERS'"));
                 Assert.False(s.ListShows("TMPCOL"));
             });
