@@ -25,6 +25,9 @@ namespace DalteRia.Toolkit.Window
             Control ctl = FindFieldControl(ctlContainer, fldDef) ?? ctlContainer;
             if (ctl == null)
                 return;
+            // beside the control where its container shows the icon, else before it (a narrow dialog would cut it)
+            if (ctl.Parent != null && ctl.Right + GetIconPadding(ctl) + Icon.Width > ctl.Parent.ClientSize.Width)
+                SetIconAlignment(ctl, ErrorIconAlignment.MiddleLeft);
             SetError(ctl, strText);
             m_controls.Add(ctl);
         }
