@@ -123,6 +123,22 @@ namespace Studio.Tests
         }
 
         [Fact]
+        public void ANewSystemCancelledShowsTheSystemSelectedAgain()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                s.SelectNode("TREESYS", "APPSYSTNAME", "SOLLAZO");
+                s.Answer(f =>
+                {
+                    s.Find<Button>(f, "butCancel").PerformClick();
+                    return true;
+                });
+                s.Command("ItemNew");
+                Assert.Equal("Studio repository system", s.Find<DalteRiaField>(s.Editor, "fldSYSTDESC").Text);
+            });
+        }
+
+        [Fact]
         public void ASystemExportedIsImportedBackWithWhatItHolds()
         {
             RepEditorSession.Run(true, s =>

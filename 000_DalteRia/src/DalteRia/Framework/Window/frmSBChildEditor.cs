@@ -191,6 +191,7 @@ namespace DalteRia.Framework.Window
                 // the key is asked on a new line of the selection buffer, whose rowset the key
                 // dialogs show; the item takes its values by name
                 Rowset rsKey = m_rsSelectionBuffer ?? rsRoot;
+                int iKeyLine = rsKey.CurrentLine;
                 if (rsKey != rsRoot)
                 {
                     rsKey.AddBlankLine(rsKey.LineCount);
@@ -200,9 +201,15 @@ namespace DalteRia.Framework.Window
                 if (!AskForPrimaryKeyB(rsKey))
                 {
                     if (rsKey != rsRoot)
+                    {
                         rsKey.RemoveLine();
+                        rsKey.SelectLine(iKeyLine, true, false);
+                    }
                     rsRoot.RemoveLine();
                     m_rowsetTreeDefHandler.Refresh();
+                    // the item the new line emptied the tree of is read and shown again
+                    if (rsRoot.LineCount == 0)
+                        OpenB(OpenItemModeE.ITEM_OPEN_MODE_EDIT);
                     return false;
                 }
                 if (rsKey != rsRoot)
