@@ -301,6 +301,39 @@ namespace Studio.Tests
         }
 
         [Fact]
+        public void TheParametersOfAMacrosSqlTypedAndWrittenInTheQueryEditorAreEachGivenTheirField()
+        {
+            RepEditorSession.Run(false, s =>
+            {
+                s.SelectList("LISTVIEWMACRO");
+                s.New("fldMACROUNIQUENAME", "macFind");
+                s.Choose(s.Editor, "fldROWSETTREENAME", "ACTION");
+                s.Find<TabControl>(s.Editor, "tabMacro").SelectedIndex = 1;
+                RepEditorSession.Pump();
+                // the SQL left makes its parameter; the query editor, opened by the SQL's caption, adds another
+                s.Type(s.Editor, "fldMACROSQLCMD", "SELECT ACTIONNAME FROM SYSTACTION WHERE ACTIONNAME=:ACT");
+                s.Answer(f =>
+                {
+                    s.Find<TextBox>(f, "txtSql").Text += " AND ACTIONCAT=:CAT";
+                    s.Find<Button>(f, "butOK").PerformClick();
+                    return true;
+                });
+                LinkLabel link = s.Find<LinkLabel>(s.Editor, "staLinkMACROSQLCMD");
+                typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+                RepEditorSession.Pump();
+                // each parameter's field is chosen in its list, the first one reached by Previous
+                Assert.True(s.Find<DalteRiaField>(s.Editor, "fldQUNAME").Controls[0].Enabled);
+                s.Choose(s.Editor, "fldQUNAME", "ACTIONCAT");
+                EditorsTableTests.ClickToolButton(s.Find<ToolStrip>(s.Editor, "nodeAPPMACROQUEST"), "butPrevious");
+                s.Choose(s.Editor, "fldQUNAME", "ACTIONNAME");
+                s.Command("ItemSave");
+                Assert.False(s.Child.IsDirtyB());
+                Assert.Equal("SELECT ACTIONNAME FROM SYSTACTION WHERE ACTIONNAME=:ACT AND ACTIONCAT=:CAT", s.ReadColumn("SELECT MACROSQLCMD FROM APPMACROTXT WHERE MACROUNIQUENAME='macFind'"));
+                Assert.Equal("ACT:ACTIONNAME,CAT:ACTIONCAT", s.ReadColumn("SELECT GROUP_CONCAT(QUSUBST||':'||QUNAME) FROM (SELECT * FROM APPMACROQUEST WHERE MACROUNIQUENAME='macFind' ORDER BY QUINDEX)"));
+            });
+        }
+
+        [Fact]
         public void AMacroShortcutIsSavedAsItsKeys()
         {
             RepEditorSession.Run(false, s =>

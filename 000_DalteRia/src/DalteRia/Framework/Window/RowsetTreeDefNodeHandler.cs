@@ -140,7 +140,7 @@ namespace DalteRia.Framework.Window
             get { return m_node; }
         }
 
-        /// <summary>The node's rowset under the current lines of the fathers.</summary>
+        /// <summary>The node's rowset under the current lines of the fathers; once set, the window shows its commands' state and fields again.</summary>
         public virtual Rowset Rowset
         {
             get { return m_rowset; }
@@ -154,6 +154,8 @@ namespace DalteRia.Framework.Window
                     child.FollowFather();
                 if (m_gridTable != null)
                     m_gridTable.Rowset = m_rowset;
+                RaiseAdjustState();
+                OnDisplay();
             }
         }
 
