@@ -9,7 +9,7 @@ namespace DalteRia
     {
         private readonly List<Attribute> m_list = new List<Attribute>();
 
-        internal Attributes(string strText)
+        public Attributes(string strText)
         {
             if (string.IsNullOrEmpty(strText))
                 return;

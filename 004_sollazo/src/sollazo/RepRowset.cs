@@ -452,9 +452,9 @@ namespace sollazo {
                         // generated name was used.
                         rs.Attributes.Add("RowsetRealName", rsRowset.fldGRPNAME.Value);
                         // A rowset that reads distinct rows (its attribute DISTINCT=1) keeps them in its select.
-                        foreach (string strAttr in rsRowset.fldATTRSVAL.Value.Split(';', '\n'))
-                            if (strAttr.Trim() == "DISTINCT=1")
-                                rs.Attributes.Add("DISTINCT", "1");
+                        DalteRia.Attribute attrDistinct = new DalteRia.Attributes(rsRowset.fldATTRSVAL.Value)["DISTINCT"];
+                        if (attrDistinct != null && attrDistinct.Value == "1")
+                            rs.Attributes.Add("DISTINCT", "1");
 
                         if (bSpice) {
                             SCStudioHelper.ParseGroupSpicingInfoF(rsRowset.fldAPPSYSTNAME.Value, rs.Name, rsRowset.fldDMLCMD.Value);
