@@ -288,6 +288,10 @@ namespace Studio.Tests
                 s.Choose(s.Editor, "fldQUNAME", "ACTIONNAME");
                 s.Answer(f =>
                 {
+                    // the dialog shows the parameter's name, to be typed over
+                    DalteRiaField fldName = s.Find<DalteRiaField>(f, "fldQUSUBST");
+                    Assert.Equal("ACT", fldName.Text);
+                    Assert.False(((TextBox)fldName.Controls[0]).ReadOnly);
                     s.Type(f, "fldQUSUBST", "ACTION");
                     s.Find<Button>(f, "butOK").PerformClick();
                     return true;

@@ -33,7 +33,7 @@ namespace sollazo
 		{
             m_app = app;
 			m_strSql = strSql;
-            this.fldQUSUBST.Text = strSubstitustion;
+            this.fldQUSUBST.FieldDef.Value = strSubstitustion;
 
             SCUtil.SetControlText(m_app, this.butOK, this.butCancel, this);
 		}
