@@ -257,6 +257,17 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void NewLineWithoutItsNumberIsRefused()
+        {
+            HttpClient client = m_site.NewClient();
+            Assert.Contains("Error: Line: a value is required.", client.Post("/Orders/Create/LINES/7", "LINES_LINENO", "", "LINES_PRODUCT", "Glue",
+                "LINES_QTY", "4", "DalteRiaSaveID", "Save").Text());
+            // the refused line is not kept: given its number, it saves
+            Assert.Equal(HttpStatusCode.Found, client.Post("/Orders/Create/LINES/7", "LINES_LINENO", "1", "LINES_PRODUCT", "Glue",
+                "LINES_QTY", "4", "DalteRiaSaveID", "Save").StatusCode);
+        }
+
+        [Fact]
         public void LineTotalIsSaved()
         {
             HttpClient client = m_site.NewClient();
