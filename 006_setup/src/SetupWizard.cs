@@ -628,7 +628,7 @@ namespace setup
                                 VSSetupInstance setupInstance = VisualStudioSetupHelper.GetSpecificVisualStudioSetupInstance(vsInfo.m_eVersion);
                                 List<VSSetupPackageReference> lstPackages = setupInstance.Packages;
                                 if (lstPackages.Exists(p => p.Id == strPackageID && p.Type.ToLower() == "vsix"))
-                                    bOk = ExecuteVSIXUninstallPackage(strPackageID, vsInfo.m_eVersion, true/*bSilent*/);
+                                    bOk = ExecuteVSIXUninstallPackage(strPackageID, vsInfo.m_eVersion, true/*bSilent*/) && bOk;
                             }
                         }
                     }
@@ -657,7 +657,7 @@ namespace setup
                                         VSSetupInstance setupInstance = VisualStudioSetupHelper.GetSpecificVisualStudioSetupInstance(vsInfo.m_eVersion);
                                         List<VSSetupPackageReference> lstPackages = setupInstance.Packages;
                                         if (lstPackages.Exists(p => p.Id == strPackageID && p.Type.ToLower() == "vsix"))
-                                            bOk = ExecuteVSIXUninstallPackage(strPackageID, vsInfo.m_eVersion, true/*bSilent*/);
+                                            bOk = ExecuteVSIXUninstallPackage(strPackageID, vsInfo.m_eVersion, true/*bSilent*/) && bOk;
                                     }
                                     strCategory = m_strOnePkgName;
                                 }
@@ -778,7 +778,7 @@ namespace setup
                             vsix.Close();
 
                             // Install the new VSIX package
-                            bOk = ExecuteVSIXInstallPackage(vsix, vsInfo.m_eVersion);
+                            bOk = ExecuteVSIXInstallPackage(vsix, vsInfo.m_eVersion) && bOk;
                         }
                     }
                 }
@@ -929,7 +929,7 @@ namespace setup
                 foreach (string strPkgID in dicPkgIDPerCategory.Values)
                 {
                     // IDs that are not installed only log, and only when not silent.
-                    bOk = ExecuteVSIXUninstallPackage(strPkgID, eVS, false);
+                    bOk = ExecuteVSIXUninstallPackage(strPkgID, eVS, false) && bOk;
                 }
             }
 

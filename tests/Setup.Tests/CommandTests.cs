@@ -115,6 +115,19 @@ namespace Setup.Tests
         }
 
         [Fact]
+        public void MissingWizardFailsTheInstallThoughItsPackageIsInstalled()
+        {
+            var run = new SetupRun();
+            File.Delete(Path.Combine(run.BasePath, "Wizards", "VSInstallFiles", "Zip", "DalteRiaWizardCS.zip"));
+
+            run.Run("-i", "-oW", "-tVS2019");
+            Assert.Contains("Error - The wizard file 'DalteRiaWizardCS.zip' doesn't exist", run.Output);
+            Assert.Contains("Info - VS2019: The package Rep++ V8.0 All Templates has been installed", run.Output);
+            Assert.Equal(1, run.ExitCode);
+            run.Run("-u", "-oW", "-tVS2019");
+        }
+
+        [Fact]
         public void InstallAndUninstallToolbox()
         {
             string strKey = @"HKEY_LOCAL_MACHINE\SOFTWARE\Wow6432Node\Microsoft\.NETFramework\v4.0.30319\AssemblyFoldersEx\Rep++studio V08.30.000";
