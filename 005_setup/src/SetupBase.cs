@@ -329,7 +329,8 @@ namespace setup
             string strPath;
             string strVersion = GetBaseVStudioVerNumber(eVersion);
 
-            strPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+            // %ProgramData% is the common application data of Windows; Mono's is /usr/share.
+            strPath = Environment.GetEnvironmentVariable("ProgramData") ?? Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
             strPath = Path.Combine(strPath, "Microsoft\\VisualStudio\\" + strVersion);
             return strPath;
         }

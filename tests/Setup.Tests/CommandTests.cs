@@ -57,6 +57,7 @@ namespace Setup.Tests
         {
             string strTemplate = SetupRun.VSFile("VS2012", "Common7", "IDE", "ProjectTemplates", "CSharp", "DalteRia", "DalteRiaWizardCS.zip");
             string strExtensions = SetupRun.VSFile("VS2019", "Common7", "IDE", "Extensions");
+            string strAddIn = Path.Combine(SetupRun.Root, "ProgramData", "Microsoft", "VisualStudio", "11.0", "Addins", "DalteRia.AddInV80.AddIn");
             // reg.exe runs in its own process: its keys are looked for in Mono's registry folder
             string strWizardKey = Path.Combine(SetupRun.Root, "registry", "LocalMachine", "software", "elvirio sql", "wizards", "vs2012");
             var run = new SetupRun();
@@ -67,6 +68,7 @@ namespace Setup.Tests
             Assert.Contains("Info - VS2012: The new wizards have been registred", run.Output);
             Assert.Contains("Info - VS2019: The package Rep++ V8.0 All Templates has been installed", run.Output);
             Assert.True(File.Exists(strTemplate));
+            Assert.True(File.Exists(strAddIn));
             Assert.True(File.Exists(SetupRun.VSFile("VS2012", "Common7", "IDE", "PublicAssemblies", "DalteRia.Wizard.VSNetConnectorV80.dll")));
             Assert.Contains("devenv /installvstemplates", File.ReadAllText(SetupRun.VSFile("VS2012", "Common7", "IDE", "calls.log")));
             Assert.Contains(SetupRun.VSFile("VS2012"), File.ReadAllText(Path.Combine(strWizardKey, "values.xml")));
@@ -79,6 +81,7 @@ namespace Setup.Tests
             Assert.Contains("Info - VS2019: The add-in has been unregistred", run.Output);
             Assert.Contains("Info - VS2012: The old wizards have been unregistred", run.Output);
             Assert.False(File.Exists(strTemplate));
+            Assert.False(File.Exists(strAddIn));
             Assert.False(Directory.Exists(strWizardKey));
             Assert.Empty(Directory.GetDirectories(strExtensions));
             Assert.Equal(0, run.ExitCode);
