@@ -44,6 +44,7 @@ namespace Wizard.Tests
             string strForm = Read(project, "MESSAGEForm.cs");
             Assert.Contains("public partial class MESSAGEForm : System.Windows.Forms.Form", strForm);
             Assert.Contains("this.txtSTRNAME.FieldFullName = new DalteRia.Toolkit.UI.FldFullName(\"APPSTRATOM\", \"STRNAME\");", strForm);
+            Assert.Contains("this.Controls.Add(this.txtSTRNAME);", strForm);
             Assert.Contains("new MESSAGEForm()", Read(project, "Program.cs"));
             Assert.Contains("<NTier>TwoTiers</NTier>", Read(project, "InfoNTier.xml"));
             Assert.Contains("public partial class RCAPPSTRATOMLANG", Read(project, "Models/Internal/defRTCMESSAGE.cs"));
