@@ -58,6 +58,7 @@ namespace Wizard.Tests
 
             Assert.Contains("<TextBox x:Name=\"txtSTRNAME\" Text=\"{Binding STRNAME}\" />", Read(project, "MESSAGEWindow.xaml"));
             Assert.Contains("class MESSAGEWindow : System.Windows.Window", Read(project, "MESSAGEWindow.xaml.cs"));
+            Assert.Contains("public partial class RCAPPSTRATOMLANG", Read(project, "Models/Internal/defRTCMESSAGE.cs"));
         }
 
         [Fact]
@@ -68,6 +69,7 @@ namespace Wizard.Tests
             Assert.Contains("public class MESSAGEController : Controller", Read(project, "Controllers/MESSAGEController.cs"));
             Assert.Contains("(MVC5)", Read(project, "Controllers/MESSAGEController.cs"));
             Assert.Contains("<th>STRNAME</th>", Read(project, "Views/MESSAGE/Index.cshtml"));
+            Assert.Contains("public partial class RCAPPSTRATOMLANG", Read(project, "Models/Internal/defRTCMESSAGE.cs"));
         }
 
         [Fact]
@@ -77,6 +79,7 @@ namespace Wizard.Tests
 
             Assert.Contains("class MESSAGEApiController : ApiController", Read(project, "Controllers/MESSAGEApiController.cs"));
             Assert.Contains("    STRNAME: string;", Read(project, "Scripts/app/message.ts"));
+            Assert.Contains("public partial class RCAPPSTRATOMLANG", Read(project, "Models/Internal/defRTCMESSAGE.cs"));
         }
 
         [Fact]
@@ -88,6 +91,7 @@ namespace Wizard.Tests
             Assert.Contains("[Microsoft.AspNetCore.Authorization.Authorize]", strController);
             Assert.Contains("[Route(\"message\")]", strController);
             Assert.Contains("<LoginType>Popup</LoginType>", Read(project, "InfoLogin.xml"));
+            Assert.Contains("public partial class RCAPPSTRATOMLANG", Read(project, "Models/Internal/defRTCMESSAGE.cs"));
         }
 
         [Fact]
@@ -98,6 +102,7 @@ namespace Wizard.Tests
             string strService = Read(project, "MESSAGEService.cs");
             Assert.Contains("public interface IMESSAGEService", strService);
             Assert.Contains("[DataMember] public string STRNAME { get; set; }", strService);
+            Assert.Contains("public partial class RCAPPSTRATOMLANG", Read(project, "Models/Internal/defRTCMESSAGE.cs"));
         }
 
         [Fact]
@@ -169,6 +174,7 @@ namespace Wizard.Tests
             Assert.Contains("<Field Name=\"STRNAME\"><DataField>STRNAME</DataField></Field>", Read(project, "MESSAGEReport.rdlc"));
             Assert.Contains("class MESSAGEReportForm : System.Windows.Forms.Form", Read(project, "MESSAGEReportForm.cs"));
             Assert.True(File.Exists(Path.Combine(project.Folder, "InfoEDMX.xml")));
+            Assert.Contains("public partial class RCAPPSTRATOMLANG", Read(project, "Models/Internal/defRTCMESSAGE.cs"));
         }
 
         [Fact]
@@ -178,6 +184,7 @@ namespace Wizard.Tests
 
             Assert.Contains("style Ocean", Read(project, "MESSAGEReport.rdlc"));
             Assert.Contains("Class=\"Proj.MESSAGEReportWindow\"", Read(project, "MESSAGEReportWindow.xaml"));
+            Assert.Contains("public partial class RCAPPSTRATOMLANG", Read(project, "Models/Internal/defRTCMESSAGE.cs"));
         }
 
         [Fact]
