@@ -98,6 +98,47 @@ namespace Tools.Tests
     
 
         [Fact]
+        public void TheErrorPropertiesAndTheCopyShowTheSelectedError()
+        {
+            using (Repository rep = new Repository())
+            {
+                LoginOnFaultySystem(rep);
+                string strConfig = Path.GetTempFileName();
+                List<string> lstSeen = new List<string>();
+                RunCheck(rep, strConfig, true, forms =>
+                {
+                    frmRepIntegrityCheck check = forms.OfType<frmRepIntegrityCheck>().FirstOrDefault();
+                    frmIntegrityResults results = forms.OfType<frmIntegrityResults>().FirstOrDefault();
+                    frmErrorProperties props = forms.OfType<frmErrorProperties>().FirstOrDefault();
+                    Func<string> shown = () => string.Join(", ", new[] { "fldErrID", "fldSev", "fldCat", "fldCompType" }.Select(n => ToolUi.Find<Control>(props, n).Text));
+                    if (check != null)
+                        check.btnNext.PerformClick();
+                    else if (results != null && props == null)
+                    {
+                        // Edit > Copy of the second error, the properties not opened yet; then they are
+                        ListView lv = ToolUi.Find<ListView>(results, "lvErrors");
+                        lv.Items[1].Selected = true;
+                        ToolUi.FindItem(results, "copyToolStripMenuItem").PerformClick();
+                        lstSeen.Add(Clipboard.GetText().Split('\n')[0].Trim());
+                        ToolUi.FindItem(results, "propertiesToolStripMenuItem").PerformClick();
+                    }
+                    else if (results != null)
+                    {
+                        lstSeen.Add(shown());
+                        ToolUi.Find<ListView>(results, "lvErrors").Items[0].Selected = true;
+                        lstSeen.Add(shown());
+                        ToolUi.Find<Button>(props, "btnNextErr").PerformClick();
+                        lstSeen.Add(shown());
+                        results.Close();
+                    }
+                });
+                File.Delete(strConfig);
+
+                Assert.Equal(new[] { "Error 16 (Warning, Definition)", "16, Warning, Definition, Text", "3, Critical, Reference, Table", "16, Warning, Definition, Text" }, lstSeen);
+            }
+        }
+
+        [Fact]
         public void TheOptionsChoosersShowTheChosenTestsAndCategoriesAndTheCheckRunsJustThose()
         {
             using (Repository rep = new Repository())

@@ -504,6 +504,8 @@ namespace DalteRia
         public event DbBeforeReadRowsetTreeEventHandler DbBeforeReadRowsetTree;
         public event DbAfterReadRowsetTreeEventHandler DbAfterReadRowsetTree;
         public event DbEngineBeforeDispErrEventHandler DbEngineBeforeDispErr;
+        /// <summary>Called when a rowset's line is made current to be shown (SelectLine's bDisplayLine): the field controls show it.</summary>
+        internal Action<Rowset> LineDisplayed;
 
         private readonly HashSet<Event> m_offEvents = new HashSet<Event>();
 

@@ -208,6 +208,8 @@ namespace DalteRia
                     Rowset rs = GetChildRowset(child);
                     rs.SelectLine(rs.LineCount > 0 ? Math.Max(0, Math.Min(rs.m_cur, rs.LineCount - 1)) : -1, true, bDisplayLine);
                 }
+            if (bDisplayLine && m_app.LineDisplayed != null)
+                m_app.LineDisplayed(this);
             return 0;
         }
 

@@ -9,7 +9,8 @@ namespace DalteRia.Toolkit.FldControlUtil
     /// The link between a field control and its field: the control shows the value of the
     /// current line of the definition's active rowset, and an answer typed in it is validated
     /// (FldBeforeValidAns, the field's own checks, FldAfterValidAns) before it stays in the field.
-    /// While its window exists, the control follows every change of the field's value.
+    /// From its making (its window not made yet) to its window's end, the control follows every change
+    /// of the field's value and every line of its rowset made current to be shown.
     /// </summary>
     internal sealed class FldBinding
     {
@@ -33,6 +34,8 @@ namespace DalteRia.Toolkit.FldControlUtil
             s_bindings.Add(ctl, this);
             ctl.HandleCreated += OnHandleCreated;
             ctl.HandleDestroyed += OnHandleDestroyed;
+            ctl.Disposed += delegate { Detach(); };
+            Attach();
             ctl.Enter += delegate
             {
                 s_focused = new WeakReference(this);
@@ -389,14 +392,20 @@ namespace DalteRia.Toolkit.FldControlUtil
                 Detach();
                 m_appAttached = app;
                 if (app != null)
+                {
                     app.FldChange += OnFldChange;
+                    app.LineDisplayed += OnLineDisplayed;
+                }
             }
         }
 
         private void Detach()
         {
             if (m_appAttached != null)
+            {
                 m_appAttached.FldChange -= OnFldChange;
+                m_appAttached.LineDisplayed -= OnLineDisplayed;
+            }
             m_appAttached = null;
         }
 
@@ -413,6 +422,13 @@ namespace DalteRia.Toolkit.FldControlUtil
         private void OnFldChange(object sender, FieldGenEventArgs e)
         {
             if (e.FldEvent == FldEvent.FLDEV_AFTERUPDATE && e.FieldDef != null && IsShown(e.FieldDef))
+                m_display();
+        }
+
+        private void OnLineDisplayed(Rowset rs)
+        {
+            Field f = Field;
+            if (f != null && f.Rowset == rs)
                 m_display();
         }
 
