@@ -53,7 +53,7 @@ function DalteRia_Mvc_SetData(data) {
         }
     }
     if (data.IsServerDirty) DalteRia_Mvc_SetDirty(true);
-    DalteRia_Mvc_ProcessAjaxCallResults(data);
+    if (data.FieldErrors) DalteRia_Mvc_ProcessAjaxCallResults(data);    // the page's own data (GetClientData) leaves its messages
 }
 
 // Answers of OnFieldAjaxPostBack and the like are a JSON string holding the script to run.

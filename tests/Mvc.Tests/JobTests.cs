@@ -268,6 +268,19 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void LineTheDatabaseRefusesShowsWhy()
+        {
+            HttpClient client = m_site.NewClient();
+            client.Get("/Orders/Edit/ORDERS/11");
+            // another user saves line 1 first
+            m_site.NewClient().Post("/Orders/Create/LINES/11", "LINES_LINENO", "1", "LINES_PRODUCT", "Tape", "LINES_QTY", "1", "DalteRiaSaveID", "Save");
+            string strPage = client.Post("/Orders/Create/LINES/11", "LINES_LINENO", "1", "LINES_PRODUCT", "Glue", "LINES_QTY", "1", "DalteRiaSaveID", "Save").Text();
+            Assert.Contains("<li>Error: Abort due to constraint violation\nUNIQUE constraint failed: LINES.ORDERNO, LINES.LINENO</li>", strPage.Replace("\r", ""));
+            // the page's own data, which has no errors, leaves that message to the page
+            Assert.Contains("if (data.FieldErrors) DalteRia_Mvc_ProcessAjaxCallResults(data);", client.Get("/Scripts/DalteRia.Framework.Web.MVC2.js"));
+        }
+
+        [Fact]
         public void LineTotalIsSaved()
         {
             HttpClient client = m_site.NewClient();
