@@ -49,7 +49,7 @@ function DalteRia_Mvc_SetData(data) {
                 el.checked = ("," + fields[strId] + ",").indexOf("," + el.value + ",") != -1;
             else if (el.type != "hidden" || el.id == strId)
                 el.value = fields[strId];
-            if (strId in states) el.disabled = !states[strId];
+            if (strId in states && !states[strId]) el.disabled = true;    // a control the page disabled (a stored line's key) stays so
         }
     }
     if (data.IsServerDirty) DalteRia_Mvc_SetDirty(true);

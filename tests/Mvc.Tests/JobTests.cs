@@ -281,6 +281,17 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void StoredLineKeyStaysDisabled()
+        {
+            HttpClient client = m_site.NewClient();
+            string strLine = client.Get("/Orders/Edit/LINES/1;1;1");
+            // the page disables the stored line's key, which its data gives as a selectable field
+            Assert.Matches("<input [^>]*disabled=\"disabled\" id=\"LINES_LINENO\"", strLine);
+            Assert.Contains("\"LINES_LINENO\":true", strLine);
+            Assert.Contains("if (strId in states && !states[strId]) el.disabled = true;", client.Get("/Scripts/DalteRia.Framework.Web.MVC2.js"));
+        }
+
+        [Fact]
         public void LineTotalIsSaved()
         {
             HttpClient client = m_site.NewClient();
