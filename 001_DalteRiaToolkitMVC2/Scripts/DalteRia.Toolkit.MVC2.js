@@ -82,13 +82,17 @@ Sys.Mvc.AsyncForm = Sys.Mvc.AsyncForm || {
     }
 };
 
-// The form's successful controls as "name=value&..." (checkboxes and radios only when checked).
+// The form's successful controls as "name=value&..." (checkboxes and radios only when checked, but a
+// check box of two choices posts its other choice, uncheckedvalue, as the form's own submit does below).
 function DalteRia_Mvc_SerializeForm(form) {
     var parts = [];
     for (var i = 0; form && i < form.elements.length; i++) {
         var el = form.elements[i];
         if (!el.name || el.disabled) continue;
-        if ((el.type == "checkbox" || el.type == "radio") && !el.checked) continue;
+        if ((el.type == "checkbox" || el.type == "radio") && !el.checked) {
+            if (el.hasAttribute("uncheckedvalue")) parts.push(encodeURIComponent(el.name) + "=" + encodeURIComponent(el.getAttribute("uncheckedvalue")));
+            continue;
+        }
         if (el.type == "submit" || el.type == "button") continue;
         if (el.type == "select-multiple") {
             for (var j = 0; j < el.options.length; j++)
@@ -99,6 +103,12 @@ function DalteRia_Mvc_SerializeForm(form) {
     }
     return parts.join("&");
 }
+
+document.addEventListener("formdata", function (e) {
+    var boxes = e.target.querySelectorAll("input[uncheckedvalue]");
+    for (var i = 0; i < boxes.length; i++)
+        if (!boxes[i].checked && !boxes[i].disabled) e.formData.append(boxes[i].name, boxes[i].getAttribute("uncheckedvalue"));
+});
 
 // Callback of GetCallBackUrlScript: each $$name$$ becomes the value of the element of that id.
 function DalteRia_MVC_MakeCall(strUrl) {

@@ -292,6 +292,16 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void UncheckedBoxIsSaved()
+        {
+            HttpClient client = m_site.NewClient();
+            // a form leaves an unchecked box out: the script posts its other choice instead
+            Assert.Contains("e.formData.append(boxes[i].name, boxes[i].getAttribute(\"uncheckedvalue\"))", client.Get("/Scripts/DalteRia.Toolkit.MVC2.js"));
+            Assert.Equal(HttpStatusCode.Found, client.Post("/Orders/Edit/ORDERS/8", "ORDERS_URGENT", "No", "DalteRiaSaveID", "Save").StatusCode);
+            Assert.Matches("<input id=\"ORDERS_URGENT\"[^>]*uncheckedvalue=\"No\"", m_site.NewClient().Get("/Orders/Edit/ORDERS/8"));
+        }
+
+        [Fact]
         public void LineTotalIsSaved()
         {
             HttpClient client = m_site.NewClient();
