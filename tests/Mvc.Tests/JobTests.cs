@@ -195,7 +195,7 @@ namespace Mvc.Tests
 
             response = client.Post("/Orders/Delete/ORDERS/50");
             Assert.Equal(HttpStatusCode.Found, response.StatusCode);
-            Assert.Contains("<h2>Error</h2>", m_site.NewClient().GetAsync("/Orders/Edit/ORDERS/50").Result.Text());
+            Assert.Contains("<li>-4: The item is not found</li>", m_site.NewClient().GetAsync("/Orders/Edit/ORDERS/50").Result.Text());
         }
 
         [Fact]

@@ -121,7 +121,7 @@ namespace DalteRia
         {
         }
 
-        /// <summary>Reads the root line whose key equals the values (a null value: any), with its children.</summary>
+        /// <summary>Reads the root line whose key equals the values (a null value: any), with its children; none found leaves the root empty, no error.</summary>
         public ErrorResult ReadFromDbUsingPrimaryKey(string[] arrKey, bool bSelectChild)
         {
             return ReadFromDbUsingPrimaryKey(arrKey, bSelectChild, false);
@@ -146,7 +146,7 @@ namespace DalteRia
                     m_root.SelectLine(0, bSelectChild, false);
                 if (err == ErrorCode.errNoError && !bOwnRead)
                     RaiseAfterRead();
-                return err != ErrorCode.errNoError ? err : m_root.LineCount > 0 ? ErrorCode.errNoError : ErrorCode.NotFound;
+                return err;
             }
             finally
             {

@@ -385,7 +385,7 @@ namespace DalteRia.Framework.Window
             RowsetTree rtSource = RowsetTree.RowsetTreeDef.RowsetTrees.Create();
             try
             {
-                if (rtSource.ReadFromDbUsingPrimaryKey(arrKey, true) != ErrorCode.errNoError)
+                if (rtSource.ReadFromDbUsingPrimaryKey(arrKey, true) != ErrorCode.errNoError || rtSource.RootRowset.LineCount == 0)
                     return false;
                 // the context (its key, its section): the fields the source gives under their own names
                 RowsetTree.Empty();
