@@ -49,11 +49,11 @@ function DalteRia_Mvc_SetData(data) {
                 el.checked = ("," + fields[strId] + ",").indexOf("," + el.value + ",") != -1;
             else if (el.type != "hidden" || el.id == strId)
                 el.value = fields[strId];
-            if (strId in states) el.disabled = !states[strId];
+            if (strId in states && !states[strId]) el.disabled = true;    // a control the page disabled (a stored line's key) stays so
         }
     }
     if (data.IsServerDirty) DalteRia_Mvc_SetDirty(true);
-    DalteRia_Mvc_ProcessAjaxCallResults(data);
+    if (data.FieldErrors) DalteRia_Mvc_ProcessAjaxCallResults(data);    // the page's own data (GetClientData) leaves its messages
 }
 
 // Answers of OnFieldAjaxPostBack and the like are a JSON string holding the script to run.

@@ -195,7 +195,7 @@ namespace Mvc.Tests
 
             response = client.Post("/Orders/Delete/ORDERS/50");
             Assert.Equal(HttpStatusCode.Found, response.StatusCode);
-            Assert.Contains("<h2>Error</h2>", m_site.NewClient().GetAsync("/Orders/Edit/ORDERS/50").Result.Text());
+            Assert.Contains("<li>-4: The item is not found</li>", m_site.NewClient().GetAsync("/Orders/Edit/ORDERS/50").Result.Text());
         }
 
         [Fact]
@@ -265,6 +265,40 @@ namespace Mvc.Tests
             // the refused line is not kept: given its number, it saves
             Assert.Equal(HttpStatusCode.Found, client.Post("/Orders/Create/LINES/7", "LINES_LINENO", "1", "LINES_PRODUCT", "Glue",
                 "LINES_QTY", "4", "DalteRiaSaveID", "Save").StatusCode);
+        }
+
+        [Fact]
+        public void LineTheDatabaseRefusesShowsWhy()
+        {
+            HttpClient client = m_site.NewClient();
+            client.Get("/Orders/Edit/ORDERS/11");
+            // another user saves line 1 first
+            m_site.NewClient().Post("/Orders/Create/LINES/11", "LINES_LINENO", "1", "LINES_PRODUCT", "Tape", "LINES_QTY", "1", "DalteRiaSaveID", "Save");
+            string strPage = client.Post("/Orders/Create/LINES/11", "LINES_LINENO", "1", "LINES_PRODUCT", "Glue", "LINES_QTY", "1", "DalteRiaSaveID", "Save").Text();
+            Assert.Contains("<li>Error: Abort due to constraint violation\nUNIQUE constraint failed: LINES.ORDERNO, LINES.LINENO</li>", strPage.Replace("\r", ""));
+            // the page's own data, which has no errors, leaves that message to the page
+            Assert.Contains("if (data.FieldErrors) DalteRia_Mvc_ProcessAjaxCallResults(data);", client.Get("/Scripts/DalteRia.Framework.Web.MVC2.js"));
+        }
+
+        [Fact]
+        public void StoredLineKeyStaysDisabled()
+        {
+            HttpClient client = m_site.NewClient();
+            string strLine = client.Get("/Orders/Edit/LINES/1;1;1");
+            // the page disables the stored line's key, which its data gives as a selectable field
+            Assert.Matches("<input [^>]*disabled=\"disabled\" id=\"LINES_LINENO\"", strLine);
+            Assert.Contains("\"LINES_LINENO\":true", strLine);
+            Assert.Contains("if (strId in states && !states[strId]) el.disabled = true;", client.Get("/Scripts/DalteRia.Framework.Web.MVC2.js"));
+        }
+
+        [Fact]
+        public void UncheckedBoxIsSaved()
+        {
+            HttpClient client = m_site.NewClient();
+            // a form leaves an unchecked box out: the script posts its other choice instead
+            Assert.Contains("e.formData.append(boxes[i].name, boxes[i].getAttribute(\"uncheckedvalue\"))", client.Get("/Scripts/DalteRia.Toolkit.MVC2.js"));
+            Assert.Equal(HttpStatusCode.Found, client.Post("/Orders/Edit/ORDERS/8", "ORDERS_URGENT", "No", "DalteRiaSaveID", "Save").StatusCode);
+            Assert.Matches("<input id=\"ORDERS_URGENT\"[^>]*uncheckedvalue=\"No\"", m_site.NewClient().Get("/Orders/Edit/ORDERS/8"));
         }
 
         [Fact]
