@@ -133,7 +133,7 @@ namespace Toolkit.Tests
                     Assert.False(string.IsNullOrEmpty(staMITEMPOS.Text));
 
                     // an edit typed in a control is written by the window's save command
-                    fldMITEMPOS.Text = "7";
+                    fldMITEMPOS.Controls[0].Text = "7";
                     Assert.Equal("3", child.RowsetTree.RootRowset.Fields["MITEMPOS"].Value);
                     editor.CommandHolder.ExecuteCmd("ItemSave");
                     Assert.Equal("7", child.RowsetTree.RootRowset.Fields["MITEMPOS"].Value);
@@ -151,7 +151,7 @@ namespace Toolkit.Tests
                     rsText.Fields["LANGUE"].Value = "2";
 
                     // a value the field refuses is not saved, and the control keeps it for correction
-                    fldMITEMPOS.Text = "x7";
+                    fldMITEMPOS.Controls[0].Text = "x7";
                     Assert.False(child.SaveLine());
                     Assert.Equal("7", ReadColumn(app, "SELECT MITEMPOS FROM SYSTMITEM WHERE MITEMNAME='miFile'"));
                     Assert.Equal("x7", fldMITEMPOS.Text);

@@ -200,6 +200,11 @@ namespace DalteRia
                     base.Text = value;
                 else
                     m_ctl.Text = value;
+                // a text the program sets is the field's answer at once (a dialog's work rowset gets its line)
+                if (FieldDef != null && !m_binding.HasLine)
+                    FieldDef.ExtValue = value;
+                if (m_binding.Commit(value, true))
+                    m_bEdited = false;
             }
         }
         #endregion
@@ -393,6 +398,13 @@ namespace DalteRia
         private void OnInnerKeyPress(object sender, KeyPressEventArgs e)
         {
             FldBinding.ValidChar(m_binding, e);
+        }
+
+        /// <summary>The answer left is in the field before the control's Leave handlers run.</summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            CommitEdit();
+            base.OnLeave(e);
         }
 
         protected override void OnValidating(CancelEventArgs e)

@@ -33,7 +33,7 @@ namespace sollazo
 		{
             m_app = app;
 			m_strSql = strSql;
-            this.fldQUSUBST.FieldDef.Value = strSubstitustion;
+            this.fldQUSUBST.Text = strSubstitustion;
 
             SCUtil.SetControlText(m_app, this.butOK, this.butCancel, this);
 		}

@@ -124,7 +124,7 @@ namespace sollazo
             if (bDisposing)
             {
                 this.fldLANGLIST.SelectedIndexChanged -= this.OnLangSelectedIndexChanged;
-                this.fldMACROSQLCMD.Validated -= this.OnAdjustParameters;
+                this.fldMACROSQLCMD.Leave -= this.OnAdjustParameters;
                 if (this.components != null)
                 {
                     this.components.Dispose();
@@ -458,7 +458,7 @@ namespace sollazo
                                 text2 = text2.Replace("\r\n", "\r");
                                 if (text2 != this.fldMACROSQLCMD.FieldDef.Value)
                                 {
-                                    this.fldMACROSQLCMD.FieldDef.Value = text2;
+                                    this.fldMACROSQLCMD.Text = text2;
                                     this.AdjustParametersAndDisplay();
                                 }
                                 return;
@@ -550,7 +550,7 @@ namespace sollazo
             RCMacro rsMacro = this.m_macro.rsMacro;
             LineState lineState = rsMacro.LineState;
             bool result = true;
-            this.fldMACROSQLCMD.Validated -= this.OnAdjustParameters;
+            this.fldMACROSQLCMD.Leave -= this.OnAdjustParameters;
             if (this.m_macro.IsModified && rsMacro.LineState != LineState.LineStateDeleted)
             {
                 if (!rsMacro.fldCARDNAME.IsNull() && rsMacro.fldCARDNAME.FieldDef.ChoiceList.FindValue(rsMacro.fldCARDNAME.Value) == -1)
@@ -575,7 +575,7 @@ namespace sollazo
                     this.nodeAPPMACROQUEST.RowsetTreeDefNodeHandler.RaiseAdjustState();
                 }
             }
-            this.fldMACROSQLCMD.Validated += this.OnAdjustParameters;
+            this.fldMACROSQLCMD.Leave += this.OnAdjustParameters;
             return result;
         }
         private void Rename(string strOrg, string strNew)

@@ -46,7 +46,7 @@ namespace sollazo
             this.nodeAPPMACROQUEST.RowsetTreeDefNodeHandler.BeforeExecuteCmd += this.OnNodeBeforeExecuteCmd;
             // Leaving the SQL field re-extracts ":NAME" parameters; BeforeSaveB detaches this
             // handler while it adjusts every language and reattaches it afterwards.
-            this.fldMACROSQLCMD.Validated += this.OnAdjustParameters;
+            this.fldMACROSQLCMD.Leave += this.OnAdjustParameters;
             this.fldLANGLIST.SelectedIndexChanged += this.OnLangSelectedIndexChanged;
             this.gbShortcut.Text = this.fldMACROACCKEY.FieldDef.Prompt;
             this.SetStateUsingStartupMode();
