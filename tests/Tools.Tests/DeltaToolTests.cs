@@ -35,7 +35,8 @@ namespace Tools.Tests
                 cnx2.Close();
 
                 int iStep = 0;
-                string strResult = null, strLeave = null, strDetails = null, strColumn = null;
+                string strResult = null, strLeave = null, strDetails = null, strColumn = null, strEdited = null;
+                bool bTreeEdit = false;
                 // The parameters dialog, modal over the editor: the editor closes once its loop has ended.
                 Form dialog = null;
                 List<string> lstSrc1 = null, lstSrc2 = null;
@@ -46,6 +47,7 @@ namespace Tools.Tests
                     frmDeltaParameters parameters = forms.OfType<frmDeltaParameters>().FirstOrDefault();
                     FormConnectionSelection connection = forms.OfType<FormConnectionSelection>().FirstOrDefault();
                     FormDeltaReportTreeView report = forms.OfType<FormDeltaReportTreeView>().FirstOrDefault();
+                    frmSingleRepEditor single = forms.OfType<frmSingleRepEditor>().FirstOrDefault();
                     Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
                     // The details of the item of that name are asked for.
                     System.Action<string> showDiff = strItem =>
@@ -60,6 +62,12 @@ namespace Tools.Tests
                         Assert.Equal(5, iStep);
                         strLeave = ToolUi.MessageOf(box);
                         ToolUi.Answer(box, "Yes");
+                    }
+                    else if (single != null)
+                    {
+                        // The studio's editor of the column, opened on it from its source 1, the repository.
+                        strEdited = string.Join(" ", single.ListView.SelectedItems.Cast<ListViewItem>().Select(i => i.Text)) + " " + ToolUi.Find<Control>(single, "fldCOLMAXSIZE").Text;
+                        single.Close();
                     }
                     else if (connection != null)
                     {
@@ -93,6 +101,8 @@ namespace Tools.Tests
                         SplitContainer panes = ToolUi.Find<SplitContainer>(details, "splitContainerResults");
                         strColumn = string.Join(" ", details.Text, ToolUi.Find<TextBox>(panes.Panel1, "fldCOLMAXSIZE").Text, ToolUi.Find<TextBox>(panes.Panel2, "fldCOLNAME").Text,
                             ToolUi.Find<TextBox>(panes.Panel2, "fldCOLMAXSIZE").Text);
+                        bTreeEdit = ToolUi.FindItem(report, "tsBtnEditLeft").Enabled;
+                        ToolUi.FindItem(details, "tsBtnEditLeft").PerformClick();
                         forms.OfType<FormDeltaReportMDI>().Single().Close();
                     }
                     else if (parameters != null && iStep == 1)
@@ -136,6 +146,8 @@ namespace Tools.Tests
                 Assert.Contains(lstSrc1, p => p.Contains("Messages\\") && p.Contains("Version"));
                 Assert.Equal("1 change - 0 removal - 0 insertion", strDetails);
                 Assert.Equal("HTMLOPTGENVALID 11 HTMLOPTGENVALID 80", strColumn);
+                Assert.True(bTreeEdit);
+                Assert.Equal("HTMLOPTGENVALID 11", strEdited);
             }
         }
 

@@ -56,6 +56,14 @@ namespace DalteRia
             return s_current;
         }
 
+        /// <summary>Makes the application the current one (the program's, for its windows a tool opens while its own is current); the one current before.</summary>
+        public static Application SetApplication(Application app)
+        {
+            Application previous = s_current;
+            s_current = app;
+            return previous;
+        }
+
         /// <summary>A new application, the current one until it is disposed (a tool's own, made while the program's is current).</summary>
         public static Application Create()
         {

@@ -433,6 +433,21 @@ namespace sollazo.Delta
 
         public void LaunchEditor(DeltaObject.DeltaNode deltaNode, bool bIsSecondSource)
         {
+            // The editor shows the studio's repository: the studio's application is the current
+            // one while it is open, not the comparison's own, so its fields show the item.
+            DalteRia.Application appDelta = DalteRia.Application.SetApplication(m_app);
+            try
+            {
+                LaunchStudioEditor(deltaNode, bIsSecondSource);
+            }
+            finally
+            {
+                DalteRia.Application.SetApplication(appDelta);
+            }
+        }
+
+        private void LaunchStudioEditor(DeltaObject.DeltaNode deltaNode, bool bIsSecondSource)
+        {
             // The node's rowset definition name selects the editor to open. Each Parent hop
             // assumes the node has at least that many ancestors in the tree. Example: DELTACOL
             // passes grandparent, parent and node keys, so the node must sit at least two levels

@@ -348,7 +348,7 @@ namespace sollazo.Delta
         {
             // The menu opens only when the right-clicked tree has a delta node selected; otherwise
             // opening is cancelled. Edit is enabled only when all three hold. First, the clicked
-            // tree's side uses the application's DataConnection. Second, the rowset is not
+            // tree's side uses the repository's connection. Second, the rowset is not
             // protected. Third, the type is Modified, Conflicting or Replaced on either side,
             // Added on the left only, or Removed on the right only.
             DiffTreeViewControl trvTmp;
@@ -365,7 +365,7 @@ namespace sollazo.Delta
                 {
                     deltaNodeTmp = ((DiffTreeViewControl.TreeNodeDelta)trvTmp.SelectedNode).NodeDelta;
 
-                    bEditMode = (trvTmp.IsSource1 && (trvTmp.DeltaObj.Source1Connection == m_app.DataConnection)) || (!trvTmp.IsSource1 && (trvTmp.DeltaObj.Source2Connection == m_app.DataConnection));
+                    bEditMode = (trvTmp.IsSource1 && (trvTmp.DeltaObj.Source1Connection == trvTmp.DeltaObj.RepositoryConnection)) || (!trvTmp.IsSource1 && (trvTmp.DeltaObj.Source2Connection == trvTmp.DeltaObj.RepositoryConnection));
 
                     ToolStripItem tsiTmp = ctxMenuSrc.Items[CTX_MENU_EDIT];
                     if (bEditMode && !this.IsProtecItem(deltaNodeTmp.PrimaryKeyItem.m_strRowsetDefName.ToUpper()))
@@ -454,8 +454,8 @@ namespace sollazo.Delta
             {
                 DiffTreeViewControl.TreeNodeDelta deltaNodeSrc2 = (DiffTreeViewControl.TreeNodeDelta)this.treeViewSrc2.SelectedNode;
 
-                bool bEditConnection1 = this.treeViewSrc1.DeltaObj.Source1Connection == this.m_app.RepositoryConnection;
-                bool bEditConnection2 = this.treeViewSrc1.DeltaObj.Source2Connection == this.m_app.RepositoryConnection;
+                bool bEditConnection1 = this.treeViewSrc1.DeltaObj.Source1Connection == this.treeViewSrc1.DeltaObj.RepositoryConnection;
+                bool bEditConnection2 = this.treeViewSrc1.DeltaObj.Source2Connection == this.treeViewSrc1.DeltaObj.RepositoryConnection;
 
                 this.tsBtnEditLeft.Enabled = bEditConnection1 && (deltaNodeSrc1.NodeDelta.DifferenceType == DeltaObject.DiffTypeE.DTE_Source1Only ||
                     deltaNodeSrc1.NodeDelta.DifferenceType == DeltaObject.DiffTypeE.DTE_Modified ||
