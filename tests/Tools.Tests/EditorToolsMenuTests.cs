@@ -112,14 +112,21 @@ namespace Tools.Tests
         [Fact]
         public void EditorSettingsChangeTheStateOfAFieldOfTheEditor()
         {
-            // The settings are the user's file (in the local application data): the test's own here,
-            // so that it starts from no settings and leaves none to the other tests and runs.
+            WithOwnUserData(EditorSettingsAreKept);
+        }
+
+        /// <summary>
+        /// Runs act with the user's files (in the local application data) the test's own, so that it
+        /// starts from no settings and leaves none to the other tests and runs.
+        /// </summary>
+        internal static void WithOwnUserData(Action act)
+        {
             string strData = Path.Combine(Path.GetTempPath(), "ToolsData" + Guid.NewGuid().ToString("N"));
             string strUserData = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", strData);
             try
             {
-                EditorSettingsAreKept();
+                act();
             }
             finally
             {

@@ -40,5 +40,33 @@ namespace Tools.Tests
                 }
             }
         }
+
+        [Fact]
+        public void TheStudioSettingsChosenAreKeptForTheNextSession()
+        {
+            EditorToolsMenuTests.WithOwnUserData(() =>
+            {
+                using (Repository rep = new Repository())
+                {
+                    string strShown = null;
+                    // The first session chooses the settings (windows saved on demand only), the second shows them.
+                    for (int i = 0; i < 2; i++)
+                        EditorToolsMenuTests.RunFromMenu(rep, new[] { "Tools", "Studio settings" }, (forms, editor) =>
+                        {
+                            frmSettings settings = forms.OfType<frmSettings>().FirstOrDefault();
+                            if (settings == null)
+                                return false;
+                            ComboBox modes = ToolUi.Find<ComboBox>(settings, "cbxModes");
+                            RadioButton advanced = ToolUi.Find<RadioButton>(settings, "rbAdvModeYes"), buffer = ToolUi.Find<RadioButton>(settings, "rbSBNo");
+                            strShown = string.Join(" ", modes.SelectedIndex, advanced.Checked, buffer.Checked);
+                            modes.SelectedIndex = (int)DalteRia.Toolkit.Window.Ext.frmBaseMain.ConfigSaveModeE.Manual;
+                            advanced.Checked = buffer.Checked = true;
+                            ToolUi.Find<Button>(settings, "butOK").PerformClick();
+                            return true;
+                        });
+                    Assert.Equal("1 True True", strShown);
+                }
+            });
+        }
     }
 }

@@ -193,7 +193,7 @@ namespace sollazo
       m_frmMain.ConfigurationSaveMode = (frmBaseMain.ConfigSaveModeE)cbxModes.SelectedIndex;
       m_frmMain.MemorizeSBPosition = rbSBYes.Checked;
       m_frmMain.AdvancedMode = rbAdvModeYes.Checked;
-      m_frmMain.ConfigHelper.SaveToFile();
+      m_frmMain.SaveConfigurationToFile();
       Close();
     }
 
