@@ -43,5 +43,49 @@ namespace Tools.Tests
                 Assert.Equal("Repository editor", strButton);
             }
         }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ANewSystemIsStartedOnlyByAUserTheConsoleGaveTheRightTo(bool bCanCreate)
+        {
+            using (Repository rep = new Repository())
+            {
+                DalteRia.Connection cnx = rep.App.Connections.Open(rep.ConnectionName);
+                DeltaTests.Exec(cnx, "INSERT INTO PROTUSER (USERID, USERNAME, USERPWD) VALUES (:U, :N, '')", ":U", "BOB", ":N", "Bob");
+                cnx.Close();
+                // The super user gives BOB the repository editor and, or not, the creation of systems.
+                ToolUi.RunStudio(new[] { "/C:" + rep.ConnectionName, "/NOSPLASH", "/SECURITYEDITOR" }, forms =>
+                {
+                    Form console = forms.Single(f => f is sdProtec.SCProtec);
+                    DataGridViewRow row = console.Controls.OfType<sdProtec.SecurityEdit>().Single().Controls.OfType<DataGridView>().Single().Rows
+                        .Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "BOB");
+                    row.Cells["IsRepUser"].Value = true;
+                    row.Cells["CanCreateSys"].Value = bCanCreate;
+                    console.Close();
+                });
+                // BOB asks for a new system: its key is asked for only with the right.
+                string strAsked = null;
+                ToolUi.RunStudio(new[] { "/C:" + rep.ConnectionName, "/NOSPLASH", "/REPOSITORYEDITOR" }, forms =>
+                {
+                    frmMain main = forms.OfType<frmMain>().FirstOrDefault();
+                    frmMultiRepEditor editor = forms.OfType<frmMultiRepEditor>().FirstOrDefault();
+                    Form dialog = forms.LastOrDefault(f => f.Modal);
+                    if (dialog != null)
+                    {
+                        strAsked = dialog.GetType().Name;
+                        dialog.Close();
+                    }
+                    else if (editor != null)
+                    {
+                        editor.CommandHolder.ExecuteCmd("ItemNew");
+                        editor.Close();
+                    }
+                    else if (main != null)
+                        main.Close();
+                }, "BOB");
+                Assert.Equal(bCanCreate ? "frmRepEditorChildSystemPK" : null, strAsked);
+            }
+        }
     }
 }

@@ -125,8 +125,8 @@ namespace Tools.Tests
             waker.BeginInvoke(new MethodInvoker(() => { }));
         }
 
-        /// <summary>The studio from its Main, with the switches given; onIdle answers its windows (the login first).</summary>
-        public static void RunStudio(string[] args, Action<Form[]> onIdle)
+        /// <summary>The studio from its Main, with the switches given; onIdle answers its windows (the login first, as the user given).</summary>
+        public static void RunStudio(string[] args, Action<Form[]> onIdle, string strUser = "$SUPERUSER")
         {
             // The studio's current application (its own, or a tool's it made later) ends with it, as with
             // its process: it does not stay the current application of the tests that follow.
@@ -148,7 +148,7 @@ namespace Tools.Tests
                 if (login != null)
                 {
                     TextBox[] boxes = login.Controls.OfType<TextBox>().ToArray();
-                    boxes.First(t => !t.UseSystemPasswordChar).Text = "$SUPERUSER";
+                    boxes.First(t => !t.UseSystemPasswordChar).Text = strUser;
                     login.AcceptButton.PerformClick();
                 }
                 else

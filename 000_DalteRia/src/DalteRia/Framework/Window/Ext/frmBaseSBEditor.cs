@@ -435,7 +435,7 @@ namespace DalteRia.Framework.Window.Ext
         {
             AddCmd("ItemRefresh", delegate { FormRefresh(); });
             AddCmd("ItemNew", CmdNew);
-            AddCmd("ItemDup", delegate { if (CurrentChild != null && CurrentChild.CloseRow()) CurrentChild.DuplicateLine(); });
+            AddCmd("ItemDup", delegate { if (CurrentChild != null && CurrentChild.RowsetTreeDefFramework.EffectiveAllowInsert && CurrentChild.CloseRow()) CurrentChild.DuplicateLine(); });
             AddCmd("ItemDel", delegate { if (CurrentChild != null) CurrentChild.DeleteItemB(); });
             AddCmd("ItemSave", delegate { if (CurrentChild != null) CurrentChild.SaveLine(); });
             AddCmd("ItemClose", Close);
@@ -483,11 +483,11 @@ namespace DalteRia.Framework.Window.Ext
                 cmd(CurrentChild.RowsetTreeDefFramework);
         }
 
-        /// <summary>Starts a new item (the current one is left first).</summary>
+        /// <summary>Starts a new item (the current one is left first), not where its editor forbids one (AllowInsert: the user's rights).</summary>
         private void CmdNew()
         {
             ListViewSBEditor sb = SBEditor;
-            if (sb == null || (CurrentChild != null && !CurrentChild.CloseRow()))
+            if (sb == null || (CurrentChild != null && (!CurrentChild.RowsetTreeDefFramework.EffectiveAllowInsert || !CurrentChild.CloseRow())))
                 return;
             if (CurrentChild == null && sb.ListView.Rowset != null)
                 sb.OpenChildEditorV(sb.ListView.Rowset, true);
