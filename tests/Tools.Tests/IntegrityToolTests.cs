@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DalteRia;
 using DalteRia.IntegrityCheckEngine;
@@ -55,16 +56,24 @@ namespace Tools.Tests
                 string strConfig = Path.GetTempFileName();
                 List<string> lstPreview = null, lstResults = null;
                 int iAfterIgnore = -1;
-                string strReportTitle = null;
+                string strReportTitle = null, strSaved = Path.Combine(Path.GetTempPath(), "Results" + Guid.NewGuid().ToString("N"));
                 RunCheck(rep, strConfig, true, forms =>
                 {
                     frmRepIntegrityCheck check = forms.OfType<frmRepIntegrityCheck>().FirstOrDefault();
                     frmIntegrityResults results = forms.OfType<frmIntegrityResults>().FirstOrDefault();
                     Form preview = forms.FirstOrDefault(f => f.GetType().Name == "frmHtmlReportPreview");
                     Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    Form file = forms.FirstOrDefault(f => f.GetType().Name == "DialogForm");
                     if (box != null)
                         throw new System.Exception(ToolUi.MessageOf(box));
-                    if (preview != null)
+                    if (file != null)
+                    {
+                        // Mono's file dialog keeps its dialog (owner): the results are saved under a name given without its extension.
+                        object dialog = file.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(file);
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = strSaved;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                    }
+                    else if (preview != null)
                     {
                         strReportTitle = preview.Text;
                         preview.Close();
@@ -82,6 +91,7 @@ namespace Tools.Tests
                         ToolUi.FindItem(results, "ignoreToolStripMenuItem").PerformClick();
                         iAfterIgnore = lv.VirtualListSize;
                         ToolUi.FindItem(results, "printToolStripMenuItem").PerformClick();
+                        ToolUi.FindItem(results, "saveResultsToolStripMenuItem").PerformClick();
                         results.Close();
                     }
                 });
@@ -93,6 +103,9 @@ namespace Tools.Tests
                     " | 016 | Text | EMPTY | Definition | The text EMPTY is empty. | Module M1 of section TST., system TST (Message)" }, lstResults);
                 Assert.Equal(1, iAfterIgnore);
                 Assert.NotNull(strReportTitle);
+                // with the extension of the results the check's options load
+                Assert.True(File.Exists(strSaved + ".res"));
+                File.Delete(strSaved + ".res");
             }
         }
     
