@@ -35,7 +35,7 @@ namespace Tools.Tests
                 cnx2.Close();
 
                 int iStep = 0;
-                string strResult = null, strLeave = null, strDetails = null, strColumn = null, strEdited = null;
+                string strResult = null, strLeave = null, strDetails = null, strColumn = null, strEdited = null, strAtom = null;
                 bool bTreeEdit = false;
                 // The parameters dialog, modal over the editor: the editor closes once its loop has ended.
                 Form dialog = null;
@@ -103,6 +103,10 @@ namespace Tools.Tests
                             ToolUi.Find<TextBox>(panes.Panel2, "fldCOLMAXSIZE").Text);
                         bTreeEdit = ToolUi.FindItem(report, "tsBtnEditLeft").Enabled;
                         ToolUi.FindItem(details, "tsBtnEditLeft").PerformClick();
+                        // The message's window, shown again, shows its item, not the blanks the column's reading left it.
+                        FormDeltaAtomDetails atom = forms.OfType<FormDeltaAtomDetails>().Single();
+                        atom.Activate();
+                        strAtom = ToolUi.Find<Control>(ToolUi.Find<SplitContainer>(atom, "splitContainerResults").Panel1, "fldSTRNAMECASE").Text;
                         forms.OfType<FormDeltaReportMDI>().Single().Close();
                     }
                     else if (parameters != null && iStep == 1)
@@ -148,6 +152,7 @@ namespace Tools.Tests
                 Assert.Equal("HTMLOPTGENVALID 11 HTMLOPTGENVALID 80", strColumn);
                 Assert.True(bTreeEdit);
                 Assert.Equal("HTMLOPTGENVALID 11", strEdited);
+                Assert.Equal("VERSION", strAtom);
             }
         }
 

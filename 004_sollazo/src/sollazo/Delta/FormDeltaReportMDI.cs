@@ -374,6 +374,12 @@ namespace sollazo.Delta
                 // With a single child, both Previous and Next end up disabled.
                 PreviousWindowToolStripMenuItem.Enabled = iCurrentIndex == 0 ? false : true;
                 NextWindowToolStripMenuItem.Enabled = iCurrentIndex == (liForm.Count - 1) ? false : true;
+
+                // A details window shows its item's lines again: the rowsets it shows are shared by
+                // the windows of other items, which read their own lines into them.
+                FormDeltaReportDetails frmDetails = child as FormDeltaReportDetails;
+                if (frmDetails != null && frmDetails.NodeDelta != null)
+                    frmDetails.NodeDelta = frmDetails.NodeDelta;
             }
         }
 
