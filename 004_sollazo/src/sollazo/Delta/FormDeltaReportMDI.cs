@@ -374,6 +374,12 @@ namespace sollazo.Delta
                 // With a single child, both Previous and Next end up disabled.
                 PreviousWindowToolStripMenuItem.Enabled = iCurrentIndex == 0 ? false : true;
                 NextWindowToolStripMenuItem.Enabled = iCurrentIndex == (liForm.Count - 1) ? false : true;
+
+                // A details window shows its item's lines again: the rowsets it shows are shared by
+                // the windows of other items, which read their own lines into them.
+                FormDeltaReportDetails frmDetails = child as FormDeltaReportDetails;
+                if (frmDetails != null && frmDetails.NodeDelta != null)
+                    frmDetails.NodeDelta = frmDetails.NodeDelta;
             }
         }
 
@@ -432,6 +438,21 @@ namespace sollazo.Delta
         }
 
         public void LaunchEditor(DeltaObject.DeltaNode deltaNode, bool bIsSecondSource)
+        {
+            // The editor shows the studio's repository: the studio's application is the current
+            // one while it is open, not the comparison's own, so its fields show the item.
+            DalteRia.Application appDelta = DalteRia.Application.SetApplication(m_app);
+            try
+            {
+                LaunchStudioEditor(deltaNode, bIsSecondSource);
+            }
+            finally
+            {
+                DalteRia.Application.SetApplication(appDelta);
+            }
+        }
+
+        private void LaunchStudioEditor(DeltaObject.DeltaNode deltaNode, bool bIsSecondSource)
         {
             // The node's rowset definition name selects the editor to open. Each Parent hop
             // assumes the node has at least that many ancestors in the tree. Example: DELTACOL
