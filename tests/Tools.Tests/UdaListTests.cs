@@ -123,6 +123,32 @@ namespace Tools.Tests
         }
 
         [Fact]
+        public void TheChoiceListOfANewAttributeOpensOnceItIsSaved()
+        {
+            using (Repository rep = RepositoryWithAList())
+            {
+                bool bOpened = false;
+                RunEditor(rep, editor =>
+                {
+                    ToolUi.Find<ListView>(editor, "listView1").Items[0].Selected = true;
+                    // the attributes toolbar's New, as a click raises it (Mono's PerformClick does not)
+                    ToolStrip bar = ToolUi.Find<ToolStrip>(editor, "tbAttributes");
+                    typeof(ToolStrip).GetMethod("OnItemClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(bar, new object[] { new ToolStripItemClickedEventArgs(bar.Items["butNew"]) });
+                    UdaEditorTests.Type(editor, "fldATTRNAME", "SIZE");
+                    editor.CommandHolder.ExecuteCmd("ItemSave");
+                    ToolUi.Find<Button>(editor, "btnEditor").PerformClick();
+                }, form =>
+                {
+                    bOpened |= form is frmChoiceListEditor;
+                    if (form is frmChoiceListEditor)
+                        form.Close();
+                    return form is frmChoiceListEditor || Box(form, "OK");
+                }, "SELECT 1");
+                Assert.True(bOpened);
+            }
+        }
+
+        [Fact]
         public void ASectionCheckedInTheAddRemoveDialogIsSavedWithTheList()
         {
             using (Repository rep = RepositoryWithAList())

@@ -582,6 +582,14 @@ namespace DalteRia.Framework.Window
             OnDisplay();
         }
 
+        /// <summary>Raises AfterExecuteCmd on this node's handler and its children's: a command done on the whole tree (the editor's save).</summary>
+        public void RaiseAfterExecuteCmd(sdToolbarCmd eCmd)
+        {
+            OnAfterExecuteCmd(new ExecuteCmdEventArgs(eCmd));
+            foreach (RowsetTreeDefNodeHandler child in m_children.ToArray())
+                child.RaiseAfterExecuteCmd(eCmd);
+        }
+
         protected virtual void OnLineSelected(LineSelectedEventArgs e)
         {
             if (LineSelected != null)

@@ -437,7 +437,7 @@ namespace DalteRia.Framework.Window.Ext
             AddCmd("ItemNew", CmdNew);
             AddCmd("ItemDup", delegate { if (CurrentChild != null && CurrentChild.RowsetTreeDefFramework.EffectiveAllowInsert && CurrentChild.CloseRow()) CurrentChild.DuplicateLine(); });
             AddCmd("ItemDel", delegate { if (CurrentChild != null) CurrentChild.DeleteItemB(); });
-            AddCmd("ItemSave", delegate { if (CurrentChild != null) CurrentChild.SaveLine(); });
+            AddCmd("ItemSave", delegate { if (CurrentChild != null && CurrentChild.SaveLine()) CurrentChild.RowsetTreeDefFramework.RaiseAfterExecuteCmd(sdToolbarCmd.Save); });
             AddCmd("ItemClose", Close);
             AddCmd("FieldHelp", delegate { RunOnFramework(h => h.CmdFieldHelp()); });
             AddCmd("FieldChoice", delegate { RunOnFramework(h => h.CmdFieldChoice()); });
