@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DalteRia;
 using DalteRia.Tests;
@@ -36,6 +38,7 @@ namespace Tools.Tests
 
                 int iStep = 0;
                 string strResult = null, strLeave = null, strDetails = null, strColumn = null, strEdited = null, strAtom = null;
+                string strXml = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
                 bool bTreeEdit = false;
                 // The parameters dialog, modal over the editor: the editor closes once its loop has ended.
                 Form dialog = null;
@@ -49,6 +52,7 @@ namespace Tools.Tests
                     FormDeltaReportTreeView report = forms.OfType<FormDeltaReportTreeView>().FirstOrDefault();
                     frmSingleRepEditor single = forms.OfType<frmSingleRepEditor>().FirstOrDefault();
                     Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    Form file = forms.FirstOrDefault(f => f.GetType().Name == "DialogForm");
                     // The details of the item of that name are asked for.
                     System.Action<string> showDiff = strItem =>
                     {
@@ -62,6 +66,13 @@ namespace Tools.Tests
                         Assert.Equal(5, iStep);
                         strLeave = ToolUi.MessageOf(box);
                         ToolUi.Answer(box, "Yes");
+                    }
+                    else if (file != null)
+                    {
+                        // The results are exported (Mono's file dialog keeps its dialog as owner).
+                        object save = file.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(file);
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(save)).Text = strXml;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(save)).PerformClick();
                     }
                     else if (single != null)
                     {
@@ -107,6 +118,9 @@ namespace Tools.Tests
                         FormDeltaAtomDetails atom = forms.OfType<FormDeltaAtomDetails>().Single();
                         atom.Activate();
                         strAtom = ToolUi.Find<Control>(ToolUi.Find<SplitContainer>(atom, "splitContainerResults").Panel1, "fldSTRNAMECASE").Text;
+                        // and still once the results are exported, which reads each item's lines.
+                        ToolUi.FindItem(forms.OfType<FormDeltaReportMDI>().Single(), "exportXmlToolStripMenuItem").PerformClick();
+                        strAtom += " " + ToolUi.Find<Control>(ToolUi.Find<SplitContainer>(atom, "splitContainerResults").Panel1, "fldSTRNAMECASE").Text;
                         forms.OfType<FormDeltaReportMDI>().Single().Close();
                     }
                     else if (parameters != null && iStep == 1)
@@ -152,7 +166,8 @@ namespace Tools.Tests
                 Assert.Equal("HTMLOPTGENVALID 11 HTMLOPTGENVALID 80", strColumn);
                 Assert.True(bTreeEdit);
                 Assert.Equal("HTMLOPTGENVALID 11", strEdited);
-                Assert.Equal("VERSION", strAtom);
+                Assert.Equal("VERSION VERSION", strAtom);
+                File.Delete(strXml);
             }
         }
 

@@ -762,6 +762,8 @@ namespace sollazo.Delta
                 // InvalidCastException here.
                 RepDeltaObject obj = (RepDeltaObject)m_deltaObj;
                 obj.ExportToXmlFile(this.saveFileDialog.FileName);
+                // The export read each item's lines into the rowsets the windows show: the active one reads its item again.
+                FormDeltaReportMDI_MdiChildActivate(this, EventArgs.Empty);
             }
         }
         #endregion
