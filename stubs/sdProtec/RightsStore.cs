@@ -19,11 +19,15 @@ namespace sdProtec
 
         internal static void EnsureTables(Connection cnx)
         {
+            // Made once and committed: a statement that writes opens the connection's transaction, which holds the repository locked.
+            if (Query(cnx, "SELECT NAME FROM SQLITE_MASTER WHERE NAME = :NAME", "SDPROTRIGHT").Count > 0)
+                return;
             cnx.Execute("CREATE TABLE IF NOT EXISTS SDPROTRIGHT (USERID VARCHAR(254) NOT NULL, RIGHTID VARCHAR(254) NOT NULL, "
                 + "SYSTEMNAME VARCHAR(254) NOT NULL, SECTFULLPATH VARCHAR(254) NOT NULL, COMPNAME VARCHAR(254) NOT NULL, "
                 + "PRIMARY KEY (USERID, RIGHTID, SYSTEMNAME, SECTFULLPATH, COMPNAME))");
             cnx.Execute("CREATE TABLE IF NOT EXISTS SDPROTSECTVERS (APPSYSTNAME VARCHAR(254) NOT NULL, SECTFULLPATH VARCHAR(254) NOT NULL, "
                 + "COMPATLEVEL INTEGER, PRIMARY KEY (APPSYSTNAME, SECTFULLPATH))");
+            cnx.Commit();
         }
 
         /// <summary>The rows of a query whose host variables take the values in order.</summary>

@@ -44,6 +44,22 @@ namespace Tools.Tests
             }
         }
 
+        [Fact]
+        public void AnotherProcessWritesToTheRepositoryWhileTheSecurityConsoleIsOpen()
+        {
+            using (Repository rep = new Repository())
+            {
+                ToolUi.RunStudio(new[] { "/C:" + rep.ConnectionName, "/NOSPLASH", "/SECURITYEDITOR" }, forms =>
+                {
+                    // As another studio's editor saving: the console showing the rights holds no transaction.
+                    DalteRia.Connection cnx = rep.App.Connections.Open(rep.ConnectionName);
+                    DeltaTests.Exec(cnx, "INSERT INTO PROTUSER (USERID, USERNAME, USERPWD) VALUES (:U, :N, '')", ":U", "BOB", ":N", "Bob");
+                    cnx.Close();
+                    forms.Single(f => f is sdProtec.SCProtec).Close();
+                });
+            }
+        }
+
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
