@@ -5,13 +5,7 @@
 <%-- Pop-up window of the toolbar's Filter button: one operator and one or two values per field. --%>
 <html>
 <head>
-    <link href="<%= Url.Content("~/Scripts/jquery-ui.min.css") %>" rel="stylesheet" type="text/css" />
-    <script src="<%= Url.Content("~/Scripts/jquery.min.js") %>" type="text/javascript"></script>
-    <script src="<%= Url.Content("~/Scripts/jquery-ui.min.js") %>" type="text/javascript"></script>
-    <script src="<%= Url.Content("~/Scripts/jquery.maskedinput.js") %>" type="text/javascript"></script>
-    <script src="<%= Url.Content("~/Scripts/autoNumeric.js") %>" type="text/javascript"></script>
-    <script src="<%= Url.Content("~/Scripts/DalteRia.Toolkit.MVC2.js") %>" type="text/javascript"></script>
-    <script src="<%= Url.Content("~/Scripts/DalteRia.Framework.Web.MVC2.js") %>" type="text/javascript"></script>
+    <% Html.RenderPartial("Scripts"); %>
 </head>
 <body>
 <div id="DalteRia_Messages"></div>
