@@ -28,7 +28,7 @@ namespace DalteRia.Tests
 
                 rsItem.AddBlankLine();
                 rsItem.fldAPPSYSTNAME.Value = "SOLLAZO";
-                rsItem.fldSECTFULLPATH.Value = "SOLLAZO.";
+                rsItem.fldSECTFULLPATH.Value = "$ROOT.";
                 rsItem.fldMODNAME.Value = "MISAVIA";
                 rsItem.fldMITEMNAME.Value = "miFile";
                 rsItem.fldMITEMPOS.ValueAsInt = 3;
@@ -85,10 +85,10 @@ namespace DalteRia.Tests
                 Assert.Equal(0, repo.Login());
                 Application app = repo.App;
                 // as RepSection.SetVersion: the insert of a section's level, then the update when it has one
-                string strInsert = string.Format(app.GetAtomText("InsertSectionVersion", AtomType.SQLCOMMAND), "SOLLAZO", "SOLLAZO.", 1);
+                string strInsert = string.Format(app.GetAtomText("InsertSectionVersion", AtomType.SQLCOMMAND), "SOLLAZO", "$ROOT.", 1);
                 Assert.Equal(0, app.DataConnection.Execute(strInsert));
                 Assert.Equal((int)ErrorCode.geECREATOR, app.DataConnection.Execute(strInsert));
-                Assert.Equal(0, app.DataConnection.Execute(string.Format(app.GetAtomText("UpdateSectionVersion", AtomType.SQLCOMMAND), "SOLLAZO", "SOLLAZO.", 2)));
+                Assert.Equal(0, app.DataConnection.Execute(string.Format(app.GetAtomText("UpdateSectionVersion", AtomType.SQLCOMMAND), "SOLLAZO", "$ROOT.", 2)));
                 Assert.NotEqual((int)ErrorCode.geECREATOR, app.DataConnection.Execute("INSERT INTO SYSTSYST (SYSTDESC) VALUES ('no key')"));
                 app.DataConnection.Rollback();
 
@@ -98,7 +98,7 @@ namespace DalteRia.Tests
                     RCMenuItem rsItem = tree.RootRowset as RCMenuItem;
                     rsItem.AddBlankLine();
                     rsItem.fldAPPSYSTNAME.Value = "SOLLAZO";
-                    rsItem.fldSECTFULLPATH.Value = "SOLLAZO.";
+                    rsItem.fldSECTFULLPATH.Value = "$ROOT.";
                     rsItem.fldMODNAME.Value = "MISAVIA";
                     rsItem.fldMITEMNAME.Value = "miTwice";
                     Assert.Equal(i == 0 ? ErrorCode.errNoError : ErrorCode.errUniqueKeyConstraint, tree.UpdateLineToDb());
@@ -113,7 +113,7 @@ namespace DalteRia.Tests
             {
                 Assert.Equal(0, repo.Login());
                 Application app = repo.App;
-                Assert.Equal(0, app.DataConnection.Execute("INSERT INTO SYSTMODULE (APPSYSTNAME, MODNAME, SECTFULLPATH, MODTYPE) VALUES ('SOLLAZO', 'PUBMOD', 'SOLLAZO.', 2)"));
+                Assert.Equal(0, app.DataConnection.Execute("INSERT INTO SYSTMODULE (APPSYSTNAME, MODNAME, SECTFULLPATH, MODTYPE) VALUES ('SOLLAZO', 'PUBMOD', '$ROOT.', 2)"));
                 // as frmModuleLst: the root reads the chosen system, the list its modules of type 2
                 RowsetTreeDef rstd = app.RowsetTreeDefs["ADDMODULE"];
                 RowsetTreeDefNode nodeList = rstd.FindNode("ADDMODULELST");
@@ -155,7 +155,7 @@ namespace DalteRia.Tests
 
                 rs.AddBlankLine();
                 rs.Fields["APPSYSTNAME"].Value = "SOLLAZO";
-                rs.Fields["SECTFULLPATH"].Value = "SOLLAZO.";
+                rs.Fields["SECTFULLPATH"].Value = "$ROOT.";
                 rs.Fields["MODNAME"].Value = "MISAVIA";
                 rs.Fields["LANGUE"].Value = "2";
                 rs.Fields["STRNAME"].Value = "CHECKEDOUT";
@@ -185,7 +185,7 @@ namespace DalteRia.Tests
                     "SELECT SD_CONCAT(APPNAME, SD_CONCAT(':', SECTFULLPATH)) INTO :SYSTAPP.APPSDESC FROM SYSTAPP WHERE APPSYSTNAME=:SYSTAPP.APPSYSTNAME AND APPNAME=:PRG");
                 Assert.Equal(0, cmd.SetParameterValue("PRG", "MISAVIA"));
                 Assert.Equal(0, cmd.Execute());
-                Assert.Equal("MISAVIA:SOLLAZO.", rs.Fields["APPSDESC"].Value);
+                Assert.Equal("MISAVIA:$ROOT.", rs.Fields["APPSDESC"].Value);
             }
         }
 

@@ -368,7 +368,7 @@ namespace Studio.Tests
                 s.New("fldSTRNAMECASE", "NewSqlOne");
                 Rowset rsRoot = s.Child.RowsetTree.RootRowset;
                 // the key dialog's context: the system, section and module of the tree
-                Assert.Equal(new[] { "SOLLAZO", "SOLLAZO.", "MISAVIA", "NEWSQLONE", "NewSqlOne" },
+                Assert.Equal(new[] { "SOLLAZO", "$ROOT.", "MISAVIA", "NEWSQLONE", "NewSqlOne" },
                     new[] { "APPSYSTNAME", "SECTFULLPATH", "MODNAME", "STRNAME", "STRNAMECASE" }.Select(f => rsRoot.Fields[f].Value).ToArray());
 
                 s.Type(s.Editor, "fldSTRDESC", "SELECT 1");
@@ -431,8 +431,8 @@ namespace Studio.Tests
         {
             RepEditorSession.Run(true, s =>
             {
-                s.Exec("INSERT INTO SYSTMODULE (APPSYSTNAME, MODNAME, SECTFULLPATH, MODNAMECASE, MODTYPE) VALUES ('SOLLAZO', 'OTHERMOD', 'SOLLAZO.', 'OtherMod', 1)");
-                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH, STRDESC, STRNAMECASE) VALUES ('SOLLAZO', 'OTHERMOD', 'OTHERATOM', " + iType + ", 2, 'SOLLAZO.', 'Other text', 'OtherAtom')");
+                s.Exec("INSERT INTO SYSTMODULE (APPSYSTNAME, MODNAME, SECTFULLPATH, MODNAMECASE, MODTYPE) VALUES ('SOLLAZO', 'OTHERMOD', '$ROOT.', 'OtherMod', 1)");
+                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH, STRDESC, STRNAMECASE) VALUES ('SOLLAZO', 'OTHERMOD', 'OTHERATOM', " + iType + ", 2, '$ROOT.', 'Other text', 'OtherAtom')");
                 s.SelectList(strList);
                 if (s.List.Items.Count == 0)
                     s.New("fldSTRNAMECASE", "Mine");
@@ -455,7 +455,7 @@ namespace Studio.Tests
             {
                 s.Exec("INSERT INTO SDPROTRIGHT (USERID, RIGHTID, SYSTEMNAME, SECTFULLPATH, COMPNAME) VALUES ('*', 'IsVCSControlled', 'SOLLAZO', '*', '*')");
                 s.Repo.App.SecurityProfiles.Refresh();
-                Assert.True(s.Main.VCS.CheckOut("SOLLAZO", "SOLLAZO.", "MISAVIA"));
+                Assert.True(s.Main.VCS.CheckOut("SOLLAZO", "$ROOT.", "MISAVIA"));
                 string strModCode = "SELECT MODCODE FROM APPSTR WHERE STRNAME='" + strItem.ToUpper() + "' AND STRTYPE=" + iType;
                 s.SelectList(strList);
                 if (s.List.Items.Count == 0)
@@ -485,9 +485,9 @@ namespace Studio.Tests
             {
                 s.Exec("INSERT INTO SDPROTRIGHT (USERID, RIGHTID, SYSTEMNAME, SECTFULLPATH, COMPNAME) VALUES ('*', 'IsVCSControlled', 'SOLLAZO', '*', '*')");
                 s.Repo.App.SecurityProfiles.Refresh();
-                Assert.True(s.Main.VCS.CheckOut("SOLLAZO", "SOLLAZO.", "MISAVIA"));
+                Assert.True(s.Main.VCS.CheckOut("SOLLAZO", "$ROOT.", "MISAVIA"));
                 // the French text of the message deleted under version control
-                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, SECTFULLPATH, MODNAME, LANGUE, STRNAME, STRNAMECASE, STRTYPE, STRDESC, MODCODE) VALUES ('SOLLAZO', 'SOLLAZO.', 'MISAVIA', 1, '$ANSRE', '$ANSRE', 3, 'Une valeur est requise.', 2)");
+                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, SECTFULLPATH, MODNAME, LANGUE, STRNAME, STRNAMECASE, STRTYPE, STRDESC, MODCODE) VALUES ('SOLLAZO', '$ROOT.', 'MISAVIA', 1, '$ANSRE', '$ANSRE', 3, 'Une valeur est requise.', 2)");
                 s.SelectList("LISTVIEWMESSAGE");
                 s.Choose(s.Editor, "fldLANGLIST", "1");
                 DalteRia.Framework.Window.RowsetTreeDefNodeToolbar tbLanguage = s.Find<DalteRia.Framework.Window.RowsetTreeDefNodeToolbar>(s.Editor, "nodeAPPSTRLANG");
@@ -500,9 +500,9 @@ namespace Studio.Tests
         }
 
         [Theory]
-        [InlineData("LISTVIEWSQL", "ChoiceSystemList", null, "txtIntegritySqlCmdUsedByFields", "SOLLAZO. - ADDMODULE - APPSYSTNAME",
+        [InlineData("LISTVIEWSQL", "ChoiceSystemList", null, "txtIntegritySqlCmdUsedByFields", "$ROOT. - ADDMODULE - APPSYSTNAME",
             "SELECT COUNT(*) FROM APPSTR WHERE STRNAME='CHOICESYSTEMLIST'")]
-        [InlineData("LISTVIEWMESSAGE", "LANGUAGES", "UPDATE SYSTQUESTTXT SET ANSCHOICE='@LANGUAGES' WHERE QUNAME='LANGUE'", "txtIntegrityMessageUsedByFields", "SOLLAZO. - LANGUE - 2",
+        [InlineData("LISTVIEWMESSAGE", "LANGUAGES", "UPDATE SYSTQUESTTXT SET ANSCHOICE='@LANGUAGES' WHERE QUNAME='LANGUE'", "txtIntegrityMessageUsedByFields", "$ROOT. - LANGUE - 2",
             "SELECT COUNT(*) FROM APPSTR WHERE STRNAME='LANGUAGES'")]
         public void AnAtomStillInUseIsNotDeleted(string strList, string strItem, string strUse, string strMessage, string strUser, string strCount)
         {
@@ -550,7 +550,7 @@ namespace Studio.Tests
                 s.New("fldSTRNAMECASE", "msgHello");
                 s.Command("ItemSave");
                 Assert.False(s.Child.IsDirtyB());
-                Assert.Equal("SOLLAZO.,msgHello,2", s.ReadColumn("SELECT SECTFULLPATH||','||STRNAMECASE||','||LANGUE FROM APPSTR WHERE STRNAME='MSGHELLO' AND STRTYPE=" + iType));
+                Assert.Equal("$ROOT.,msgHello,2", s.ReadColumn("SELECT SECTFULLPATH||','||STRNAMECASE||','||LANGUE FROM APPSTR WHERE STRNAME='MSGHELLO' AND STRTYPE=" + iType));
                 Assert.True(s.ListShows("msgHello"));
             });
         }

@@ -21,7 +21,7 @@ namespace Studio.Tests
                 Assert.IsType<frmRepEditorChildColumn>(s.Child);
                 Assert.Equal("ACCESSCAT", s.Find<DalteRiaField>(s.Editor, "fldCOLNAMECASE").Text);
                 Assert.Equal("Name", s.Find<DalteRiaStat>(s.Editor, "staCOLNAMECASE").Text);
-                Assert.Equal("SOLLAZO|SOLLAZO.", s.Find<DalteRiaField>(s.Editor, "fldAPPSYSTNAME").Text + "|" + s.Find<DalteRiaField>(s.Editor, "fldSECTFULLPATH").Text);
+                Assert.Equal("SOLLAZO|$ROOT.", s.Find<DalteRiaField>(s.Editor, "fldAPPSYSTNAME").Text + "|" + s.Find<DalteRiaField>(s.Editor, "fldSECTFULLPATH").Text);
 
                 s.Type(s.Editor, "fldCOLFULLNAME", "Access category");
                 s.Command("ItemSave");
@@ -39,7 +39,7 @@ namespace Studio.Tests
                 string strSections = null;
                 s.New("fldCOLNAMECASE", "Amount", f => strSections = string.Join(",", ((ComboBox)s.Find<DalteRiaField>(f, "fldSECTFULLPATH").Controls[0]).Items.Cast<object>()));
                 Assert.Equal("frmRepEditorChildColumnPK: New column", s.Dialogs.Last());
-                Assert.Equal("SOLLAZO.", strSections);
+                Assert.Equal("$ROOT.", strSections);
                 Assert.Equal("AMOUNT", s.Child.RowsetTree.RootRowset.Fields["COLNAME"].Value);
                 s.Type(s.Editor, "fldCOLTYPE", "Decimal");
                 s.Type(s.Editor, "fldCOLMAXSIZE", "10");
@@ -61,7 +61,7 @@ namespace Studio.Tests
                 s.SelectItem("ACCESSCAT");
                 string strListed = EditorsTableTests.DeleteCancelledInIntegrityDialog(s);
                 Assert.Equal("frmIntegrityColumn: The column cannot be deleted while these use it.", s.Dialogs.Last());
-                Assert.Equal("SOLLAZO. - SYSTMENULIST,SOLLAZO. - ACCESSCAT", strListed);
+                Assert.Equal("$ROOT. - SYSTMENULIST,$ROOT. - ACCESSCAT", strListed);
                 Assert.Equal("ACCESSCAT", s.ReadColumn("SELECT COLNAME FROM SYSTCOL WHERE APPSYSTNAME='SOLLAZO' AND COLNAME='ACCESSCAT'"));
             });
         }
@@ -69,7 +69,7 @@ namespace Studio.Tests
         /// <summary>A column TMPCOL, given its user, deleted with its integrity dialog confirmed: the column is gone.</summary>
         private static void DeletedWhenItsIntegrityDialogIsConfirmed(RepEditorSession s, Action use)
         {
-            s.Exec("INSERT INTO SYSTCOL (APPSYSTNAME, SECTFULLPATH, COLNAME, COLNAMECASE, COLTYPE, COLMAXSIZE) VALUES ('SOLLAZO', 'SOLLAZO.', 'TMPCOL', 'TMPCOL', 1, 10)");
+            s.Exec("INSERT INTO SYSTCOL (APPSYSTNAME, SECTFULLPATH, COLNAME, COLNAMECASE, COLTYPE, COLMAXSIZE) VALUES ('SOLLAZO', '$ROOT.', 'TMPCOL', 'TMPCOL', 1, 10)");
             use();
             s.SelectList("LISTVIEWCOL");
             s.SelectItem("TMPCOL");
@@ -111,7 +111,7 @@ namespace Studio.Tests
             RepEditorSession.Run(false, s =>
             {
                 Connection cnx = s.Repo.App.DataConnection;
-                Assert.Equal(0, cnx.Execute("INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME, FATHERSECT) VALUES ('SOLLAZO', 'SOLLAZO.SALES.', 'SALES', 'SOLLAZO.')"));
+                Assert.Equal(0, cnx.Execute("INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME, FATHERSECT) VALUES ('SOLLAZO', '$ROOT.SALES.', 'SALES', '$ROOT.')"));
                 Assert.Equal(0, cnx.Commit());
                 s.SelectList("LISTVIEWCOL");
                 s.SelectItem("ACCESSCAT");
@@ -130,13 +130,13 @@ namespace Studio.Tests
                 // move to: another section of the system
                 s.Answer(dlg =>
                 {
-                    s.Find<FldGeneric>(dlg, "fldSECTFULLPATH").Text = "SOLLAZO.SALES.";
+                    s.Find<FldGeneric>(dlg, "fldSECTFULLPATH").Text = "$ROOT.SALES.";
                     s.Find<Button>(dlg, "butOK").PerformClick();
                     return true;
                 });
                 s.Command("miMoveTo");
                 Assert.Equal("frmMoveTo: Move To", s.Dialogs.Last());
-                Assert.Equal("SOLLAZO.SALES.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTCOL WHERE APPSYSTNAME='SOLLAZO' AND COLNAME='ACCESSCAT'"));
+                Assert.Equal("$ROOT.SALES.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTCOL WHERE APPSYSTNAME='SOLLAZO' AND COLNAME='ACCESSCAT'"));
             });
         }
     
@@ -159,7 +159,7 @@ namespace Studio.Tests
                 RepEditorSession.Pump();
                 s.Command("ItemSave");
                 Assert.False(s.Child.IsDirtyB());
-                Assert.Equal("SOLLAZO.|CustName|Customer name|1|40", s.ReadColumn("SELECT SECTFULLPATH || '|' || COLNAMECASE || '|' || COLFULLNAME || '|' || COLTYPE || '|' || COLMAXSIZE FROM SYSTCOL WHERE APPSYSTNAME='SOLLAZO' AND COLNAME='CUSTNAME'"));
+                Assert.Equal("$ROOT.|CustName|Customer name|1|40", s.ReadColumn("SELECT SECTFULLPATH || '|' || COLNAMECASE || '|' || COLFULLNAME || '|' || COLTYPE || '|' || COLMAXSIZE FROM SYSTCOL WHERE APPSYSTNAME='SOLLAZO' AND COLNAME='CUSTNAME'"));
                 Assert.True(s.ListShows("CUSTNAME"));
             });
         }

@@ -92,9 +92,9 @@ namespace Studio.Tests
         {
             RepEditorSession.Run(true, s =>
             {
-                s.Exec("INSERT INTO MODGRP (APPSYSTNAME, MODNAME, GRPNAME, SECTFULLPATH, GRPNAMECASE) VALUES ('SOLLAZO', 'MISAVIA', 'GRPOLD', 'SOLLAZO.', 'GrpOld')");
-                s.Exec("INSERT INTO APPQUEST (APPSYSTNAME, MODNAME, GRPNAME, QUNAME, SECTFULLPATH, QUINDEX) VALUES ('SOLLAZO', 'MISAVIA', 'GRPOLD', 'LANGUE', 'SOLLAZO.', 10)");
-                s.Exec("INSERT INTO MODCARDGRP (APPSYSTNAME, MODNAME, CARDNAME, CARDGRPID, SECTFULLPATH, GRPNAME, FATHERCARDGRPID) VALUES ('SOLLAZO', 'MISAVIA', 'ACTION', 9, 'SOLLAZO.', 'GRPOLD', 1)");
+                s.Exec("INSERT INTO MODGRP (APPSYSTNAME, MODNAME, GRPNAME, SECTFULLPATH, GRPNAMECASE) VALUES ('SOLLAZO', 'MISAVIA', 'GRPOLD', '$ROOT.', 'GrpOld')");
+                s.Exec("INSERT INTO APPQUEST (APPSYSTNAME, MODNAME, GRPNAME, QUNAME, SECTFULLPATH, QUINDEX) VALUES ('SOLLAZO', 'MISAVIA', 'GRPOLD', 'LANGUE', '$ROOT.', 10)");
+                s.Exec("INSERT INTO MODCARDGRP (APPSYSTNAME, MODNAME, CARDNAME, CARDGRPID, SECTFULLPATH, GRPNAME, FATHERCARDGRPID) VALUES ('SOLLAZO', 'MISAVIA', 'ACTION', 9, '$ROOT.', 'GRPOLD', 1)");
                 s.SelectList("LISTVIEWGROUP");
                 RenameItem(s, "GrpOld", "GrpNew");
                 // names are kept upper-cased beside the name as typed
@@ -108,8 +108,8 @@ namespace Studio.Tests
                 Assert.Equal("0|25", s.ReadColumn("SELECT SUM(LISTSQLNAME='CHOICESYSTEMLIST')||'|'||SUM(LISTSQLNAME='SYSTEMCHOICES') FROM APPQUEST"));
 
                 // an action, whose name is its last key (no name column of its own): the menu items that run it
-                s.Exec("INSERT INTO SYSTACTION (APPSYSTNAME, MODNAME, ACTIONNAME, SECTFULLPATH) VALUES ('SOLLAZO', 'MISAVIA', 'actOpen', 'SOLLAZO.')");
-                s.Exec("INSERT INTO SYSTMITEM (APPSYSTNAME, MODNAME, MITEMNAME, SECTFULLPATH, ACTIONNAME) VALUES ('SOLLAZO', 'MISAVIA', 'miOpen', 'SOLLAZO.', 'actOpen')");
+                s.Exec("INSERT INTO SYSTACTION (APPSYSTNAME, MODNAME, ACTIONNAME, SECTFULLPATH) VALUES ('SOLLAZO', 'MISAVIA', 'actOpen', '$ROOT.')");
+                s.Exec("INSERT INTO SYSTMITEM (APPSYSTNAME, MODNAME, MITEMNAME, SECTFULLPATH, ACTIONNAME) VALUES ('SOLLAZO', 'MISAVIA', 'miOpen', '$ROOT.', 'actOpen')");
                 s.SelectList("LISTVIEWACTION");
                 RenameItem(s, "actOpen", "actShow");
                 Assert.Equal("actShow|actShow", s.ReadColumn("SELECT A.ACTIONNAME||'|'||M.ACTIONNAME FROM SYSTACTION A, SYSTMITEM M WHERE M.MITEMNAME='miOpen'"));
@@ -123,7 +123,7 @@ namespace Studio.Tests
             {
                 EditorsModuleTests.NewModule(s, "Tools", "2");
                 s.Exec("INSERT INTO SYSTMODULELST (APPSYSTNAME, MODNAME, INCSYSTNAME, INCMODNAME, SEQNO) VALUES ('SOLLAZO', 'MISAVIA', 'SOLLAZO', 'TOOLS', 10)");
-                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH, STRDESC, STRNAMECASE) VALUES ('SOLLAZO', 'TOOLS', 'HELLO', 3, 2, 'SOLLAZO.', 'Hello', 'Hello')");
+                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH, STRDESC, STRNAMECASE) VALUES ('SOLLAZO', 'TOOLS', 'HELLO', 3, 2, '$ROOT.', 'Hello', 'Hello')");
                 TreeNodeRowset node = s.SelectNode("TREEMOD", "MODNAME", "TOOLS");
                 Rename(s, node, "Utils");
                 Assert.Equal("Utils", s.ReadColumn("SELECT MODNAMECASE FROM SYSTMODULE WHERE APPSYSTNAME='SOLLAZO' AND MODNAME='UTILS'"));
@@ -138,7 +138,7 @@ namespace Studio.Tests
 
         [Theory]
         [InlineData("TREESYS", "APPSYSTNAME", "SOLLAZO", "Security - SOLLAZO")]
-        [InlineData("TREEMOD", "MODNAME", "MISAVIA", "Security - SOLLAZO SOLLAZO. MISAVIA")]
+        [InlineData("TREEMOD", "MODNAME", "MISAVIA", "Security - SOLLAZO $ROOT. MISAVIA")]
         public void TheSecurityCommandEditsTheRightsOfTheItem(string strRowset, string strField, string strName, string strTitle)
         {
             RepEditorSession.Run(true, s =>

@@ -89,7 +89,7 @@ namespace Studio.Tests
             RepEditorSession.Run(false, s =>
             {
                 Connection cnx = s.Repo.App.DataConnection;
-                Assert.Equal(0, cnx.Execute("INSERT INTO SYSTCOL (APPSYSTNAME, COLNAME, SECTFULLPATH, COLNAMECASE, COLFULLNAME, COLTYPE, COLMAXSIZE, COLNUMDEC) VALUES ('SOLLAZO', 'AMOUNT', 'SOLLAZO.', 'Amount', 'Order amount', 3, 10, 2)"));
+                Assert.Equal(0, cnx.Execute("INSERT INTO SYSTCOL (APPSYSTNAME, COLNAME, SECTFULLPATH, COLNAMECASE, COLFULLNAME, COLTYPE, COLMAXSIZE, COLNUMDEC) VALUES ('SOLLAZO', 'AMOUNT', '$ROOT.', 'Amount', 'Order amount', 3, 10, 2)"));
                 Assert.Equal(0, cnx.Commit());
                 s.SelectList("LISTVIEWFIELD");
                 s.SelectItem("ACCESSCAT");
@@ -191,7 +191,7 @@ namespace Studio.Tests
                 RepEditorSession.Pump();
                 s.Command("ItemSave");
                 Assert.False(s.Child.IsDirtyB());
-                Assert.Equal("SOLLAZO.|AccessCat|20|Category:", s.ReadColumn("SELECT Q.SECTFULLPATH || '|' || Q.QUNAMECASE || '|' || Q.ANSMAXCHR || '|' || T.QUDESC FROM SYSTQUEST Q, SYSTQUESTTXT T WHERE Q.APPSYSTNAME='SOLLAZO' AND Q.QUNAME='ACCESSCAT' AND T.APPSYSTNAME=Q.APPSYSTNAME AND T.QUNAME=Q.QUNAME"));
+                Assert.Equal("$ROOT.|AccessCat|20|Category:", s.ReadColumn("SELECT Q.SECTFULLPATH || '|' || Q.QUNAMECASE || '|' || Q.ANSMAXCHR || '|' || T.QUDESC FROM SYSTQUEST Q, SYSTQUESTTXT T WHERE Q.APPSYSTNAME='SOLLAZO' AND Q.QUNAME='ACCESSCAT' AND T.APPSYSTNAME=Q.APPSYSTNAME AND T.QUNAME=Q.QUNAME"));
             });
         }
     
@@ -200,18 +200,18 @@ namespace Studio.Tests
         {
             RepEditorSession.Run(false, s =>
             {
-                s.Exec("INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME, FATHERSECT) VALUES ('SOLLAZO', 'SOLLAZO.SALES.', 'SALES', 'SOLLAZO.')");
+                s.Exec("INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME, FATHERSECT) VALUES ('SOLLAZO', '$ROOT.SALES.', 'SALES', '$ROOT.')");
                 s.SelectList("LISTVIEWFIELD");
                 s.SelectItem("ACCESSCAT");
                 s.Answer(dlg =>
                 {
-                    s.Find<FldGeneric>(dlg, "fldSECTFULLPATH").Text = "SOLLAZO.SALES.";
+                    s.Find<FldGeneric>(dlg, "fldSECTFULLPATH").Text = "$ROOT.SALES.";
                     s.Find<Button>(dlg, "butOK").PerformClick();
                     return true;
                 });
                 s.Command("miMoveTo");
                 Assert.Equal("frmMoveTo: Move To", s.Dialogs.Last());
-                Assert.Equal("SOLLAZO.SALES.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTQUEST WHERE APPSYSTNAME='SOLLAZO' AND QUNAME='ACCESSCAT'"));
+                Assert.Equal("$ROOT.SALES.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTQUEST WHERE APPSYSTNAME='SOLLAZO' AND QUNAME='ACCESSCAT'"));
             });
         }
     }

@@ -46,20 +46,20 @@ namespace Studio.Tests
 
         [Theory]
         [InlineData(true, "LISTVIEWFORM", "fldGRPNAMECHOICE", "FRMOTHER",
-            "INSERT INTO MODGRP (APPSYSTNAME, MODNAME, GRPNAME, SECTFULLPATH, GRPNAMECASE, GRPDESC) VALUES ('SOLLAZO', 'OTHERMOD', 'FRMOTHER', 'SOLLAZO.', 'frmOther', 'Other form');"
-            + "INSERT INTO MODGRPTXT (APPSYSTNAME, MODNAME, GRPNAME, LANGUE, SECTFULLPATH, GRPHELP) VALUES ('SOLLAZO', 'OTHERMOD', 'FRMOTHER', 2, 'SOLLAZO.', 'Other')",
+            "INSERT INTO MODGRP (APPSYSTNAME, MODNAME, GRPNAME, SECTFULLPATH, GRPNAMECASE, GRPDESC) VALUES ('SOLLAZO', 'OTHERMOD', 'FRMOTHER', '$ROOT.', 'frmOther', 'Other form');"
+            + "INSERT INTO MODGRPTXT (APPSYSTNAME, MODNAME, GRPNAME, LANGUE, SECTFULLPATH, GRPHELP) VALUES ('SOLLAZO', 'OTHERMOD', 'FRMOTHER', 2, '$ROOT.', 'Other')",
             "SELECT A.GRPNAMECASE||','||A.GRPDESC||','||T.GRPHELP FROM MODGRP A, MODGRPTXT T WHERE T.APPSYSTNAME=A.APPSYSTNAME AND T.MODNAME=A.MODNAME AND T.GRPNAME=A.GRPNAME AND A.MODNAME='MISAVIA' AND A.GRPNAME='FRMOTHER'")]
         [InlineData(false, "LISTVIEWHTMLFILE", "fldHTMLFILENAMEUCCHOICE", "other.htm",
-            "INSERT INTO MODHTMLFILE (APPSYSTNAME, MODNAME, HTMLFILENAMEUC, SECTFULLPATH, HTMLFILENAME, HTMLOPT) VALUES ('SOLLAZO', 'OTHERMOD', 'other.htm', 'SOLLAZO.', 'other.htm', 5)",
+            "INSERT INTO MODHTMLFILE (APPSYSTNAME, MODNAME, HTMLFILENAMEUC, SECTFULLPATH, HTMLFILENAME, HTMLOPT) VALUES ('SOLLAZO', 'OTHERMOD', 'other.htm', '$ROOT.', 'other.htm', 5)",
             "SELECT HTMLFILENAME||','||HTMLOPT FROM MODHTMLFILE WHERE MODNAME='MISAVIA'")]
         [InlineData(true, "LISTVIEWBLOB", "fldBLOBNAMECHOICE", "BLBOTHER",
-            "INSERT INTO APPBLOB (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBNAMECASE, BLOBSDESC) VALUES ('SOLLAZO', 'OTHERMOD', 'BLBOTHER', 2, 'SOLLAZO.', 'blbOther', 'Other');"
-            + "INSERT INTO APPBLOBDATA (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBSEQNO, BLOBDATA) VALUES ('SOLLAZO', 'OTHERMOD', 'BLBOTHER', 2, 'SOLLAZO.', 1, 'AQID')",
+            "INSERT INTO APPBLOB (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBNAMECASE, BLOBSDESC) VALUES ('SOLLAZO', 'OTHERMOD', 'BLBOTHER', 2, '$ROOT.', 'blbOther', 'Other');"
+            + "INSERT INTO APPBLOBDATA (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBSEQNO, BLOBDATA) VALUES ('SOLLAZO', 'OTHERMOD', 'BLBOTHER', 2, '$ROOT.', 1, 'AQID')",
             "SELECT A.BLOBNAMECASE||','||A.BLOBSDESC||','||D.BLOBDATA FROM APPBLOB A, APPBLOBDATA D WHERE D.APPSYSTNAME=A.APPSYSTNAME AND D.MODNAME=A.MODNAME AND D.BLOBNAME=A.BLOBNAME AND D.LANGUE=A.LANGUE AND A.MODNAME='MISAVIA'")]
         public void AFormHtmlFileOrBlobOfAnotherModuleIsCopiedFrom(bool bSqld, string strList, string strItemField, string strItem, string strSource, string strCopy)
         {
             RepEditorSession.Run(bSqld, s => EditorsMenuTests.CopyFromIsSaved(s, strList, "fldMODNAME", "OTHERMOD", strItemField, strItem,
-                "INSERT INTO SYSTMODULE (APPSYSTNAME, MODNAME, SECTFULLPATH, MODNAMECASE, MODTYPE) VALUES ('SOLLAZO', 'OTHERMOD', 'SOLLAZO.', 'OtherMod', 1);" + strSource, strCopy));
+                "INSERT INTO SYSTMODULE (APPSYSTNAME, MODNAME, SECTFULLPATH, MODNAMECASE, MODTYPE) VALUES ('SOLLAZO', 'OTHERMOD', '$ROOT.', 'OtherMod', 1);" + strSource, strCopy));
         }
 
         [Fact]
@@ -68,10 +68,10 @@ namespace Studio.Tests
             RepEditorSession.Run(true, s =>
             {
                 s.Exec("INSERT INTO APPCTL (APPSYSTNAME, MODNAME, GRPNAME, CTLUNIQUEID, SECTFULLPATH, QUNAME, CTLPOSX, CTLPOSY, CTLEXTX, CTLEXTY) "
-                    + "VALUES ('SOLLAZO', 'MISAVIA', 'SYSTACTION', '1', 'SOLLAZO.', 'ACTIONNAME', 10, 20, 100, 20)");
-                // the list FORMS (its attribute COLOR) and its row for the section SOLLAZO.
+                    + "VALUES ('SOLLAZO', 'MISAVIA', 'SYSTACTION', '1', '$ROOT.', 'ACTIONNAME', 10, 20, 100, 20)");
+                // the list FORMS (its attribute COLOR) and its row for the section $ROOT.
                 s.Exec("INSERT INTO USRDEFATTR (APPSYSTNAME, SECTFULLPATH, ATTRLSTNAME, ATTRNAME, ATTRCAT, ATTRPROMPT) VALUES ('$SYSTEM', '$ROOT.', 'FORMS', 'COLOR', 2, 'Color')");
-                s.Exec("INSERT INTO USRDEFATTRLST (APPSYSTNAME, SECTFULLPATH, ATTRLSTNAME) VALUES ('SOLLAZO', 'SOLLAZO.', 'FORMS')");
+                s.Exec("INSERT INTO USRDEFATTRLST (APPSYSTNAME, SECTFULLPATH, ATTRLSTNAME) VALUES ('SOLLAZO', '$ROOT.', 'FORMS')");
                 s.SelectList("LISTVIEWFORM");
                 s.SelectItem("SYSTACTION");
                 s.Find<Button>(s.Editor, "butEditForm").PerformClick();
@@ -105,7 +105,7 @@ namespace Studio.Tests
         public void AFormATreeUsesIsNotDeleted()
         {
             RepEditorSession.Run(true, s => EditorsAtomTests.DeleteIsRefused(s, "LISTVIEWFORM", "SYSTACTION", null, "txtIntegrityFormUsedByCards",
-                "SOLLAZO - SOLLAZO. - MISAVIA - ACTION", "SELECT COUNT(*) FROM MODGRP WHERE GRPNAME='SYSTACTION'"));
+                "SOLLAZO - $ROOT. - MISAVIA - ACTION", "SELECT COUNT(*) FROM MODGRP WHERE GRPNAME='SYSTACTION'"));
         }
 
         [Fact]
@@ -129,7 +129,7 @@ namespace Studio.Tests
                     Assert.Equal("<html>Hello</html>", s.Find<TextBox>(s.Editor, "tabPageSource").Text);
                     s.Command("ItemSave");
                     Assert.False(s.Child.IsDirtyB());
-                    Assert.Equal("page.htm,SOLLAZO.", s.ReadColumn("SELECT HTMLFILENAMEUC||','||SECTFULLPATH FROM MODHTMLFILE WHERE HTMLFILENAME='page.htm'"));
+                    Assert.Equal("page.htm,$ROOT.", s.ReadColumn("SELECT HTMLFILENAMEUC||','||SECTFULLPATH FROM MODHTMLFILE WHERE HTMLFILENAME='page.htm'"));
                     Assert.True(s.ListShows("page.htm"));
                 });
             }
@@ -145,7 +145,7 @@ namespace Studio.Tests
         {
             RepEditorSession.Run(false, s =>
             {
-                s.Exec("INSERT INTO MODHTMLFILE (APPSYSTNAME, MODNAME, HTMLFILENAMEUC, SECTFULLPATH, HTMLFILENAME, HTMLOPT) VALUES ('SOLLAZO', 'MISAVIA', 'page.htm', 'SOLLAZO.', 'page.htm', 0)");
+                s.Exec("INSERT INTO MODHTMLFILE (APPSYSTNAME, MODNAME, HTMLFILENAMEUC, SECTFULLPATH, HTMLFILENAME, HTMLOPT) VALUES ('SOLLAZO', 'MISAVIA', 'page.htm', '$ROOT.', 'page.htm', 0)");
                 s.SelectList("LISTVIEWHTMLFILE");
                 s.SelectItem("page.htm");
                 FldCheckBox fldPrompt = s.Find<FldCheckBox>(s.Editor, "fldHTMLOPTREPPROMPT");
@@ -164,8 +164,8 @@ namespace Studio.Tests
         {
             RepEditorSession.Run(false, s =>
             {
-                s.Exec("INSERT INTO MODHTMLFILE (APPSYSTNAME, MODNAME, HTMLFILENAMEUC, SECTFULLPATH, HTMLFILENAME, HTMLOPT) VALUES ('SOLLAZO', 'MISAVIA', 'page.htm', 'SOLLAZO.', 'page.htm', 0)");
-                s.Exec("INSERT INTO MODHTMLFILEASSIGN (APPSYSTNAME, MODNAME, HTMLFILENAMEUC, HTMLFORMNAME, HTMLCTLNAME, GRPNAME, FLDNAME, SECTFULLPATH) VALUES ('SOLLAZO', 'MISAVIA', 'page.htm', 'form1', 'ctl1', 'ADDMODULE', 'APPSYSTNAME', 'SOLLAZO.')");
+                s.Exec("INSERT INTO MODHTMLFILE (APPSYSTNAME, MODNAME, HTMLFILENAMEUC, SECTFULLPATH, HTMLFILENAME, HTMLOPT) VALUES ('SOLLAZO', 'MISAVIA', 'page.htm', '$ROOT.', 'page.htm', 0)");
+                s.Exec("INSERT INTO MODHTMLFILEASSIGN (APPSYSTNAME, MODNAME, HTMLFILENAMEUC, HTMLFORMNAME, HTMLCTLNAME, GRPNAME, FLDNAME, SECTFULLPATH) VALUES ('SOLLAZO', 'MISAVIA', 'page.htm', 'form1', 'ctl1', 'ADDMODULE', 'APPSYSTNAME', '$ROOT.')");
                 s.SelectList("LISTVIEWHTMLFILE");
                 s.SelectItem("page.htm");
                 s.AnswerYes();
@@ -190,10 +190,10 @@ namespace Studio.Tests
             {
                 RepEditorSession.Run(true, s =>
                 {
-                    s.Exec("INSERT INTO APPBLOB (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBNAMECASE) VALUES ('SOLLAZO', 'MISAVIA', 'BLBPICTURE', 2, 'SOLLAZO.', 'blbPicture')");
-                    s.Exec("INSERT INTO APPBLOBDATA (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBSEQNO, BLOBDATA) VALUES ('SOLLAZO', 'MISAVIA', 'BLBPICTURE', 2, 'SOLLAZO.', 1, '" + System.Convert.ToBase64String(data) + "')");
-                    s.Exec("INSERT INTO APPBLOB (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBNAMECASE) VALUES ('SOLLAZO', 'MISAVIA', 'BLBOLD', 2, 'SOLLAZO.', 'blbOld')");
-                    s.Exec("INSERT INTO APPBLOBDATA (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBSEQNO, BLOBDATA) VALUES ('SOLLAZO', 'MISAVIA', 'BLBOLD', 2, 'SOLLAZO.', 1, 'AQID')");
+                    s.Exec("INSERT INTO APPBLOB (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBNAMECASE) VALUES ('SOLLAZO', 'MISAVIA', 'BLBPICTURE', 2, '$ROOT.', 'blbPicture')");
+                    s.Exec("INSERT INTO APPBLOBDATA (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBSEQNO, BLOBDATA) VALUES ('SOLLAZO', 'MISAVIA', 'BLBPICTURE', 2, '$ROOT.', 1, '" + System.Convert.ToBase64String(data) + "')");
+                    s.Exec("INSERT INTO APPBLOB (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBNAMECASE) VALUES ('SOLLAZO', 'MISAVIA', 'BLBOLD', 2, '$ROOT.', 'blbOld')");
+                    s.Exec("INSERT INTO APPBLOBDATA (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBSEQNO, BLOBDATA) VALUES ('SOLLAZO', 'MISAVIA', 'BLBOLD', 2, '$ROOT.', 1, 'AQID')");
                     s.SelectList("LISTVIEWBLOB");
                     s.SelectItem("blbPicture");
                     s.Find<Button>(s.Editor, "butCopy").PerformClick();
@@ -227,8 +227,8 @@ namespace Studio.Tests
                 RepEditorSession.Run(true, s =>
                 {
                     // a blob of the module takes the file's data in place of its own
-                    s.Exec("INSERT INTO APPBLOB (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBNAMECASE) VALUES ('SOLLAZO', 'MISAVIA', 'BLBOLD', 2, 'SOLLAZO.', 'blbOld')");
-                    s.Exec("INSERT INTO APPBLOBDATA (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBSEQNO, BLOBDATA) VALUES ('SOLLAZO', 'MISAVIA', 'BLBOLD', 2, 'SOLLAZO.', 1, 'AQID')");
+                    s.Exec("INSERT INTO APPBLOB (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBNAMECASE) VALUES ('SOLLAZO', 'MISAVIA', 'BLBOLD', 2, '$ROOT.', 'blbOld')");
+                    s.Exec("INSERT INTO APPBLOBDATA (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBSEQNO, BLOBDATA) VALUES ('SOLLAZO', 'MISAVIA', 'BLBOLD', 2, '$ROOT.', 1, 'AQID')");
                     s.SelectList("LISTVIEWBLOB");
                     s.SelectItem("blbOld");
                     Assert.Equal(new byte[] { 1, 2, 3 }, ((RepBlob)s.Child.RowsetTree).CurrentBlob.Data);
@@ -268,8 +268,8 @@ namespace Studio.Tests
         {
             RepEditorSession.Run(true, s =>
             {
-                s.Exec("INSERT INTO APPBLOB (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBNAMECASE) VALUES ('SOLLAZO', 'MISAVIA', 'BLBOLD', 2, 'SOLLAZO.', 'blbOld')");
-                s.Exec("INSERT INTO APPBLOBDATA (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBSEQNO, BLOBDATA) VALUES ('SOLLAZO', 'MISAVIA', 'BLBOLD', 2, 'SOLLAZO.', 1, 'AQID')");
+                s.Exec("INSERT INTO APPBLOB (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBNAMECASE) VALUES ('SOLLAZO', 'MISAVIA', 'BLBOLD', 2, '$ROOT.', 'blbOld')");
+                s.Exec("INSERT INTO APPBLOBDATA (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBSEQNO, BLOBDATA) VALUES ('SOLLAZO', 'MISAVIA', 'BLBOLD', 2, '$ROOT.', 1, 'AQID')");
                 s.SelectList("LISTVIEWBLOB");
                 s.SelectItem("blbOld");
                 s.AnswerYes();

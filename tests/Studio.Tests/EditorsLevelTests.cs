@@ -110,8 +110,8 @@ namespace Studio.Tests
                 });
                 LinkLabel link = s.Find<LinkLabel>(s.Editor, "staLinkSECTFULLPATH");
                 typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
-                Assert.Equal("frmSingleRepEditor SOLLAZO.", strShown);
-                Assert.Equal("The studio's section", s.ReadColumn("SELECT SECTDESC FROM SYSTSECTION WHERE APPSYSTNAME='SOLLAZO' AND SECTFULLPATH='SOLLAZO.'"));
+                Assert.Equal("frmSingleRepEditor $ROOT.", strShown);
+                Assert.Equal("The studio's section", s.ReadColumn("SELECT SECTDESC FROM SYSTSECTION WHERE APPSYSTNAME='SOLLAZO' AND SECTFULLPATH='$ROOT.'"));
             });
         }
 
@@ -124,7 +124,7 @@ namespace Studio.Tests
             RepEditorSession.Run(false, s =>
             {
                 EditorsModuleTests.NewModule(s, "Tools", "2");
-                s.Exec("INSERT INTO MODCARD (APPSYSTNAME, MODNAME, CARDNAME, SECTFULLPATH, CARDNAMECASE) VALUES ('SOLLAZO', 'TOOLS', 'TOOLSTREE', 'SOLLAZO.', 'ToolsTree')");
+                s.Exec("INSERT INTO MODCARD (APPSYSTNAME, MODNAME, CARDNAME, SECTFULLPATH, CARDNAMECASE) VALUES ('SOLLAZO', 'TOOLS', 'TOOLSTREE', '$ROOT.', 'ToolsTree')");
                 s.Editor.TreeView.SelectedNode = SectionList(s, strName, "LISTVIEWCARD", strRowset, strField);
                 RepEditorSession.Pump();
                 s.SelectItem(strTree);
@@ -188,13 +188,13 @@ namespace Studio.Tests
         {
             RepEditorSession.Run(true, s =>
             {
-                s.Exec("INSERT INTO SYSTMENULIST (APPOWNSYSTNAME, SECTFULLPATH, MENUPROG, APPSYSTNAME, APPSUBSYSTNAME, MENUPOS, ACCESSCAT, MENU_ITEM_TYPE) VALUES ('SOLLAZO', 'SOLLAZO.', 'PRGMAIN', 'SOLLAZO', 'SOLLAZO.', 1, 0, 'P')");
+                s.Exec("INSERT INTO SYSTMENULIST (APPOWNSYSTNAME, SECTFULLPATH, MENUPROG, APPSYSTNAME, APPSUBSYSTNAME, MENUPOS, ACCESSCAT, MENU_ITEM_TYPE) VALUES ('SOLLAZO', '$ROOT.', 'PRGMAIN', 'SOLLAZO', '$ROOT.', 1, 0, 'P')");
                 DevComponents.DotNetBar.TabItem tabTree = SearchAndSynchronize(s, "LISTVIEWCHAINING", "SYSTMENULIST", "MENUPROG", "PRGMAIN", "LISTVIEWSQL");
                 Assert.Equal(@"SOLLAZO\Chainings", s.Editor.TreeView.SelectedNode.FullPath);
 
                 s.Find<TabControlSB>(s.Editor, "tabCtrlMultiSB").SelectedTab = tabTree;
                 RepEditorSession.Pump();
-                Assert.Equal(@"SOLLAZO\SOLLAZO.\MISAVIA\SQL atoms", s.Editor.TreeView.SelectedNode.FullPath);
+                Assert.Equal(@"SOLLAZO\$ROOT.\MISAVIA\SQL atoms", s.Editor.TreeView.SelectedNode.FullPath);
             });
         }
 
@@ -207,10 +207,10 @@ namespace Studio.Tests
         {
             RepEditorSession.Run(true, s =>
             {
-                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, SECTFULLPATH, MODNAME, LANGUE, STRNAME, STRNAMECASE, STRTYPE, STRDESC) VALUES ('SOLLAZO', 'SOLLAZO.', 'MISAVIA', 2, 'SCRMAIN', 'scrMain', 4, 'x = 1')");
-                s.Exec("INSERT INTO SYSTACTION (APPSYSTNAME, MODNAME, ACTIONNAME, SECTFULLPATH) VALUES ('SOLLAZO', 'MISAVIA', 'actOpen', 'SOLLAZO.')");
+                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, SECTFULLPATH, MODNAME, LANGUE, STRNAME, STRNAMECASE, STRTYPE, STRDESC) VALUES ('SOLLAZO', '$ROOT.', 'MISAVIA', 2, 'SCRMAIN', 'scrMain', 4, 'x = 1')");
+                s.Exec("INSERT INTO SYSTACTION (APPSYSTNAME, MODNAME, ACTIONNAME, SECTFULLPATH) VALUES ('SOLLAZO', 'MISAVIA', 'actOpen', '$ROOT.')");
                 SearchAndSynchronize(s, strList, strTable, strField, strAtom, "LISTVIEWMESSAGE");
-                Assert.Equal(@"SOLLAZO\SOLLAZO.\MISAVIA\" + strNode, s.Editor.TreeView.SelectedNode.FullPath);
+                Assert.Equal(@"SOLLAZO\$ROOT.\MISAVIA\" + strNode, s.Editor.TreeView.SelectedNode.FullPath);
                 Assert.DoesNotContain(s.Dialogs, d => d.StartsWith("MessageBox"));
             });
         }
@@ -224,7 +224,7 @@ namespace Studio.Tests
         {
             RepEditorSession.Run(true, s =>
             {
-                s.Exec("INSERT INTO SYSTAPP (APPSYSTNAME, SECTFULLPATH, APPNAME, APPNAMECASE) VALUES ('SOLLAZO', 'SOLLAZO.', 'OTHERPRG', 'OtherPrg')");
+                s.Exec("INSERT INTO SYSTAPP (APPSYSTNAME, SECTFULLPATH, APPNAME, APPNAMECASE) VALUES ('SOLLAZO', '$ROOT.', 'OTHERPRG', 'OtherPrg')");
                 s.Editor.FormRefresh();
                 TreeNode prgList = SectionList(s, "MISAVIA", "LISTVIEWSQL", "TREEPRG", "APPNAME");
                 s.Editor.TreeView.SelectedNode = SectionList(s, "MISAVIA", "LISTVIEWSQL", "TREEMOD", "MODNAME");
@@ -244,7 +244,7 @@ namespace Studio.Tests
         {
             RepEditorSession.Run(true, s =>
             {
-                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, SECTFULLPATH, MODNAME, LANGUE, STRNAME, STRNAMECASE, STRTYPE, STRDESC) VALUES ('SOLLAZO', 'SOLLAZO.', 'MISAVIA', 2, 'OTHERSQL', 'OtherSql', 1, 'SELECT 1')");
+                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, SECTFULLPATH, MODNAME, LANGUE, STRNAME, STRNAMECASE, STRTYPE, STRDESC) VALUES ('SOLLAZO', '$ROOT.', 'MISAVIA', 2, 'OTHERSQL', 'OtherSql', 1, 'SELECT 1')");
                 s.SelectList("LISTVIEWSQL");
                 DirectSearch(s, "APPSTR", "STRNAME", "GET_SYS_LANG");
                 s.Command("ManageReportAll");
@@ -283,28 +283,28 @@ namespace Studio.Tests
         {
             RepEditorSession.Run(false, s =>
             {
-                s.Exec("INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME, FATHERSECT) VALUES ('SOLLAZO', 'SOLLAZO.SALES.', 'SALES', 'SOLLAZO.')");
+                s.Exec("INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME, FATHERSECT) VALUES ('SOLLAZO', '$ROOT.SALES.', 'SALES', '$ROOT.')");
                 s.Exec("INSERT INTO SYSTSYST (APPSYSTNAME, APPSYSTNAMECASE, SYSTLANGUE) VALUES ('OTHER', 'OTHER', 2)");
                 s.Exec("INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME) VALUES ('OTHER', 'OTHER.', 'OTHER')");
-                s.Exec("INSERT INTO SYSTCOL (APPSYSTNAME, COLNAME, SECTFULLPATH, COLNAMECASE, COLTYPE, COLMAXSIZE) VALUES ('SOLLAZO', 'AMOUNT', 'SOLLAZO.', 'Amount', 1, 10)");
+                s.Exec("INSERT INTO SYSTCOL (APPSYSTNAME, COLNAME, SECTFULLPATH, COLNAMECASE, COLTYPE, COLMAXSIZE) VALUES ('SOLLAZO', 'AMOUNT', '$ROOT.', 'Amount', 1, 10)");
                 s.Command("ResetFilter");
-                TreeNode sales = SectionList(s, "SOLLAZO.SALES.", "LISTVIEWCOL");
+                TreeNode sales = SectionList(s, "$ROOT.SALES.", "LISTVIEWCOL");
                 TreeNode other = SectionList(s, "OTHER.", "LISTVIEWCOL");
-                s.Editor.TreeView.SelectedNode = SectionList(s, "SOLLAZO.", "LISTVIEWCOL");
+                s.Editor.TreeView.SelectedNode = SectionList(s, "$ROOT.", "LISTVIEWCOL");
                 RepEditorSession.Pump();
                 s.SelectItem("AMOUNT");
                 Drop(s, sales, 1);
                 // the move is committed: a rollback keeps it
                 s.Repo.App.DataConnection.Rollback();
-                Assert.Equal("SOLLAZO.SALES.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTCOL WHERE APPSYSTNAME='SOLLAZO' AND COLNAME='AMOUNT'"));
+                Assert.Equal("$ROOT.SALES.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTCOL WHERE APPSYSTNAME='SOLLAZO' AND COLNAME='AMOUNT'"));
 
                 // the move read the tree again: its nodes are found anew
                 other = SectionList(s, "OTHER.", "LISTVIEWCOL");
-                s.Editor.TreeView.SelectedNode = SectionList(s, "SOLLAZO.SALES.", "LISTVIEWCOL");
+                s.Editor.TreeView.SelectedNode = SectionList(s, "$ROOT.SALES.", "LISTVIEWCOL");
                 RepEditorSession.Pump();
                 s.SelectItem("AMOUNT");
                 Drop(s, other, 9);
-                Assert.Equal("OTHER.|Amount|SOLLAZO.SALES.", s.ReadColumn("SELECT O.SECTFULLPATH || '|' || O.COLNAMECASE || '|' || S.SECTFULLPATH FROM SYSTCOL O, SYSTCOL S WHERE O.APPSYSTNAME='OTHER' AND S.APPSYSTNAME='SOLLAZO' AND O.COLNAME='AMOUNT' AND S.COLNAME='AMOUNT'"));
+                Assert.Equal("OTHER.|Amount|$ROOT.SALES.", s.ReadColumn("SELECT O.SECTFULLPATH || '|' || O.COLNAMECASE || '|' || S.SECTFULLPATH FROM SYSTCOL O, SYSTCOL S WHERE O.APPSYSTNAME='OTHER' AND S.APPSYSTNAME='SOLLAZO' AND O.COLNAME='AMOUNT' AND S.COLNAME='AMOUNT'"));
                 Assert.Empty(s.Dialogs);
             });
         }
@@ -315,15 +315,15 @@ namespace Studio.Tests
         {
             RepEditorSession.Run(true, s =>
             {
-                s.Exec("INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME, FATHERSECT) VALUES ('SOLLAZO', 'SOLLAZO.SALES.', 'SALES', 'SOLLAZO.')");
-                s.Exec("INSERT INTO SYSTMODULE (APPSYSTNAME, MODNAME, SECTFULLPATH, MODNAMECASE, MODTYPE) VALUES ('SOLLAZO', 'SALESMOD', 'SOLLAZO.SALES.', 'SalesMod', 1)");
-                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH, STRDESC, STRNAMECASE) VALUES ('SOLLAZO', 'MISAVIA', 'MOVEDSQL', 1, 2, 'SOLLAZO.', 'SELECT 1', 'MovedSql')");
+                s.Exec("INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME, FATHERSECT) VALUES ('SOLLAZO', '$ROOT.SALES.', 'SALES', '$ROOT.')");
+                s.Exec("INSERT INTO SYSTMODULE (APPSYSTNAME, MODNAME, SECTFULLPATH, MODNAMECASE, MODTYPE) VALUES ('SOLLAZO', 'SALESMOD', '$ROOT.SALES.', 'SalesMod', 1)");
+                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH, STRDESC, STRNAMECASE) VALUES ('SOLLAZO', 'MISAVIA', 'MOVEDSQL', 1, 2, '$ROOT.', 'SELECT 1', 'MovedSql')");
                 s.Command("ResetFilter");
                 TreeNode target = SectionList(s, "SALESMOD", "LISTVIEWSQL", "TREEMOD", "MODNAME");
                 s.SelectList("LISTVIEWSQL");
                 s.SelectItem("MOVEDSQL");
                 Drop(s, target, 1);
-                Assert.Equal("SOLLAZO.SALES.|SALESMOD", s.ReadColumn("SELECT SECTFULLPATH || '|' || MODNAME FROM APPSTR WHERE STRNAME='MOVEDSQL'"));
+                Assert.Equal("$ROOT.SALES.|SALESMOD", s.ReadColumn("SELECT SECTFULLPATH || '|' || MODNAME FROM APPSTR WHERE STRNAME='MOVEDSQL'"));
             });
         }
 
@@ -349,7 +349,7 @@ namespace Studio.Tests
             RepEditorSession.Run(true, s =>
             {
                 List<string> lstBlank = new List<string>();
-                foreach (string[] arrNode in new[] { new[] { "TREESYS", "APPSYSTNAME", "SOLLAZO" }, new[] { "TREESECT", "SECTFULLPATH", "SOLLAZO." }, new[] { "TREEPRG", "APPNAME", "MISAVIA" }, new[] { "TREEMOD", "MODNAME", "MISAVIA" } })
+                foreach (string[] arrNode in new[] { new[] { "TREESYS", "APPSYSTNAME", "SOLLAZO" }, new[] { "TREESECT", "SECTFULLPATH", "$ROOT." }, new[] { "TREEPRG", "APPNAME", "MISAVIA" }, new[] { "TREEMOD", "MODNAME", "MISAVIA" } })
                 {
                     s.SelectNode(arrNode[0], arrNode[1], arrNode[2]);
                     AddBlankEntries(s, arrNode[0], lstBlank);
@@ -419,16 +419,16 @@ namespace Studio.Tests
             List<string> lstFrench = new List<string>();
             RepEditorSession.Run(true, s =>
             {
-                s.Exec("INSERT INTO SYSTMENULIST (APPOWNSYSTNAME, SECTFULLPATH, MENUPROG, APPSYSTNAME, APPSUBSYSTNAME, MENUPOS, ACCESSCAT, MENU_ITEM_TYPE) VALUES ('SOLLAZO', 'SOLLAZO.', 'PRGMAIN', 'SOLLAZO', 'SOLLAZO.', 1, 0, 'P')");
-                s.Exec("INSERT INTO APPBLOB (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBNAMECASE, BLOBTYPE) VALUES ('SOLLAZO', 'MISAVIA', 'BLBLOGO', 2, 'SOLLAZO.', 'blbLogo', 1)");
-                s.Exec("INSERT INTO SYSTACTION (APPSYSTNAME, MODNAME, ACTIONNAME, SECTFULLPATH) VALUES ('SOLLAZO', 'MISAVIA', 'actOpen', 'SOLLAZO.')");
-                s.Exec("INSERT INTO SYSTMITEM (APPSYSTNAME, MODNAME, MITEMNAME, SECTFULLPATH, ACTIONNAME) VALUES ('SOLLAZO', 'MISAVIA', 'miOpen', 'SOLLAZO.', 'actOpen')");
-                s.Exec("INSERT INTO APPMACRO (APPSYSTNAME, APPNAME, MACROUNIQUENAME, SECTFULLPATH, MACROTYPE) VALUES ('SOLLAZO', 'MISAVIA', 'macOne', 'SOLLAZO.', 2)");
-                s.Exec("INSERT INTO MODGRP (APPSYSTNAME, MODNAME, GRPNAME, SECTFULLPATH, GRPNAMECASE) VALUES ('SOLLAZO', 'MISAVIA', 'FRMONE', 'SOLLAZO.', 'frmOne')");
-                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, SECTFULLPATH, MODNAME, LANGUE, STRNAME, STRNAMECASE, STRTYPE, STRDESC) VALUES ('SOLLAZO', 'SOLLAZO.', 'MISAVIA', 2, 'SCRMAIN', 'scrMain', 4, 'x = 1')");
-                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, SECTFULLPATH, MODNAME, LANGUE, STRNAME, STRNAMECASE, STRTYPE, STRDESC) VALUES ('SOLLAZO', 'SOLLAZO.', 'MISAVIA', 2, 'MSCRMAIN', 'mscrMain', 5, 'x = 1')");
+                s.Exec("INSERT INTO SYSTMENULIST (APPOWNSYSTNAME, SECTFULLPATH, MENUPROG, APPSYSTNAME, APPSUBSYSTNAME, MENUPOS, ACCESSCAT, MENU_ITEM_TYPE) VALUES ('SOLLAZO', '$ROOT.', 'PRGMAIN', 'SOLLAZO', '$ROOT.', 1, 0, 'P')");
+                s.Exec("INSERT INTO APPBLOB (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBNAMECASE, BLOBTYPE) VALUES ('SOLLAZO', 'MISAVIA', 'BLBLOGO', 2, '$ROOT.', 'blbLogo', 1)");
+                s.Exec("INSERT INTO SYSTACTION (APPSYSTNAME, MODNAME, ACTIONNAME, SECTFULLPATH) VALUES ('SOLLAZO', 'MISAVIA', 'actOpen', '$ROOT.')");
+                s.Exec("INSERT INTO SYSTMITEM (APPSYSTNAME, MODNAME, MITEMNAME, SECTFULLPATH, ACTIONNAME) VALUES ('SOLLAZO', 'MISAVIA', 'miOpen', '$ROOT.', 'actOpen')");
+                s.Exec("INSERT INTO APPMACRO (APPSYSTNAME, APPNAME, MACROUNIQUENAME, SECTFULLPATH, MACROTYPE) VALUES ('SOLLAZO', 'MISAVIA', 'macOne', '$ROOT.', 2)");
+                s.Exec("INSERT INTO MODGRP (APPSYSTNAME, MODNAME, GRPNAME, SECTFULLPATH, GRPNAMECASE) VALUES ('SOLLAZO', 'MISAVIA', 'FRMONE', '$ROOT.', 'frmOne')");
+                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, SECTFULLPATH, MODNAME, LANGUE, STRNAME, STRNAMECASE, STRTYPE, STRDESC) VALUES ('SOLLAZO', '$ROOT.', 'MISAVIA', 2, 'SCRMAIN', 'scrMain', 4, 'x = 1')");
+                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, SECTFULLPATH, MODNAME, LANGUE, STRNAME, STRNAMECASE, STRTYPE, STRDESC) VALUES ('SOLLAZO', '$ROOT.', 'MISAVIA', 2, 'MSCRMAIN', 'mscrMain', 5, 'x = 1')");
                 s.Command("ResetFilter");
-                foreach (string[] arrNode in new[] { new[] { "TREESYS", "APPSYSTNAME", "SOLLAZO" }, new[] { "TREESECT", "SECTFULLPATH", "SOLLAZO." }, new[] { "TREEPRG", "APPNAME", "MISAVIA" }, new[] { "TREEMOD", "MODNAME", "MISAVIA" } })
+                foreach (string[] arrNode in new[] { new[] { "TREESYS", "APPSYSTNAME", "SOLLAZO" }, new[] { "TREESECT", "SECTFULLPATH", "$ROOT." }, new[] { "TREEPRG", "APPNAME", "MISAVIA" }, new[] { "TREEMOD", "MODNAME", "MISAVIA" } })
                 {
                     s.SelectNode(arrNode[0], arrNode[1], arrNode[2]);
                     AddFrenchTexts(s.Editor, s.Child, arrNode[0], lstFrench);
@@ -459,7 +459,7 @@ namespace Studio.Tests
             // the HTML files, in the data mode
             RepEditorSession.Run(false, s =>
             {
-                s.Exec("INSERT INTO MODHTMLFILE (APPSYSTNAME, MODNAME, HTMLFILENAMEUC, SECTFULLPATH, HTMLFILENAME, HTMLOPT) VALUES ('SOLLAZO', 'MISAVIA', 'page.htm', 'SOLLAZO.', 'page.htm', 0)");
+                s.Exec("INSERT INTO MODHTMLFILE (APPSYSTNAME, MODNAME, HTMLFILENAMEUC, SECTFULLPATH, HTMLFILENAME, HTMLOPT) VALUES ('SOLLAZO', 'MISAVIA', 'page.htm', '$ROOT.', 'page.htm', 0)");
                 s.SelectList("LISTVIEWHTMLFILE");
                 AddFrenchTexts(s.Editor, s.Child, "LISTVIEWHTMLFILE", lstFrench);
             });
@@ -489,8 +489,8 @@ namespace Studio.Tests
         {
             RepEditorSession.Run(true, s =>
             {
-                s.Exec("INSERT INTO SYSTMENULIST (APPOWNSYSTNAME, SECTFULLPATH, MENUPROG, APPSYSTNAME, APPSUBSYSTNAME, MENUPOS, ACCESSCAT, MENU_ITEM_TYPE) VALUES ('SOLLAZO', 'SOLLAZO.', 'PRGMAIN', 'SOLLAZO', 'SOLLAZO.', 1, 0, 'P')");
-                s.Exec("INSERT INTO APPBLOB (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBNAMECASE, BLOBTYPE) VALUES ('SOLLAZO', 'MISAVIA', 'BLBLOGO', 2, 'SOLLAZO.', 'blbLogo', 1)");
+                s.Exec("INSERT INTO SYSTMENULIST (APPOWNSYSTNAME, SECTFULLPATH, MENUPROG, APPSYSTNAME, APPSUBSYSTNAME, MENUPOS, ACCESSCAT, MENU_ITEM_TYPE) VALUES ('SOLLAZO', '$ROOT.', 'PRGMAIN', 'SOLLAZO', '$ROOT.', 1, 0, 'P')");
+                s.Exec("INSERT INTO APPBLOB (APPSYSTNAME, MODNAME, BLOBNAME, LANGUE, SECTFULLPATH, BLOBNAMECASE, BLOBTYPE) VALUES ('SOLLAZO', 'MISAVIA', 'BLBLOGO', 2, '$ROOT.', 'blbLogo', 1)");
                 List<string> lstBlank = new List<string>();
                 s.SelectNode("TREEPRG", "APPNAME", "MISAVIA");
                 AddBlankCombos(s.Editor, "TREEPRG", lstBlank);

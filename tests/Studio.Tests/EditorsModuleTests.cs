@@ -31,7 +31,7 @@ namespace Studio.Tests
         /// <summary>The section's command New module: the key dialog gets the name and the type.</summary>
         internal static void NewModule(RepEditorSession s, string strName, string strType)
         {
-            s.SelectNode("TREESECT", "SECTFULLPATH", "SOLLAZO.");
+            s.SelectNode("TREESECT", "SECTFULLPATH", "$ROOT.");
             s.Answer(f =>
             {
                 // no label without its input (the section's, hidden as the system's)
@@ -54,7 +54,7 @@ namespace Studio.Tests
                 NewModule(s, "Tools", "1");
                 Assert.Equal("frmRepEditorChildModulePK: New module", s.Dialogs[0]);
                 Assert.False(s.Child.IsDirtyB());
-                Assert.Equal("Tools|1|SOLLAZO.|Tools module", s.ReadColumn("SELECT MODNAMECASE||'|'||MODTYPE||'|'||SECTFULLPATH||'|'||MODFULLNAME FROM SYSTMODULE WHERE APPSYSTNAME='SOLLAZO' AND MODNAME='TOOLS'"));
+                Assert.Equal("Tools|1|$ROOT.|Tools module", s.ReadColumn("SELECT MODNAMECASE||'|'||MODTYPE||'|'||SECTFULLPATH||'|'||MODFULLNAME FROM SYSTMODULE WHERE APPSYSTNAME='SOLLAZO' AND MODNAME='TOOLS'"));
 
                 s.SelectNode("TREEMOD", "MODNAME", "TOOLS");
                 s.AnswerYes();
@@ -88,7 +88,7 @@ namespace Studio.Tests
                 try
                 {
                     NewModule(s, "Tools", "2");
-                    s.Exec("INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH, STRDESC, STRNAMECASE) VALUES ('SOLLAZO', 'TOOLS', 'HELLO', 3, 2, 'SOLLAZO.', 'Hello', 'Hello')");
+                    s.Exec("INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH, STRDESC, STRNAMECASE) VALUES ('SOLLAZO', 'TOOLS', 'HELLO', 3, 2, '$ROOT.', 'Hello', 'Hello')");
                     s.SelectNode("TREEMOD", "MODNAME", "TOOLS");
                     s.AnswerFile(strFile);
                     s.Command("miExportModule");
@@ -133,19 +133,19 @@ namespace Studio.Tests
             {
                 EditorsSectionTests.NewSection(s, "Sales", "Sales and orders");
                 NewModule(s, "Tools", "2");
-                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH, STRDESC, STRNAMECASE) VALUES ('SOLLAZO', 'TOOLS', 'HELLO', 3, 2, 'SOLLAZO.', 'Hello', 'Hello')");
+                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH, STRDESC, STRNAMECASE) VALUES ('SOLLAZO', 'TOOLS', 'HELLO', 3, 2, '$ROOT.', 'Hello', 'Hello')");
                 s.SelectNode("TREEMOD", "MODNAME", "TOOLS");
                 s.Answer(f =>
                 {
-                    s.Choose(f, "fldSECTFULLPATH", "SOLLAZO.Sales.");
+                    s.Choose(f, "fldSECTFULLPATH", "$ROOT.Sales.");
                     s.Find<Button>(f, "butOK").PerformClick();
                     return true;
                 });
                 s.Command("miMoveTo");
                 Assert.Equal("frmMoveTo: Move To", s.Dialogs.Last());
-                Assert.Equal("SOLLAZO.Sales.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTMODULE WHERE MODNAME='TOOLS'"));
-                Assert.Equal("SOLLAZO.Sales.", s.ReadColumn("SELECT SECTFULLPATH FROM APPSTR WHERE MODNAME='TOOLS'"));
-                Assert.Equal("SOLLAZO.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTMODULE WHERE MODNAME='MISAVIA'"));
+                Assert.Equal("$ROOT.Sales.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTMODULE WHERE MODNAME='TOOLS'"));
+                Assert.Equal("$ROOT.Sales.", s.ReadColumn("SELECT SECTFULLPATH FROM APPSTR WHERE MODNAME='TOOLS'"));
+                Assert.Equal("$ROOT.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTMODULE WHERE MODNAME='MISAVIA'"));
             });
         }
 
@@ -155,7 +155,7 @@ namespace Studio.Tests
             RepEditorSession.Run(true, s =>
             {
                 NewModule(s, "Tools", "2");
-                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH, STRDESC, STRNAMECASE) VALUES ('SOLLAZO', 'TOOLS', 'HELLO', 3, 2, 'SOLLAZO.', 'Hello', 'Hello')");
+                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH, STRDESC, STRNAMECASE) VALUES ('SOLLAZO', 'TOOLS', 'HELLO', 3, 2, '$ROOT.', 'Hello', 'Hello')");
                 s.SelectNode("TREEMOD", "MODNAME", "TOOLS");
                 s.Answer(f =>
                 {
@@ -164,7 +164,7 @@ namespace Studio.Tests
                     return true;
                 });
                 s.Command("miCopyAsProgram");
-                Assert.Equal("ToolsApp|SOLLAZO.", s.ReadColumn("SELECT APPNAMECASE||'|'||SECTFULLPATH FROM SYSTAPP WHERE APPNAME='TOOLSAPP'"));
+                Assert.Equal("ToolsApp|$ROOT.", s.ReadColumn("SELECT APPNAMECASE||'|'||SECTFULLPATH FROM SYSTAPP WHERE APPNAME='TOOLSAPP'"));
                 Assert.Equal("3", s.ReadColumn("SELECT MODTYPE FROM SYSTMODULE WHERE MODNAME='TOOLSAPP'"));
                 Assert.Equal("Hello", s.ReadColumn("SELECT STRDESC FROM APPSTR WHERE MODNAME='TOOLSAPP' AND STRNAME='HELLO'"));
                 Assert.Equal("2", s.ReadColumn("SELECT MODTYPE FROM SYSTMODULE WHERE MODNAME='TOOLS'"));

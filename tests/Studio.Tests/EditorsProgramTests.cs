@@ -46,7 +46,7 @@ namespace Studio.Tests
         /// <summary>The section's command New program: the key dialog gets the name.</summary>
         internal static void NewProgram(RepEditorSession s, string strName)
         {
-            s.SelectNode("TREESECT", "SECTFULLPATH", "SOLLAZO.");
+            s.SelectNode("TREESECT", "SECTFULLPATH", "$ROOT.");
             s.Answer(f =>
             {
                 s.Type(f, "fldAPPNAMECASE", strName);
@@ -65,10 +65,10 @@ namespace Studio.Tests
             {
                 NewProgram(s, "Orders");
                 Assert.False(s.Child.IsDirtyB());
-                Assert.Equal("Orders|SOLLAZO.", s.ReadColumn("SELECT APPNAMECASE||'|'||SECTFULLPATH FROM SYSTAPP WHERE APPSYSTNAME='SOLLAZO' AND APPNAME='ORDERS'"));
+                Assert.Equal("Orders|$ROOT.", s.ReadColumn("SELECT APPNAMECASE||'|'||SECTFULLPATH FROM SYSTAPP WHERE APPSYSTNAME='SOLLAZO' AND APPNAME='ORDERS'"));
                 Assert.Equal("1", s.ReadColumn("SELECT COUNT(*) FROM SYSTAPP WHERE APPNAME='ORDERS' AND APPCREATION IS NOT NULL"));
                 Assert.Equal("3|Orders", s.ReadColumn("SELECT MODTYPE||'|'||MODNAMECASE FROM SYSTMODULE WHERE APPSYSTNAME='SOLLAZO' AND MODNAME='ORDERS'"));
-                Assert.Equal("SOLLAZO.", s.ReadColumn("SELECT GROUP_CONCAT(SECTFULLPATH) FROM SYSTAPPTXT WHERE APPSYSTNAME='SOLLAZO' AND APPNAME='ORDERS'"));
+                Assert.Equal("$ROOT.", s.ReadColumn("SELECT GROUP_CONCAT(SECTFULLPATH) FROM SYSTAPPTXT WHERE APPSYSTNAME='SOLLAZO' AND APPNAME='ORDERS'"));
 
                 s.SelectNode("TREEPRG", "APPNAME", "ORDERS");
                 s.AnswerYes();
@@ -124,7 +124,7 @@ namespace Studio.Tests
             RepEditorSession.Run(true, s =>
             {
                 NewProgram(s, "Orders");
-                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH, STRDESC, STRNAMECASE) VALUES ('SOLLAZO', 'ORDERS', 'HELLO', 3, 2, 'SOLLAZO.', 'Hello', 'Hello')");
+                s.Exec("INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH, STRDESC, STRNAMECASE) VALUES ('SOLLAZO', 'ORDERS', 'HELLO', 3, 2, '$ROOT.', 'Hello', 'Hello')");
                 s.SelectNode("TREEPRG", "APPNAME", "ORDERS");
                 s.Answer(f =>
                 {
@@ -134,7 +134,7 @@ namespace Studio.Tests
                     return true;
                 });
                 s.Command("miCopyAsModule");
-                Assert.Equal("OrderTools|1|SOLLAZO.", s.ReadColumn("SELECT MODNAMECASE||'|'||MODTYPE||'|'||SECTFULLPATH FROM SYSTMODULE WHERE MODNAME='ORDERTOOLS'"));
+                Assert.Equal("OrderTools|1|$ROOT.", s.ReadColumn("SELECT MODNAMECASE||'|'||MODTYPE||'|'||SECTFULLPATH FROM SYSTMODULE WHERE MODNAME='ORDERTOOLS'"));
                 Assert.Equal("Hello", s.ReadColumn("SELECT STRDESC FROM APPSTR WHERE MODNAME='ORDERTOOLS' AND STRNAME='HELLO'"));
                 Assert.Equal("3", s.ReadColumn("SELECT MODTYPE FROM SYSTMODULE WHERE MODNAME='ORDERS'"));
                 Assert.Equal("0", s.ReadColumn("SELECT COUNT(*) FROM SYSTAPP WHERE APPNAME='ORDERTOOLS'"));
@@ -155,7 +155,7 @@ namespace Studio.Tests
                 s.Answer(f =>
                 {
                     strDialog = f.Name;
-                    s.Choose(f, "fldSECTFULLPATH", "SOLLAZO.Sales.");
+                    s.Choose(f, "fldSECTFULLPATH", "$ROOT.Sales.");
                     s.Find<Button>(f, "butOK").PerformClick();
                     return true;
                 });
@@ -163,9 +163,9 @@ namespace Studio.Tests
                 Assert.Equal("frmMoveTo", strDialog);
                 // the move is committed: a rollback keeps it
                 s.Repo.App.DataConnection.Rollback();
-                Assert.Equal("SOLLAZO.Sales.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTAPP WHERE APPNAME='ORDERS'"));
-                Assert.Equal("SOLLAZO.Sales.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTMODULE WHERE MODNAME='ORDERS'"));
-                Assert.Equal("SOLLAZO.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTAPP WHERE APPNAME='MISAVIA'"));
+                Assert.Equal("$ROOT.Sales.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTAPP WHERE APPNAME='ORDERS'"));
+                Assert.Equal("$ROOT.Sales.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTMODULE WHERE MODNAME='ORDERS'"));
+                Assert.Equal("$ROOT.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTAPP WHERE APPNAME='MISAVIA'"));
             });
         }
 
@@ -191,7 +191,7 @@ namespace Studio.Tests
                 s.Command("ItemSave");
                 Assert.Equal("TOOLS", strShown);
                 Assert.False(s.Child.IsDirtyB());
-                Assert.Equal("SOLLAZO|SOLLAZO.", s.ReadColumn("SELECT INCSYSTNAME||'|'||INCSECTFULLPATH FROM SYSTMODULELST WHERE MODNAME='MISAVIA' AND INCMODNAME='TOOLS'"));
+                Assert.Equal("SOLLAZO|$ROOT.", s.ReadColumn("SELECT INCSYSTNAME||'|'||INCSECTFULLPATH FROM SYSTMODULELST WHERE MODNAME='MISAVIA' AND INCMODNAME='TOOLS'"));
             });
         }
 

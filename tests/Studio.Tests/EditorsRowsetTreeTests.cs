@@ -86,12 +86,12 @@ namespace Studio.Tests
         {
             RepEditorSession.Run(false, s =>
             {
-                s.Exec("INSERT INTO APPMACRO (APPSYSTNAME, APPNAME, MACROUNIQUENAME, SECTFULLPATH, MACROTYPE, CARDNAME) VALUES ('SOLLAZO', 'MISAVIA', 'FINDACTION', 'SOLLAZO.', 1, 'ACTION')");
+                s.Exec("INSERT INTO APPMACRO (APPSYSTNAME, APPNAME, MACROUNIQUENAME, SECTFULLPATH, MACROTYPE, CARDNAME) VALUES ('SOLLAZO', 'MISAVIA', 'FINDACTION', '$ROOT.', 1, 'ACTION')");
                 s.SelectList("LISTVIEWCARD");
                 s.SelectItem("ACTION");
                 string strListed = EditorsTableTests.DeleteCancelledInIntegrityDialog(s);
                 Assert.Equal("CheckIntegrityUI: The RowsetTree cannot be deleted while these use it.", s.Dialogs.Last());
-                Assert.Equal("SOLLAZO - SOLLAZO. - MISAVIA - FINDACTION", strListed);
+                Assert.Equal("SOLLAZO - $ROOT. - MISAVIA - FINDACTION", strListed);
                 Assert.Equal("2", s.ReadColumn("SELECT COUNT(*) FROM MODCARDGRP WHERE APPSYSTNAME='SOLLAZO' AND MODNAME='MISAVIA' AND CARDNAME='ACTION'"));
             });
         }

@@ -18,13 +18,13 @@ namespace Studio.Tests
         {
             RepEditorSession.Run(true, s =>
             {
-                s.SelectNode("TREESECT", "SECTFULLPATH", "SOLLAZO.");
+                s.SelectNode("TREESECT", "SECTFULLPATH", "$ROOT.");
                 frmRepEditorChildSection child = Assert.IsType<frmRepEditorChildSection>(s.Child);
                 Assert.Equal("Studio", s.Find<DalteRiaField>(s.Editor, "fldSECTFULLNAME").Text);
                 s.Type(s.Editor, "fldSECTFULLNAME", "Studio section");
                 s.Command("ItemSave");
                 Assert.False(child.IsDirtyB());
-                Assert.Equal("Studio section", s.ReadColumn("SELECT SECTFULLNAME FROM SYSTSECTION WHERE APPSYSTNAME='SOLLAZO' AND SECTFULLPATH='SOLLAZO.'"));
+                Assert.Equal("Studio section", s.ReadColumn("SELECT SECTFULLNAME FROM SYSTSECTION WHERE APPSYSTNAME='SOLLAZO' AND SECTFULLPATH='$ROOT.'"));
             });
         }
 
@@ -50,13 +50,13 @@ namespace Studio.Tests
             {
                 NewSection(s, "Sales", "Sales and orders");
                 Assert.False(s.Child.IsDirtyB());
-                Assert.Equal("Sales|SOLLAZO.|Sales and orders", s.ReadColumn("SELECT SECTNAME||'|'||FATHERSECT||'|'||SECTFULLNAME FROM SYSTSECTION WHERE APPSYSTNAME='SOLLAZO' AND SECTFULLPATH='SOLLAZO.Sales.'"));
-                TreeNodeRowset node = s.SelectNode("TREESECT", "SECTFULLPATH", "SOLLAZO.Sales.");
+                Assert.Equal("Sales|$ROOT.|Sales and orders", s.ReadColumn("SELECT SECTNAME||'|'||FATHERSECT||'|'||SECTFULLNAME FROM SYSTSECTION WHERE APPSYSTNAME='SOLLAZO' AND SECTFULLPATH='$ROOT.Sales.'"));
+                TreeNodeRowset node = s.SelectNode("TREESECT", "SECTFULLPATH", "$ROOT.Sales.");
                 Assert.Same(node, s.Editor.TreeView.SelectedNode);
 
                 s.AnswerYes();
                 s.Command("ItemDel");
-                Assert.Equal("0", s.ReadColumn("SELECT COUNT(*) FROM SYSTSECTION WHERE SECTFULLPATH='SOLLAZO.Sales.'"));
+                Assert.Equal("0", s.ReadColumn("SELECT COUNT(*) FROM SYSTSECTION WHERE SECTFULLPATH='$ROOT.Sales.'"));
             });
         }
 
@@ -67,11 +67,11 @@ namespace Studio.Tests
             RepEditorSession.Run(true, s =>
             {
                 NewSection(s, "Sales", "Sales and orders");
-                TreeNodeRowset sales = s.SelectNode("TREESECT", "SECTFULLPATH", "SOLLAZO.Sales.");
-                TreeNodeRowset root = s.SelectNode("TREESECT", "SECTFULLPATH", "SOLLAZO.");
+                TreeNodeRowset sales = s.SelectNode("TREESECT", "SECTFULLPATH", "$ROOT.Sales.");
+                TreeNodeRowset root = s.SelectNode("TREESECT", "SECTFULLPATH", "$ROOT.");
                 sales.IsChildrenRead = false;
                 sales.ReadChildren();
-                Assert.Equal("SOLLAZO.", s.Editor.CurrentSectFullPath);
+                Assert.Equal("$ROOT.", s.Editor.CurrentSectFullPath);
                 s.Answer(f =>
                 {
                     s.Type(f, "fldAPPNAMECASE", "Orders");
@@ -86,7 +86,7 @@ namespace Studio.Tests
                 while (!(section is TreeNodeRowset) || ((TreeNodeRowset)section).Rowset.RowsetDef.Name != "TREESECT")
                     section = section.Parent;
                 Assert.Same(root, section);
-                Assert.Equal("SOLLAZO.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTAPP WHERE APPNAME='ORDERS'"));
+                Assert.Equal("$ROOT.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTAPP WHERE APPNAME='ORDERS'"));
             });
         }
 
@@ -112,20 +112,19 @@ namespace Studio.Tests
         }
 
         [Fact]
-        public void TheRootSectionOfASystemIsNotDeleted()
+        public void TheRootSectionOfTheStudioSystemIsNotDeleted()
         {
             RepEditorSession.Run(true, s =>
             {
-                s.SelectNode("TREESYS", "APPSYSTNAME", "SOLLAZO");
-                s.New("fldAPPSYSTNAMECASE", "Shop");
-                s.Command("ItemSave");
+                const string strCounts = "SELECT (SELECT COUNT(*) FROM SYSTSECTION WHERE APPSYSTNAME='SOLLAZO')||'/'||(SELECT COUNT(*) FROM SYSTAPP WHERE APPSYSTNAME='SOLLAZO')"
+                    + "||'/'||(SELECT COUNT(*) FROM SYSTCOL WHERE APPSYSTNAME='SOLLAZO')";
+                string strWhole = s.ReadColumn(strCounts);
                 s.SelectNode("TREESECT", "SECTFULLPATH", "$ROOT.");
                 Assert.IsType<frmRepEditorChildSection>(s.Child);
                 Assert.Equal(sdAllow.NOT_ALLOWED, s.Child.RowsetTreeDefFramework.AllowDelete);
                 s.AnswerYes();
                 s.Command("ItemDel");
-                Assert.Equal("1", s.ReadColumn("SELECT COUNT(*) FROM SYSTSECTION WHERE APPSYSTNAME='SHOP' AND SECTFULLPATH='$ROOT.'"));
-                Assert.Equal("1", s.ReadColumn("SELECT COUNT(*) FROM SYSTMODULE WHERE APPSYSTNAME='SHOP'"));
+                Assert.Equal(strWhole, s.ReadColumn(strCounts));
             });
         }
 
@@ -138,19 +137,19 @@ namespace Studio.Tests
                 try
                 {
                     NewSection(s, "Sales", "Sales and orders");
-                    s.Exec("INSERT INTO SYSTAPP (APPSYSTNAME, APPNAME, SECTFULLPATH, APPNAMECASE, APPSDESC) VALUES ('SOLLAZO', 'ORDERS', 'SOLLAZO.Sales.', 'Orders', 'Orders')");
-                    s.SelectNode("TREESECT", "SECTFULLPATH", "SOLLAZO.Sales.");
+                    s.Exec("INSERT INTO SYSTAPP (APPSYSTNAME, APPNAME, SECTFULLPATH, APPNAMECASE, APPSDESC) VALUES ('SOLLAZO', 'ORDERS', '$ROOT.Sales.', 'Orders', 'Orders')");
+                    s.SelectNode("TREESECT", "SECTFULLPATH", "$ROOT.Sales.");
                     s.AnswerFile(strFile);
                     s.Command("miExportSection");
                     Assert.True(File.Exists(strFile));
 
                     s.Exec("DELETE FROM SYSTAPP WHERE APPNAME='ORDERS'");
-                    s.Exec("UPDATE SYSTSECTION SET SECTFULLNAME='Changed' WHERE SECTFULLPATH='SOLLAZO.Sales.'");
+                    s.Exec("UPDATE SYSTSECTION SET SECTFULLNAME='Changed' WHERE SECTFULLPATH='$ROOT.Sales.'");
                     s.SelectNode("TREESYS", "APPSYSTNAME", "SOLLAZO");
                     s.AnswerFile(strFile);
                     s.Command("miImportSection");
-                    Assert.Equal("Sales and orders", s.ReadColumn("SELECT SECTFULLNAME FROM SYSTSECTION WHERE SECTFULLPATH='SOLLAZO.Sales.'"));
-                    Assert.Equal("Orders|SOLLAZO.Sales.", s.ReadColumn("SELECT APPNAMECASE||'|'||SECTFULLPATH FROM SYSTAPP WHERE APPNAME='ORDERS'"));
+                    Assert.Equal("Sales and orders", s.ReadColumn("SELECT SECTFULLNAME FROM SYSTSECTION WHERE SECTFULLPATH='$ROOT.Sales.'"));
+                    Assert.Equal("Orders|$ROOT.Sales.", s.ReadColumn("SELECT APPNAMECASE||'|'||SECTFULLPATH FROM SYSTAPP WHERE APPNAME='ORDERS'"));
                     Assert.Equal("Studio", s.ReadColumn("SELECT APPSDESC FROM SYSTAPP WHERE APPNAME='MISAVIA'"));
                     Assert.NotNull(s.SelectNode("TREEPRG", "APPNAME", "ORDERS"));
                 }
@@ -177,10 +176,10 @@ namespace Studio.Tests
 
                     s.Exec("DELETE FROM SYSTAPP WHERE APPNAME='ORDERS'");
                     s.Exec("DELETE FROM SYSTMODULE WHERE MODNAME='ORDERS'");
-                    s.SelectNode("TREESECT", "SECTFULLPATH", "SOLLAZO.");
+                    s.SelectNode("TREESECT", "SECTFULLPATH", "$ROOT.");
                     s.AnswerFile(strFile);
                     s.Command("miImportProgram");
-                    Assert.Equal("Orders|SOLLAZO.", s.ReadColumn("SELECT APPNAMECASE||'|'||SECTFULLPATH FROM SYSTAPP WHERE APPNAME='ORDERS'"));
+                    Assert.Equal("Orders|$ROOT.", s.ReadColumn("SELECT APPNAMECASE||'|'||SECTFULLPATH FROM SYSTAPP WHERE APPNAME='ORDERS'"));
                     Assert.Equal("3|Orders", s.ReadColumn("SELECT MODTYPE||'|'||MODNAMECASE FROM SYSTMODULE WHERE MODNAME='ORDERS'"));
                     Assert.NotNull(s.SelectNode("TREEPRG", "APPNAME", "ORDERS"));
                 }
@@ -197,9 +196,9 @@ namespace Studio.Tests
         /// </summary>
         [Theory]
         [InlineData("TREESYS", "miCheckIntegr", "txtSystem,txtSection", "SOLLAZO\tStudio repository system|")]
-        [InlineData("TREESECT", "miCheckIntegr", "txtSystem,txtSection", "SOLLAZO\tStudio repository system|SOLLAZO.Sales.")]
+        [InlineData("TREESECT", "miCheckIntegr", "txtSystem,txtSection", "SOLLAZO\tStudio repository system|$ROOT.Sales.")]
         [InlineData("TREESYS", "miURepGen", "comboBoxSys,editSection", "SOLLAZO|")]
-        [InlineData("TREESECT", "miURepGen", "comboBoxSys,editSection", "SOLLAZO|SOLLAZO.Sales.")]
+        [InlineData("TREESECT", "miURepGen", "comboBoxSys,editSection", "SOLLAZO|$ROOT.Sales.")]
         [InlineData("TREESYS", "miCompareSystem", "fldAPPSYSTNAME,fldSECTFULLPATH", "SOLLAZO|")]
         [InlineData("TREESECT", "miCompareSection", "fldAPPSYSTNAME,fldSECTFULLPATH", "SOLLAZO|Sales and orders")]
         public void TheToolsOfTheSystemAndSectionOpenOnTheItemChosen(string strRowset, string strCommand, string strControls, string strShown)
@@ -209,7 +208,7 @@ namespace Studio.Tests
                 NewSection(s, "Sales", "Sales and orders");
                 s.SelectNode("TREESYS", "APPSYSTNAME", "SOLLAZO");
                 if (strRowset == "TREESECT")
-                    s.SelectNode("TREESECT", "SECTFULLPATH", "SOLLAZO.Sales.");
+                    s.SelectNode("TREESECT", "SECTFULLPATH", "$ROOT.Sales.");
                 string strRead = null;
                 s.Answer(f =>
                 {

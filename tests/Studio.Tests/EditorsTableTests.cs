@@ -91,7 +91,7 @@ namespace Studio.Tests
                 Assert.False(table.IsDirtyB(), "saved");
                 Assert.Equal("Orders", s.ReadColumn("SELECT TABLENAMECASE FROM SYSTTABLE WHERE APPSYSTNAME='SOLLAZO' AND TABLENAME='ORDERS'"));
                 Assert.Equal("1", s.ReadColumn("SELECT COUNT(*) FROM SYSTTABLE WHERE TABLENAME='ORDERS' AND TABLECREATION IS NOT NULL"));
-                Assert.Equal("3", s.ReadColumn("SELECT COUNT(*) FROM SYSTTABLECOL WHERE APPSYSTNAME='SOLLAZO' AND TABLENAME='ORDERS' AND SECTFULLPATH='SOLLAZO.'"));
+                Assert.Equal("3", s.ReadColumn("SELECT COUNT(*) FROM SYSTTABLECOL WHERE APPSYSTNAME='SOLLAZO' AND TABLENAME='ORDERS' AND SECTFULLPATH='$ROOT.'"));
                 Assert.Equal("10", s.ReadColumn("SELECT COLPOS FROM SYSTTABLECOL WHERE TABLENAME='ORDERS' AND COLNAME='APPSYSTNAME'"));
                 // each column shows the type and size of its column definition
                 Assert.Equal("VARCHAR(254)", s.ReadColumn("SELECT COLTYPEDESC FROM SYSTTABLECOL WHERE TABLENAME='ORDERS' AND COLNAME='APPSYSTNAME'"));
@@ -224,13 +224,13 @@ namespace Studio.Tests
                 NewTable(s, "Orders", "APPSYSTNAME", "TABLENAME");
                 s.Command("ItemSave");
                 Connection cnx = s.Repo.App.DataConnection;
-                Assert.Equal(0, cnx.Execute("INSERT INTO MODGRP (APPSYSTNAME, SECTFULLPATH, MODNAME, GRPNAME, GRPNAMECASE, TABLENAME) VALUES ('SOLLAZO', 'SOLLAZO.', 'MISAVIA', 'ORDERROWS', 'OrderRows', 'ORDERS')"));
+                Assert.Equal(0, cnx.Execute("INSERT INTO MODGRP (APPSYSTNAME, SECTFULLPATH, MODNAME, GRPNAME, GRPNAMECASE, TABLENAME) VALUES ('SOLLAZO', '$ROOT.', 'MISAVIA', 'ORDERROWS', 'OrderRows', 'ORDERS')"));
                 Assert.Equal(0, cnx.Commit());
 
                 // the delete is confirmed, then the integrity dialog lists the rowset reading the table
                 string strListed = EditorsTableTests.DeleteCancelledInIntegrityDialog(s);
                 Assert.Equal("frmIntegrityTable: The table cannot be deleted while these use it.", s.Dialogs.Last());
-                Assert.Equal("SOLLAZO. - MISAVIA - ORDERROWS", strListed);
+                Assert.Equal("$ROOT. - MISAVIA - ORDERROWS", strListed);
                 Assert.Equal("ORDERS", s.ReadColumn("SELECT TABLENAME FROM SYSTTABLE WHERE TABLENAME='ORDERS'"));
                 Assert.Equal("ORDERS", s.Child.RowsetTree.RootRowset.Fields["TABLENAME"].Value);
             });
@@ -242,7 +242,7 @@ namespace Studio.Tests
             RepEditorSession.Run(false, s =>
             {
                 Connection cnx = s.Repo.App.DataConnection;
-                Assert.Equal(0, cnx.Execute("INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME, FATHERSECT) VALUES ('SOLLAZO', 'SOLLAZO.SALES.', 'SALES', 'SOLLAZO.')"));
+                Assert.Equal(0, cnx.Execute("INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME, FATHERSECT) VALUES ('SOLLAZO', '$ROOT.SALES.', 'SALES', '$ROOT.')"));
                 Assert.Equal(0, cnx.Commit());
                 NewTable(s, "Orders", "APPSYSTNAME", "TABLENAME");
                 s.Command("ItemSave");
@@ -250,17 +250,17 @@ namespace Studio.Tests
                 // Move to: the sections the table may go to
                 s.Answer(dlg =>
                 {
-                    s.Find<FldGeneric>(dlg, "fldSECTFULLPATH").Text = "SOLLAZO.SALES.";
+                    s.Find<FldGeneric>(dlg, "fldSECTFULLPATH").Text = "$ROOT.SALES.";
                     s.Find<Button>(dlg, "butOK").PerformClick();
                     return true;
                 });
                 s.Command("miMoveTo");
                 Assert.Equal("frmMoveTo: Move To", s.Dialogs.Last());
-                Assert.Equal("SOLLAZO.SALES.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTTABLE WHERE TABLENAME='ORDERS'"));
+                Assert.Equal("$ROOT.SALES.", s.ReadColumn("SELECT SECTFULLPATH FROM SYSTTABLE WHERE TABLENAME='ORDERS'"));
 
                 // the tree is read again: the table is gone from its old section's list and shows in the new one's
                 Assert.False(s.ListShows("ORDERS"));
-                s.Editor.TreeView.SelectedNode = EditorsLevelTests.SectionList(s, "SOLLAZO.SALES.", "LISTVIEWTABLE");
+                s.Editor.TreeView.SelectedNode = EditorsLevelTests.SectionList(s, "$ROOT.SALES.", "LISTVIEWTABLE");
                 RepEditorSession.Pump();
                 // the update wizard makes the table in the data connection (here the repository's) and offers the normalization
                 s.SelectItem("ORDERS");

@@ -226,7 +226,7 @@ namespace Toolkit.Tests
             {
                 Connection cnx = repo.App.Connections.Open(repo.ConnectionName);
                 Assert.Equal(0, cnx.Execute("INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH, STRDESC, STRNAMECASE) VALUES "
-                    + "('SOLLAZO', 'MISAVIA', 'txtfrmTranslated', 3, 2, 'SOLLAZO.', 'frmTranslated.Text=Translated window\nbutOk.Text=Accept\nlblName.Text=Name:\nlblName.Tooltip=The name of the item\ntsbSave.Text=Save\nmiFile.Text=&File', 'TXTFRMTRANSLATED')"));
+                    + "('SOLLAZO', 'MISAVIA', 'txtfrmTranslated', 3, 2, '$ROOT.', 'frmTranslated.Text=Translated window\nbutOk.Text=Accept\nlblName.Text=Name:\nlblName.Tooltip=The name of the item\ntsbSave.Text=Save\nmiFile.Text=&File', 'TXTFRMTRANSLATED')"));
                 Assert.Equal(0, cnx.Commit());
                 cnx.Close();
                 Assert.Equal(0, repo.Login());

@@ -64,7 +64,7 @@ namespace Toolkit.Tests
             RCMenuItem rsItem = (RCMenuItem)tree.RootRowset;
             rsItem.AddBlankLine();
             rsItem.fldAPPSYSTNAME.Value = "SOLLAZO";
-            rsItem.fldSECTFULLPATH.Value = "SOLLAZO.";
+            rsItem.fldSECTFULLPATH.Value = "$ROOT.";
             rsItem.fldMODNAME.Value = strModule;
             rsItem.fldMITEMNAME.Value = strName;
             rsItem.fldMITEMTYPE.Value = "1";
@@ -218,7 +218,7 @@ namespace Toolkit.Tests
                     Rowset rsCopyFrom = app.RowsetDefs["CFMENUITEM"].Rowsets.Create(RowsetType.Default);
                     rsCopyFrom.AddBlankLine();
                     rsCopyFrom.Fields["APPSYSTNAME"].Value = "SOLLAZO";
-                    rsCopyFrom.Fields["SECTFULLPATH"].Value = "SOLLAZO.";
+                    rsCopyFrom.Fields["SECTFULLPATH"].Value = "$ROOT.";
                     rsCopyFrom.Fields["MODNAME"].Value = "OTHERMOD";
                     rsCopyFrom.Fields["MITEMNAMECHOICE"].Value = "miOther";
                     Assert.True(child.DuplicateLine(rsCopyFrom, true));
@@ -292,7 +292,7 @@ namespace Toolkit.Tests
                 {
                     rsModule.AddBlankLine();
                     rsModule.Fields["APPSYSTNAME"].Value = "SOLLAZO";
-                    rsModule.Fields["SECTFULLPATH"].Value = "SOLLAZO.";
+                    rsModule.Fields["SECTFULLPATH"].Value = "$ROOT.";
                     rsModule.Fields["MODNAME"].Value = strModule;
                 }
                 string strWhere = string.Empty;

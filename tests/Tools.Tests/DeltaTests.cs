@@ -48,7 +48,7 @@ namespace Tools.Tests
                 Connection cnx2 = rep2.App.Connections.Open(rep2.ConnectionName);
                 Exec(cnx2, "UPDATE SYSTSYST SET SYSTDESC = :D WHERE APPSYSTNAME = :S", ":D", "Changed", ":S", "SOLLAZO");
                 Exec(cnx2, "DELETE FROM SYSTCOL WHERE APPSYSTNAME = :S AND COLNAME = :C", ":S", "SOLLAZO", ":C", "ACCESSCAT");
-                Exec(cnx2, "INSERT INTO SYSTCOL (APPSYSTNAME, COLNAME, SECTFULLPATH) VALUES (:S, :C, :P)", ":S", "SOLLAZO", ":C", "NEWCOL", ":P", "SOLLAZO.");
+                Exec(cnx2, "INSERT INTO SYSTCOL (APPSYSTNAME, COLNAME, SECTFULLPATH) VALUES (:S, :C, :P)", ":S", "SOLLAZO", ":C", "NEWCOL", ":P", "$ROOT.");
                 Exec(cnx2, "UPDATE APPSTR SET STRDESC = :D WHERE APPSYSTNAME = :S AND STRNAME = :N", ":D", "Other text", ":S", "SOLLAZO", ":N", "Version");
                 cnx2.Close();
                 Assert.Equal(0, rep1.Login());
@@ -68,9 +68,9 @@ namespace Tools.Tests
                     string strAtomType = ((int)AtomType.Message).ToString();
                     Assert.Equal(new[] {
                         "DTE_Modified DELTASYS(SOLLAZO)",
-                        "DTE_Source1Only DELTASYS(SOLLAZO)/DELTASECTION(SOLLAZO.)/DELTACOL(ACCESSCAT)",
-                        "DTE_Source2Only DELTASYS(SOLLAZO)/DELTASECTION(SOLLAZO.)/DELTACOL(NEWCOL)",
-                        "DTE_Modified DELTASYS(SOLLAZO)/DELTASECTION(SOLLAZO.)/DELTAMODULE(MISAVIA)/DELTAATOM(" + strAtomType + ",Version,2)" },
+                        "DTE_Source1Only DELTASYS(SOLLAZO)/DELTASECTION($ROOT.)/DELTACOL(ACCESSCAT)",
+                        "DTE_Source2Only DELTASYS(SOLLAZO)/DELTASECTION($ROOT.)/DELTACOL(NEWCOL)",
+                        "DTE_Modified DELTASYS(SOLLAZO)/DELTASECTION($ROOT.)/DELTAMODULE(MISAVIA)/DELTAATOM(" + strAtomType + ",Version,2)" },
                         found.Where(s => !s.Contains("DELTAATOM") || s.Contains("Version")).ToArray());
                     Assert.Equal(found.Count, iDiffCount);
 
@@ -93,12 +93,12 @@ namespace Tools.Tests
                     RowsetTreeDefNode nodeProgram = delta.Source1RowsetTreeDef.FindNode("DeltaProgram");
                     foreach (RowsetTree tree in new[] { delta.Source1RowsetTree, delta.Source2RowsetTree })
                     {
-                        tree.RootRowset.ChildRowsets[nodeSection.ChildId].Fields["SECTFULLPATH"].Value = "SOLLAZO.";
+                        tree.RootRowset.ChildRowsets[nodeSection.ChildId].Fields["SECTFULLPATH"].Value = "$ROOT.";
                         tree.RootRowset.ChildRowsets[nodeSection.ChildId].ChildRowsets[nodeProgram.ChildId].Fields["APPNAME"].Value = "MISAVIA";
                     }
                     delta.ThingToCompare = (RepDeltaObject.ThingToCompareE)0x3FFFFF;
                     Assert.Equal(1, delta.FindDelta(nodeProgram, out iDiffCount2));
-                    Assert.Equal(new[] { "DTE_Modified DELTASYS(SOLLAZO)/DELTASECTION(SOLLAZO.)/DELTAPROGRAM(MISAVIA)/DELTAATOM(" + strAtomType + ",Version,2)" },
+                    Assert.Equal(new[] { "DTE_Modified DELTASYS(SOLLAZO)/DELTASECTION($ROOT.)/DELTAPROGRAM(MISAVIA)/DELTAATOM(" + strAtomType + ",Version,2)" },
                         All(delta.RootDeltaNode).Where(n => n.DifferenceType != DeltaObject.DiffTypeE.DTE_Same).Select(n => n.DifferenceType + " " + Path(n)).ToArray());
                     Assert.Equal(1, delta.FindDelta(delta.Source1RowsetTreeDef.FindNode("DeltaSys"), out iDiffCount2));
 
@@ -127,7 +127,7 @@ namespace Tools.Tests
             using (Repository rep1 = new Repository())
             {
                 Connection cnx = rep1.App.Connections.Open(rep1.ConnectionName);
-                Exec(cnx, "INSERT INTO SYSTMODULE (APPSYSTNAME, MODNAME, SECTFULLPATH, MODTYPE) VALUES (:S, :M, :P, 1)", ":S", "SOLLAZO", ":M", "COPY", ":P", "SOLLAZO.");
+                Exec(cnx, "INSERT INTO SYSTMODULE (APPSYSTNAME, MODNAME, SECTFULLPATH, MODTYPE) VALUES (:S, :M, :P, 1)", ":S", "SOLLAZO", ":M", "COPY", ":P", "$ROOT.");
                 Exec(cnx, "INSERT INTO APPSTR (APPSYSTNAME, MODNAME, STRNAME, STRTYPE, LANGUE, SECTFULLPATH, STRDESC, STRNAMECASE, MODCODE) SELECT APPSYSTNAME, :M, STRNAME, STRTYPE, LANGUE, SECTFULLPATH, STRDESC, STRNAMECASE, MODCODE FROM APPSTR WHERE MODNAME = :O AND STRNAME <> :N",
                     ":M", "COPY", ":O", "MISAVIA", ":N", "Version");
                 cnx.Close();
@@ -141,7 +141,7 @@ namespace Tools.Tests
                     {
                         Rowset rsSection = tree.RootRowset.ChildRowsets[nodeSection.ChildId];
                         tree.RootRowset.Fields["APPSYSTNAME"].Value = "SOLLAZO";
-                        rsSection.Fields["SECTFULLPATH"].Value = "SOLLAZO.";
+                        rsSection.Fields["SECTFULLPATH"].Value = "$ROOT.";
                         rsSection.ChildRowsets[nodeModule.ChildId].Fields["MODNAME"].Value = tree == delta.Source1RowsetTree ? "MISAVIA" : "COPY";
                     }
                     int iDiffCount;
@@ -149,7 +149,7 @@ namespace Tools.Tests
                     // The copy holds the module's atoms but one, and none of its other items.
                     DeltaObject.DeltaNode[] found = All(delta.RootDeltaNode).Where(n => n.PrimaryKeyItem.m_strRowsetDefName == "DELTAATOM"
                         && n.DifferenceType != DeltaObject.DiffTypeE.DTE_Same).ToArray();
-                    Assert.Equal(new[] { "DTE_Source1Only DELTASYS(SOLLAZO)/DELTASECTION(SOLLAZO.)/DELTAMODULE(MISAVIA)/DELTAATOM(" + ((int)AtomType.Message) + ",Version,2)" },
+                    Assert.Equal(new[] { "DTE_Source1Only DELTASYS(SOLLAZO)/DELTASECTION($ROOT.)/DELTAMODULE(MISAVIA)/DELTAATOM(" + ((int)AtomType.Message) + ",Version,2)" },
                         found.Select(n => n.DifferenceType + " " + Path(n)).ToArray());
                     DeltaObject.DoublePrimaryKeyItem module = (DeltaObject.DoublePrimaryKeyItem)found[0].Parent.PrimaryKeyItem;
                     Assert.Equal("COPY", module.SecondPrimaryKeyItem[0]);

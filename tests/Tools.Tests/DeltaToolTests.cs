@@ -31,7 +31,7 @@ namespace Tools.Tests
             {
                 Connection cnx2 = rep2.App.Connections.Open(rep2.ConnectionName);
                 DeltaTests.Exec(cnx2, "UPDATE APPSTR SET STRDESC = :D WHERE APPSYSTNAME = :S AND STRNAME = :N", ":D", "Other text", ":S", "SOLLAZO", ":N", "Version");
-                DeltaTests.Exec(cnx2, "INSERT INTO SYSTCOL (APPSYSTNAME, COLNAME, SECTFULLPATH) VALUES (:S, :C, :P)", ":S", "SOLLAZO", ":C", "NEWCOL", ":P", "SOLLAZO.");
+                DeltaTests.Exec(cnx2, "INSERT INTO SYSTCOL (APPSYSTNAME, COLNAME, SECTFULLPATH) VALUES (:S, :C, :P)", ":S", "SOLLAZO", ":C", "NEWCOL", ":P", "$ROOT.");
                 DeltaTests.Exec(cnx2, "UPDATE SYSTCOL SET COLMAXSIZE = 60 WHERE COLNAME = :C", ":C", "ACCESSCAT");
                 DeltaTests.Exec(cnx2, "UPDATE SYSTCOL SET COLMAXSIZE = 80 WHERE COLNAME = :C", ":C", "HTMLOPTGENVALID");
                 cnx2.Close();
@@ -194,7 +194,7 @@ namespace Tools.Tests
                 // Source 1 (rep3) and source 2 (rep2) are old copies of the studio's repository; rep2 has two changes.
                 Connection cnx2 = rep2.App.Connections.Open(rep2.ConnectionName);
                 DeltaTests.Exec(cnx2, "UPDATE APPSTR SET STRDESC = :D WHERE APPSYSTNAME = :S AND STRNAME = :N", ":D", "Other text", ":S", "SOLLAZO", ":N", "Version");
-                DeltaTests.Exec(cnx2, "INSERT INTO SYSTCOL (APPSYSTNAME, COLNAME, SECTFULLPATH) VALUES (:S, :C, :P)", ":S", "SOLLAZO", ":C", "NEWCOL", ":P", "SOLLAZO.");
+                DeltaTests.Exec(cnx2, "INSERT INTO SYSTCOL (APPSYSTNAME, COLNAME, SECTFULLPATH) VALUES (:S, :C, :P)", ":S", "SOLLAZO", ":C", "NEWCOL", ":P", "$ROOT.");
                 MakeOldFormat(cnx2);
                 cnx2.Close();
                 Connection cnx3 = rep3.App.Connections.Open(rep3.ConnectionName);

@@ -121,7 +121,7 @@ namespace Tools.Tests
                     }
                     else if (editor != null && !bStarted)
                     {
-                        // The section SOLLAZO. chosen in the tree
+                        // The section $ROOT. chosen in the tree
                         bStarted = true;
                         ((DalteRia.Toolkit.Window.TreeNodeBase)editor.TreeView.Nodes[0]).ReadChildren();
                         editor.TreeView.SelectedNode = editor.TreeView.Nodes[0].Nodes[0];

@@ -22,10 +22,10 @@ namespace Tools.Tests
             using (Repository rep = new Repository())
             {
                 Connection cnx = rep.App.Connections.Open(rep.ConnectionName);
-                // The list COLORS and its section row (the section SOLLAZO. uses it), which the list does not show.
+                // The list COLORS and its section row (the section $ROOT. uses it), which the list does not show.
                 foreach (string strSystem in new[] { "$SYSTEM", "SOLLAZO" })
                     DeltaTests.Exec(cnx, "INSERT INTO USRDEFATTRLST (APPSYSTNAME, SECTFULLPATH, ATTRLSTNAME, ATTRLSTSDESC) VALUES (:S, :P, :L, :D)",
-                        ":S", strSystem, ":P", strSystem == "SOLLAZO" ? "SOLLAZO." : "$ROOT.", ":L", "COLORS", ":D", "The colours");
+                        ":S", strSystem, ":P", "$ROOT.", ":L", "COLORS", ":D", "The colours");
                 // a text attribute of the fields, in an edit box
                 DeltaTests.Exec(cnx, "INSERT INTO USRDEFATTR (APPSYSTNAME, SECTFULLPATH, ATTRLSTNAME, ATTRNAME, ATTRPROMPT, ATTRCAT, ATTRTYPE, ATTRCTLTYPE) VALUES (:S, :P, :L, :A, :T, 1, 8, 10)",
                     ":S", "$SYSTEM", ":P", "$ROOT.", ":L", "COLORS", ":A", "BACKCOLOR", ":T", "Back colour");
