@@ -111,7 +111,7 @@ namespace Studio.Tests
             RepEditorSession.Run(false, s =>
             {
                 Connection cnx = s.Repo.App.DataConnection;
-                Assert.Equal(0, cnx.Execute("INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME, FATHERSECT) VALUES ('SOLLAZO', '$ROOT.SALES.', 'SALES', '$ROOT.')"));
+                Assert.Equal(0, cnx.Execute("INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME, FATHERSECT) VALUES ('SOLLAZO', '$ROOT.SALES.', 'SALES', '$ROOT')"));
                 Assert.Equal(0, cnx.Commit());
                 s.SelectList("LISTVIEWCOL");
                 s.SelectItem("ACCESSCAT");

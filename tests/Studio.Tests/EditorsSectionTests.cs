@@ -50,13 +50,46 @@ namespace Studio.Tests
             {
                 NewSection(s, "Sales", "Sales and orders");
                 Assert.False(s.Child.IsDirtyB());
-                Assert.Equal("Sales|$ROOT.|Sales and orders", s.ReadColumn("SELECT SECTNAME||'|'||FATHERSECT||'|'||SECTFULLNAME FROM SYSTSECTION WHERE APPSYSTNAME='SOLLAZO' AND SECTFULLPATH='$ROOT.Sales.'"));
+                Assert.Equal("Sales|$ROOT|Sales and orders", s.ReadColumn("SELECT SECTNAME||'|'||FATHERSECT||'|'||SECTFULLNAME FROM SYSTSECTION WHERE APPSYSTNAME='SOLLAZO' AND SECTFULLPATH='$ROOT.Sales.'"));
                 TreeNodeRowset node = s.SelectNode("TREESECT", "SECTFULLPATH", "$ROOT.Sales.");
                 Assert.Same(node, s.Editor.TreeView.SelectedNode);
 
                 s.AnswerYes();
                 s.Command("ItemDel");
                 Assert.Equal("0", s.ReadColumn("SELECT COUNT(*) FROM SYSTSECTION WHERE SECTFULLPATH='$ROOT.Sales.'"));
+            });
+        }
+
+        /// <summary>
+        /// A section made under another is stored with its father's name and the father's path
+        /// followed by its own, and the UDA editor's sections dialog shows it under its father.
+        /// </summary>
+        [Fact]
+        public void ASectionMadeUnderAnotherIsShownUnderItInTheUdaSectionsDialog()
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                NewSection(s, "Sales", "Sales and orders");
+                s.SelectNode("TREESECT", "SECTFULLPATH", "$ROOT.Sales.");
+                s.New("fldSECTNAME", "Sub", f => s.Choose(f, "fldFATHERSECT", "Sales"));
+                s.Type(s.Editor, "fldSECTFULLNAME", "Sub section");
+                s.Command("ItemSave");
+                Assert.Equal("Sub|Sales|$ROOT.Sales.Sub.", s.ReadColumn("SELECT SECTNAME||'|'||FATHERSECT||'|'||SECTFULLPATH FROM SYSTSECTION WHERE APPSYSTNAME='SOLLAZO' AND SECTNAME='Sub'"));
+
+                s.Exec("INSERT INTO USRDEFATTRLST (APPSYSTNAME, SECTFULLPATH, ATTRLSTNAME) VALUES ('$SYSTEM', '$ROOT.', 'COLORS')");
+                s.Command("ToolsUDAEditor");
+                frmUDAEditor uda = System.Windows.Forms.Application.OpenForms.OfType<frmUDAEditor>().Single();
+                s.Find<ListView>(uda, "listView1").Items[0].Selected = true;
+                s.Find<TabControl>(uda, "tabUDAListChild").SelectedIndex = 1;
+                string strShown = null;
+                s.Answer(f =>
+                {
+                    TreeNode root = s.Find<TreeView>(f, "tvSections").Nodes.Cast<TreeNode>().Single(n => n.Text == "SOLLAZO.$ROOT");
+                    strShown = string.Join("|", root.Nodes.Cast<TreeNode>().Select(n => n.Text + ">" + string.Join(",", n.Nodes.Cast<TreeNode>().Select(c => c.Text))));
+                    return false;
+                });
+                s.Find<Button>(uda, "butAddRemove").PerformClick();
+                Assert.Equal("Sales>Sub", strShown);
             });
         }
 

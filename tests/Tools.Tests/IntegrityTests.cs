@@ -38,6 +38,9 @@ namespace Tools.Tests
                 Connection cnx = rep.App.Connections.Open(rep.ConnectionName);
                 DeltaTests.Exec(cnx, "INSERT INTO SYSTSYST (APPSYSTNAME) VALUES (:S)", ":S", "TST");
                 DeltaTests.Exec(cnx, "INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH) VALUES (:S, :P)", ":S", "TST", ":P", "TST.");
+                // a section's father is named by its section name
+                foreach (string[] arrSect in new[] { new[] { "TST.A.", "A", "" }, new[] { "TST.A.B.", "B", "A" }, new[] { "TST.A.C.", "C", "TST.A." } })
+                    DeltaTests.Exec(cnx, "INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME, FATHERSECT) VALUES (:S, :P, :N, :F)", ":S", "TST", ":P", arrSect[0], ":N", arrSect[1], ":F", arrSect[2]);
                 DeltaTests.Exec(cnx, "INSERT INTO SYSTCOL (APPSYSTNAME, COLNAME, SECTFULLPATH) VALUES (:S, :C, :P)", ":S", "TST", ":C", "C1", ":P", "TST.");
                 DeltaTests.Exec(cnx, "INSERT INTO SYSTTABLE (APPSYSTNAME, TABLENAME, SECTFULLPATH) VALUES (:S, :T, :P)", ":S", "TST", ":T", "T1", ":P", "TST.");
                 foreach (string strCol in new[] { "C1", "C9" })
@@ -49,8 +52,9 @@ namespace Tools.Tests
 
                 using (Recorder engine = new Recorder(rep.App))
                 {
-                    Assert.True(engine.CheckIntegrities("TST", "", false, Engine.IntegrityComponentTypeE.Table | Engine.IntegrityComponentTypeE.RowSet));
+                    Assert.True(engine.CheckIntegrities("TST", "", false, Engine.IntegrityComponentTypeE.Section | Engine.IntegrityComponentTypeE.Table | Engine.IntegrityComponentTypeE.RowSet));
                     Assert.Equal(new[] {
+                        "SectionFatherUndefined Section TST,TST.A.C.: The father section TST.A. of section TST.A.C. does not exist.",
                         "TableColumnUndefined Table TST,TST.,T1: The column C9 of table T1 is not defined.",
                         "RowsetFieldUndefined RowSet TST,TST.,M1,G1: The field F1 of rowset G1 is not defined." }, engine.Found);
 
