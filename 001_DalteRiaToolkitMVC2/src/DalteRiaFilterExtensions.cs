@@ -312,10 +312,12 @@ namespace DalteRia.Toolkit.MVC2
 					strFldPrompt = string.Empty;
 				}
 
-				// Dictionary.Add throws ArgumentException if the key is already present, so each
-				// key may appear only once across all calls sharing lstErrors. When the error has
-				// no message, a translated "InvalidValue" text is used.
-				lstErrors.Add(strFldHTMLID, DalteRiaInputExtensions.GetErrorMessagePrefix() + strFldPrompt + (objErr.Msg ?? DalteRiaTranslator.DalteRiaText("InvalidValue")));
+				// Only the first error for a key is kept across all calls sharing lstErrors. When
+				// the error has no message, a translated "InvalidValue" text is used.
+				if (!lstErrors.ContainsKey(strFldHTMLID))
+				{
+					lstErrors.Add(strFldHTMLID, DalteRiaInputExtensions.GetErrorMessagePrefix() + strFldPrompt + (objErr.Msg ?? DalteRiaTranslator.DalteRiaText("InvalidValue")));
+				}
 			}
 			// Extracted: the 'between' boxes' pass and the requests that follow do not report them again.
 			errs.Clear();

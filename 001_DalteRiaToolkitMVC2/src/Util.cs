@@ -726,8 +726,7 @@ namespace DalteRia.Toolkit.MVC2
 
 		/// <summary>
 		/// With dicErrors null, messages go to modelState. Otherwise they go to the dictionary,
-		/// where Add throws on a second error for the same field, or a second non-field error,
-		/// since both use the "" key.
+		/// which keeps only the first error of a field, and the first non-field error (key "").
 		/// </summary>
 		public static void GetModelErrors(ModelStateDictionary modelState, Errors errors, Dictionary<string, string> dicErrors)
 		{
@@ -764,7 +763,7 @@ namespace DalteRia.Toolkit.MVC2
 						if (dicErrors == null)
 							modelState.AddModelError(Util.GetFldHtmlID(fldDef),
 								strErrPrefix + fldDef.Prompt + ": " + (err.Msg ?? DalteRiaTranslator.DalteRiaText("InvalidValue")));
-						else
+						else if (!dicErrors.ContainsKey(Util.GetFldHtmlID(fldDef)))
 							dicErrors.Add(Util.GetFldHtmlID(fldDef),
 								strErrPrefix + fldDef.Prompt + ": " + (err.Msg ?? DalteRiaTranslator.DalteRiaText("InvalidValue")));
 					}
@@ -773,7 +772,7 @@ namespace DalteRia.Toolkit.MVC2
 				{
 					if (dicErrors == null)
 						modelState.AddModelError("", strErrPrefix + err.Msg);
-					else
+					else if (!dicErrors.ContainsKey(""))
 						dicErrors.Add("", strErrPrefix + err.Msg);
 				}
 			}
