@@ -51,14 +51,15 @@ namespace DalteRia.Toolkit.MVC2
         }
 
         /// <summary>
-        /// Adapts the culture's short date pattern to the "yy" and "mm" tokens written into the
-        /// date_format attribute. Example: "MM/dd/yyyy" becomes "mm/dd/yy".
+        /// Adapts the culture's short date pattern to the "yy", "m" and "mm" tokens written into
+        /// the date_format attribute. Examples: "MM/dd/yyyy" becomes "mm/dd/yy", "M/d/yyyy"
+        /// becomes "m/d/yy".
         /// </summary>
         private static string GetDateFormat()
         {
             return Thread.CurrentThread.CurrentCulture.DateTimeFormat.ShortDatePattern
                             .Replace("yyyy", "yy")
-                               .Replace("MM", "mm");
+                               .Replace("M", "m");
         }
 
         /// <summary>
