@@ -4,6 +4,7 @@ namespace DalteRia.Toolkit.MVC2
     using System.Collections.Generic;
     using System.Text;
     using System;
+    using System.Web;
     using System.Web.Mvc;
     using System.Web.UI;
     using DalteRia;
@@ -36,7 +37,7 @@ namespace DalteRia.Toolkit.MVC2
                                      {'A', @"[A-Za-z0-9]"},
                                      {'L', @"[A-Za-z]"},
                                      {'#', @"[0-9]"}, 
-                                     {'P', @"[.,:;/\-(){}[]<>""\']"}, 
+                                     {'P', @"[.,:;/\-(){}[\]<>""\']"}, 
                                      {'N', @"\S"}, 
                                      {'?', "."}
                                  };
@@ -49,58 +50,65 @@ namespace DalteRia.Toolkit.MVC2
         /// <returns>Character which represents the range</returns>
         public static char AddRangeDefinition(string strRange)
         {
-            // '\0' means no key has been chosen yet. The lookup and allocation loops below depend
-            // on that.
-            var wildCardRange = '\0';
-
-            // If already defined then return it
-            if (m_WildCardDefs.ContainsValue(strRange))
+            lock (m_WildCardDefs)
             {
-                // Finds the key of an existing identical range, so that asking for the same range
-                // twice returns the same mask character.
-                foreach (var key in m_WildCardDefs.Keys)
+                // '\0' means no key has been chosen yet. The lookup and allocation loops below
+                // depend on that.
+                var wildCardRange = '\0';
+
+                // If already defined then return it
+                if (m_WildCardDefs.ContainsValue(strRange))
                 {
-                    if (m_WildCardDefs[key] == strRange)
+                    // Finds the key of an existing identical range, so that asking for the same
+                    // range twice returns the same mask character.
+                    foreach (var key in m_WildCardDefs.Keys)
                     {
-                        wildCardRange = key;
+                        if (m_WildCardDefs[key] == strRange)
+                        {
+                            wildCardRange = key;
+                        }
+                    }
+                    if (wildCardRange == '\0')
+                        throw new Exception("Programming Error");
+                }
+                else
+                {
+                    // Otherwise, add it
+                    for (var i = m_iAsciiStart; i <= m_iAsciiEnd && wildCardRange == '\0'; i++)
+                    {
+                        if (!m_WildCardDefs.ContainsKey((char)i))
+                        {
+                            wildCardRange = (char)i;
+                            m_WildCardDefs.Add(wildCardRange,strRange);
+                        }
+                    }
+                    if (wildCardRange == '\0')
+                    {
+                        // Thrown once every character from '0' to 'Z' is in use.
+                        throw new Exception("No available range keys");
                     }
                 }
-                if (wildCardRange == '\0')
-                    throw new Exception("Programming Error");
-            }
-            else
-            {
-                // Otherwise, add it
-                for (var i = m_iAsciiStart; i <= m_iAsciiEnd && wildCardRange == '\0'; i++)
-                {
-                    if (!m_WildCardDefs.ContainsKey((char)i))
-                    {
-                        wildCardRange = (char)i;
-                        m_WildCardDefs.Add(wildCardRange,strRange);
-                    }
-                }
-                if (wildCardRange == '\0')
-                {
-                    // Thrown once every character from '0' to 'Z' is in use.
-                    throw new Exception("No available range keys");
-                }
-            }
 
-            return wildCardRange;
+                return wildCardRange;
+            }
         }
 
         /// <summary>
         /// strFormat is applied once per definition with {0} as the mask character and {1} as its
-        /// regex. The results are concatenated, so the format must supply its own separators.
+        /// regex, escaped to be placed between quotes in a client script string. The results are
+        /// concatenated, so the format must supply its own separators.
         /// </summary>
         public static string GetDefinitionsScript(string strFormat)
         {
             var script = new StringBuilder();
 
             // Define the range on the client
-            foreach (var key in m_WildCardDefs.Keys)
+            lock (m_WildCardDefs)
             {
-                script.AppendFormat(strFormat, key, m_WildCardDefs[key]);
+                foreach (var key in m_WildCardDefs.Keys)
+                {
+                    script.AppendFormat(strFormat, key, HttpUtility.JavaScriptStringEncode(m_WildCardDefs[key]));
+                }
             }
 
             return script.ToString();
