@@ -5,6 +5,7 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace DalteRia.Toolkit.MVC2 {
     /// <summary>
@@ -228,7 +229,7 @@ namespace DalteRia.Toolkit.MVC2 {
                     strTag = "$$" + fld.FieldDef.Name + "$$";
                     if (strLineTemplate.IndexOf(strTag, StringComparison.CurrentCultureIgnoreCase) != -1) {
                         lstFields.Add(fld);
-                        strLineTemplate = strLineTemplate.Replace(strTag, "{" + iFldCount++.ToString() + "}");
+                        strLineTemplate = Regex.Replace(strLineTemplate, Regex.Escape(strTag), "{" + iFldCount++.ToString() + "}", RegexOptions.IgnoreCase);
                     }
                 }
             }
