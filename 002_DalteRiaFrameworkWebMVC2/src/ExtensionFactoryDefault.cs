@@ -94,7 +94,7 @@ namespace DalteRia.Framework.Web.MVC2 {
 
             strScript = string.Format(
                 "<script>function DalteRia_Filter_Call_RefreshSB() {{DalteRia_Filter_RefreshSB('{0}', '{1}');}}</script>",
-                strUrl,
+                HttpUtility.JavaScriptStringEncode(strUrl),
                 grid.Options.PanelToUpdate
                 );
 
