@@ -426,7 +426,7 @@ namespace DalteRia.Framework.Web.MVC2
             // handler's default result unchanged; the update URL is computed even then.
             return String.Format(
                  bAutoSubmitScript ? "DalteRia_Mvc_EnsureChangesAreSaved('{0}')" : "true",
-                 htmlHelper.DalteRiaGetUpdateUrl() );
+                 HttpUtility.JavaScriptStringEncode( htmlHelper.DalteRiaGetUpdateUrl() ) );
         }
 
         /////////////////////////////////////////////////////////////////////////////////
@@ -466,11 +466,10 @@ namespace DalteRia.Framework.Web.MVC2
         /////////////////////////////////////////////////////////////////////////////////
         public static String DalteRiaGetNavigationScript( String strUrl, Boolean bAutoSubmitChanges, Boolean bCheckIsDirty )
         {
-            // strUrl goes between single quotes in the script without escaping, so a quote in the
-            // URL would end the string early.
+            // strUrl is escaped and placed between single quotes in the script.
             return String.Format(
                         "DalteRia_Mvc_Navigate('{0}', {1}, {2});",
-                        strUrl,
+                        HttpUtility.JavaScriptStringEncode( strUrl ),
                         bAutoSubmitChanges ? "true" : "false",
                         bCheckIsDirty ? "true" : "false" );
         }
@@ -488,7 +487,7 @@ namespace DalteRia.Framework.Web.MVC2
             // expression.
             return String.Format( "DalteRia_Mvc_AjaxPostToAction({0}, '{1}');",
                 strParamName ?? "this",
-                urlHelper.Action( strActionName, urlHelper.RequestContext.RouteData.Values ) );
+                HttpUtility.JavaScriptStringEncode( urlHelper.Action( strActionName, urlHelper.RequestContext.RouteData.Values ) ) );
         }
 
         /////////////////////////////////////////////////////////////////////////////////
@@ -617,7 +616,7 @@ namespace DalteRia.Framework.Web.MVC2
                 // The JSON is produced for the node and key of the current route; it is inserted
                 // verbatim into the script block.
                 String strJson = tc.GetJsonData( rowset, (String)routeValues["strNodeName"], (String)routeValues["strPrimaryKey"], null );
-                strRetValue = String.Format( strTemplate, strJson, htmlHelper.DalteRiaGetUpdateUrl() );
+                strRetValue = String.Format( strTemplate, strJson, HttpUtility.JavaScriptStringEncode( htmlHelper.DalteRiaGetUpdateUrl() ) );
             }
             return strRetValue;
         }
@@ -717,10 +716,10 @@ namespace DalteRia.Framework.Web.MVC2
                         // without arguments runs directly through an Ajax GET.
                         if( macroSearchMethod.HasArguments )
                         {
-                            // The URL is placed between single quotes in a javascript href without
-                            // escaping.
+                            // The URL is escaped and placed between single quotes in a javascript
+                            // href.
                             String strHref = "javascript:DalteRia_Popup_OpenWindow('" + 
-                                            urlHelper.Action( strExecuteSearchAction, dataRouteValues ) + "')";
+                                            HttpUtility.JavaScriptStringEncode( urlHelper.Action( strExecuteSearchAction, dataRouteValues ) ) + "')";
                             MvcHtmlString link = htmlHelper.Hyperlink( macroSearchMethod.Name, macroSearchMethod.Macro.Name, strHref, tooltipAttributes );
                             listRetValue.Add( link );
                         }
