@@ -94,7 +94,7 @@ namespace DalteRia.Framework.Web.MVC2 {
         protected virtual string GetFatherPK(Rowset rowset)
         {
             string ret;
-            if (rowset == rowset.RowsetTree.RootRowset) {
+            if (rowset.RowsetTree == null || rowset == rowset.RowsetTree.RootRowset) {
                 ret = null;
             }
             else {
