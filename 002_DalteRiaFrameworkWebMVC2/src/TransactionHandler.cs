@@ -582,7 +582,7 @@ namespace DalteRia.Framework.Web.MVC2
         }
 
         /// <summary>
-        /// Fields absent from the form keep their value. bRes reflects only the last changed field,
+        /// Fields absent from the form keep their value. bRes is false if any changed field is rejected,
         /// while bIsChanged is set by any change, even a rejected one.
         /// </summary>
         public virtual bool UpdateFieldData(FormCollection formCollection, Fields flds, List<FWError> listErrors, out bool bIsChanged)
@@ -632,7 +632,7 @@ namespace DalteRia.Framework.Web.MVC2
                             }
                             else
                             {
-                                bRes = SetFieldNewValue(fld, strNewValue);
+                                bRes = SetFieldNewValue(fld, strNewValue) && bRes;
                             }
                         }
                     }
@@ -663,7 +663,7 @@ namespace DalteRia.Framework.Web.MVC2
             {
                 if (iLine != iCurLine && rs.ThisLineState(iLine) != LineState.LineStateDeleted)
                 {
-                    bIsUnique = true;
+                    bIsUnique = iNbPKFlds > 0;
                     for (int iPK = 0; iPK < iNbPKFlds && bIsUnique; iPK++)
                     {
                         bIsUnique = pkValues[iPK] ==
