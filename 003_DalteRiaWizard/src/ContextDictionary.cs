@@ -69,7 +69,7 @@ namespace DalteRia.Wizard
         {
             // '_' is reserved as the separator between a project name and an item name in data
             // file names. Allowing it would make the tester split the name in the wrong place.
-            if(((SaveFileDialog)sender).FileName.Contains('_'))
+            if(Path.GetFileName(((SaveFileDialog)sender).FileName).Contains('_'))
             {
                 MessageBox.Show("'_' is not a valid character");
                 e.Cancel = true;
