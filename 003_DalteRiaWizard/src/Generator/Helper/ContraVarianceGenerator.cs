@@ -1,5 +1,9 @@
 using DalteRia.Wizard.Generator.Info;
+using Microsoft.CSharp;
+using Microsoft.VisualBasic;
 using System;
+using System.CodeDom;
+using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -31,6 +35,22 @@ namespace DalteRia.Wizard.Generator.Helper
             private set;
         }
 
+        /// <summary>
+        /// The type as the language writes it in source: nested types joined by ".", generic
+        /// arguments in the language's syntax, a by-reference type as its element type.
+        /// </summary>
+        private static string GetTypeName(Type type, Language language)
+        {
+            if (type.IsByRef)
+            {
+                type = type.GetElementType();
+            }
+            using (CodeDomProvider provider = (language == Language.CSharp) ? (CodeDomProvider)new CSharpCodeProvider() : new VBCodeProvider())
+            {
+                return (provider.GetTypeOutput(new CodeTypeReference(type)));
+            }
+        }
+
         private void GenerateParameterCS(StringBuilder strb, ParameterInfo paramInfo, bool bIncludeType, string strNewRetType)
         {
             // A by-reference parameter marked both out and in is written as ref; one marked only
@@ -46,6 +66,10 @@ namespace DalteRia.Wizard.Generator.Helper
                     strb.Append("out ");
                 }
             }
+            else if (paramInfo.ParameterType.IsByRef)
+            {
+                strb.Append("ref ");
+            }
             if (bIncludeType)
             {
                 // An open generic parameter type has no usable FullName, so the new return type is
@@ -56,9 +80,7 @@ namespace DalteRia.Wizard.Generator.Helper
                 }
                 else
                 {
-                    // FullName of a by-reference type ends in "&", which is not valid in source,
-                    // so it is stripped.
-                    strb.Append(paramInfo.ParameterType.FullName.Replace("&", "") + " ");
+                    strb.Append(GetTypeName(paramInfo.ParameterType, Language.CSharp) + " ");
                 }
             }
             strb.Append(paramInfo.Name);
@@ -97,7 +119,7 @@ namespace DalteRia.Wizard.Generator.Helper
                 }
                 else
                 {
-                    strType = paramInfo.ParameterType.FullName.Replace("&", "");
+                    strType = GetTypeName(paramInfo.ParameterType, Language.VBasic);
                 }
                 // VB writes array ranks with parentheses, so "System.String[]" becomes
                 // "System.String()".
@@ -382,8 +404,8 @@ namespace DalteRia.Wizard.Generator.Helper
             paramInfos = propInfo.GetIndexParameters();
             strb.Append(strIndent);
             strb.Append("public new ");
-            // Assumes the property has a public getter; a write-only property has none to test.
-            if (propInfo.GetGetMethod().IsStatic)
+            // A public property has at least one public accessor, which is tested for static.
+            if ((propInfo.GetGetMethod() ?? propInfo.GetSetMethod()).IsStatic)
             {
                 strb.Append("static ");
             }
