@@ -133,7 +133,7 @@ namespace DalteRia.Wizard.Generator.Helper
                 m_dictMembers.Add(strName, memberDoc);
                 foreach (XmlNode node in nodeMember.ChildNodes)
                 {
-                    // Elements other than summary, param, return and comment are ignored.
+                    // Elements other than summary, param, returns and comment are ignored.
                     switch (node.Name)
                     {
                         case "summary":
@@ -144,7 +144,7 @@ namespace DalteRia.Wizard.Generator.Helper
                             ParseParam(node, memberDoc.Parameters);
                             break;
 
-                        case "return":
+                        case "returns":
                             memberDoc.Return = node.OuterXml;
                             break;
 
@@ -247,7 +247,7 @@ namespace DalteRia.Wizard.Generator.Helper
             MemberDoc memberDoc;
             string strCodeName;
 
-            strCodeName = "F:" + fieldInfo.ToString();
+            strCodeName = "F:" + fieldInfo.DeclaringType.FullName + "." + fieldInfo.Name;
             memberDoc = FindMemberDoc(strCodeName);
             return (memberDoc);
         }
@@ -266,8 +266,8 @@ namespace DalteRia.Wizard.Generator.Helper
                 paramType = parmInfo.ParameterType;
                 if (paramType.IsGenericParameter)
                 {
-                    // Method generic parameters are written by position, e.g. the first as "``0".
-                    strParmInfo += "``" + paramType.GenericParameterPosition.ToString();
+                    // Method generic parameters are written by position, e.g. the first as "``0"; class ones use "`0".
+                    strParmInfo += (paramType.DeclaringMethod != null ? "``" : "`") + paramType.GenericParameterPosition.ToString();
                 }
                 else
                 {
@@ -335,7 +335,7 @@ namespace DalteRia.Wizard.Generator.Helper
             MemberDoc memberDoc;
             string strCodeName;
 
-            strCodeName = "M:" + eventInfo.ToString();
+            strCodeName = "E:" + eventInfo.DeclaringType.FullName + "." + eventInfo.Name;
             memberDoc = FindMemberDoc(strCodeName);
             return (memberDoc);
         }
