@@ -82,6 +82,12 @@ namespace DalteRia.Wizard.Generator.Helper
                                     {
                                         // Picks the assembly built for the project's framework
                                         // exactly, else the newest one older than it.
+                                        if (packageAssemblyReference.TargetFramework == null)
+                                        {
+                                            if (string.IsNullOrEmpty(strPath))
+                                                strPath = packageAssemblyReference.Path;
+                                            continue;
+                                        }
                                         versionPack = packageAssemblyReference.TargetFramework.Version;
                                         iCmp = versionPack.CompareTo(version);
                                         if (iCmp == 0)
