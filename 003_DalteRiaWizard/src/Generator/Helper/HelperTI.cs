@@ -407,11 +407,11 @@ namespace DalteRia.Wizard.Generator.Helper
                             {
                                 // Is it a "RowsetClass_Rowset**"?
                                 iIndex = strFile.IndexOf("_");
-                                if (iIndex != -1)
+                                if (iIndex != -1 && iIndex >= strRSTPrefix.Length)
                                 {
                                     strName = strFile.Substring(0, iIndex);
-                                    // Assumes the text before "_" is at least as long as
-                                    // strRSTPrefix. A shorter text makes Substring throw.
+                                    // Only reached when the text before "_" is at least as long
+                                    // as strRSTPrefix.
                                     strName = strName.Substring(strRSTPrefix.Length);
 
                                     string strRSTName = strName;
