@@ -51,6 +51,14 @@ namespace DalteRia.Wizard.Generator.Info
              *  </Node>
              * </InfoEditor>
              **/
+            if (reader.MoveToContent() == XmlNodeType.Element &&
+                    reader.LocalName == "InfoEditor" &&
+                    reader.IsEmptyElement)
+            {
+                // An editor saved without a root is an empty element; consume it whole.
+                reader.Read();
+                return;
+            }
             if (reader.MoveToContent() == XmlNodeType.Element && 
                     reader.LocalName == "InfoEditor" &&
                     reader.ReadToDescendant("Node") && 
