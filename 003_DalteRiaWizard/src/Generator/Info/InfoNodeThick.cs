@@ -322,7 +322,7 @@ namespace DalteRia.Wizard.Generator.Info
                         {
                             nodeToShow = child;
                         }
-                        else if (!CreateTabControl)
+                        else if (!child.CreateTabControl)
                         {
                             nodeToShow = child.GetFirstNodeIncludedInParentTabControl();
                         }
@@ -460,7 +460,7 @@ namespace DalteRia.Wizard.Generator.Info
             }
             if (nodeControlTab != null)
             {
-                if (TabInclusion == FormTabInclusion.InItsTabControl)
+                if (nodeControlTab.TabInclusion == FormTabInclusion.InItsTabControl)
                 {
                     lstNodesInTheSameTabControl.Add(nodeControlTab);
                 }
