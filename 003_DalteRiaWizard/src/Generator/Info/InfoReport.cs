@@ -61,7 +61,11 @@ namespace DalteRia.Wizard.Generator.Info
             if (reader.MoveToContent() == XmlNodeType.Element &&
                 reader.LocalName == "InfoReport")
             {
-                if (reader.ReadToDescendant("Node") &&
+                if (reader.IsEmptyElement)
+                {
+                    reader.Read();
+                }
+                else if (reader.ReadToDescendant("Node") &&
                     reader.MoveToContent() == XmlNodeType.Element &&
                     reader.LocalName == "Node")
                 {
@@ -69,6 +73,10 @@ namespace DalteRia.Wizard.Generator.Info
                     RootNodeInfo.ReadXml(reader);
 
                     // Closes the InfoReport element after the root node has been read.
+                    reader.ReadEndElement();
+                }
+                else
+                {
                     reader.ReadEndElement();
                 }
             }
