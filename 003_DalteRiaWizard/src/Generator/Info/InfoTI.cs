@@ -1253,7 +1253,7 @@ namespace DalteRia.Wizard.Generator.Info
                string strFile = BuildRowsetTreeTSFileName(ri);
                if (listProjItemsName.Contains(strFile))
                {
-                  Trees.Add(alternateName);
+                  Trees.Add(ri.Name);
                }
             }
             foreach (RowsetDef ri in app.RowsetDefs)
@@ -1262,11 +1262,11 @@ namespace DalteRia.Wizard.Generator.Info
                {
                   string alternateName = ri.AlternateName;
                   string strFile = BuildRowsetTSFileName(ri);
-                  // A rowset is added only once, even when two definitions share an alternate
-                  // name.
-                  if (listProjItemsName.Contains(strFile) && !Rowsets.Contains(alternateName))
+                  // A rowset is added by its name, and only once even when two definitions share
+                  // an alternate name: its file is matched once.
+                  if (listProjItemsName.Remove(strFile))
                   {
-                     Rowsets.Add(alternateName);
+                     Rowsets.Add(ri.Name);
                   }
                }
             }
