@@ -313,7 +313,7 @@ namespace DalteRia.Wizard.UI.Preview
             {
                 nodeVisibleParent = (InfoNodeThick)nodeVisibleParent.Parent;
             }
-            if (nodeVisibleParent == null)
+            if (nodeSelected != null && nodeVisibleParent == null)
             {
                 // All the forms are Popup or not generated
                 nodeVisibleParent = nodeSelected;
