@@ -108,7 +108,7 @@ namespace DalteRia.Wizard.UI.Steps
                     else
                     {
                         // check if we the translation are overwritten?
-                        oStepConfig.DefaultTranslation = DefaultTranslation;
+                        oStepConfig.DefaultTranslation = m_arrUserTranslation;
                     }
                 }
 
