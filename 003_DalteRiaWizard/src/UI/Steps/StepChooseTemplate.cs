@@ -141,9 +141,15 @@ namespace DalteRia.Wizard.UI.Steps
 						//Retrieving generator type for template 
 						if (strTemplateGenerationType != String.Empty)
 						{
-							// Enum.Parse is case-sensitive here and throws on a name that is not a
-							// member of the enum.
-							eTemplateGenerationType = (InfoTemplate.EditorGenerationType)Enum.Parse(typeof(InfoTemplate.EditorGenerationType), strTemplateGenerationType);
+							// The name is matched case-sensitively; a file whose name is not a
+							// member of the enum is logged and skipped.
+							InfoTemplate.EditorGenerationType eParsedType;
+							if (!Enum.TryParse(strTemplateGenerationType, false, out eParsedType))
+							{
+								Logger.LogMessage(string.Format(Translator.GetItemText("errUnableToOpen"), sFile));
+								continue;
+							}
+							eTemplateGenerationType = eParsedType;
 						}
 						else
 						{
@@ -161,10 +167,10 @@ namespace DalteRia.Wizard.UI.Steps
 			}
 
 			//Select old item or combo box in new case
-			if (!string.IsNullOrEmpty(strSelectedTitle))
+			if (!string.IsNullOrEmpty(strSelectedTitle) && this.cboTemplName.Items.Contains(strSelectedTitle))
 			{
-				// If the old title is gone from the new folder, nothing is selected and the
-				// template state keeps the old path.
+				// If the old title is gone from the new folder, the first item or the empty
+				// list case below applies instead.
 				this.cboTemplName.SelectedValue = strSelectedTitle;
 			}
 			else if (this.cboTemplName.Items.Count > 0)
@@ -300,10 +306,11 @@ namespace DalteRia.Wizard.UI.Steps
 				String path;
 				Uri repUri = new Uri(strDirRep, UriKind.Absolute);
 				Uri tempDirUri = new Uri(strTempDir, UriKind.Absolute);
-				// The result is relative and URI-escaped, e.g. install "C:\Rep\" and folder
-				// "C:\Rep\Wizards\T" give "Wizards/T". A folder on another drive stays an absolute
-				// file URI.
-				path = repUri.MakeRelativeUri(tempDirUri).ToString();
+				// The result is an unescaped relative path, e.g. install "C:\Rep\" and folder
+				// "C:\Rep\Wizards\T" give "Wizards\T". A folder on another drive is stored as
+				// its absolute path.
+				Uri relUri = repUri.MakeRelativeUri(tempDirUri);
+				path = relUri.IsAbsoluteUri ? strTempDir : Uri.UnescapeDataString(relUri.ToString()).Replace('/', '\\');
 
 				Utility.SetRegistryKeyValue("SOFTWARE\\Elvirio SQL\\Rep++studio\\08.00.000\\Wizard\\", REGKEY_TEMPLATEPATH, path);
 			}
