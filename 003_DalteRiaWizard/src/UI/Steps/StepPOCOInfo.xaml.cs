@@ -67,8 +67,9 @@ namespace DalteRia.Wizard.UI.Steps
                     tiInfo = m_dictContext[ContextDicEntryName.TypedInstanceGenInfoEntry] as InfoTI;
                 }
 
-                // This step only counts as supported for Business or Presentation generation; with
-                // no InfoTI in the context it is unsupported.
+                // Business and Presentation take their POCO settings from the Shared project they
+                // inherit from, so the step is shown only for the other generation types, or with
+                // no InfoTI in the context.
                 bool bIsPOCOSupported = ((tiInfo != null) && ((tiInfo.GenerationType == GenerationType.Business) || (tiInfo.GenerationType == GenerationType.Presentation)));
 
                 StepTypedInstanceInfoConfig typedInstConfig = this.StepConfig as StepTypedInstanceInfoConfig;
@@ -189,11 +190,12 @@ namespace DalteRia.Wizard.UI.Steps
         private bool ValidNameClash()
         {
             bool bValid = true;
-            // The clone is taken before the text box values are written into m_tiInfo, and the
-            // clash check is run against that clone.
+            // The text box values and the adaptor check box are written into a clone of m_tiInfo,
+            // and the clash check is run against that clone.
             InfoTI tmpInfo = (InfoTI)m_tiInfo.Clone();
-            UpdateInfo(m_tiInfo, txtPrefixPOCO.Text, txtPrefixPOCOField.Text, txtPrefixPOCOFieldState.Text, 
+            UpdateInfo(tmpInfo, txtPrefixPOCO.Text, txtPrefixPOCOField.Text, txtPrefixPOCOFieldState.Text, 
                 rbDataContractYes.IsChecked == true);
+            tmpInfo.GeneratePOCOAdaptors = chkGenPOCOAdapters.IsChecked == true;
             TypedInstanceNameClash clash = new TypedInstanceNameClash(this.m_eLanguage, tmpInfo);
             bValid = !clash.IsNameClash(this.m_app);
             if (!bValid)
