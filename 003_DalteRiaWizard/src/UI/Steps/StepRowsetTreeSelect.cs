@@ -436,7 +436,7 @@ namespace DalteRia.Wizard.UI.Steps
             m_generationInfo.PagingSize                = !string.IsNullOrEmpty( txtPagingSize.Text ) && int.TryParse( txtPagingSize.Text, out int nVal ) ? nVal : 0 ;
 
             // Moving forward rewrites the extension prefix to match the chosen mode and keeps the
-            // prior value in InitialExtension. Moving back restores it, so repeated passes do not
+            // first value in InitialExtension. Moving back restores it, so repeated passes do not
             // stack rewrites.
             if ( m_templateInfo.GenerationType == null )
             {
@@ -444,7 +444,10 @@ namespace DalteRia.Wizard.UI.Steps
                 {
                     if ( !string.IsNullOrEmpty( m_templateInfo.TemplateExtension )  )
                     {
-                        m_templateInfo.InitialExtension = m_templateInfo.TemplateExtension ;
+                        if ( string.IsNullOrEmpty( m_templateInfo.InitialExtension ) )
+                        {
+                            m_templateInfo.InitialExtension = m_templateInfo.TemplateExtension ;
+                        }
                         if ( radRowsetTree.IsChecked == true )
                         {
                             // Chained Replace. "rowset_" would also match inside "rowsettree_",
