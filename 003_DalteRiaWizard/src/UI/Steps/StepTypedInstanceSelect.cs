@@ -110,12 +110,12 @@ namespace DalteRia.Wizard.UI.Steps
 			//
 			static internal void CheckItemByName(ListBox listBox, string strItemName)
 			{
-				// Restored names get null, the same state as an auto-check, so they count as
-				// checked and their boxes are disabled. Every item with that name is marked.
+				// Restored names get true, the same state as a user check, so their boxes stay
+				// enabled. Every item with that name is marked.
 				foreach (CheckedListItem v in listBox.Items)
 				{
 					if (v.Name == strItemName)
-						v.IsChecked = null;
+						v.IsChecked = true;
 				}
 			}
 
