@@ -35,8 +35,8 @@ namespace DalteRia.Wizard.UI.Steps
       // The remoting and internal tables choose their string comparer from the target language,
       // while the typed-instance table is always ordinal. Two names that differ only in case count
       // as the same key only where OrdinalIgnoreCase is chosen here.
-      m_dicNSRemoting       = new Dictionary<string, ClassNameClash.ClashObjectType>(50, (eLanguage == Language.VBasic) ? StringComparer.Ordinal : StringComparer.OrdinalIgnoreCase);
-      m_dicNSInternal       = new Dictionary<string, ClassNameClash.ClashObjectType>(50, (eLanguage == Language.VBasic) ? StringComparer.Ordinal : StringComparer.OrdinalIgnoreCase);
+      m_dicNSRemoting       = new Dictionary<string, ClassNameClash.ClashObjectType>(50, (eLanguage == Language.VBasic) ? StringComparer.OrdinalIgnoreCase : StringComparer.Ordinal);
+      m_dicNSInternal       = new Dictionary<string, ClassNameClash.ClashObjectType>(50, (eLanguage == Language.VBasic) ? StringComparer.OrdinalIgnoreCase : StringComparer.Ordinal);
 
       m_tiInfo = tiInfo;
       ErrorList = new List<ErrorInfo>();
