@@ -207,11 +207,14 @@ namespace DalteRia.Wizard
                     }
                 }
 
+                if (xmlNode == null && node == null && xmlDoc.DocumentElement != null)
+                    xmlNode = FindXmlNode(xmlDoc, xmlDoc.DocumentElement, strName);
+
                 if (xmlNode == null)
                 {
                     xmlNode = xmlDoc.CreateNode(XmlNodeType.Element, strName, "");
                     if (node == null)
-                        xmlDoc.ChildNodes[0].AppendChild(xmlNode);
+                        xmlDoc.AppendChild(xmlNode);
                     else
                         node.AppendChild(xmlNode);
                 }
@@ -525,9 +528,9 @@ namespace DalteRia.Wizard
                         strTSVersion = GetXmlNodeAttributeValue(xmlNode, "TSVersion", "1");
                         strPocoVersion = GetXmlNodeAttributeValue(xmlNode, "POCOVersion", "2");
 
-                        // strCurrentTINamespace is set to "" just above, so this branch never runs
-                        // here and both namespace outputs stay empty strings.
-                        if (strCurrentTINamespace == null)
+                        // strCurrentTINamespace is set to "" just above, so this branch always runs
+                        // here and fills both namespace outputs.
+                        if (string.IsNullOrEmpty(strCurrentTINamespace))
                         {
                             string strNameSpace = GetXmlNodeAttributeValue(xmlNode, "NameSpace");
                             string strTiersNamespace = GetXmlNodeAttributeValue(xmlNode, "SecondTiersNameSpace");
