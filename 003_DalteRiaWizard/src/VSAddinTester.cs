@@ -101,7 +101,8 @@ namespace DalteRia.Wizard
             if (nSeparatorPos != -1)
             {
                 strTemplateFile = strTemplateFile.Replace("\n", "").Replace("\t", "");
-                strFile = strTemplateFile.Substring(0, nSeparatorPos - 1);
+                nSeparatorPos = strTemplateFile.IndexOf('|');
+                strFile = strTemplateFile.Substring(0, nSeparatorPos);
             }
             else
             {
