@@ -161,7 +161,7 @@ namespace misavia.BusinessObjets
 			// Touches the last-modified date of every module the saved lines belong to.
 			foreach (string[] location in arrLocations)
 			{
-				ok |= SCStudioHelper.ModChgLastModifDateF(location[0], location[1], location[2]) == 0;
+				ok &= SCStudioHelper.ModChgLastModifDateF(location[0], location[1], location[2]) == 0;
 			}
 			return ok;
 		}
@@ -391,6 +391,14 @@ namespace misavia.BusinessObjets
 						rs.SelectLine(rs.LineFromBookmark(bookmark), false, true);
 						rs.LineState = LineState.Unchanged;
 					}
+				}
+				else
+				{
+					// Validation refused the copy: drop it and reselect the original line.
+					rs.RestoreLinePos(true);
+					rs.SelectLine(newLine, false, false);
+					rs.RemoveLine();
+					rs.SelectLine(rs.LineFromBookmark(bookmark), false, true);
 				}
 			}
 			return moved;

@@ -553,6 +553,14 @@ namespace sollazo.BusinessObjets
                         rsObject.LineState = LineState.LineStateNormal;
                     }
                 }
+                else
+                {
+                    // Validation refused the copy: drop it and reselect the original line.
+                    rsObject.RestoreLinePos(true);
+                    rsObject.SelectLine(copyLine, false, false);
+                    rsObject.RemoveLine();
+                    rsObject.SelectLine(rsObject.LineFromBookmark(curBookmark), false, true);
+                }
             }
 
             return bOK;
