@@ -404,9 +404,9 @@ namespace misavia.Delta
                     dltNode = oTreeNodeDelta.m_nodeDelta;
 
                     // Editing is offered only on the side whose connection is the application's
-                    // data connection.
-                    bool isRepositoryConnection = ((treeView.IsSource1 && (treeView.DeltaObj.Source1Connection == m_app.DataConnection)) ||
-						    (!treeView.IsSource1 && (treeView.DeltaObj.Source2Connection == m_app.DataConnection)));
+                    // repository connection.
+                    bool isRepositoryConnection = ((treeView.IsSource1 && (treeView.DeltaObj.Source1Connection == m_app.RepositoryConnection)) ||
+						    (!treeView.IsSource1 && (treeView.DeltaObj.Source2Connection == m_app.RepositoryConnection)));
 
                     // Looked up by the Name set in BuildContextMenu.
                     ToolStripItem tsCtxMenuItemEdit = contextMenuStrip.Items[CTX_MENU_EDIT];
