@@ -623,7 +623,7 @@ namespace misavia.Delta
                     // compared.
                     if (IsComparingProgram() && !m_bAlreadyInModule)
                     {
-                        foreach (ModuleId mod_id in m_arrModuleId)
+                        foreach (ModuleId mod_id in m_arrModuleId.ToArray())
                         {
                             CompareModule(mod_id.m_strSysName1, mod_id.m_strSectFullPath1, mod_id.m_strModName1,
                                         mod_id.m_strSysName2, mod_id.m_strSectFullPath2, mod_id.m_strModName2,
