@@ -783,6 +783,10 @@ namespace misavia.IntegrityTool
                 // Clears the arrow from the previously sorted column; nothing happens when it is
                 // -1.
                 DrawSortGlyph(m_iSortColumn, SortOrder.None);
+                if ((m_iSortColumn != -1) && (m_iSortColumn != iColIndex) && (m_iSortColumn < lvErrors.Columns.Count))
+                {
+                    lvErrors.Columns[m_iSortColumn].Tag = SortOrder.None;
+                }
 
                 // The first click on a column sorts it descending, and each later click on the
                 // same column reverses the order.
