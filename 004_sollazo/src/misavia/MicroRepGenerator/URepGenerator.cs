@@ -269,14 +269,15 @@ namespace misavia.MicroRepGenerator
               eError = GenPrgURepE(strSysName, strProg, m_strConnName, m_strUserCode, "", eCodeLan, bDalteRia, eOutput);
 
               bStop = OnURepGenerationEnd(strSysName, strProg, eCodeLan, eError);
+              if (bStop)
+                return bStop;
             }
           }
         }
       }
     
       // Only the result of the last attempted generation is returned. A true from
-      // OnURepGenerationEnd does not leave the loops, and a later program or language resets
-      // bStop.
+      // OnURepGenerationEnd leaves the loops at once and is returned.
       return bStop;
     }
 

@@ -317,6 +317,8 @@ namespace sollazo.MicroRepGenerator
                         {
                             eError = GenPrgURepE(strSysName, strPrgName, m_strConnName, m_strUserCode, "", eL, bDalteRia, eOutput);
                             bStop = OnURepGenerationEnd(strSysName, strPrgName, eL, eError);
+                            if (bStop)
+                                return bStop;
                         }
                     }
                 }
