@@ -488,6 +488,10 @@ namespace misavia.Normalization
         /// repository side, or when the column is missing, bUnique stays true.
         /// </summary>
         private bool CheckForDifferentColDefs(string strOriginalColName, string strCurrentColName, out string strColPhysName, out bool bUnique) {
+            return CheckForDifferentColDefs(DDAccess, TableName, !IsRepTable, strOriginalColName, strCurrentColName, out strColPhysName, out bUnique);
+        }
+
+        private bool CheckForDifferentColDefs(DDAccess ddAccess, string strTableName, bool bCheckRep, string strOriginalColName, string strCurrentColName, out string strColPhysName, out bool bUnique) {
             Column oColumn;
 
             bool bNullAccepted = false;
@@ -501,13 +505,13 @@ namespace misavia.Normalization
             bUnique = true;
             strColPhysName = strOriginalColName;
 
-            if (DDAccess.DbDrvGetTblColInfoF(TableName, strOriginalColName, ref iColPos, ref bNullAccepted, ref strColPhysName, ref iTblColType, ref iTblColMaxSize, ref iTblColNumDec, true) == 0) {
+            if (ddAccess.DbDrvGetTblColInfoF(strTableName, strOriginalColName, ref iColPos, ref bNullAccepted, ref strColPhysName, ref iTblColType, ref iTblColMaxSize, ref iTblColNumDec, true) == 0) {
                 bTblColFound = true;
 
-                if (!IsRepTable) {
+                if (bCheckRep) {
                     // A non-zero result is treated as "repository column found". The definition is
                     // then taken from the change log, which throws if it has no entry.
-                    if (DDAccess.DbDrvGetColInfoF(strCurrentColName, ref iRepColType, ref iRepColMaxSize, ref iRepColNumDec, true) != 0) {
+                    if (ddAccess.DbDrvGetColInfoF(strCurrentColName, ref iRepColType, ref iRepColMaxSize, ref iRepColNumDec, true) != 0) {
                         bRepColFound = true;
 
                         oColumn = RepChangeLog.FindColumnEntry(strCurrentColName);
@@ -527,8 +531,8 @@ namespace misavia.Normalization
                         } else {
                             // Otherwise the definition is read again with the last flag false, and
                             // the driver's own comparison decides the mismatch.
-                            DDAccess.DbDrvGetColInfoF(strCurrentColName, ref iRepColType, ref iRepColMaxSize, ref iRepColNumDec, false);
-                            if (!DDAccess.DbDrvCmpColTypeB(iTblColType, iTblColMaxSize, iTblColNumDec,
+                            ddAccess.DbDrvGetColInfoF(strCurrentColName, ref iRepColType, ref iRepColMaxSize, ref iRepColNumDec, false);
+                            if (!ddAccess.DbDrvCmpColTypeB(iTblColType, iTblColMaxSize, iTblColNumDec,
                                                      iRepColType, iRepColMaxSize, iRepColNumDec)) {
                                 bUnique = false;
                             }
@@ -589,8 +593,8 @@ namespace misavia.Normalization
         }
 
         /// <summary>
-        /// Stops at the first column whose definitions differ. Note that the checks inside still
-        /// use this control's TableName and DDAccess.
+        /// Stops at the first column whose definitions differ. The checks inside use the given
+        /// table name and DDAccess.
         /// </summary>
         public bool IsTableInError(DDAccess ddAccess, string strTableName) {
             string strColName = string.Empty;
@@ -601,7 +605,7 @@ namespace misavia.Normalization
             int iCol = 0;
 
             while (ddAccess.DbDrvGetNTblColNameF(strTableName, iCol, ref strColName) == 0) {
-                CheckForDifferentColDefs(strColName, strColName, out strColPhysName, out bSame);
+                CheckForDifferentColDefs(ddAccess, strTableName, true, strColName, strColName, out strColPhysName, out bSame);
 
                 if (!bSame) {
                     bError = true;

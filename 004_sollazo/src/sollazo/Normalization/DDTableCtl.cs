@@ -1166,6 +1166,11 @@ namespace sollazo.Normalization
         /// </summary>
         private bool CheckForDifferentColDefs(string strOriginalColName, string strCurrentColName, out string strColPhysName, out bool bUnique)
         {
+            return CheckForDifferentColDefs(DDAccess, TableName, !IsRepTable, strOriginalColName, strCurrentColName, out strColPhysName, out bUnique);
+        }
+
+        private bool CheckForDifferentColDefs(DDAccess ddAccess, string strTableName, bool bCheckRep, string strOriginalColName, string strCurrentColName, out string strColPhysName, out bool bUnique)
+        {
             var bError = false;
             var bCurrentColIsUnknown = false;
             bUnique = true;
@@ -1174,13 +1179,13 @@ namespace sollazo.Normalization
             int iColType = -1, iColMaxSize = -1, iColNumDecs = -1;
             strColPhysName = strOriginalColName;
 
-            if (DDAccess.DbDrvGetTblColInfoF(TableName, strOriginalColName, ref iTblColPos, ref bNullAccepted, ref strColPhysName, ref iTblColType, ref iTblMaxSize, ref iTblNumDecs, true) == DBDRV_SUCCESS)
+            if (ddAccess.DbDrvGetTblColInfoF(strTableName, strOriginalColName, ref iTblColPos, ref bNullAccepted, ref strColPhysName, ref iTblColType, ref iTblMaxSize, ref iTblNumDecs, true) == DBDRV_SUCCESS)
             {
                 bError = true;
 
-                if (!IsRepTable)
+                if (bCheckRep)
                 {
-                    if (DDAccess.DbDrvGetColInfoF(strCurrentColName, ref iColType, ref iColMaxSize, ref iColNumDecs, true) != DBDRV_SUCCESS)
+                    if (ddAccess.DbDrvGetColInfoF(strCurrentColName, ref iColType, ref iColMaxSize, ref iColNumDecs, true) != DBDRV_SUCCESS)
                     {
                         bCurrentColIsUnknown = true;
                         // Use the repository info
@@ -1209,9 +1214,9 @@ namespace sollazo.Normalization
                             // Reread with false as the last argument before the driver compares
                             // types, so this comparison can use different values from the first
                             // lookup.
-                            DDAccess.DbDrvGetColInfoF(strCurrentColName, ref iColType, ref iColMaxSize, ref iColNumDecs, false);
+                            ddAccess.DbDrvGetColInfoF(strCurrentColName, ref iColType, ref iColMaxSize, ref iColNumDecs, false);
 
-                            if (!DDAccess.DbDrvCmpColTypeB(iTblColType, iTblMaxSize, iTblNumDecs, iColType, iColMaxSize, iColNumDecs))
+                            if (!ddAccess.DbDrvCmpColTypeB(iTblColType, iTblMaxSize, iTblNumDecs, iColType, iColMaxSize, iColNumDecs))
                                 bUnique = false;
                         }
                     }
@@ -1258,8 +1263,8 @@ namespace sollazo.Normalization
         }
 
         /// <summary>
-        /// Stops at the first column whose definition differs. Table columns come from ddAccess,
-        /// but the comparison uses this control's DDAccess and TableName.
+        /// Stops at the first column whose definition differs. Table columns and the comparison
+        /// both use ddAccess and strTableName.
         /// </summary>
         public bool IsTableInError(DDAccess ddAccess, string strTableName)
         {
@@ -1271,7 +1276,7 @@ namespace sollazo.Normalization
 
             while (ddAccess.DbDrvGetNTblColNameF(strTableName, iColPtr, ref strColName) == DBDRV_SUCCESS)
             {
-                CheckForDifferentColDefs(strColName, strColName, out strColPhysName, out bUnique);
+                CheckForDifferentColDefs(ddAccess, strTableName, true, strColName, strColName, out strColPhysName, out bUnique);
 
                 if (!bUnique)
                 {
