@@ -493,7 +493,7 @@ namespace misavia.Normalization
             List<string> lstEscapedCols = new List<string>(lstCols.Count);
             foreach (string strCol in lstCols)
             {
-                lstEscapedCols.Add(strCol == null ? strCol : strCol.Replace("'", "''"));
+                lstEscapedCols.Add(strCol == null ? strCol : strCol.ToUpper().Replace("'", "''"));
             }
             string strCmdText = string.Format(m_strSqlDelColsCmd, string.Join("','", lstEscapedCols.ToArray()));
 

@@ -540,7 +540,7 @@ namespace sollazo.Normalization
             DalteRia.SqlCommand sqlCommand;
             // The names are inlined into an IN list with single quotes doubled. An empty list
             // yields IN (''), which matches no rows.
-            string strSql = String.Format(m_strSqlDelColsCmd, String.Join("','", lstCols.Select(s => s == null ? null : s.Replace("'", "''")).ToArray()));
+            string strSql = String.Format(m_strSqlDelColsCmd, String.Join("','", lstCols.Select(s => s == null ? null : s.ToUpper().Replace("'", "''")).ToArray()));
 
             using (sqlCommand = app.RepositoryConnection.SqlCommands.Open(strSql))
             {
