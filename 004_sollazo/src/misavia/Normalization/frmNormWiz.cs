@@ -62,6 +62,7 @@ namespace misavia.Normalization
         private DalteRia.Application m_app = null;
         private string m_strSystemName = String.Empty;
         private string m_strSectionFullPath = String.Empty;
+        private int m_iSectionType = 0;
         private DDAccess m_oDDAccessRep = null;
         private DDAccess m_oDDAccessDb = null;
         private DDTableCtl[] m_arrTableCtlRep = null;
@@ -151,6 +152,7 @@ namespace misavia.Normalization
             m_strSystemName = strSystemName;
 
             m_strSectionFullPath = strSectionFullPath;
+            m_iSectionType = iSectionType;
 
             m_strRepTableOwnerName = strRepTableOwnerName;
             m_strRepTableName = strRepTableName;
@@ -761,12 +763,12 @@ namespace misavia.Normalization
         }
 
         /// <summary>
-        /// Reloads both dictionaries in the same order as the constructor, but always passes 0 as
-        /// the section type, whatever the constructor was given. Any failure throws.
+        /// Reloads both dictionaries in the same order as the constructor, with the section type
+        /// the constructor was given. Any failure throws.
         /// </summary>
         private void RefreshDDs()
         {
-            if (m_oDDAccessRep.DbDrvReadTblListF(m_strSystemName, m_strSectionFullPath, 0,
+            if (m_oDDAccessRep.DbDrvReadTblListF(m_strSystemName, m_strSectionFullPath, m_iSectionType,
                 m_strRepTableOwnerName, m_strRepTableName) == 0)
             {
                 if ((String.IsNullOrEmpty(m_strRepTablesToAnalyze)) ||
@@ -854,8 +856,8 @@ namespace misavia.Normalization
         }
 
         /// <summary>
-        /// Returns false only when the user cancels. Yes saves; the method still returns true if
-        /// the save fails and shows its error. No removes the unsaved new columns from the list and
+        /// Returns false when the user cancels. Yes saves; the method returns false if the save
+        /// fails and shows its error. No removes the unsaved new columns from the list and
         /// discards every logged change.
         /// </summary>
         private bool AskToSave()
@@ -871,6 +873,10 @@ namespace misavia.Normalization
                 {
                     case DialogResult.Yes:
                         this.OnMnuSave(this.mnuSave, System.EventArgs.Empty);
+                        if (RepChangeLog.IsDirty)
+                        {
+                            return false;
+                        }
                         break;
                     case DialogResult.No:
                         // The new columns are read before DiscardChanges, which would otherwise
