@@ -306,10 +306,10 @@ namespace misavia
         /// </summary>
         public int UpdateBlobToDB()
         {
-            // -1 means there were no lines; otherwise the delete result, or after a successful
-            // delete the insert result.
+            // -1 means there were no lines or no blob is loaded; otherwise the delete result, or
+            // after a successful delete the insert result.
             int ret = -1;
-            if (LineCount != 0)
+            if (LineCount != 0 && ((RepBlob)RowsetTree).CurrentBlob != null)
             {
                 // The delete runs first so the insert does not add a second copy of the blob.
                 ret = DeleteCurrentBlobFromRep();
@@ -344,7 +344,8 @@ namespace misavia
             {
                 // The current blob may be null if none is loaded.
                 RepBlob blobs = (RepBlob)this.RowsetTree;
-                ret = CreateBlobInRep(blobs.CurrentBlob);
+                if (blobs.CurrentBlob != null)
+                    ret = CreateBlobInRep(blobs.CurrentBlob);
             }
             return ret;
         }

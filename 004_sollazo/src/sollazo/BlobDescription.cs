@@ -396,13 +396,13 @@ namespace sollazo
 
 		/// <summary>
 		/// An update is a delete followed by an insert; the insert runs only if the delete gave 0,
-		/// and -1 means the rowset is empty.
+		/// and -1 means the rowset is empty or no blob is loaded.
 		/// </summary>
 		public int UpdateBlobToDB()
 		{
 			int retCode = -1;
 
-			if (LineCount != 0)
+			if (LineCount != 0 && ((RepBlob)RowsetTree).CurrentBlob != null)
 			{
 				retCode = DeleteCurrentBlobFromRep();
 				if (retCode == 0)
@@ -432,8 +432,9 @@ namespace sollazo
 			if (LineCount != 0)
 			{
 				RepBlob objRepBlob = (RepBlob)RowsetTree;
-				// The current blob of the tree is passed even when it is null.
-				retCode = CreateBlobInRep(objRepBlob.CurrentBlob);
+				// -1 is kept when no blob is loaded.
+				if (objRepBlob.CurrentBlob != null)
+					retCode = CreateBlobInRep(objRepBlob.CurrentBlob);
 			}
 			return retCode;
 		}
