@@ -635,7 +635,7 @@ namespace misavia {
 
 								if (eFieldType == FieldType.FIELD_TYPE_BOOLEAN)
 								{
-									LanguageCode eCurrentLanguage = (LanguageCode)System.Convert.ToInt32(cl.GetValue(i));
+									LanguageCode eCurrentLanguage = (LanguageCode)System.Convert.ToInt32(cl.GetCode(i));
 									string strChoiceList = RepField.GetDefaultBoolChoices(this.Application, eCurrentLanguage);
 
 									rsFieldLanguage.fldANSCHOICE.Value = strChoiceList;

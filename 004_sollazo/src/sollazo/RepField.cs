@@ -870,10 +870,9 @@ namespace sollazo
 
                                         if (ft == FieldType.ptBooleanCompType)
                                         {
-                                            // The choice-list value holds the language code as an
-                                            // integer, which is used to pick the default boolean
-                                            // choices.
-                                            fieldLangCode = (LanguageCode)Convert.ToInt32(systLang.GetValue(iLang));
+                                            // The choice-list code, written to LANGUE above, is the
+                                            // language code that picks the default boolean choices.
+                                            fieldLangCode = (LanguageCode)Convert.ToInt32(systLang.GetCode(iLang));
                                             rsFieldLanguage.fldANSCHOICE.Value = GetDefaultBoolChoices(Application, fieldLangCode);
                                         }
                                     }
