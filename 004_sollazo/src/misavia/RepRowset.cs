@@ -411,9 +411,8 @@ namespace misavia
                             flags = quflags & ~(FieldOptions.fdJoin | FieldOptions.fdUsedAsFilter | FieldOptions.fdSecondaryKey | FieldOptions.fdUsedAsDBFilter);
                             if (bAllInfo)
                             {
-                                // The indexer throws for a name that has no info row, and that
-                                // makes the whole build return null.
-                                fieldDefInfo = fldDefInfos[strQUName];
+                                // A name that has no info row leaves fieldDefInfo null.
+                                fldDefInfos.TryGetValue(strQUName, out fieldDefInfo);
                                 if (fieldDefInfo != null)
                                 {
                                     // These values are not reset per field; a field without info

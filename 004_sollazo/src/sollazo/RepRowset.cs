@@ -401,9 +401,8 @@ namespace sollazo {
                             // decimals.
                             int maxSize = 1, minSize = 0, nDecs = 0;
                             if (bAllInfo) {
-                                // The indexer throws when the field is missing from the loaded
-                                // info, which sends the whole build to the catch and returns null.
-                                item = dic[strFldName];
+                                // A field missing from the loaded info leaves item null.
+                                dic.TryGetValue(strFldName, out item);
                                 if (item != null) {
                                     maxSize = item.MaxSize;
                                     minSize = item.MinSize;
