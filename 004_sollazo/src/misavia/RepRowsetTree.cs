@@ -103,7 +103,7 @@ namespace misavia
             string strGroupName = String.Empty;
             int iCurrentLine;
             int iLineCount;
-            bool bExist = false;
+            bool bExist = true;
 
             iLineCount = rsRowsetTreeDefNode.LineCount;
             if (iLineCount > 0)
@@ -123,15 +123,13 @@ namespace misavia
                     iCurrentLine++;
                 } while (iCurrentLine < iLineCount && bExist);
 
-                // When every line is deleted bExist stays false and the error is raised with an
-                // empty group name.
+                // When every line is deleted bExist stays true and no error is raised.
                 if (!bExist)
                 {
                     AddError(HierarchyTranslator.ReplaceTagByDescription(string.Format(this.Application.GetAtomText("ERR_CARD_GROUP_DOESNT_EXIST", AtomType.eAtomTypeError), strGroupName), frmMain.UseOldHierarchy));
                 }
             }
-            // With no lines at all the method returns false, so a card without groups cannot be
-            // saved.
+            // With no lines at all the method returns true.
             return bExist;
         }
 
@@ -246,7 +244,7 @@ namespace misavia
             rstdDynamicNodes = Application.RowsetTreeDefs.Add("$HIDE_DYNCRD");
             // This count is the only thing DestroyDynamicRowsetTreeDef uses to find and dispose
             // the per-group rowset defs.
-            rstdDynamicNodes.Attributes.Add("NumberOfCardGroups", rsRowsetTreeDefNode.UndelLineCount.ToString());
+            rstdDynamicNodes.Attributes.Add("NumberOfCardGroups", rsRowsetTreeDefNode.LineCount.ToString());
 
             // On failure the partly built tree and its group defs are disposed and null is
             // returned to the caller.
@@ -369,12 +367,15 @@ namespace misavia
                     // reference is set to null.
                     rstd.Dispose();
                     rstd = null;
-                    // Assumes the group defs are named 0 to count-1; the count is of undeleted
-                    // lines while names use line numbers, so they only match when no line before
-                    // the last is deleted.
+                    // Group defs are named by line number, so every line from 0 to count-1 is
+                    // tried and lines that have no def are skipped.
                     for (int i = 0; i < iNbOfOfCardGroup; i++)
                     {
-                        app.RowsetDefs["$HIDE_DYNGRP_" + i.ToString()].Dispose();
+                        RowsetDef rowsetDef = app.RowsetDefs["$HIDE_DYNGRP_" + i.ToString()];
+                        if (rowsetDef != null)
+                        {
+                            rowsetDef.Dispose();
+                        }
                     }
                 }
             }
