@@ -252,9 +252,9 @@ namespace misavia
                 do
                 {
                     rsTableColumn.SelectLine(iCur2, false, false);
-                    // Each column's edited name must exist in SYSTCOL for the same system; the
-                    // loop stops at the first missing one.
-                    bret = chk.IsItemExist(rsTableColumn, "SYSTCOL"
+                    // Each non-deleted column's edited name must exist in SYSTCOL for the same
+                    // system; the loop stops at the first missing one.
+                    bret = rsTableColumn.LineState == LineState.lsDeleted || chk.IsItemExist(rsTableColumn, "SYSTCOL"
                        , new string[] { "APPSYSTNAME", "COLNAME" }, new FieldDef[] { rsTable.fldAPPSYSTNAME.FieldDef, rsTableColumn.fldCOLNAME_LOGICAL.FieldDef }, strWhereF);
                     iCur2++;
                 } while (iCur2 < rsTableColumn.LineCount && bret);

@@ -272,7 +272,7 @@ namespace sollazo
         }
 
         /// <summary>
-        /// Checks that each column's logical name exists as a SYSTCOL entry of the same system,
+        /// Checks that each undeleted column's logical name exists as a SYSTCOL entry of the same system,
         /// limited to the table's section. Stops at the first missing column and reports it. With
         /// no column lines it returns false.
         /// </summary>
@@ -292,7 +292,7 @@ namespace sollazo
                 do
                 {
                     this.rsTableColumn.SelectLine(ixLoop, false, false);
-                    bRet = checkIntegrity.IsItemExist( this.rsTableColumn, "SYSTCOL", new String[] { "APPSYSTNAME", "COLNAME" }, 
+                    bRet = this.rsTableColumn.LineState == DalteRia.LineState.LineStateDeleted || checkIntegrity.IsItemExist( this.rsTableColumn, "SYSTCOL", new String[] { "APPSYSTNAME", "COLNAME" }, 
 				                                                                         new DalteRia.FieldDef[] { this.rsTable.fldAPPSYSTNAME.FieldDef, this.rsTableColumn.fldCOLNAME_LOGICAL.FieldDef }, 
 																                         strWhereClause );
                     ixLoop++;
