@@ -367,7 +367,7 @@ namespace misavia
                         {
                             // The new name is embedded as a literal, so quotes are doubled. Other
                             // key parts are bound from the current rowset row.
-                            cmdText += "'" + strNewName.Replace("'", "''") + "'";
+                            cmdText += "'" + (info.m_bToUpper ? strNewName.ToUpper() : strNewName).Replace("'", "''") + "'";
                         }
                         else
                         {
@@ -536,6 +536,7 @@ namespace misavia
                                             if (!bResult)
                                             {
                                                 strErrorMessage = app.GetAtomText("errRenameInvalid", AtomType.ERROR);
+                                                break;
                                             }
                                             else
                                             {
@@ -610,10 +611,11 @@ namespace misavia
                 {
                     if (info.m_handlerReferences != null)
                     {
-                        // The handler overwrites bReferencesFound, so a later handler reporting
-                        // none would hide earlier finds. Handlers currently appear only last in
-                        // the list.
-                        info.m_handlerReferences(rs, strOldName, iModuleType, dicReferences, out bReferencesFound);
+                        // The handler reports through its own flag, which is merged into
+                        // bReferencesFound so that earlier finds are kept.
+                        bool bHandlerRefs;
+                        info.m_handlerReferences(rs, strOldName, iModuleType, dicReferences, out bHandlerRefs);
+                        bReferencesFound = bReferencesFound || bHandlerRefs;
                     }
                     else if (info.m_handlerRename == null)
                     {
@@ -1293,6 +1295,11 @@ namespace misavia
                                     {
                                         break;
                                     }
+                                }
+
+                                if (!bResult)
+                                {
+                                    break;
                                 }
                             }
                             else
