@@ -21,6 +21,8 @@ namespace misavia
         
         Dictionary<string, Process> m_arrSQLDProcess;
 
+        System.Threading.SynchronizationContext m_syncContext;
+
         string m_strSqldIniPath;
 
 		[DllImport("user32.dll")]
@@ -218,8 +220,10 @@ namespace misavia
 		{
 			if (processExec != null)
 			{
+				if (System.Threading.SynchronizationContext.Current != null)
+					m_syncContext = System.Threading.SynchronizationContext.Current;
 				processExec.EnableRaisingEvents = true;
-				processExec.Exited +=  new EventHandler(processPrg_Exited);
+				processExec.Exited +=  new EventHandler(processPrg_ExitedPost);
 				if ( m_arrSQLDProcess.ContainsKey(strProcessID) )
 				{
 					m_arrSQLDProcess[strProcessID] = processExec;
@@ -260,6 +264,15 @@ namespace misavia
                 }
             }
         }
+
+		private void processPrg_ExitedPost(object sender, System.EventArgs e)
+		{
+			System.Threading.SynchronizationContext context = m_syncContext;
+			if (context != null)
+				context.Post(delegate { processPrg_Exited(sender, e); }, null);
+			else
+				processPrg_Exited(sender, e);
+		}
 
 		/// <summary>
 		/// Runs when a registered process ends: drops its entry by matching the Process object and
