@@ -407,6 +407,11 @@ namespace sollazo
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && m_fldAccelerationKey != null)
+            {
+                // The setter takes the handlers off the field's application, which outlives this control.
+                fldAccelerationKey = null;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
