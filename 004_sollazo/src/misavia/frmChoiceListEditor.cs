@@ -34,7 +34,7 @@ namespace misavia {
             this.m_bAllowCarriageReturn = false;
             this.m_fldChoiceListContent = fldChoiceList;
             this.m_app = fldChoiceList.Application;
-            this.m_eChoiceType = DalteRia.ChoiceType.LIST;
+            this.m_eChoiceType = eChoiceType;
             this.ConfigHelper = configHelper;
 
             InitializeComponent();
