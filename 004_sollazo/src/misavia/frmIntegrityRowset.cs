@@ -26,6 +26,7 @@ namespace misavia
   public class frmIntegrityRowset : frmIntegrity
   {
         private bool m_bFormEditor;
+        private bool m_bCardDeleted;
         public frmIntegrityRowset()
         {
             //
@@ -155,6 +156,7 @@ namespace misavia
 						{
 							throw new System.ApplicationException("RowsetDef Integrity : Cannot delete rowset tree for rowset integrity !");
 						}
+						m_bCardDeleted = true;
 					}
               	}
                 else
@@ -172,6 +174,7 @@ namespace misavia
             int iRset;
             string sSql;
             bool bError = false;
+            m_bCardDeleted = false;
 
             rowsetTreeDef = m_app.RowsetTreeDefs["DELMODCARDGRP"];
             if (rowsetTreeDef == null)
@@ -205,7 +208,7 @@ namespace misavia
                 }
 
                 // The loop stops at the first line that is blocked or refused. Lines already
-                // marked before it are not written, because the write below is skipped.
+                // marked before it are not written, unless a card has already been deleted.
                 for (iRset = 0; iRset < rootRowset.LineCount && !bError; iRset++)
                 {
                     rootRowset.SelectLine(iRset, true, false);
@@ -229,7 +232,7 @@ namespace misavia
                         bError = true;
                     }
                 }
-                if(!bError)
+                if(!bError || m_bCardDeleted)
                 {
 			        // Write to db
 			        if (tree.UpdateToDb() != 0)
@@ -238,7 +241,7 @@ namespace misavia
 			        }
                 }
 
-                // Cancel tells the caller that this tree's deletions were not written.
+                // Cancel tells the caller that a line was blocked or refused, so the group stays.
                 this.DialogResult = bError?DialogResult.Cancel:DialogResult.OK;
             }
             this.Close();
