@@ -792,7 +792,7 @@ namespace misavia
           // We want help !
           bCmdHelp = true;
         }
-        else if (strCmdOption == "/NOSPLASH")
+        else if (strCmdOption == "/NOSPLASH" || strCmdOption == "-NOSPLASH")
         {
           // Don't show splashscreen
           bShowSplash = false;
@@ -825,23 +825,23 @@ namespace misavia
             }
           }
         }
-        else if (strCmdOption == "/SQLD")
+        else if (strCmdOption == "/SQLD" || strCmdOption == "-SQLD")
         {
           bSQLDesignMode = true;
         }
-        else if (strCmdOption == "/REPOSITORYEDITOR")
+        else if (strCmdOption == "/REPOSITORYEDITOR" || strCmdOption == "-REPOSITORYEDITOR")
         {
           bRepositoryEditor = true;
         }
-        else if (strCmdOption == "/SECURITYEDITOR")
+        else if (strCmdOption == "/SECURITYEDITOR" || strCmdOption == "-SECURITYEDITOR")
         {
           bProtecEditor = true;
         }
-        else if (strCmdOption == "/UDAEDITOR")
+        else if (strCmdOption == "/UDAEDITOR" || strCmdOption == "-UDAEDITOR")
         {
           bUDAEditor = true;
         }
-        else if (strCmdOption == "/OLDHIERARCHY")
+        else if (strCmdOption == "/OLDHIERARCHY" || strCmdOption == "-OLDHIERARCHY")
         {
           bUseOldHierarchy = true;
         }

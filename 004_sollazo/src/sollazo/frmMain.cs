@@ -971,7 +971,7 @@ namespace sollazo
                 {
                     bDisplayHelp = true;
                 }
-                else if (sUpperArg == "/NOSPLASH")
+                else if (sUpperArg == "/NOSPLASH" || sUpperArg == "-NOSPLASH")
                 {
                     bSplash = false;
                 }
@@ -1001,27 +1001,27 @@ namespace sollazo
                         }
                     }
                 }
-                else if (sUpperArg == "/SQLD")
+                else if (sUpperArg == "/SQLD" || sUpperArg == "-SQLD")
                 {
                     bSQLDesignMode = true;
                 }
-                else if (sUpperArg == "/REPOSITORYEDITOR")
+                else if (sUpperArg == "/REPOSITORYEDITOR" || sUpperArg == "-REPOSITORYEDITOR")
                 {
                     bRepositoryEditor = true;
                 }
-                else if (sUpperArg == "/SECURITYEDITOR")
+                else if (sUpperArg == "/SECURITYEDITOR" || sUpperArg == "-SECURITYEDITOR")
                 {
                     bProtecEditor = true;
                 }
-                else if (sUpperArg == "/UDAEDITOR")
+                else if (sUpperArg == "/UDAEDITOR" || sUpperArg == "-UDAEDITOR")
                 {
                     bUDAEditor = true;
                 }
-                else if (sUpperArg == "/OLDHIERARCHY")
+                else if (sUpperArg == "/OLDHIERARCHY" || sUpperArg == "-OLDHIERARCHY")
                 {
                     bUseOldHierarchy = true;
                 }
-                else if (sUpperArg == "/ADVANCEDMODE")
+                else if (sUpperArg == "/ADVANCEDMODE" || sUpperArg == "-ADVANCEDMODE")
                 {
                     bAdvancedMode = true;
                 }
