@@ -155,6 +155,10 @@ public class frmModuleLst : System.Windows.Forms.Form
 	/// </summary>
 	private void OnDbBeforeReadLine(object sender, DalteRia.RowsetEventArgs e)
 	{
+		if (m_nodeAddModLst == null || e.Rowset.RowsetDef != m_nodeAddModLst.RowsetDef)
+		{
+			return;
+		}
 		DalteRia.FieldDefs fldds = e.Rowset.RowsetDef.FieldDefs;
 		// The system name comes from the father rowset, because the module row itself holds only
 		// the section path and module name.
