@@ -64,6 +64,8 @@ namespace misavia
 
         private System.ComponentModel.IContainer components;
         private frmRepEditorCopyFrom m_frmCopyFrom = null;
+        private MenuItem m_miCopyFromSep = null;
+        private MenuItem m_miCopyFrom = null;
 
         protected frmBaseSBEditor m_repEditor;
         protected ISelectionBufferUI m_selectionBufferUI;
@@ -120,6 +122,13 @@ namespace misavia
                     Bar bar = m_repEditor.MainBar.Bars["mnuMain"];
                     ButtonItem toolItem = (ButtonItem)bar.Items["miTools"];
                     toolItem.SubItems.Remove(CMD_COPY_FROM);
+                    if (m_miCopyFrom != null)
+                    {
+                        m_repEditor.BaseContextMenu.MenuItems.Remove(m_miCopyFromSep);
+                        m_repEditor.BaseContextMenu.MenuItems.Remove(m_miCopyFrom);
+                        m_miCopyFromSep = null;
+                        m_miCopyFrom = null;
+                    }
                     m_repEditor.m_cmdHolder.RemoveCmd(CMD_COPY_FROM);
                     m_repEditor.m_cmdHolder.RemoveCmd(CMD_OPEN_IN_NEW_WINDOW);
                 }
@@ -461,6 +470,8 @@ namespace misavia
             copyFromBtnItem.BeginGroup = true;
             toolItem.SubItems.AddRange(new BaseItem[] { copyFromBtnItem });
             menu.MenuItems.AddRange(new MenuItem[] { sep1, copyFromMenuItem });
+            m_miCopyFromSep = sep1;
+            m_miCopyFrom = copyFromMenuItem;
 
             m_repEditor.m_cmdHolder.AddCmd(CMD_OPEN_IN_NEW_WINDOW, new CmdHolder.OnCommand(this.CmdOpenInNewWindow), CmdHolder.CmdStateE.ENABLED);
             m_repEditor.m_cmdHolder.AddCmd(CMD_COPY_FROM, new CmdHolder.OnCommand(this.CmdCopyFrom), CmdHolder.CmdStateE.ENABLED);
