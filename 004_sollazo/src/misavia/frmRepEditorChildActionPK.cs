@@ -239,6 +239,7 @@ namespace misavia
         this.fldMODNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
         // 2.6
         this.fldMODNAME.ControlType = DalteRia.CtlType.RT_CTL_TEXTBOX;        
+        this.fldMODNAME.Enabled = false; // 2.6
         this.fldMODNAME.FieldName = "MODNAME";
         this.fldMODNAME.RowsetName = "LISTVIEWACTION";
         // 2.6

@@ -237,6 +237,7 @@ namespace sollazo
 			this.fldMODNAME.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.fldMODNAME.ComboBoxStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
 			this.fldMODNAME.ControlType = DalteRia.CtlType.SINGLE_LINE_EDIT;
+			this.fldMODNAME.Enabled = false;
 			this.fldMODNAME.FieldName = "MODNAME";
 			this.fldMODNAME.RowsetName = "LISTVIEWACTION";
 			this.fldMODNAME.HideSelection = true;
