@@ -2139,8 +2139,8 @@ namespace misavia
 		{
 			switch (e.Cmd)
 			{
-				// After moving to the last language line, the current line takes its choices from
-				// the first other line that has them.
+				// After moving to the last language line, a current line without choices takes its
+				// choices from the first other line that has them.
 				case sdToolbarCmd.CMD_LAST : SetDefaultChoiceListValue();	break;
 			}
 		}
@@ -2167,8 +2167,8 @@ namespace misavia
 
 		/// <summary>
 		/// Copies the first non-null ANSCHOICE found on any other language line into the current
-		/// line. The current line is skipped during the search, but it is overwritten after the
-		/// scan whenever a value was found.
+		/// line. The current line is skipped during the search, and it is written after the
+		/// scan only when a value was found and the current line holds no choices yet.
 		/// </summary>
 		private void SetDefaultChoiceListValue()
 		{
@@ -2195,7 +2195,7 @@ namespace misavia
 				lineIndex++;
 			}
 			rs.RestoreLinePos(false);
-			if (anschoice != string.Empty)
+			if (anschoice != string.Empty && fdAnschoice.IsNull)
 			{
 				// This runs after RestoreLinePos, so the value lands on the line that was current
 				// when the command ran.
