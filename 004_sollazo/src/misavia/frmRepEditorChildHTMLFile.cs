@@ -87,7 +87,6 @@ namespace misavia
 		{
 			InitializeComponent();
 			m_htmlFile = (RepHtmlFile)RowsetTree;
-			InitSystemToolbarv(tbField.Buttons);
 			m_bGlobalSetting = false;
 			if (m_app != null)
 			{
@@ -109,6 +108,7 @@ namespace misavia
 				listViewAssignment.MaxColumnSize = 20;
 				listViewAssignment.RowsetDef = scNode.RowsetDef;
 			}
+			InitSystemToolbarv(tbField.Buttons);
 			if (m_bGlobalSetting)
 			{
 				//
@@ -179,9 +179,9 @@ namespace misavia
 				{
 					DalteRia.FieldDefs defs = rs.RowsetDef.FieldDefs;
 					DalteRia.FieldDef scDef = defs["HTMLFILENAMEUC"];
-					// The key field HTMLFILENAMEUC gets the name entered in the dialog. The
+					// The key field HTMLFILENAMEUC gets the name entered in the dialog, upper-cased. The
 					// "$GLOBAL" check in the constructor reads this field.
-					scDef.Value = defs["HTMLFILENAME"].Value;
+					scDef.Value = defs["HTMLFILENAME"].Value.ToUpper();
 				}
 			}
 			return doIt;
