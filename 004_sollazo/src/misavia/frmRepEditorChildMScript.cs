@@ -21,6 +21,7 @@ namespace misavia
         private RepMetaScript m_metaScript;
         private ChoiceList m_lstSystemLang;
         private string m_strLangSystemName = "";
+        private MenuItem m_miSearchAndReplace;
         private IContainer components = null;
         private Button btnAdminReplace;
         private Button btnReplace;
@@ -71,9 +72,13 @@ namespace misavia
                     DevComponents.DotNetBar.Bar bar = this.m_repEditor.MainBar.Bars["mnuMain"];
 
                     DevComponents.DotNetBar.ButtonItem item = (DevComponents.DotNetBar.ButtonItem) (bar.Items)["miEdit"];
-                    // Only the menu bar entry is removed by name; the context menu items added in
-                    // PostInitV are not removed here.
+                    // The menu bar entry is removed by name; the context menu entry added in
+                    // PostInitV is removed by reference.
                     item.SubItems.Remove("biSearchAndReplace");
+                    if (this.m_miSearchAndReplace != null)
+                    {
+                        this.m_repEditor.BaseContextMenu.MenuItems.Remove(this.m_miSearchAndReplace);
+                    }
 
                     this.m_repEditor.m_cmdHolder.RemoveCmd(CMD_FIND);
                     this.m_repEditor.m_cmdHolder.RemoveCmd(CMD_REPLACE);
@@ -137,7 +142,7 @@ namespace misavia
 
             // The context menu items copy the translated captions of the bar items, so they are
             // built after those captions are set.
-            MenuItem miSearchAndReplace = new MenuItem(itemSearchAndReplace.Text);
+            MenuItem miSearchAndReplace = this.m_miSearchAndReplace = new MenuItem(itemSearchAndReplace.Text);
             MenuItem miFind = new MenuItem(itemFind.Text);
             MenuItem miReplace = new MenuItem(itemReplace.Text);
             MenuItem miAdminReplace = new MenuItem(itemAdminReplace.Text);
