@@ -672,7 +672,7 @@ namespace misavia {
 
 					macroParameter = m_macro.rsMacroParameter;
 					lineCnt = macroParameter.LineCount;
-					for ( int idx = 0; idx < lineCnt; idx++ ) {
+					for ( int idx = lineCnt - 1; idx >= 0; idx-- ) {
 						if ( macroParameter.ThisLineState( idx ) != LineState.Deleted ) {
 							macroParameter.SelectLine( idx, false, true );
 							macroParameter.DeleteLine();
