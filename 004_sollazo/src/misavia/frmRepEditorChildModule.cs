@@ -24,6 +24,7 @@ namespace misavia
         private const string COMPARE_MODULE = "miCompareModule";
 
         RepModule m_module;
+        System.Windows.Forms.MenuItem[] m_ctxMenuItems;
         DalteRia.DalteRiaField fldMODDESC;
         DalteRia.DalteRiaField fldLASTMODIFDATE;
         DalteRia.DalteRiaStat staLASTMODIFDATE;
@@ -88,6 +89,15 @@ namespace misavia
                     mnuTools.SubItems.Remove(CHANGE_TYPE);
                     mnuTools.SubItems.Remove(COPY_AS_PROGRAM);
                     mnuTools.SubItems.Remove(COMPARE_MODULE);
+
+                    if (m_ctxMenuItems != null)
+                    {
+                        foreach (System.Windows.Forms.MenuItem item in m_ctxMenuItems)
+                        {
+                            m_repEditor.BaseContextMenu.MenuItems.Remove(item);
+                        }
+                        m_ctxMenuItems = null;
+                    }
 
                     m_repEditor.m_cmdHolder.RemoveCmd(EXPORT_MODULE);
                     m_repEditor.m_cmdHolder.RemoveCmd(IMPORT_MODULE);
@@ -187,7 +197,7 @@ namespace misavia
             System.Windows.Forms.MenuItem m_menuItemCompareModule = new System.Windows.Forms.MenuItem(mnuCmdCompareModule.Text);
             m_menuItemCompareModule.Name = COMPARE_MODULE;
 
-            mnuCtx.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            mnuCtx.MenuItems.AddRange(m_ctxMenuItems = new System.Windows.Forms.MenuItem[] {
                 m_menuItemSep1,
                 m_menuItemExportModule,
                 m_menuItemImportModule,
