@@ -939,9 +939,9 @@ namespace misavia
 
       SCUtil.EnableControl( bHasSelectedItem, butRemove, butInfo );
 
-      // Down and Up read the first selected index. MultiSelect is false, so the selected count is
-      // 1 and Down's bound is 0, which is the count of selected items and not of list items.
-      butDwn.Enabled = bHasSelectedItem && ( listViewFields.SelectedIndices[ 0 ] < iNumOfSelectedItems - 1 );
+      // Down and Up read the first selected index. Down is bounded by the number of items in the
+      // list, so the last item cannot move further down.
+      butDwn.Enabled = bHasSelectedItem && ( listViewFields.SelectedIndices[ 0 ] < listViewFields.Items.Count - 1 );
       butUp.Enabled = bHasSelectedItem && ( listViewFields.SelectedIndices[ 0 ] > 0 );
     }
 
