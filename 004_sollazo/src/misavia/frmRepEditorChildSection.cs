@@ -931,7 +931,7 @@ namespace misavia
                     {
                         // The match is a prefix test, so every sibling whose text starts with the
                         // deleted section's text is also removed from the selection buffer.
-                        if (section.Text.StartsWith(m_strLastDeletedSection))
+                        if (m_strLastDeletedSection.Length > 0 && section.Text.StartsWith(m_strLastDeletedSection))
                         {
                             // Each matching node is selected first because
                             // DeleteItemFromSelectionBuffer acts on the current selection.
