@@ -43,6 +43,7 @@ namespace misavia
     #region Editor instance vars
 
     private RepAtomSqlCmd m_atomSqlCmd;
+    private MenuItem m_mnSearchAndReplace = null;
 
     private DalteRia.DalteRiaField fldSTRNAMECASE;
     private DalteRia.DalteRiaField fldMODNAME;
@@ -183,6 +184,11 @@ namespace misavia
           // Remove remplace local menu
           //
           miEdit.SubItems.Remove("biSearchAndReplace");
+          if (m_mnSearchAndReplace != null)
+          {
+            m_repEditor.BaseContextMenu.MenuItems.Remove(m_mnSearchAndReplace);
+            m_mnSearchAndReplace = null;
+          }
 
           //
           // Remove remplace command
@@ -258,6 +264,7 @@ namespace misavia
       MenuItem mnReplace          = new MenuItem(biReplace.Text);
       MenuItem mnAdminReplace     = new MenuItem(biAdminReplace.Text);
       ctx.MenuItems.Add(mnSearchAndReplace);
+      m_mnSearchAndReplace = mnSearchAndReplace;
       mnSearchAndReplace.MenuItems.AddRange(new MenuItem[] { mnFind, mnReplace, mnAdminReplace });
 
       //
