@@ -398,13 +398,13 @@ namespace misavia
                     
             // Set the default table type and start the column insertion now
             //
-            if (eMode == OpenItemModeE.OP_MODE_DUP)
+            if (eMode == OpenItemModeE.OP_MODE_NEW)
             {
                 // Set tableType to table
                 fldTABLETYPE.FieldDef.Value = "1";
 
                 // This goes through the same column insert command the toolbar uses, so the column
-                // dialog opens right away for the duplicate.
+                // dialog opens right away for the new table.
                 tbTableColumn.RowsetTreeDefNodeHandler.HandleCommand(sdToolbarCmd.sdCmdInsert, true);
             }
             
