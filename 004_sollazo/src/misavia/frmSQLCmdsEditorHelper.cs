@@ -99,14 +99,14 @@ namespace misavia
 				string strFieldNames = string.Empty;
 				foreach (DataGridViewRow row in this.gridDestFlds.Rows)
 				{
-					if (!row.IsNewRow)
+					// Row validation does not block blank destination fields, so committed rows
+					// with no value are skipped.
+					if (!row.IsNewRow && row.Cells["colDestFld"].Value != null)
 					{
 						if (strFieldNames != string.Empty)
 						{
 							strFieldNames += ",";
 						}
-						// The grid blocks blank destination fields at row validation, but a null
-						// value in a committed row would throw here.
 						strFieldNames += row.Cells["colDestFld"].Value.ToString();
 					}
 				}
@@ -282,7 +282,7 @@ namespace misavia
 		private void OnGridCellClick(object sender, DataGridViewCellEventArgs e)
 		{
 			// The new-row placeholder cannot be deleted, so clicks on it are ignored.
-			if (!((DataGridView)sender).Rows[e.RowIndex].IsNewRow)
+			if (e.RowIndex >= 0 && !((DataGridView)sender).Rows[e.RowIndex].IsNewRow)
 			{
 				if (sender == this.gridJoinCols)
 				{

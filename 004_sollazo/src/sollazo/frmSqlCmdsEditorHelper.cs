@@ -70,7 +70,8 @@ namespace sollazo
 				
 				foreach (DataGridViewRow row in gridDestFlds.Rows)
 				{
-					if (row.IsNewRow)
+					// Row validation does not block blank destination fields: such rows are skipped.
+					if (row.IsNewRow || row.Cells["colDestFld"].Value == null)
 						continue;
 
 					// Commas go only between names, e.g. rows A and B give "A,B".
