@@ -461,7 +461,8 @@ namespace misavia
                         // expected to be set for any committed row.
                         jDef = new JoinDefinition(dr.Cells["colJoinSrcTable"].Value.ToString(), dr.Cells["colJoinJoinTable"].Value.ToString());
 
-                        jDef.StringJoinType = dr.Cells["colJoinType"].Value.ToString();
+                        if (dr.Cells["colJoinType"].Value != null)
+                            jDef.StringJoinType = dr.Cells["colJoinType"].Value.ToString();
 
                         // Split the string to destination fields and join columns
                         string strDesAndColumnas = dr.Cells[gridJoin.Columns["colDestFldsAndJoinCols"].Index].Value == null ? ":" :
