@@ -532,7 +532,10 @@ namespace DalteRia
             return ErrorCode.errNoError;
         }
 
-        /// <summary>Adds the source's lines whose key values this rowset does not hold yet.</summary>
+        /// <summary>
+        /// By the key values: MRG_ADD adds the source's lines this rowset does not hold yet, MRG_ADD_KEEP
+        /// keeps only the lines the source holds too, DELETE removes those, MATCHONLY changes no line.
+        /// </summary>
         public ErrorResult MergeFrom(MergeType eType, Rowset rsSource, bool bSelect, object[] arrKeyFields)
         {
             List<string> keys = new List<string>();
@@ -545,13 +548,16 @@ namespace DalteRia
                     if (f.FieldDef.IsPrimaryKey && rsSource.m_fields.IndexOf(f.Name) >= 0)
                         keys.Add(f.Name);
             int iCur = m_cur;
+            if (eType == MergeType.MRG_ADD_KEEP || eType == MergeType.DELETE)
+                m_lines.RemoveAll(l => (eType == MergeType.DELETE) == rsSource.m_lines.Exists(src => src.State != LineState.LineStateDeleted
+                    && keys.TrueForAll(k => l.Values[m_fields.IndexOf(k)] == src.Values[rsSource.m_fields.IndexOf(k)])));
             foreach (RowsetLine src in rsSource.m_lines)
             {
                 if (src.State == LineState.LineStateDeleted)
                     continue;
                 bool bFound = m_lines.Exists(l => keys.TrueForAll(k =>
                     l.Values[m_fields.IndexOf(k)] == src.Values[rsSource.m_fields.IndexOf(k)]));
-                if (!bFound)
+                if (!bFound && eType == MergeType.MRG_ADD)
                 {
                     AddBlankLine();
                     CopyValues(rsSource, src, CurrentLineData, CopyFieldOpt.sdCopyAll);

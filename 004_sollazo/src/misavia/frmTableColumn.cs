@@ -207,7 +207,7 @@ namespace misavia
 
             if (lstCurSelCol != null)
             {
-                lstAvailableCol.MergeFrom(DalteRia.MergeType.MERGE_TYPE_UNION, lstCurSelCol);
+                lstAvailableCol.MergeFrom(DalteRia.MergeType.MERGE_TYPE_DIFFERENCE, lstCurSelCol);
             }
             int iPos;
             // When columns are already selected, available columns are numbered after the highest
@@ -277,7 +277,7 @@ namespace misavia
             lstAvailableCol.MergeFrom(DalteRia.MergeType.MERGE_TYPE_UNION,m_lstAvailableCol);
             if (lstAvailableCol.Count > 0)
             {
-                lstSelCols.MergeFrom(DalteRia.MergeType.MERGE_TYPE_UNION,lstAvailableCol);
+                lstSelCols.MergeFrom(DalteRia.MergeType.MERGE_TYPE_INTERSECTION,lstAvailableCol);
             }
             
             // The selected list is rebuilt first, for the same ordering reason as in the

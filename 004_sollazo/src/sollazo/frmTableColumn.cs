@@ -253,7 +253,7 @@ namespace sollazo
 			rsTemp.MergeFrom(MergeType.MRG_ADD_KEEP, m_rsSelCol, false, new object[] { "COLNAME", Order.Ascending });
 			// Subtracts the refreshed selected rows from the available list so a column never
 			// shows in both lists.
-			m_rsAvailCol.MergeFrom(MergeType.MRG_ADD, rsTemp, false, new object[] { "COLNAME", Order.Ascending });
+			m_rsAvailCol.MergeFrom(MergeType.DELETE, rsTemp, false, new object[] { "COLNAME", Order.Ascending });
 
 			// The old selected rowset is disposed before rsTemp replaces it; m_rsSelCol must not
 			// be used between these two lines.
