@@ -362,8 +362,8 @@ namespace misavia
 			// Check if the FKNAME is unique
 			if (bOk == true)
 			{
-				// The comparison trims both sides but is case-sensitive, so "fk1" and "FK1" are
-				// both accepted.
+				// The comparison trims both sides and ignores case, since FKNAME is stored as the
+				// upper-case copy.
 				sFieldName = fldFKNAMECASE.FieldDef.Value.Trim();
 				i = 0;
 				// The scan moves the current line, so it is remembered here and restored
@@ -379,7 +379,7 @@ namespace misavia
 						{
 							// After SelectLine, the field holds the name of line i rather than the
 							// edited one.
-							if (String.Compare(sFieldName,fldFKNAMECASE.FieldDef.Value.Trim()) == 0)
+							if (String.Compare(sFieldName,fldFKNAMECASE.FieldDef.Value.Trim(),true) == 0)
 							{
 								// FK NAME not unique
 								sMsg = m_app.GetAtomText("FK_NAME_NOT_UNIQUE",DalteRia.AtomType.sdMsgText);
