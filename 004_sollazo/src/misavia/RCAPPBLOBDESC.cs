@@ -44,7 +44,7 @@ namespace misavia
             if ((e.Rowset as RCAppBlobDesc) != null)
             {
                 RCAppBlobDesc rows = e.Rowset as RCAppBlobDesc;
-                int iLinePos = rows.CurrentLine;
+                int iLinePos = e.LineNb;
                 DalteRia.Blob blob = (DalteRia.Blob)rows.GetLineData(iLinePos);
                 if (blob != null)
                 {
@@ -209,7 +209,7 @@ namespace misavia
          }
 
         /// <summary>
-        /// The result of SaveToClip is discarded, so this always returns false.
+        /// True once the blob is copied to the clipboard.
         /// </summary>
         public bool CopyBlobToClipboard()
         {
@@ -222,6 +222,7 @@ namespace misavia
                 if (blob != null)
                 {
                     blob.SaveToClip();// return int
+                    bRet = true;
                 }
             }
             return bRet;

@@ -96,13 +96,13 @@ namespace sollazo
 		private void OnDbBeforeDelLine(object sender, myObjects.RowsetEventArgs e)
 		{
 			// This accepts any RCAppBlobDesc, not only this instance, so the blob on that rowset's
-			// current line is released.
+			// deleted line is released.
 			if (((myObjects.RowsetLineEventArgs)e).Rowset is RCAppBlobDesc)
 			{
 				RCAppBlobDesc rowset =
 					((myObjects.RowsetLineEventArgs)e).Rowset as RCAppBlobDesc;
 
-				int line = rowset.CurrentLine;
+				int line = ((myObjects.RowsetLineEventArgs)e).LineNb;
 				DalteRia.Blob blob = (DalteRia.Blob)rowset.GetLineData(line);
 				if (blob != null)
 				{
@@ -300,10 +300,11 @@ namespace sollazo
 				if (objBlob != null)
 				{
 					objBlob.SaveToClip();
+					bRes = true;
 				}
 			}
 
-			// This gives false even after the blob is copied, because bRes is never set.
+			// This gives true once the blob is copied.
 			return bRes;
 		}
 
