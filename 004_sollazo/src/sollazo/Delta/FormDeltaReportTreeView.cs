@@ -217,7 +217,7 @@ namespace sollazo.Delta
 
         private TreeNode AddFolder(TreeView treeviewSrc, TreeNode refNode, string strFolderName)
         {
-            TreeNodeCollection nodes = refNode == null ? this.treeViewSrc1.Nodes : refNode.Nodes;
+            TreeNodeCollection nodes = refNode == null ? treeviewSrc.Nodes : refNode.Nodes;
 
             TreeNode treenodeRes;
             // The lookup is by key, so a folder name that repeats under the same parent reuses the
@@ -228,7 +228,7 @@ namespace sollazo.Delta
             }
             else
             {
-                treenodeRes = this.treeViewSrc1.AddFolder(nodes, strFolderName);
+                treenodeRes = ((DiffTreeViewControl)treeviewSrc).AddFolder(nodes, strFolderName);
             }
             return treenodeRes;
         }
