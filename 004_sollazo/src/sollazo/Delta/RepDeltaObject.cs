@@ -971,7 +971,7 @@ namespace sollazo.Delta
 				case "DELTAMODULE":
 					if (IsComparingProgram() && m_bAlreadyInModule == false)
 					{
-						foreach (ModuleId modId in m_arrModuleId)
+						foreach (ModuleId modId in m_arrModuleId.ToArray())
 						{
 							CompareModule(modId.m_strSysName1, modId.m_strSectFullPath1, modId.m_strModName1,
 								modId.m_strSysName2, modId.m_strSectFullPath2, modId.m_strModName2, e, ref iDiffCount);
