@@ -971,7 +971,14 @@ namespace sollazo.IntegrityTool
                 }
                 else
                 {
+                    lvErrors.SelectedIndices.Clear();
+                    m_rowsetWorkResult.SaveErrorPosition();
+                    m_rowsetWorkResult.Sort(col.Name, ( eColSortOrder == SortOrder.Ascending ) ? Order.Ascending : Order.Descending);
+
                     DrawSortGlyph(iColIndex, eColSortOrder);
+
+                    lvErrors.Invalidate();
+                    m_rowsetWorkResult.RetrieveErrorPosition();
                 }
                 
                 m_iSortColumn = iColIndex;
