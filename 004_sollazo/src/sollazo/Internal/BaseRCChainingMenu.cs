@@ -12,7 +12,7 @@ namespace sollazo.Internal
 		/// <summary>
 		/// Column list handed to the base; the accessors below look fields up by these same names.
 		/// </summary>
-		public BaseRCChainingMenu(IntPtr pobj) : base(pobj, new string[] {"APPOWNSYSTNAME", "SECTFULLPATH", "APPSYSTNAME", "APPSUBSYSTNAME", "MENUPOS", "MENUPROG", "MENUSDESC", "ACCESSCAT", "PROTECPRGID", "MENUNOTES", "MENU_ITEM_TYPE", "DEFINEDLANGLIST", "MENU_SYSTEM", "MENU_PROG"})
+		public BaseRCChainingMenu(IntPtr pobj) : base(pobj, new string[] {"APPOWNSYSTNAME", "SECTFULLPATH", "APPSYSTNAME", "APPSUBSYSTNAME", "MENUPOS", "MENUPROG", "MENUSDESC", "ACCESSCAT", "PROTECPRGID", "MENUNOTES", "MENU_ITEM_TYPE", "DEFINEDLANGLIST", "MENU_SYSTEM", "MENU_PROG", "MENU_MENU", "MENU_APPL"})
 		{
 		}
 
