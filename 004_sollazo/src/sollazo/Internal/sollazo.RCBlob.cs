@@ -98,7 +98,7 @@ namespace sollazo
 {
     
     
-    [global::DalteRia.TypedInstanceClassAttribute("APPBLOB", 200)]
+    [global::DalteRia.TypedInstanceClassAttribute("AppBlob", 200)]
     public class RCBlob : global::sollazo.Internal.BaseRCBlob
     {
         public RCBlob(System.IntPtr pobj) : 
