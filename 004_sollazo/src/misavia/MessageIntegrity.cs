@@ -24,9 +24,9 @@ namespace misavia
 		protected override string BuildReferencedBySqlCmd( Rowset rs,string strTableName,string[] arrPKColList, FieldDef[] arrPKFldList, string[] arrRetColList )
 		{
 			string strcmd = base.BuildReferencedBySqlCmd( rs,strTableName,arrPKColList,arrPKFldList,arrRetColList );
-			// Single quotes are doubled so the name stays inside the SQL literal: it's becomes
-			// it''s. A null name gives an empty literal.
-			string strEscapedName = ( m_strMessageName ?? string.Empty ).Replace( "'","''" );
+			// The name is upper-cased like ANSCHOICE, and single quotes are doubled so the name
+			// stays inside the SQL literal: it's becomes IT''S. A null name gives an empty literal.
+			string strEscapedName = ( m_strMessageName ?? string.Empty ).ToUpperInvariant().Replace( "'","''" );
 			// String.Replace leaves the command unchanged if the base command does not contain
 			// this exact text.
 			strcmd = strcmd.Replace( "ANSCHOICE=:APPSTR.STRNAME",String.Format( "SD_UPPER(ANSCHOICE)='@{0}'",strEscapedName ) );

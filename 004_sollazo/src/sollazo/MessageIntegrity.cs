@@ -34,10 +34,10 @@ namespace sollazo
 		{
 			string strSQL = base.BuildReferencedBySqlCmd(rs, strTableName, arrPKColList, arrPKFldList, arrRetColList);
 
-			// Compares ANSCHOICE, upper-cased, with the literal '@' plus the message name instead
-			// of the bound parameter. Quotes are doubled, so O'Brien gives '@O''Brien'; a null
+			// Compares ANSCHOICE, upper-cased, with the literal '@' plus the upper-cased message name instead
+			// of the bound parameter. Quotes are doubled, so O'Brien gives '@O''BRIEN'; a null
 			// name gives '@'.
-			strSQL = strSQL.Replace("ANSCHOICE=:APPSTR.STRNAME", string.Format("SD_UPPER(ANSCHOICE)='@{0}'", (m_strMessageName ?? string.Empty).Replace("'", "''")));
+			strSQL = strSQL.Replace("ANSCHOICE=:APPSTR.STRNAME", string.Format("SD_UPPER(ANSCHOICE)='@{0}'", (m_strMessageName ?? string.Empty).ToUpperInvariant().Replace("'", "''")));
 
 			return strSQL;
 		}

@@ -52,10 +52,10 @@ namespace sollazo {
                 Rowset rsMessage = rt.RootRowset;
                 RowsetTreeDefNode rdnMessage = rsMessage.Node;
 
-                // Single quotes in the message name are doubled so the name stays inside the SQL
-                // literal. A null name is matched as an empty one.
+                // The message name is upper-cased like ANSCHOICE, and its single quotes are doubled
+                // so the name stays inside the SQL literal. A null name is matched as an empty one.
                 string strSelectSqlWhere=string.Format(@"WHERE APPSYSTNAME=:APPSTR.APPSYSTNAME AND 
-                                                       SD_UPPER(ANSCHOICE)='@{0}'", (m_strMessageName ?? string.Empty).Replace("'", "''"));    
+                                                       SD_UPPER(ANSCHOICE)='@{0}'", (m_strMessageName ?? string.Empty).ToUpperInvariant().Replace("'", "''"));    
                                 
                 rdnMessage.SetSelectSqlWhere(strSelectSqlWhere);
                 
