@@ -891,6 +891,7 @@ namespace misavia.MicroRepGenerator
             btnGen.Enabled = false;
 
             m_bCancel = false;
+            btnCancel.Enabled = true;
             UpdateProgressInfos();
 
             // Lets the cleared outputs and the reset progress show before the long synchronous

@@ -327,6 +327,7 @@ namespace sollazo.MicroRepGenerator
 			btnSaveToFile.Enabled =	false;
 			btnGen.Enabled = false;
 			m_bCancel = false;
+			btnCancel.Enabled = true;
 			UpdateProgressInfos();
 			System.Windows.Forms.Application.DoEvents();
 
