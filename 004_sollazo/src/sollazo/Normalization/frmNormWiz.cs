@@ -38,6 +38,7 @@ namespace sollazo.Normalization
     private DalteRia.Application m_app;
     private string m_strSystemName;
     private string m_strSectionFullPath;
+    private int m_iSectionType;
     private DDAccess m_oDDAccessRep;
     private DDAccess m_oDDAccessDb;
     private DDTableCtl[] m_arrTableCtlRep;
@@ -121,6 +122,7 @@ namespace sollazo.Normalization
       m_app = app;
       m_strSystemName = strSystemName;
       m_strSectionFullPath = strSectionFullPath;
+      m_iSectionType = iSectionType;
       m_strRepTableOwnerName = strRepTableOwnerName;
       m_strRepTableName = strRepTableName;
       m_strRepTablesToAnalyze = strRepTablesToAnalyze;
@@ -524,7 +526,7 @@ namespace sollazo.Normalization
       List<string> lstTblName, lstRep, lstDb;
       BuildTblList(arrTblRep, arrTblDb, out lstTblName, out lstRep, out lstDb);
 
-      lstDb.Sort();
+      lstTblName.Sort();
 
       m_arrTableCtlRep = new DDTableCtl[arrTblRep.Length];
       m_arrTableCtlDb = new DDTableCtl[arrTblDb.Length];
@@ -537,9 +539,9 @@ namespace sollazo.Normalization
       int iCenterDbLeft;
       GetItemCenterLeftRightPos(m_iDrawingWidth, m_iRepTableWidth, m_iDbTableWidth, out iCenterRepLeft, out iCenterDbLeft);
 
-      StartLongTaskUI(lstDb.Count);
+      StartLongTaskUI(lstTblName.Count);
 
-      foreach (string strTblName in lstDb)
+      foreach (string strTblName in lstTblName)
       {
         // DoEvents keeps the progress bar painted during the load. StartLongTaskUI has disabled
         // the column and table view buttons, so those handlers cannot re-enter this loop
@@ -555,7 +557,7 @@ namespace sollazo.Normalization
           ddTableCtlDb = null;
           ddTableCtl = null;
 
-          if (lstRep.Contains(strTblName, StringComparer.OrdinalIgnoreCase))
+          if (lstDb.Contains(strTblName, StringComparer.OrdinalIgnoreCase))
           {
             ddTableCtlDb = new DDTableCtl(m_translator, RepChangeLog, m_oDDAccessDb, strTblName, false, images, m_iDbTableWidth);
             // In error mode, a table without errors is skipped before it is positioned, added or
@@ -576,7 +578,7 @@ namespace sollazo.Normalization
             panelTbl.Controls.Add(ddTableCtlDb);
           }
 
-          if (lstTblName.Contains(strTblName, StringComparer.OrdinalIgnoreCase))
+          if (lstRep.Contains(strTblName, StringComparer.OrdinalIgnoreCase))
           {
             ddTableCtl = new DDTableCtl(m_translator, RepChangeLog, m_oDDAccessRep, strTblName, true, images, m_iRepTableWidth);
             ddTableCtl.Init(null);
@@ -781,9 +783,9 @@ namespace sollazo.Normalization
 
     private void RefreshDDs()
     {
-      // Unlike the constructor, the section type passed here is always 0. If the filter selects no
-      // table, the information is not re-read and no exception is raised.
-      int iRes = m_oDDAccessRep.DbDrvReadTblListF(m_strSystemName, m_strSectionFullPath, 0, m_strRepTableOwnerName, m_strRepTableName);
+      // As in the constructor, with its section type. If the filter selects no table, the
+      // information is not re-read and no exception is raised.
+      int iRes = m_oDDAccessRep.DbDrvReadTblListF(m_strSystemName, m_strSectionFullPath, m_iSectionType, m_strRepTableOwnerName, m_strRepTableName);
 
       if (iRes == 0
        && (string.IsNullOrEmpty(m_strRepTablesToAnalyze)
@@ -866,6 +868,7 @@ namespace sollazo.Normalization
         {
           case DialogResult.Yes:
             OnMnuSave(mnuSave, EventArgs.Empty);
+            bResult = !RepChangeLog.IsDirty;
             break;
           case DialogResult.No:
             // We discard the changes of the workspace
