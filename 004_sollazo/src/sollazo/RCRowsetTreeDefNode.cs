@@ -53,9 +53,8 @@ namespace sollazo
             for (int i = 0; i < this.LineCount; i++)
             {
                 l_grpinstopt = this.fldGRPINSTOPT.GetValue(i, true);
-                // This is a substring test, so an option such as "132" or "320" also sets the
-                // flag.
-                if (l_grpinstopt.Contains(l_selectiveUpdate.ToString()))
+                // Only a whole "32" entry of the comma-separated list sets the flag.
+                if (Array.IndexOf(l_grpinstopt.Split(','), l_selectiveUpdate.ToString()) != -1)
                     this.fldISSELECTIVEUPDATE.SetValueAsInt(i, l_selectiveUpdate);
                 else
                     this.fldISSELECTIVEUPDATE.SetValueAsInt(i, 0);
@@ -87,11 +86,9 @@ namespace sollazo
                     l_grp = this.fldGRPINSTOPT.ExtValue;
                     if (!this.fldGRPINSTOPT.IsNull())
                     {
-                        // The comma forms are removed first so that no comma is left dangling.
-                        // Like the test above, these replaces also cut "32" out of longer numbers.
-                        l_grp = l_grp.Replace("," + l_key, "");
-                        l_grp = l_grp.Replace(l_key + ",", "");
-                        l_grp = l_grp.Replace(l_key, "");
+                        // The list is split on commas so that only whole "32" entries are removed
+                        // and no comma is left dangling.
+                        l_grp = String.Join(",", Array.FindAll(l_grp.Split(','), s => s != l_key));
                     }
                     if (this.fldISSELECTIVEUPDATE.IsNull() || this.fldISSELECTIVEUPDATE.Value == l_key)
                     {
