@@ -413,6 +413,7 @@ namespace sollazo
             rsChainingMenu.fldMENU_APPL.FieldDef.IsVisible = bSHOWAPPL;
             rsChainingMenu.fldMENU_PROG.FieldDef.IsVisible = bSHOWPROG;
             rsChainingMenu.fldPROTECPRGID.FieldDef.IsVisible = bSHOWPROTECT;
+            m_strLastItemType = strItemType;
         }
 
         /// <summary>
