@@ -161,6 +161,7 @@ namespace sollazo
                                 strErrorMsg = app.GetAtomText("errInvalidQVTable", AtomType.ErrorMessage);
                                 app.Errors.Add(0, ErrorLevel.ERROR_LEVEL_WARNING, strErrorMsg, strQVName, ObjType.objRowsetTree, rcPrg.fldAPPDEFQV.FieldDef);
                                 ErrValidationInfos.SetError(strErrorMsg, rcPrg.fldAPPDEFQV.FieldDef);
+                                bReturn = false;
                             }
                             rsDefQV.Dispose();
                         }
