@@ -175,6 +175,7 @@ namespace sollazo
             if (iLineCount > 0)
             {
                 iLine = 0;
+                bNodeFound = true;
                 do
                 {
                     // Deleted lines are skipped, and bNodeFound keeps the result from the previous
@@ -242,7 +243,7 @@ namespace sollazo
             rstd = Application.RowsetTreeDefs.Create("$HIDE_DYNCRD");
             // DestroyDynamicRowsetTreeDef reads this count to know how many "$HIDE_DYNGRP_"
             // definitions to dispose. Without it, none of them are disposed.
-            rstd.Attributes.Add("NumberOfCardGroups", rsRowsetTreeDefNode.UndelLineCount.ToString());
+            rstd.Attributes.Add("NumberOfCardGroups", rsRowsetTreeDefNode.LineCount.ToString());
             // On failure the partial tree is destroyed. The ref parameter sets rstd to null, so
             // the caller receives null.
             if (!CreateRowsetTreeDefNode(niTree, rstd.Nodes, bSpice,bAllInfo))
@@ -621,8 +622,8 @@ namespace sollazo
                 string strGrpParentName = strLstParents[strLstParents.Length - 1];
                 string strSelPK = this.Application.GetAtomText("SELECT_GROUP_PK_COLS", AtomType.SQLCOMMAND);
                 // The atom text is a format template, and {0} receives the group name.
-                string strSqlComChild = string.Format(strSelPK, strGrpChildName);
-                string strSqlComParent = string.Format(strSelPK, strGrpParentName);
+                string strSqlComChild = string.Format(strSelPK, EscapeSqlLiteral(strGrpChildName));
+                string strSqlComParent = string.Format(strSelPK, EscapeSqlLiteral(strGrpParentName));
                 System.Collections.ArrayList oLstPKChild = new System.Collections.ArrayList();
                 System.Collections.ArrayList oLstPKParent = new System.Collections.ArrayList();
                 System.Collections.ArrayList oLstNotIncluded = new System.Collections.ArrayList();
@@ -715,7 +716,7 @@ namespace sollazo
         }
 
         /// <summary>
-        /// Returns true if any of the first UndelLineCount lines has ISPKBROKEN equal to 1. Null
+        /// Returns true if any undeleted line has ISPKBROKEN equal to 1. Null
         /// values are ignored.
         /// </summary>
         private bool IsRstContainBrokenKey()
@@ -724,9 +725,9 @@ namespace sollazo
             bool bRet = false;
             if (rs != null)
             {
-                for (int i = 0; i < rs.UndelLineCount && !bRet; i++)
+                for (int i = 0; i < rs.LineCount && !bRet; i++)
                 {
-                    if (!rs.fldISPKBROKEN.IsNull(i))
+                    if (rs.ThisLineState(i) != LineState.LineStateDeleted && !rs.fldISPKBROKEN.IsNull(i))
                     {
                         if (rs.fldISPKBROKEN.GetTypedValue(i) == 1)
                         {
@@ -802,7 +803,7 @@ namespace sollazo
                     strLstParents += " GRPNAME = '" + EscapeSqlLiteral(strLine) + "' ";
                 }
                 strSelFieldNames = this.Application.GetAtomText("SELECT_COMMON_FIELDS", DalteRia.AtomType.SQLCOMMAND);
-                strSelFieldNames = string.Format(strSelFieldNames, "(" + strLstParents + ")", strGrpName);
+                strSelFieldNames = string.Format(strSelFieldNames, "(" + strLstParents + ")", EscapeSqlLiteral(strGrpName));
                 if (Application.DataConnection.Execute(strSelFieldNames, out sqlcur) == 0)
                 {
                     string strState;
