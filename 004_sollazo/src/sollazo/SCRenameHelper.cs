@@ -281,7 +281,7 @@ namespace sollazo
 						// other key column is bound to the current row's value.
 						if (fld.ColName == info.m_strColName)
 						{
-							strSqlCmd += "'" + strNewName.Replace("'", "''") + "'";
+							strSqlCmd += "'" + (info.m_bToUpper ? strNewName.ToUpper() : strNewName).Replace("'", "''") + "'";
 						}
 						else
 						{
@@ -1166,6 +1166,8 @@ namespace sollazo
 										if (!bRetVal)
 											break;
 									}
+									if (!bRetVal)
+										break;
 								}
 								else
 								{
