@@ -1681,9 +1681,9 @@ namespace sollazo
 
          int iLnCnt = field.Rowset.LineCount;
 
-         // iLineIndex equal to LineCount passes this check, and the loop body still reads that
-         // line once before the loop condition is tested.
-         if (iLineIndex < 0 || iLineIndex > iLnCnt)
+         // iLineIndex must name an existing line, since the loop body reads that line once
+         // before the loop condition is tested.
+         if (iLineIndex < 0 || iLineIndex >= iLnCnt)
             throw new IndexOutOfRangeException("iLineIndex out of range!"); 
 
          do
