@@ -155,10 +155,11 @@ namespace sollazo
             DialogResult answer;
 
             bool bContinue = true;
-            if (m_arrSQLDProcess.ContainsKey(strProcessID))
+            bool bTracked;
+            lock (m_arrSQLDProcess)
+                bTracked = m_arrSQLDProcess.TryGetValue(strProcessID, out process);
+            if (bTracked)
             {
-                process = m_arrSQLDProcess[strProcessID];
-
                 if (bSupportReload)
                 {
                     // An exited process still in the dictionary counts as gone, so a new launch
@@ -170,7 +171,7 @@ namespace sollazo
                                                  MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                         // The Exited handler may remove the entry while the message box is open;
                         // if so, the answer alone decides whether to launch.
-                        if (m_arrSQLDProcess.ContainsValue(process))
+                        if (IsProcessTracked(process))
                         {
                             if (answer == DialogResult.Yes)
                             {
@@ -184,7 +185,7 @@ namespace sollazo
 
                                 // The key check ends the wait as soon as the Exited handler
                                 // removes the entry.
-                                while (m_arrSQLDProcess.ContainsKey(strProcessID) && !process.HasExited && timeOut < 150)
+                                while (IsKeyTracked(strProcessID) && !process.HasExited && timeOut < 150)
                                 {
                                     Thread.Sleep(100);
                                     timeOut++;
@@ -239,10 +240,13 @@ namespace sollazo
                 processExec.EnableRaisingEvents = true;
                 processExec.Exited += new EventHandler(processPrg_Exited);
 
-                if (m_arrSQLDProcess.ContainsKey(strProcessID))
-                    m_arrSQLDProcess[strProcessID] = processExec;
-                else
-                    m_arrSQLDProcess.Add(strProcessID, processExec);
+                lock (m_arrSQLDProcess)
+                {
+                    if (m_arrSQLDProcess.ContainsKey(strProcessID))
+                        m_arrSQLDProcess[strProcessID] = processExec;
+                    else
+                        m_arrSQLDProcess.Add(strProcessID, processExec);
+                }
             }
         }
 
@@ -288,23 +292,39 @@ namespace sollazo
                 Process process = (Process)sender;
                 string strProcessToRemove = string.Empty;
 
-                foreach (string strProcessID in m_arrSQLDProcess.Keys)
+                lock (m_arrSQLDProcess)
                 {
-                    if (m_arrSQLDProcess[strProcessID].Equals(process))
+                    foreach (string strProcessID in m_arrSQLDProcess.Keys)
                     {
-                        strProcessToRemove = strProcessID;
-                        break;
+                        if (m_arrSQLDProcess[strProcessID].Equals(process))
+                        {
+                            strProcessToRemove = strProcessID;
+                            break;
+                        }
                     }
+                    // Nothing is removed when the process is no longer tracked, for example after its
+                    // key was overwritten by a newer launch.
+                    if (strProcessToRemove != string.Empty)
+                        m_arrSQLDProcess.Remove(strProcessToRemove);
                 }
-                // Nothing is removed when the process is no longer tracked, for example after its
-                // key was overwritten by a newer launch.
                 if (strProcessToRemove != string.Empty)
                 {
-                    m_arrSQLDProcess.Remove(strProcessToRemove);
                     process.Dispose();
                     process = null;
                 }
             }
+        }
+
+        private bool IsKeyTracked(string strProcessID)
+        {
+            lock (m_arrSQLDProcess)
+                return m_arrSQLDProcess.ContainsKey(strProcessID);
+        }
+
+        private bool IsProcessTracked(Process process)
+        {
+            lock (m_arrSQLDProcess)
+                return m_arrSQLDProcess.ContainsValue(process);
         }
 
         /// <summary>
