@@ -13,6 +13,7 @@ namespace misavia.ShowRowsetTree
 		bool m_bAllSameWidth = true;
 		DalteRia.DDAccess m_oDDAccessRep; // for datadictionary references within REP files
 		DalteRia.DDAccess m_oDDAccessDB;  // for datadictionary references to the database
+		List<DalteRia.SCStudioHelper.Join> m_lstJoinPath = new List<DalteRia.SCStudioHelper.Join>();  // joins on the current join branch
 
 		public DisplayPanelRowsetTree(DalteRia.DDAccess oDDAccessRep, DalteRia.DDAccess oDDAccessDB)
 		{
@@ -339,12 +340,14 @@ namespace misavia.ShowRowsetTree
 			{
 				// The comparison ignores case. Each join whose source is this box becomes a child
 				// box, and the recursion then looks for joins that start from that child, so
-				// chains such as A→B→C nest three levels deep. A join cycle in the spacing info
-				// would recurse without end.
-				if (string.Compare(join.strSrcTblName, ptblParent.Name, true) == 0)  // handle join hierarchy
+				// chains such as A→B→C nest three levels deep. A join already on the current
+				// branch is not followed again, so a join cycle ends.
+				if (string.Compare(join.strSrcTblName, ptblParent.Name, true) == 0 && !m_lstJoinPath.Contains(join))  // handle join hierarchy
 				{
 					ptblThis = new PanelItemTable(ptblParent, m_oDDAccess, join.strJoinTblName, node, ite, join.eType);
+					m_lstJoinPath.Add(join);
 					BuildHierarchy(ptblThis, spicing, node);  // recursion
+					m_lstJoinPath.RemoveAt(m_lstJoinPath.Count - 1);
 				}
 			}
     }

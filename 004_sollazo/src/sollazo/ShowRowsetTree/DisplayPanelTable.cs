@@ -17,6 +17,7 @@ namespace sollazo.ShowRowsetTree
         #region OperationMember
         private RowsetTreeDef m_rstd;     //RowsetTreeDef being shown now
         private bool m_bAllSameWidth;
+        private List<SCStudioHelper.Join> m_lstJoinPath = new List<SCStudioHelper.Join>();  //joins on the current join branch
         #endregion
 
         public DisplayPanelTable(DDAccess oDDAccess, bool bLogicalTables)
@@ -117,12 +118,20 @@ namespace sollazo.ShowRowsetTree
 
             foreach(SCStudioHelper.Join join in spicing.arrJoin)
             {
-                if (string.Compare(join.strSrcTblName, ptblParent.Name, true) == 0)
+                if (string.Compare(join.strSrcTblName, ptblParent.Name, true) == 0 && !m_lstJoinPath.Contains(join))
                 {
                     pptItemNew = new PanelItemTable(ptblParent, m_oDDAccess, join.strJoinTblName,
                             node, eItemTypeString,
                             join.eType);
-                    BuildHierarchy(pptItemNew, spicing, node);
+                    m_lstJoinPath.Add(join);
+                    try
+                    {
+                        BuildHierarchy(pptItemNew, spicing, node);
+                    }
+                    finally
+                    {
+                        m_lstJoinPath.RemoveAt(m_lstJoinPath.Count - 1);
+                    }
                 }
             }
         }
