@@ -177,8 +177,8 @@ namespace misavia
 
         /// <summary>
         /// Rewrites the node's commands by replacing the dynamic name of the node and of each
-        /// ancestor with its real name, walking up until the parent is null. Replace is plain
-        /// substring replacement, so a dynamic name contained in other text is also replaced.
+        /// ancestor with its real name, walking up until the parent is null. Only whole names are
+        /// replaced, so a dynamic name contained in a longer name is left as it is.
         /// </summary>
         private void AdjustRowsetNames(RowsetTreeDefNode node)
         {
@@ -195,10 +195,10 @@ namespace misavia
             {
                 string strTempName = currentNode.RowsetDef.Name;
                 string newName = RepRowset.GetRealRowsetName(currentNode.RowsetDef);
-                strSelect = strSelect.Replace(strTempName, newName);
-                strInsert = strInsert.Replace(strTempName, newName);
-                strUpdate = strUpdate.Replace(strTempName, newName);
-                strDelete = strDelete.Replace(strTempName, newName);
+                strSelect = ReplaceRowsetName(strSelect, strTempName, newName);
+                strInsert = ReplaceRowsetName(strInsert, strTempName, newName);
+                strUpdate = ReplaceRowsetName(strUpdate, strTempName, newName);
+                strDelete = ReplaceRowsetName(strDelete, strTempName, newName);
 
                 currentNode = (RowsetTreeDefNode)currentNode.Parent;
 
@@ -218,10 +218,16 @@ namespace misavia
         {
             string strTempName = m_rsdDynamic.Name;
             string newName = RepRowset.GetRealRowsetName(m_rsdDynamic);
-            strSelect = strSelect.Replace(strTempName, newName);
-            strInsert = strInsert.Replace(strTempName, newName);
-            strUpdate = strUpdate.Replace(strTempName, newName);
-            strDelete = strDelete.Replace(strTempName, newName);
+            strSelect = ReplaceRowsetName(strSelect, strTempName, newName);
+            strInsert = ReplaceRowsetName(strInsert, strTempName, newName);
+            strUpdate = ReplaceRowsetName(strUpdate, strTempName, newName);
+            strDelete = ReplaceRowsetName(strDelete, strTempName, newName);
+        }
+
+        private static string ReplaceRowsetName(string strText, string strTempName, string newName)
+        {
+            return System.Text.RegularExpressions.Regex.Replace(strText,
+                @"(?<!\w)" + System.Text.RegularExpressions.Regex.Escape(strTempName) + @"(?!\w)", m => newName);
         }
 
         private RowsetTreeDefNode GetNode()

@@ -528,6 +528,15 @@ namespace sollazo {
         }
 
         /// <summary>
+        /// Replaces the internal name where it stands as a whole name in the text, not where it is
+        /// part of a longer one (such as $HIDE_DYNGRP_1 in $HIDE_DYNGRP_12).
+        /// </summary>
+        public static string ReplaceRowsetName(string strText, string strRowsetName, string strRealRowsetName) {
+            return System.Text.RegularExpressions.Regex.Replace(strText,
+                @"(?<!\w)" + System.Text.RegularExpressions.Regex.Escape(strRowsetName) + @"(?!\w)", m => strRealRowsetName);
+        }
+
+        /// <summary>
         /// Returns true only when every join destination and computed field names an existing
         /// field; names compare case-insensitively, and empty destination names are ignored.
         /// </summary>

@@ -181,10 +181,10 @@ namespace sollazo {
                 // Every ancestor's internal name is replaced in all four commands, walking from
                 // the node up to the root. Parent is cast to a node each step, and the loop ends
                 // at a null parent.
-                selectSQLCommand = selectSQLCommand.Replace(fldRowsetName, newName);
-                insertSQLCommand = insertSQLCommand.Replace(fldRowsetName, newName);
-                updateSQLCommand = updateSQLCommand.Replace(fldRowsetName, newName);
-                deleteSQLCommand = deleteSQLCommand.Replace(fldRowsetName, newName);
+                selectSQLCommand = RepRowset.ReplaceRowsetName(selectSQLCommand, fldRowsetName, newName);
+                insertSQLCommand = RepRowset.ReplaceRowsetName(insertSQLCommand, fldRowsetName, newName);
+                updateSQLCommand = RepRowset.ReplaceRowsetName(updateSQLCommand, fldRowsetName, newName);
+                deleteSQLCommand = RepRowset.ReplaceRowsetName(deleteSQLCommand, fldRowsetName, newName);
                 parentNode = (DalteRia.RowsetTreeDefNode)parentNode.Parent;
             }
             node.SelectSqlCommand = selectSQLCommand;
@@ -201,15 +201,15 @@ namespace sollazo {
         /// <param name="strUpdate">The STR update.</param>
         /// <param name="strDelete">The STR delete.</param>
         private void AdjustRowsetNames(ref string strSelect, ref string strInsert, ref string strUpdate, ref string strDelete) {
-            // This replaces every occurrence of the internal name in plain text, including any
-            // occurrence inside a longer identifier.
+            // Only whole occurrences of the internal name are replaced, not one inside a longer
+            // identifier.
             string fldRowsetName = m_rsdDynamic.Name;
 
             string newName = RepRowset.GetRealRowsetName(m_rsdDynamic);
-            strSelect = strSelect.Replace(fldRowsetName, newName);
-            strInsert = strInsert.Replace(fldRowsetName, newName);
-            strUpdate = strUpdate.Replace(fldRowsetName, newName);
-            strDelete = strDelete.Replace(fldRowsetName, newName);
+            strSelect = RepRowset.ReplaceRowsetName(strSelect, fldRowsetName, newName);
+            strInsert = RepRowset.ReplaceRowsetName(strInsert, fldRowsetName, newName);
+            strUpdate = RepRowset.ReplaceRowsetName(strUpdate, fldRowsetName, newName);
+            strDelete = RepRowset.ReplaceRowsetName(strDelete, fldRowsetName, newName);
         }
 
         /// <summary>

@@ -90,8 +90,9 @@ namespace sollazo.ShowRowsetTree
 			if (node.SelectSqlCommand == String.Empty)
 				node.RowsetTreeDef.BuildSqlCommand();
 			// Runs before the properties are filled, so the SQL shown in the grid already carries
-			// the real table names.
-			AdjustRowsetNames(node);
+			// the real table names; the node keeps its own text.
+			string strSelect, strInsert, strUpdate, strDelete;
+			AdjustRowsetNames(node, out strSelect, out strInsert, out strUpdate, out strDelete);
 
 			string strName = RepRowset.GetRealRowsetName(node.RowsetDef);
 			this.Add(new CustomProperty(m_strNodeDetailsNameName, string.Empty, m_strCatDefinition, strName, true, true));
@@ -109,19 +110,18 @@ namespace sollazo.ShowRowsetTree
 			this.Add(new CustomProperty(m_strNodeDetailsNameDelCacheSize, string.Empty, m_strCatAdvance, node.DeleteCacheSize, true, true));
 			this.Add(new CustomProperty(m_strNodeDetailsNameAutoIncMode, string.Empty, m_strCatAdvance, node.AutoIncrementMode, true, true));
 			this.Add(new CustomProperty(m_strNodeDetailsNameSeqTable, string.Empty, m_strCatAdvance, node.AutoSequenceName, true, true));
-			this.Add(new CustomProperty(m_strNodeSelectSQLCommand, string.Empty, m_strCatSQLCommands, node.SelectSqlCommand, true, true));
-			this.Add(new CustomProperty(m_strNodeUpdateSQLCommand, string.Empty, m_strCatSQLCommands, node.UpdateSqlCommand, true, true));
-			this.Add(new CustomProperty(m_strNodeInsertSQLCommand, string.Empty, m_strCatSQLCommands, node.InsertSqlCommand, true, true));
-			this.Add(new CustomProperty(m_strNodeDeleteSQLCommand, string.Empty, m_strCatSQLCommands, node.DeleteSqlCommand, true, true));
+			this.Add(new CustomProperty(m_strNodeSelectSQLCommand, string.Empty, m_strCatSQLCommands, strSelect, true, true));
+			this.Add(new CustomProperty(m_strNodeUpdateSQLCommand, string.Empty, m_strCatSQLCommands, strUpdate, true, true));
+			this.Add(new CustomProperty(m_strNodeInsertSQLCommand, string.Empty, m_strCatSQLCommands, strInsert, true, true));
+			this.Add(new CustomProperty(m_strNodeDeleteSQLCommand, string.Empty, m_strCatSQLCommands, strDelete, true, true));
 		}
 
-		private void AdjustRowsetNames(DalteRia.RowsetTreeDefNode node)
+		private void AdjustRowsetNames(DalteRia.RowsetTreeDefNode node, out string strSelect, out string strInsert, out string strUpdate, out string strDelete)
 		{
-			string
-				strSelect = node.SelectSqlCommand,
-				strInsert = node.InsertSqlCommand,
-				strUpdate = node.UpdateSqlCommand,
-				strDelete = node.DeleteSqlCommand;
+			strSelect = node.SelectSqlCommand;
+			strInsert = node.InsertSqlCommand;
+			strUpdate = node.UpdateSqlCommand;
+			strDelete = node.DeleteSqlCommand;
 			// Starts at the node itself and climbs through every ancestor, so names of outer
 			// rowsets used in joins are replaced as well.
 			DalteRia.RowsetTreeDefNode parent = node;
@@ -131,22 +131,16 @@ namespace sollazo.ShowRowsetTree
 					strRowsetName = parent.RowsetDef.Name,
 					strRealRowsetName = RepRowset.GetRealRowsetName(parent.RowsetDef);
 
-				// This is a plain text replace, so an internal name that is part of a longer name
-				// or other word is replaced inside it too.
-				strSelect = strSelect.Replace(strRowsetName, strRealRowsetName);
-				strInsert = strInsert.Replace(strRowsetName, strRealRowsetName);
-				strUpdate = strUpdate.Replace(strRowsetName, strRealRowsetName);
-				strDelete = strDelete.Replace(strRowsetName, strRealRowsetName);
+				// Only whole names are replaced, so an internal name that is part of a longer name
+				// or other word is left as it is.
+				strSelect = RepRowset.ReplaceRowsetName(strSelect, strRowsetName, strRealRowsetName);
+				strInsert = RepRowset.ReplaceRowsetName(strInsert, strRowsetName, strRealRowsetName);
+				strUpdate = RepRowset.ReplaceRowsetName(strUpdate, strRowsetName, strRealRowsetName);
+				strDelete = RepRowset.ReplaceRowsetName(strDelete, strRowsetName, strRealRowsetName);
 				// Assumes every ancestor is also a RowsetTreeDefNode; any other parent type makes
 				// this cast throw.
 				parent = (DalteRia.RowsetTreeDefNode)parent.Parent;
 			} while (parent != null);
-			// Writes the replaced text back into the node, so the change outlives this view and a
-			// second call runs over already replaced text.
-			node.SelectSqlCommand = strSelect;
-			node.InsertSqlCommand = strInsert;
-			node.UpdateSqlCommand = strUpdate;
-			node.DeleteSqlCommand = strDelete;
 		}
 
 		private static bool m_bInit = false;
