@@ -236,9 +236,10 @@ namespace sollazo
                     if ( String.Compare(rStbForeignKeyColumn.fldCOLNAME.GetValue(j, false), strColumnName, true ) == 0 )
                     {
                         // On n'ajoute pas de doublon
-                        lstTableColumn.Add(rStbForeignKey.fldRELTABLENAME.Value);
+                        if (!lstTableColumn.Contains(rStbForeignKey.fldRELTABLENAME.Value))
+                            lstTableColumn.Add(rStbForeignKey.fldRELTABLENAME.Value);
                         // Stopping at the first match adds a key's table only once per key; two
-                        // keys pointing to the same table still add it twice.
+                        // keys pointing to the same table add it only once.
                         break;
                     }
                 }
