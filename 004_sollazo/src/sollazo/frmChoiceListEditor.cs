@@ -73,7 +73,7 @@ namespace sollazo
             this.m_bAllowCarriageReturn = false;
             this.m_fldChoiceListContent = fldChoiceList;
             this.m_app = fldChoiceList.Application;
-            this.m_eChoiceType = ChoiceType.CT_GRILLE;
+            this.m_eChoiceType = eChoiceType;
             ConfigHelper = configHelper;
             InitializeComponent();
 
