@@ -368,6 +368,7 @@ namespace sollazo
 				else
 				{
 					tvColumnList.Tag = null;
+					tvColumnList.Nodes.Clear();
 				}
 			}
 		}
@@ -426,6 +427,10 @@ namespace sollazo
 				TreeNode[] array2 = array;
 				foreach (TreeNode nodeChild in array2)
 				{
+					if (nodeChild.Parent == null)
+					{
+						continue;
+					}
 					nodeChild.Checked = bSelected;
 					CheckedFatherNode(nodeChild);
 				}
@@ -473,11 +478,11 @@ namespace sollazo
 		{
 			bool @checked = nodeSrc.Checked;
 			// Find matches on Name, which is set to the column text, so the same column under
-			// several tables is kept in step.
+			// several tables is kept in step; a table node of that name is skipped.
 			TreeNode[] array = tvColumnList.Nodes.Find(nodeSrc.Text, searchAllChildren: true);
 			foreach (TreeNode treeNode in array)
 			{
-				if (treeNode != nodeSrc)
+				if (treeNode != nodeSrc && treeNode.Parent != null)
 				{
 					treeNode.Checked = @checked;
 					CheckedFatherNode(treeNode);
