@@ -133,6 +133,8 @@ namespace misavia
                     m_editorFactory = null;
 				}
 
+				WizCallback.WizardClosing -= OnWizardClosing;
+
 				if(components != null)
 				{
 					components.Dispose();
