@@ -1814,7 +1814,7 @@ namespace misavia
 						}
 						case RepColumn.ColTypeE.CT_OBJECT:
 						{
-							bOk = (eQuType == FieldType.BLOB);
+							bOk = ((eQuType == FieldType.BLOB) || (eQuType == FieldType.XMLTABLE));
 							break;
 						}
 						case RepColumn.ColTypeE.CT_DATE:

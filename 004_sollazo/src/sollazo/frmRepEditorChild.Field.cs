@@ -373,8 +373,8 @@ namespace sollazo
         protected override void EnforceSecurity()
         {
             base.EnforceSecurity();
-            // Security is enforced unless the system is at hard compatibility with itself.
-            bool bEnforceSecurity = !(StudioSecurity.GetSectionCompatbility(GetSystemFromEditor(), GetSystemFromEditor()) == sdProtec.CompatibilityLevelE.COMPATIBILITY_LEVEL_HARD); 
+            // Security is enforced unless the system is at hard compatibility with its section.
+            bool bEnforceSecurity = !(StudioSecurity.GetSectionCompatbility(GetSystemFromEditor(), GetSectionFromEditor()) == sdProtec.CompatibilityLevelE.COMPATIBILITY_LEVEL_HARD); 
             // The SQL command choice can be selected only when updates are allowed, a line exists
             // and security is enforced.
             fldLISTSQLNAME.FieldDef.IsSelectable = 
@@ -925,7 +925,7 @@ namespace sollazo
                                 qutype == FieldType.Duration || qutype == FieldType.Alpha || qutype == FieldType.IdentifierLink || qutype == FieldType.DateInline || qutype == FieldType.Color);
                             break;
                         case RepColumn.ColTypeE.CT_OBJECT:
-                            bRetVal = (qutype == FieldType.Html);
+                            bRetVal = (qutype == FieldType.Html || qutype == FieldType.FieldType_Memo);
                             break;
                         case RepColumn.ColTypeE.CT_DATE:
                             bRetVal = (qutype == FieldType.FieldType_Date);
