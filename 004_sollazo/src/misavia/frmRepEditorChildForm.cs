@@ -680,14 +680,15 @@ namespace misavia
 		{
 			if (!e.Cancel)
 			{
-				// The selected list value is parsed as an integer language code.
-				int iLang = int.Parse(fldLANGLIST.FieldDef.Value);
+				// The selected list value, when there is one, is parsed as an integer language code.
+				bool bHasLang = !fldLANGLIST.FieldDef.IsNull;
+				int iLang = bHasLang ? int.Parse(fldLANGLIST.FieldDef.Value) : 0;
 
 				switch(e.Cmd)
 				{
 					case sdToolbarCmd.TBCMD_COPY:
 					{
-						if (fldLANGLIST.Tag != null)
+						if (fldLANGLIST.Tag != null && bHasLang)
 						{
 							// Tag is not cleared. A later copy with no selected language reuses
 							// the last source.
@@ -697,7 +698,8 @@ namespace misavia
 					}
 					case sdToolbarCmd.TBCMD_DELLINE:
 					{
-						DeleteFormFld(iLang);
+						if (bHasLang)
+							DeleteFormFld(iLang);
 						// After the current language is deleted there is no text left to edit in
 						// it.
 						butEditForm.Enabled = false;

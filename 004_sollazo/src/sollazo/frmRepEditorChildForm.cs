@@ -567,12 +567,13 @@ namespace sollazo
 			if (!e.Cancel)
 			{
 				// Is this a dirty
-				int iLang = int.Parse(this.fldLANGLIST.FieldDef.Value);
+				bool bHasLang = !this.fldLANGLIST.FieldDef.IsNull;
+				int iLang = bHasLang ? int.Parse(this.fldLANGLIST.FieldDef.Value) : 0;
 				switch (e.Cmd)
 				{
 					case sdToolbarCmd.sdDUPLICATE_LINE:	// Case #14138
 						// Duplicate fields from src to target
-						if (this.fldLANGLIST.Tag != null)
+						if (this.fldLANGLIST.Tag != null && bHasLang)
 						{
 							// Tag holds the source language saved by OnLangBeforeExecuteCmd; when
 							// it is null nothing was captured and no field texts are copied.
@@ -584,7 +585,8 @@ namespace sollazo
 						break;
 					case sdToolbarCmd.FilterReference:
 						// delete all fields
-						DeleteFormFld(iLang);
+						if (bHasLang)
+							DeleteFormFld(iLang);
 						butEditForm.Enabled = false;
 						break;
 				}
@@ -680,6 +682,8 @@ namespace sollazo
 
 			// A question line is kept only if some language's control rowset still refers to its
 			// QUNAME with a line that is not deleted; the inner loop stops at the first match.
+			rs.SaveLinePos();
+			rsForm.SaveLinePos();
 			for (int i = 0; i < rs.LineCount; i++)
 			{
 				rs.SelectLine(i, true, false);		// fields
@@ -709,6 +713,8 @@ namespace sollazo
 					rs.DeleteLine();
 				}
 			}
+			rsForm.RestoreLinePos(true);
+			rs.RestoreLinePos(true);
 		}
 
 		//====================================================
