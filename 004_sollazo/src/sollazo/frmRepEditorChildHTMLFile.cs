@@ -96,7 +96,6 @@ namespace sollazo
 			//
 			InitializeComponent();
 			m_htmlFile = (RepHtmlFile)(RowsetTree);
-			InitSystemToolbarv(tbField.Items);
 			m_bGlobalSetting = false;
 		
 			if(m_app != null)
@@ -119,6 +118,7 @@ namespace sollazo
 				listViewAssignment.RowsetDef = scNode.RowsetDef;
 			}
 
+			InitSystemToolbarv(tbField.Items);
 			if(m_bGlobalSetting)
 			{
 				tabUDA.Controls.Remove(tabSource);
@@ -1119,7 +1119,7 @@ namespace sollazo
 		void UpdateListViewv()
 		{
 			Rowset rs = listViewAssignment.Rowset;
-			if(rs != null && rs.CurrentLine!=0)
+			if(rs != null && rs.CurrentLine!=-1)
 			{
 				FieldDef scFDGrpNameC = rs.RowsetDef.FieldDefs["HTMLFORMNAME"];
 				FieldDef scFDFldNameC = rs.RowsetDef.FieldDefs["HTMLCTLNAME"];
@@ -1239,8 +1239,8 @@ namespace sollazo
 				{
 					FieldDefs scRowsetFields = rs.RowsetDef.FieldDefs;
 					FieldDef scNameC = scRowsetFields["HTMLFILENAMEUC"];
-					// The upper-case name is copied from the typed name without conversion here.
-					scNameC.Value = scRowsetFields["HTMLFILENAME"].Value;
+					// The upper-case name is copied from the typed name, converted to upper case.
+					scNameC.Value = scRowsetFields["HTMLFILENAME"].Value.ToUpper();
 				}
 			}
 			return ret;
