@@ -329,9 +329,12 @@ namespace sollazo
 			//
 			this.fldSECTFULLPATH.FieldDef.ReadChoiceList();
 
-			// With no paths the chain stops here, and the module and page lists are not reloaded.
+			// With no paths the module and page lists are still reloaded, so they drop the previous entries.
 			if (this.fldSECTFULLPATH.FieldDef.ChoiceList.Count == 0)
+			{
+				this.fldSECTFULLPATH_SelectedIndexChanged(this, EventArgs.Empty);
 				return;
+			}
 
 			//
 			// Determina l'indice della prima scelta disponibile... (Se la card è da rimpiazzare, quella di destinazione).
@@ -350,7 +353,10 @@ namespace sollazo
 			this.fldMODNAME.FieldDef.ReadChoiceList();
 
 			if (this.fldMODNAME.FieldDef.ChoiceList.Count == 0)
+			{
+				this.fldMODNAME_SelectedIndexChanged(this, EventArgs.Empty);
 				return;
+			}
 
 			//
 			// Determina l'indice della prima scelta disponibile... (Se la card è da rimpiazzare, quella di destinazione).
