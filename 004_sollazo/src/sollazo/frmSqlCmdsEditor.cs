@@ -308,8 +308,8 @@ namespace sollazo {
                             string[] fldJoin = fieldsArr[i1].Split(';');
                             if (fldJoin.Length != 2)
                                 throw new ApplicationException("Invalid join field formatting.");
-                            res = ((fldJoin[0] == joinDef.JoinColumns[i1].JoinTableColumn) &&
-                                  (fldJoin[1] == joinDef.JoinColumns[i1].SourceTableColumn));
+                            res = ((fldJoin[0] == joinDef.JoinColumns[i1].SourceTableColumn) &&
+                                  (fldJoin[1] == joinDef.JoinColumns[i1].JoinTableColumn));
                             ++i1;
                         } while (i1 < fieldsArr.Length && !res);
                         if (res) {
@@ -1618,6 +1618,9 @@ namespace sollazo {
                 // The new row is filtered out and the rest sorted by index, so the block is moved
                 // in grid order whatever order the user selected it in.
                 List<DataGridViewRow> lstSortedRow = selectedRow.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).OrderBy(row => row.Index).ToList();
+                selectedRowCount = lstSortedRow.Count;
+                if (selectedRowCount == 0)
+                    return;
                 DataGridViewRow firstElemSelectedRow = lstSortedRow[0];
                 // The last real row sits at maxRow - 2 because the new row is last. An up move
                 // needs the first selected row above index 0, and a down move needs the last
