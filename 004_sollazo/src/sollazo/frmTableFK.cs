@@ -377,10 +377,10 @@ namespace sollazo
 							m_rsTableFK.SelectLine(i, false, false);
 							if (m_rsTableFK.LineState != LineState.LineStateDeleted)
 							{
-								// The compare is case-sensitive and both sides are trimmed, so
+								// The compare ignores case and both sides are trimmed, so
 								// names that differ only in case or in edge spaces are judged
-								// differently.
-								if (String.Compare(sName, fldFKNAMECASE.FieldDef.Value.Trim()) == 0)
+								// the same.
+								if (String.Compare(sName, fldFKNAMECASE.FieldDef.Value.Trim(), true) == 0)
 								{
 									sErrMsg = m_app.GetAtomText("FK_NAME_NOT_UNIQUE", AtomType.ErrorMessage);
 									fldFKNAMECASE.Select();
