@@ -37,7 +37,7 @@ namespace sollazo
             // name. A hit means the item still has children, so the delete is refused. The three
             // out values are not needed, so they all share one variable.
             if (SCUtil.FindComponent(Application, rsMenuItem.fldAPPSYSTNAME.Value, rsMenuItem.fldSECTFULLPATH.Value, rsMenuItem.fldMODNAME.Value, String.Format(" AND {0}.MITEMFATHER = '{1}'", rsMenuItem.RowsetDef.TableName,
-                rsMenuItem.fldMITEMNAME.Value), rsMenuItem.RowsetDef.TableName, out tmp, out tmp, out tmp))
+                rsMenuItem.fldMITEMNAME.Value.Replace("'", "''")), rsMenuItem.RowsetDef.TableName, out tmp, out tmp, out tmp))
             {
                 // The error goes into both the application error list and the validation info, so
                 // it shows wherever either one is read.
@@ -798,9 +798,8 @@ namespace sollazo
                     // Each parent is subscribed once, when its first control is queued.
                     ctrlParent.VisibleChanged += new EventHandler(ctrlParentVisibleChanged);
                 }
-                // A control can be queued only once per parent until the parent is shown or the
-                // queue is flushed, because Dictionary.Add throws on a repeated key.
-                dicCtrls.Add(ctrl, bShow);
+                // A control queued again under the same parent keeps only its latest state.
+                dicCtrls[ctrl] = bShow;
             }
         }
 
@@ -1045,7 +1044,7 @@ namespace sollazo
             {
                 ApplyActionsToRowset(rst.RootRowset, false);
             }
-            else
+            else if (rst != null)
             {
                 ApplyActionsToNode(rst.RootRowset.Node, false);
             }
@@ -1062,7 +1061,7 @@ namespace sollazo
             {
                 ApplyActionsToRowset(rst.RootRowset, true);
             }
-            else
+            else if (rst != null)
             {
                 ApplyActionsToNode(rst.RootRowset.Node, true);
             }
