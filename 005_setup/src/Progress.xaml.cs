@@ -66,8 +66,9 @@ namespace setup
         static internal void StopProgress()
         {
             m_bWaiting = false;
-            // Assumes a Progress page has already been created.
-            m_progressCurrent.Dispatcher.Invoke(new Action(()=>{ m_progressCurrent.SetWaitingState(false); }));
+            // A page created later sees m_bWaiting as false, so only an existing page needs updating.
+            if (m_progressCurrent != null)
+                m_progressCurrent.Dispatcher.Invoke(new Action(()=>{ m_progressCurrent.SetWaitingState(false); }));
             
         }
 
