@@ -463,11 +463,12 @@ namespace setup
                     string strErrorMsg;
                     string strOutMsg;
 
-                    // The output is read only after the exit. A tool that fills the redirected
-                    // pipe buffers would block before exiting and never finish.
-                    process.WaitForExit();
-                    strErrorMsg = process.StandardError.ReadToEnd();
+                    // Standard error is drained on a separate task while standard output is read,
+                    // so neither redirected pipe can fill and block the tool before it exits.
+                    var errorTask = System.Threading.Tasks.Task.Factory.StartNew(() => process.StandardError.ReadToEnd());
                     strOutMsg = process.StandardOutput.ReadToEnd();
+                    process.WaitForExit();
+                    strErrorMsg = errorTask.Result;
                     nCode = process.ExitCode;
                     // A Linux exit status keeps the low 8 bits of a code (VSIXInstaller's 1001 comes
                     // as 233): a tool's code that does not fit is then the last line it writes to
