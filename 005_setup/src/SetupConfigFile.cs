@@ -80,11 +80,8 @@ namespace setup
                         bSuccess = true;
                         if (addInSetup != null)
                         {
-                            // The sections are looked for under the first child node of the
-                            // document. An XML declaration or a comment placed before the root
-                            // element would be that first node, and the sections would then not be
-                            // found.
-                            XmlNode nodeAddInInfo = Utility.FindNode(xmlDoc.ChildNodes[0].ChildNodes, "AddInInfo");
+                            // The sections are looked for under the root element of the document.
+                            XmlNode nodeAddInInfo = Utility.FindNode(xmlDoc.DocumentElement.ChildNodes, "AddInInfo");
                             if (nodeAddInInfo != null)
                             {
                                 SetupAddIn.AddInInfo[] addInInfos = addInSetup.ParseAddInXmlDoc(nodeAddInInfo, strErrorPrefix);
@@ -102,7 +99,7 @@ namespace setup
                         }
                         if (tbSetup != null)
                         {
-                            XmlNode nodeToolboxInfo = Utility.FindNode(xmlDoc.ChildNodes[0].ChildNodes, "ToolboxInfo");
+                            XmlNode nodeToolboxInfo = Utility.FindNode(xmlDoc.DocumentElement.ChildNodes, "ToolboxInfo");
                             if (nodeToolboxInfo != null)
                             {
                                 SetupToolbox.ToolboxInfo[] toolboxInfos = tbSetup.ParseToolboxXmlDoc(nodeToolboxInfo, strErrorPrefix);
@@ -124,7 +121,7 @@ namespace setup
                         // returns false.
                         if (bSuccess && visSetup != null)
                         {
-                            XmlNode nodeVisualizerInfo = Utility.FindNode(xmlDoc.ChildNodes[0].ChildNodes, "VisualizerInfo");
+                            XmlNode nodeVisualizerInfo = Utility.FindNode(xmlDoc.DocumentElement.ChildNodes, "VisualizerInfo");
                             if (nodeVisualizerInfo != null)
                             {
                                 SetupVisualizer.VisualizerInfo[] visualizerInfos = visSetup.ParseVisualizerXmlDoc(nodeVisualizerInfo, strErrorPrefix);
@@ -141,7 +138,7 @@ namespace setup
                         }
                         if (bSuccess && wizSetup != null)
                         {
-                            XmlNode nodeWizInfo = Utility.FindNode(xmlDoc.ChildNodes[0].ChildNodes, "WizardInfo");
+                            XmlNode nodeWizInfo = Utility.FindNode(xmlDoc.DocumentElement.ChildNodes, "WizardInfo");
                             if (nodeWizInfo != null)
                             {
                                 SetupWizard.WizardInfo[] wizInfos = wizSetup.ParseWizardXmlDoc(nodeWizInfo, strErrorPrefix);
@@ -160,6 +157,7 @@ namespace setup
                     catch (Exception ex)
                     {
                         Log.LogError("Error parsing XML file '" + strFileName + "' - " + ex.Message);
+                        bSuccess = false;
                     }
                 }
             }
