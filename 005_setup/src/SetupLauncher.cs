@@ -625,9 +625,14 @@ namespace setup
 
             bw.DoWork += doWork;
             // RunWorkerCompleted is also raised when DoWork throws, so the progress display always
-            // stops. The exception itself is not reported here.
+            // stops. The exception is written to the progress display and sets a failure exit code.
             bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(delegate(object s, RunWorkerCompletedEventArgs args)
             {
+                if (args.Error != null)
+                {
+                    Progress.WriteLine("Error - " + args.Error.ToString());
+                    (Application.Current as App).ApplicationExitCode = -1;
+                }
                 Progress.StopProgress();
             });
 
