@@ -479,8 +479,9 @@ namespace setup
             }
             strCmd = String.Format(@"/admin /quiet ""{0}""", strVSIXFileName);
             // When the package is already known to be installed, the first install command is
-            // skipped, so status stays 0 until the retry loop sets it.
+            // skipped, so status holds 1001 (already installed) until the retry loop sets it.
             if (!bIsInstalled) status = ExecuteVSIXCommand(eVersion, strCmd);
+            else status = 1001;
             // If the package is already present, either seen through the setup instance or
             // reported by the command as 1001, it is removed silently and then reinstalled.
             // Reinstalling only happens when that uninstall reports success.
