@@ -587,10 +587,13 @@ namespace setup
                                     {
                                         strPackageID = GetCategoryPackageID(vsInfo.m_eVersion, m_strOnePkgName);
                                         vsIns = VisualStudioSetupHelper.GetSpecificVisualStudioSetupInstance(vsInfo.m_eVersion);
-                                        listPackages = vsIns.Packages;
+                                        listPackages = vsIns != null ? vsIns.Packages : new List<VSSetupPackageReference>();
                                         if (listPackages.Exists(p => p.Id == strPackageID && p.Type.ToLower() == "vsix"))
                                         {
-                                            bSuccess = ExecuteVSIXUninstallPackage(strPackageID, vsInfo.m_eVersion, true);
+                                            if (!ExecuteVSIXUninstallPackage(strPackageID, vsInfo.m_eVersion, true))
+                                            {
+                                                bSuccess = false;
+                                            }
                                         }
                                     }
                                 }
@@ -614,10 +617,13 @@ namespace setup
                                             {
                                                 strPackageID = GetCategoryPackageID(vsInfo.m_eVersion, strCategory);
                                                 vsIns = VisualStudioSetupHelper.GetSpecificVisualStudioSetupInstance(vsInfo.m_eVersion);
-                                                listPackages = vsIns.Packages;
+                                                listPackages = vsIns != null ? vsIns.Packages : new List<VSSetupPackageReference>();
                                                 if (listPackages.Exists(p => p.Id == strPackageID && p.Type.ToLower() == "vsix"))
                                                 {
-                                                    bSuccess = ExecuteVSIXUninstallPackage(strPackageID, vsInfo.m_eVersion, true);
+                                                    if (!ExecuteVSIXUninstallPackage(strPackageID, vsInfo.m_eVersion, true))
+                                                    {
+                                                        bSuccess = false;
+                                                    }
                                                 }
                                             }
                                             // In single-package mode every category is folded into
@@ -751,12 +757,20 @@ namespace setup
                     {
                         foreach (VSIXHandlerV3 package in vixPackageList.Values)
                         {
+                            if (package == null)
+                            {
+                                bSuccess = false;
+                                continue;
+                            }
                             // Close before installing so the archive is complete on disk. Disposal
                             // follows whether or not the install succeeds.
                             using (package)
                             {
                                 package.Close();
-                                bSuccess = ExecuteVSIXInstallPackage(package, vsInfo.m_eVersion);
+                                if (!ExecuteVSIXInstallPackage(package, vsInfo.m_eVersion))
+                                {
+                                    bSuccess = false;
+                                }
                             }
                         }
                     }
@@ -908,7 +922,14 @@ namespace setup
                 vixPackage = vixPackageID[vsVersion];
                 foreach (string strPackageID in vixPackage.Values)
                 {
-                    bSuccess = ExecuteVSIXUninstallPackage(strPackageID, vsVersion, false);
+                    if (!ExecuteVSIXUninstallPackage(strPackageID, vsVersion, false))
+                    {
+                        VSSetupInstance vsIns = VisualStudioSetupHelper.GetSpecificVisualStudioSetupInstance(vsVersion);
+                        if (vsIns != null && vsIns.IsPackageInstalled(strPackageID))
+                        {
+                            bSuccess = false;
+                        }
+                    }
                 }
             }
             return bSuccess;

@@ -626,7 +626,7 @@ namespace setup
                                 // Uninstall an already installed VSIX package
                                 strPackageID = GetCategoryPackageID(vsInfo.m_eVersion, m_strOnePkgName);
                                 VSSetupInstance setupInstance = VisualStudioSetupHelper.GetSpecificVisualStudioSetupInstance(vsInfo.m_eVersion);
-                                List<VSSetupPackageReference> lstPackages = setupInstance.Packages;
+                                List<VSSetupPackageReference> lstPackages = setupInstance != null ? setupInstance.Packages : new List<VSSetupPackageReference>();
                                 if (lstPackages.Exists(p => p.Id == strPackageID && p.Type.ToLower() == "vsix"))
                                     bOk = ExecuteVSIXUninstallPackage(strPackageID, vsInfo.m_eVersion, true/*bSilent*/) && bOk;
                             }
@@ -655,7 +655,7 @@ namespace setup
                                         // Uninstall an already installed VSIX package
                                         strPackageID = GetCategoryPackageID(vsInfo.m_eVersion, strCategory);
                                         VSSetupInstance setupInstance = VisualStudioSetupHelper.GetSpecificVisualStudioSetupInstance(vsInfo.m_eVersion);
-                                        List<VSSetupPackageReference> lstPackages = setupInstance.Packages;
+                                        List<VSSetupPackageReference> lstPackages = setupInstance != null ? setupInstance.Packages : new List<VSSetupPackageReference>();
                                         if (lstPackages.Exists(p => p.Id == strPackageID && p.Type.ToLower() == "vsix"))
                                             bOk = ExecuteVSIXUninstallPackage(strPackageID, vsInfo.m_eVersion, true/*bSilent*/) && bOk;
                                     }
@@ -771,6 +771,12 @@ namespace setup
                 {
                     foreach (VSIXHandlerV3 vsix in dicVSIXInstallersPerVS.Values)
                     {
+                        // A handler whose creation failed (already logged) fails the install.
+                        if (vsix == null)
+                        {
+                            bOk = false;
+                            continue;
+                        }
                         // Close finishes the package file before it is installed. The using block
                         // then disposes the handler.
                         using (vsix)
