@@ -231,7 +231,7 @@ namespace setup
             bool bValid =  IsValidUnblockDir(m_strBasePath, ref iBlockedFile);
 
             Log.LogInfo(String.Format("{0} blocked file(s) found.",iBlockedFile));
-            return bValid;
+            return bValid && iBlockedFile == 0;
         }
 
 

@@ -192,7 +192,7 @@ namespace setup {
             bool fChekInstall = IsValidUnblockDir(m_strBasePath, ref iBlockedFile);
             Log.LogInfo(String.Format("{0} blocked file(s) found.", iBlockedFile));
 
-            return fChekInstall;
+            return fChekInstall && iBlockedFile == 0;
         }
     }
 
