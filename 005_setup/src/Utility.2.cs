@@ -104,6 +104,7 @@ namespace setup
                 catch(Exception)
                 {
                     strError = "Bad value '" + strNodeValue + "' for node '" + strNodeName + "'.";
+                    bReturn = false;
                 }
             }
             return bReturn;
@@ -135,6 +136,7 @@ namespace setup
                 catch (Exception)
                 {
                     strError = "Bad value '" + strNodeValue + "' for node '" + strAttrName + "'.";
+                    bReturn = false;
                 }
             }
             return bReturn;
@@ -202,6 +204,7 @@ namespace setup
                 catch (Exception)
                 {
                     strError = "Bad value '" + strNodeValue + "' for attribute '" + strAttrName + "'.";
+                    bReturn = false;
                 }
             }
             return bReturn;
@@ -231,6 +234,7 @@ namespace setup
                 catch (Exception)
                 {
                     strError = "Bad value '" + strNodeValue + "' for node '" + strAttrName + "'.";
+                    bReturn = false;
                 }
             }
             return bReturn;
@@ -288,9 +292,21 @@ namespace setup
             // Matched by name first, then by directory, so a same-named process started from
             // another folder does not count.
             Process[] arrProcess = Process.GetProcessesByName(strProcessName);
-            Process procExe = arrProcess.FirstOrDefault(p => p.MainModule.FileName.StartsWith(strExeDir));
+            Process procExe = arrProcess.FirstOrDefault(p => IsProcessInDir(p, strExeDir));
             
             return procExe == null;
+        }
+
+        private static Boolean IsProcessInDir(Process p, String strDir)
+        {
+            try
+            {
+                return p.MainModule.FileName.StartsWith(strDir);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         /// <summary>

@@ -106,9 +106,9 @@ namespace setup
                 }
                 catch (Exception)
                 {
-                    // A bad value leaves the default of T and sets the message, yet the method
-                    // still returns true, so callers must check the message as well.
+                    // A bad value leaves the default of T, sets the message and fails.
                     strError = "Bad value '" + strEResult + "' for node '" + strNodeName + "'.";
+                    bRes = false;
                 }
             }
 
@@ -131,9 +131,10 @@ namespace setup
                 }
                 catch (Exception)
                 {
-                    // As with enums, a parse failure sets the message but still returns true with
-                    // false as the value.
+                    // As with enums, a parse failure sets the message and fails with false as
+                    // the value.
                     strError = "Bad value '" + strBoolResult + "' for node '" + strAttrName + "'.";
+                    bRes = false;
                 }
             }
 
@@ -192,6 +193,7 @@ namespace setup
                 catch (Exception)
                 {
                     strError = "Bad value '" + strEResult + "' for attribute '" + strAttrName + "'.";
+                    bRes = false;
                 }
             }
 
@@ -211,6 +213,7 @@ namespace setup
                 catch (Exception)
                 {
                     strError = "Bad value '" + strBoolResult + "' for node '" + strAttrName + "'.";
+                    bRes = false;
                 }
             }
 
