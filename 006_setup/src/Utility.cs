@@ -283,7 +283,12 @@ namespace setup
 
             Process[] processes = Process.GetProcessesByName(strExeName);
             // we don't consider the process with the same exe name in another dir as a blocking one
-            bExeRunning = processes.FirstOrDefault(p => p.MainModule.FileName.StartsWith(strExeDir)) != null; 
+            bExeRunning = processes.FirstOrDefault(p =>
+            {
+                // a process whose path cannot be read (other bitness, access denied, exited) is not counted
+                try { return p.MainModule.FileName.StartsWith(strExeDir); }
+                catch (Exception) { return false; }
+            }) != null; 
 
             return !bExeRunning;
         }
