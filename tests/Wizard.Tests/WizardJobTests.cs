@@ -8,6 +8,8 @@ using DalteRia.Wizard;
 using DalteRia.Toolkit.Remoting.Edmx;
 using DalteRia.Wizard.Example;
 using DalteRia.Wizard.Generator.Helper;
+using DalteRia.Wizard.Generator.Info;
+using DalteRia.Wizard.UI.Steps;
 using Xunit;
 
 namespace Wizard.Tests
@@ -123,6 +125,21 @@ namespace Wizard.Tests
             WizardFixture.Exec(project, "DalteRia.Wizard.VSNetConnector.VSAddinTI.UpdateTypedInstances800", "Proj/Models");
 
             Assert.Equal(strTyped, File.ReadAllText(strFile));
+        }
+
+        [Fact]
+        public void TypedInstanceNamesClashAsTheLanguageCompares()
+        {
+            DalteRia.Application app = Utility.GetApplication("SOLLAZO", "MISAVIA", WizardFixture.ConnectionName, "", "$SUPERUSER", "", DalteRia.LanguageCode.LangEnglishAmericanAnsi, false);
+            // The tree TableByColumn and its rowset TABLEBYCOLUMN: one name in Visual Basic, two in C#.
+            InfoTI tiInfo = new InfoTI();
+            tiInfo.RowsetTreeDefList.Add("TableByColumn");
+            TypedInstanceNameClash csharp = new TypedInstanceNameClash(Language.CSharp, tiInfo);
+            TypedInstanceNameClash vb = new TypedInstanceNameClash(Language.VBasic, tiInfo);
+
+            Assert.False(csharp.IsNameClash(app));
+            Assert.True(vb.IsNameClash(app));
+            Assert.Equal(new[] { "BaseTABLEBYCOLUMN" }, vb.ErrorList.Select(e => e.SourceName));
         }
 
         [Fact]
