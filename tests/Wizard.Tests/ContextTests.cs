@@ -39,6 +39,27 @@ namespace Wizard.Tests
         }
 
         [Fact]
+        public void EditorAndReportWithoutRootAreReadBackWithTheEntriesAfterThem()
+        {
+            ContextDictionary context = new ContextDictionary();
+            context.Add(ContextDicEntryName.EditorInfoEntry, new InfoEditor());
+            context.Add(ContextDicEntryName.ReportInfoEntry, new InfoReport());
+            context.Add(ContextDicEntryName.ReplacingModeEntry, ReplacingMode.NoReplace);
+            string strFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".wdx");
+            // As the wizard's "save context" writes it.
+            StringBuilder sb = new StringBuilder();
+            using (XmlWriter writer = XmlWriter.Create(sb, new XmlWriterSettings() { Indent = true, NewLineHandling = NewLineHandling.Entitize }))
+                new XmlSerializer(typeof(ContextDictionary)).Serialize(writer, context);
+            File.WriteAllText(strFile, sb.ToString());
+
+            ContextDictionary read = ContextDictionary.LoadFromFile(strFile);
+
+            Assert.Null(((InfoEditor)read[ContextDicEntryName.EditorInfoEntry]).RootNodeInfo);
+            Assert.Null(((InfoReport)read[ContextDicEntryName.ReportInfoEntry]).RootNodeInfo);
+            Assert.Equal(ReplacingMode.NoReplace, read[ContextDicEntryName.ReplacingModeEntry]);
+        }
+
+        [Fact]
         public void TranslationsMergeByItem()
         {
             string[] arrMerged = ControlTextTranslatorBase.MergeTranslations(new[] { "lblA.Text=A", "lblB.Text=B", "" }, new[] { "lblB.Text=Other B", "msg=one\\ntwo" }, true);
