@@ -58,6 +58,16 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void NumberTooLargeForItsFieldIsOneError()
+        {
+            HttpClient client = m_site.NewClient();
+            // the search form opened with the box's value, then posted with it
+            client.Get("/Orders/DirectSearch/ORDERS/ORDERNO/?strValue=99999999999999999999");
+            Assert.Equal("DalteRia_Mvc_ProcessAjaxCallResults({\"FieldErrors\":[{\"Key\":\"ORDERS_ORDERNO\",\"Value\":\"Error: Order: Invalid value\"}]})",
+                client.Post("/Orders/DirectSearch/ORDERS/ORDERNO", "ORDERNO_op", "EQ", "ORDERS_ORDERNO", "99999999999999999999").Text());
+        }
+
+        [Fact]
         public void PagingFollowsTheCurrentLine()
         {
             HttpClient client = m_site.NewClient();
