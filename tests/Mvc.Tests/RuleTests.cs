@@ -68,6 +68,15 @@ namespace Mvc.Tests
         }
 
         [Fact]
+        public void RefusedChangeStopsTheSave()
+        {
+            // the key of a stored order cannot change: the name posted after it is not saved either
+            Assert.Contains("Error: Order: The key cannot change", m_site.NewClient().Post("/Orders/Edit/ORDERS/9", "ORDERS_ORDERNO", "90",
+                "ORDERS_CUSTNAME", "Hazel Farms", "DalteRiaSaveID", "Save").Text());
+            Assert.Contains("value=\"Hazel Farm\"", m_site.NewClient().Get("/Orders/Edit/ORDERS/9"));
+        }
+
+        [Fact]
         public void PagingFollowsTheCurrentLine()
         {
             HttpClient client = m_site.NewClient();
