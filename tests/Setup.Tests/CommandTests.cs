@@ -225,7 +225,7 @@ namespace Setup.Tests
         }
 
         [Fact]
-        public void CheckBlockedFilesCountsThemWithoutFailing()
+        public void CheckBlockedFilesCountsThemAndFails()
         {
             var run = new SetupRun();
             File.WriteAllText(Path.Combine(run.BasePath, "bin", "sdnet", "v40", "public", "DalteRia.dll:Zone.Identifier"), "[ZoneTransfer]\r\nZoneId=3\r\n");
@@ -235,7 +235,7 @@ namespace Setup.Tests
             Assert.Contains("Info - Checking installation...", run.Output);
             Assert.Contains("DalteRia.dll' is blocked.", run.Output);
             Assert.Contains("Info - 1 blocked file(s) found.", run.Output);
-            Assert.Equal(0, run.ExitCode);
+            Assert.Equal(1, run.ExitCode);
         }
 
         [Fact]

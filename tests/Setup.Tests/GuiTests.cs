@@ -103,11 +103,11 @@ namespace Setup.Tests
         }
 
         [Fact]
-        public void CheckBlockedFilesReportsThemWithoutFailing()
+        public void CheckBlockedFilesReportsThemAndFails()
         {
             File.WriteAllText(Path.Combine(m_install.BasePath, "bin", "sdnet", "v40", "public", "DalteRia.dll:Zone.Identifier"), "[ZoneTransfer]\r\nZoneId=3\r\n");
 
-            Assert.True(Run(NewViewModel(UI.SetupBase.VSVersionList.VS2015), "VerifyBlocked"));
+            Assert.False(Run(NewViewModel(UI.SetupBase.VSVersionList.VS2015), "VerifyBlocked"));
             Assert.Contains("Info - 1 blocked file(s) found.", Log());
         }
 
