@@ -16,6 +16,7 @@ namespace Setup.Tests
         [InlineData("<Setup><AddInInfo>", "Error parsing XML file")]
         [InlineData("<Setup><AddInInfo><AddIn SupportedVersion=\"VS2015\" UninstallOnly=\"false\" /></AddInInfo></Setup>", "Unable to find attribute 'FileName'.")]
         [InlineData("<Setup><WizardInfo><Wizard WizardFileName=\"W.zip\" SupportedVersion=\"VS2015\" RegistryFileNames=\"a.reg\" UninstallOnly=\"false\" Languages=\"CSharp\" WizardType=\"Project\" /></WizardInfo></Setup>", "Bad RegistryFileNames specification.")]
+        [InlineData("<Setup><AddInInfo><AddIn FileName=\"A.vsix\" SupportedVersion=\"VS2022\" UninstallOnly=\"false\" /></AddInInfo></Setup>", "Bad value 'VS2022' for attribute 'SupportedVersion'.")]
         public void ConfigurationErrorsStopEveryCommand(string strConfig, string strMessage)
         {
             var run = new SetupRun();
