@@ -34,6 +34,19 @@ namespace Setup.Tests
         }
 
         [Fact]
+        public void ConfigurationMayStartWithAnXmlDeclaration()
+        {
+            var run = new SetupRun();
+            string strFile = Path.Combine(run.BasePath, "bin", "sdnet", "DalteRia.setup");
+            File.WriteAllText(strFile, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n" + File.ReadAllText(strFile));
+
+            run.Run("-c", "-tVS2015");
+
+            Assert.Contains("Info - Toolbox cache of VS2015 emptied.", run.Output);
+            Assert.Equal(0, run.ExitCode);
+        }
+
+        [Fact]
         public void InstalledVersionsAreFoundInTheRegistryAndTheSetupInstances()
         {
             SetupRun run = new SetupRun().Run("-c");
