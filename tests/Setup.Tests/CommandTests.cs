@@ -131,6 +131,19 @@ namespace Setup.Tests
         }
 
         [Fact]
+        public void MissingTemplatePackageFailsTheInstallWithoutStoppingIt()
+        {
+            var run = new SetupRun();
+            File.Delete(Path.Combine(run.BasePath, "Wizards", "VSInstallFiles", "Zip", "DalteRiaTemplate.vsix"));
+
+            run.Run("-i", "-oW", "-tVS2019");
+            Assert.Contains("Cannot register template", run.Output);
+            Assert.Contains("At least one step failed.", run.Output);
+            Assert.Equal(1, run.ExitCode);
+            run.Run("-u", "-oW", "-tVS2019");
+        }
+
+        [Fact]
         public void InstallAndUninstallToolbox()
         {
             string strKey = @"HKEY_LOCAL_MACHINE\SOFTWARE\Wow6432Node\Microsoft\.NETFramework\v4.0.30319\AssemblyFoldersEx\Rep++studio V08.30.000";
