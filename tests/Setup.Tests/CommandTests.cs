@@ -144,6 +144,18 @@ namespace Setup.Tests
         }
 
         [Fact]
+        public void WizardsForAVersionWithoutSetupInstanceDoNotStopTheInstall()
+        {
+            var run = new SetupRun();
+            string strFile = Path.Combine(run.BasePath, "bin", "sdnet", "DalteRia.setup");
+            File.WriteAllText(strFile, File.ReadAllText(strFile).Replace("VS2013, VS2017", "VS2013, VS2015, VS2017"));
+
+            run.Run("-i", "-oW", "-tVS2015");
+            Assert.Contains("Info - VS2015: The new wizards have been registred", run.Output);
+            run.Run("-u", "-oW", "-tVS2015");
+        }
+
+        [Fact]
         public void InstallAndUninstallToolbox()
         {
             string strKey = @"HKEY_LOCAL_MACHINE\SOFTWARE\Wow6432Node\Microsoft\.NETFramework\v4.0.30319\AssemblyFoldersEx\Rep++studio V08.30.000";
