@@ -176,6 +176,27 @@ namespace Studio.Tests
         }
 
         [Fact]
+        public void AColumnGoneFromTheCatalogIsDeletedFromItsTableAndTheTableSaved()
+        {
+            RepEditorSession.Run(false, s =>
+            {
+                s.Exec("INSERT INTO SYSTCOL (APPSYSTNAME, SECTFULLPATH, COLNAME, COLNAMECASE, COLTYPE, COLMAXSIZE) VALUES ('SOLLAZO', '$ROOT.', 'TMPCOL', 'TMPCOL', 1, 10)");
+                NewTable(s, "Orders", "APPSYSTNAME", "TMPCOL");
+                s.Command("ItemSave");
+                // the column leaves the catalog; its line in the table is deleted and the table saved
+                s.Exec("DELETE FROM SYSTCOL WHERE COLNAME='TMPCOL'");
+                DalteRia.Framework.Window.RowsetTreeDefNodeToolbar bar = s.Find<DalteRia.Framework.Window.RowsetTreeDefNodeToolbar>(s.Editor, "tbTableColumn");
+                ClickToolButton(bar, "butFirst");
+                ClickToolButton(bar, "butNext");
+                Assert.Equal("TMPCOL", bar.RowsetTreeDefNodeHandler.Rowset.Fields["COLNAME"].Value);
+                ClickToolButton(bar, "butDelete");
+                s.Command("ItemSave");
+                Assert.False(s.Child.IsDirtyB(), string.Join(" | ", s.Dialogs));
+                Assert.Equal("APPSYSTNAME", s.ReadColumn("SELECT GROUP_CONCAT(COLNAME) FROM SYSTTABLECOL WHERE TABLENAME='ORDERS'"));
+            });
+        }
+
+        [Fact]
         public void ATablesPrimaryKeyAndForeignKeyAreMadeInTheirDialogs()
         {
             RepEditorSession.Run(false, s =>
