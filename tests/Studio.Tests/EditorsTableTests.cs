@@ -293,6 +293,23 @@ namespace Studio.Tests
         }
     
         [Fact]
+        public void ATableMovedToASystemWithoutItsColumnsStaysAsItWas()
+        {
+            RepEditorSession.Run(false, s =>
+            {
+                s.Exec("INSERT INTO SYSTSYST (APPSYSTNAME, APPSYSTNAMECASE, SYSTLANGUE) VALUES ('OTHER', 'OTHER', 2)");
+                s.Exec("INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME) VALUES ('OTHER', 'OTHER.', 'OTHER')");
+                NewTable(s, "Orders", "APPSYSTNAME");
+                s.Command("ItemSave");
+                // dropped on the other system's section (as the tree's drop gives it): its catalog lacks the column
+                sollazo.BusinessObjets.StudioTypedRowsetTreeBase table = (sollazo.BusinessObjets.StudioTypedRowsetTreeBase)s.Child.RowsetTree;
+                Assert.False(table.Move(new[] { new[] { "APPSYSTNAME", "OTHER" }, new[] { "SECTFULLPATH", "OTHER." } }));
+                Assert.Equal("1 SOLLAZO", table.RootRowset.LineCount + " " + table.RootRowset.Fields["APPSYSTNAME"].Value);
+                Assert.False(s.Child.IsDirtyB());
+            });
+        }
+
+        [Fact]
         public void ATableOfAnotherSystemIsCopiedFromWithItsColumns()
         {
             RepEditorSession.Run(false, s =>
