@@ -504,6 +504,8 @@ namespace Studio.Tests
             "SELECT COUNT(*) FROM APPSTR WHERE STRNAME='CHOICESYSTEMLIST'")]
         [InlineData("LISTVIEWMESSAGE", "LANGUAGES", "UPDATE SYSTQUESTTXT SET ANSCHOICE='@LANGUAGES' WHERE QUNAME='LANGUE'", "txtIntegrityMessageUsedByFields", "$ROOT. - LANGUE - 2",
             "SELECT COUNT(*) FROM APPSTR WHERE STRNAME='LANGUAGES'")]
+        [InlineData("LISTVIEWMESSAGE", "Version", "UPDATE SYSTQUESTTXT SET ANSCHOICE='@Version' WHERE QUNAME='LANGUE'", "txtIntegrityMessageUsedByFields", "$ROOT. - LANGUE - 2",
+            "SELECT COUNT(*) FROM APPSTR WHERE STRNAME='Version'")]
         public void AnAtomStillInUseIsNotDeleted(string strList, string strItem, string strUse, string strMessage, string strUser, string strCount)
         {
             RepEditorSession.Run(true, s => DeleteIsRefused(s, strList, strItem, strUse, strMessage, strUser, strCount));
