@@ -160,6 +160,42 @@ namespace Tools.Tests
             }
         }
 
+        [Fact]
+        public void AProgramDeltaComparesThePublicModulesItsPublicModulesInclude()
+        {
+            using (Repository rep1 = new Repository())
+            {
+                // One repository compared with itself: MISAVIA includes PUB1, which includes PUB2.
+                Connection cnx = rep1.App.Connections.Open(rep1.ConnectionName);
+                string[] arrInc = { "MISAVIA", "PUB1", "PUB1", "PUB2" };
+                for (int i = 0; i < arrInc.Length; i += 2)
+                {
+                    Exec(cnx, "INSERT INTO SYSTMODULE (APPSYSTNAME, MODNAME, SECTFULLPATH, MODTYPE) VALUES (:S, :M, :P, 1)", ":S", "SOLLAZO", ":M", arrInc[i + 1], ":P", "$ROOT.");
+                    Exec(cnx, "INSERT INTO SYSTMODULELST (APPSYSTNAME, MODNAME, SEQNO, SECTFULLPATH, INCSYSTNAME, INCSECTFULLPATH, INCMODNAME) VALUES (:S, :M, 1, :P, :S, :P, :I)",
+                        ":S", "SOLLAZO", ":M", arrInc[i], ":P", "$ROOT.", ":I", arrInc[i + 1]);
+                }
+                cnx.Close();
+                Assert.Equal(0, rep1.Login());
+
+                using (RepDeltaObject delta = new RepDeltaObject(rep1.App.RowsetTreeDefs["DELTA"], false))
+                {
+                    RowsetTreeDefNode nodeSection = delta.Source1RowsetTreeDef.FindNode("DeltaSection");
+                    RowsetTreeDefNode nodeProgram = delta.Source1RowsetTreeDef.FindNode("DeltaProgram");
+                    foreach (RowsetTree tree in new[] { delta.Source1RowsetTree, delta.Source2RowsetTree })
+                    {
+                        tree.RootRowset.Fields["APPSYSTNAME"].Value = "SOLLAZO";
+                        tree.RootRowset.ChildRowsets[nodeSection.ChildId].Fields["SECTFULLPATH"].Value = "$ROOT.";
+                        tree.RootRowset.ChildRowsets[nodeSection.ChildId].ChildRowsets[nodeProgram.ChildId].Fields["APPNAME"].Value = "MISAVIA";
+                        rsSectionModule(tree, nodeSection, delta.Source1RowsetTreeDef.FindNode("DeltaModule")).Fields["APPSYSTNAME"].Value = "SOLLAZO";
+                    }
+                    delta.ThingToCompare = (RepDeltaObject.ThingToCompareE)0x3FFFFF;
+                    int iDiffCount;
+                    Assert.Equal(1, delta.FindDelta(nodeProgram, out iDiffCount));
+                    Assert.Equal(0, iDiffCount);
+                }
+            }
+        }
+
         private static Rowset rsSectionModule(RowsetTree tree, RowsetTreeDefNode nodeSection, RowsetTreeDefNode nodeModule)
         {
             return tree.RootRowset.ChildRowsets[nodeSection.ChildId].ChildRowsets[nodeModule.ChildId];
