@@ -96,6 +96,38 @@ namespace Tools.Tests
         }
 
         [Fact]
+        public void TheWizardShowsARepositoryTableTheDatabaseLacks()
+        {
+            using (Repository rep = new Repository())
+            {
+                // The repository's tables T1 and T2; the data connection holds T1 only.
+                Connection cnx = rep.App.Connections.Open(rep.ConnectionName);
+                DeltaTests.Exec(cnx, "INSERT INTO SYSTSYST (APPSYSTNAME, SYSTLANGUE) VALUES (:S, 2)", ":S", "TST");
+                DeltaTests.Exec(cnx, "INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH) VALUES (:S, :P)", ":S", "TST", ":P", "TST.");
+                foreach (string strTable in new[] { "T1", "T2" })
+                    DeltaTests.Exec(cnx, "INSERT INTO SYSTTABLE (APPSYSTNAME, TABLENAME, SECTFULLPATH) VALUES (:S, :T, :P)", ":S", "TST", ":T", strTable, ":P", "TST.");
+                DeltaTests.Exec(cnx, "CREATE TABLE T1 (C1 VARCHAR(20))");
+                cnx.Close();
+                Assert.Equal(0, rep.Login());
+
+                string[] arrRepTables = null;
+                ToolUi.Run(() => frmNormWiz.Show(null, rep.App, "TST", "TST.", "", "%", "", null, 0, rep.App.DataConnection), forms =>
+                {
+                    frmSelectTables tables = forms.OfType<frmSelectTables>().FirstOrDefault();
+                    frmNormWiz wizard = forms.OfType<frmNormWiz>().FirstOrDefault();
+                    if (tables != null)
+                        ToolUi.Find<Button>(tables, "btnOK").PerformClick();
+                    else if (wizard != null)
+                    {
+                        arrRepTables = wizard.Controls.Find("panelTbl", true).Single().Controls.OfType<DDTableCtl>().Where(c => c.IsRepTable).Select(c => c.TableName).ToArray();
+                        wizard.Close();
+                    }
+                });
+                Assert.Equal(new[] { "T1", "T2" }, arrRepTables);
+            }
+        }
+
+        [Fact]
         public void TheWizardOnTheStudiosOwnSectionKnowsTheColumnsOfItsTables()
         {
             using (Repository rep = new Repository())
