@@ -152,6 +152,35 @@ namespace Tools.Tests
         }
 
         [Fact]
+        public void AColumnClickedAgainAfterAnotherSortsTheResultsByIt()
+        {
+            using (Repository rep = new Repository())
+            {
+                LoginOnFaultySystem(rep);
+                string strConfig = Path.GetTempFileName();
+                string strFirst = null;
+                RunCheck(rep, strConfig, true, forms =>
+                {
+                    frmRepIntegrityCheck check = forms.OfType<frmRepIntegrityCheck>().FirstOrDefault();
+                    frmIntegrityResults results = forms.OfType<frmIntegrityResults>().FirstOrDefault();
+                    if (check != null)
+                        check.btnNext.PerformClick();
+                    else if (results != null)
+                    {
+                        // the error number (descending), the item's name (descending), the error number again
+                        ListView lv = ToolUi.Find<ListView>(results, "lvErrors");
+                        foreach (int iCol in new[] { 1, 3, 1 })
+                            typeof(ListView).GetMethod("OnColumnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lv, new object[] { new ColumnClickEventArgs(iCol) });
+                        strFirst = lv.Items[0].SubItems[1].Text;
+                        results.Close();
+                    }
+                });
+                File.Delete(strConfig);
+                Assert.Equal("016", strFirst);
+            }
+        }
+
+        [Fact]
         public void TheOptionsChoosersShowTheChosenTestsAndCategoriesAndTheCheckRunsJustThose()
         {
             using (Repository rep = new Repository())
