@@ -129,7 +129,7 @@ namespace Studio.Tests
                     Assert.Equal("<html>Hello</html>", s.Find<TextBox>(s.Editor, "tabPageSource").Text);
                     s.Command("ItemSave");
                     Assert.False(s.Child.IsDirtyB());
-                    Assert.Equal("page.htm,$ROOT.", s.ReadColumn("SELECT HTMLFILENAMEUC||','||SECTFULLPATH FROM MODHTMLFILE WHERE HTMLFILENAME='page.htm'"));
+                    Assert.Equal("PAGE.HTM,$ROOT.", s.ReadColumn("SELECT HTMLFILENAMEUC||','||SECTFULLPATH FROM MODHTMLFILE WHERE HTMLFILENAME='page.htm'"));
                     Assert.True(s.ListShows("page.htm"));
                 });
             }
