@@ -129,6 +129,39 @@ namespace Studio.Tests
         }
     
         [Fact]
+        public void TheFieldGeneratorsTreeChecksAColumnNamedLikeItsTable()
+        {
+            RepEditorSession.Run(false, s =>
+            {
+                s.Exec("INSERT INTO SYSTCOL (APPSYSTNAME, COLNAME, SECTFULLPATH, COLNAMECASE, COLTYPE, COLMAXSIZE) VALUES ('SOLLAZO', 'AMOUNT', '$ROOT.', 'Amount', 3, 10)");
+                s.Exec("INSERT INTO SYSTTABLECOL (APPSYSTNAME, TABLENAME, COLNAME, SECTFULLPATH, COLPOS) VALUES ('SOLLAZO', 'AMOUNT', 'AMOUNT', '$ROOT.', 10)");
+                s.SelectList("LISTVIEWFIELD");
+                s.SelectItem("ACCESSCAT");
+                string strChecked = null;
+                s.Answer(gen =>
+                {
+                    try
+                    {
+                        // the tree of the tables' columns shown, the column chosen in the list
+                        TabControl tabs = s.Find<TabControl>(gen, "tabControlFilterCol");
+                        tabs.SelectedTab = tabs.TabPages["tabByTable"];
+                        RepEditorSession.Pump();
+                        SelectColumn(s.Find<ListView>(gen, "lvColumn"), "Amount");
+                        TreeNode table = s.Find<TreeView>(gen, "tvColumnList").Nodes["AMOUNT"];
+                        strChecked = table.Checked + " " + table.Nodes[0].Checked;
+                    }
+                    finally
+                    {
+                        s.Find<Button>(gen, "butClose").PerformClick();
+                    }
+                    return true;
+                });
+                s.Command("miGenerateField");
+                Assert.Equal("True True", strChecked);
+            });
+        }
+
+        [Fact]
         public void AFieldsChoiceListIsWrittenInTheChoiceListEditor()
         {
             RepEditorSession.Run(false, s =>
