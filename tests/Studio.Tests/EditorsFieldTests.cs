@@ -162,6 +162,22 @@ namespace Studio.Tests
         }
 
         [Fact]
+        public void AFieldOnAnObjectColumnOfAtMost240CharactersTakesTheMemoType()
+        {
+            RepEditorSession.Run(false, s =>
+            {
+                // the field's column an object column of 200 characters (its type and size as the column's join fills them)
+                s.Exec("UPDATE SYSTQUEST SET COLTYPE=4, COLMAXSIZE=200 WHERE APPSYSTNAME='SOLLAZO' AND QUNAME='ACCESSCAT'");
+                s.SelectList("LISTVIEWFIELD");
+                s.SelectItem("ACCESSCAT");
+                s.Choose(s.Editor, "fldQUTYPE", ((int)FieldType.FieldType_Memo).ToString());
+                s.Command("ItemSave");
+                Assert.False(s.Child.IsDirtyB());
+                Assert.Equal(((int)FieldType.FieldType_Memo).ToString(), s.ReadColumn("SELECT QUTYPE FROM SYSTQUEST WHERE APPSYSTNAME='SOLLAZO' AND QUNAME='ACCESSCAT'"));
+            });
+        }
+
+        [Fact]
         public void AFieldsChoiceListIsWrittenInTheChoiceListEditor()
         {
             RepEditorSession.Run(false, s =>
