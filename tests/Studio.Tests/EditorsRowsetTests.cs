@@ -156,6 +156,23 @@ namespace Studio.Tests
             });
         }
 
+        [Fact]
+        public void AChoiceListIsMadeFromTwoForeignKeysToTheSameTable()
+        {
+            RepEditorSession.Run(false, s =>
+            {
+                MakeTables(s, true);
+                s.Exec("INSERT INTO SYSTTABLEFK (APPSYSTNAME, TABLENAME, FKNAME, SECTFULLPATH, FKNAMECASE, RELTABLENAME) VALUES ('SOLLAZO', 'ORDERLINES', 'FKORDERS2', '$ROOT.', 'FkOrders2', 'ORDERS')");
+                s.Exec("INSERT INTO SYSTTABLEFKCOL (APPSYSTNAME, TABLENAME, FKNAME, COLPOS, SECTFULLPATH, COLNAME) VALUES ('SOLLAZO', 'ORDERLINES', 'FKORDERS2', 10, '$ROOT.', 'APPSYSTNAME')");
+                NewRowset(s, "LineRows", "ORDERLINES", "APPSYSTNAME");
+                SelectField(s, "APPSYSTNAME");
+                var lstShown = new System.Collections.Generic.List<string>();
+                // the table the two keys lead to is offered once
+                NewCommandFromForeignKey(s, "picAddSqlCmdChoice", lstShown);
+                Assert.Equal(new[] { "frmRepEditorChildAtomPK Choice_APPSYSTNAME", "frmSingleRepEditor Choice_APPSYSTNAME" }, lstShown);
+            });
+        }
+
         /// <summary>
         /// A join of the rowset's SQL commands editor opens its options ("...") on the columns of its two tables; the pair
         /// chosen there is kept in the join.
