@@ -238,6 +238,32 @@ namespace Studio.Tests
         }
     
         [Fact]
+        public void AForeignKeyNamedLikeAnotherOneInOtherCaseIsRefused()
+        {
+            RepEditorSession.Run(false, s =>
+            {
+                EditorsRowsetTests.MakeTables(s, true);
+                s.SelectList("LISTVIEWTABLE");
+                s.SelectItem("ORDERLINES");
+                s.Answer(dlg =>
+                {
+                    s.Type(dlg, "fldFKNAMECASE", "fkOrders");
+                    s.Type(dlg, "fldRELTABLENAME", "ORDERS");
+                    Choose(s.Find<ListViewRowset>(dlg, "lvAvailableCol"), "COLNAME", "APPSYSTNAME");
+                    s.Find<Button>(dlg, "butLeft").PerformClick();
+                    s.Find<Button>(dlg, "butOk").PerformClick();
+                    if (dlg.Visible)
+                        s.Find<Button>(dlg, "butCancel").PerformClick();
+                    return true;
+                });
+                ClickToolButton(s.Find<ToolStrip>(s.Editor, "tbTableFK"), "butNew");
+                Assert.Equal("MessageBoxForm: Another foreign key of the table has this name.", s.Dialogs.Last());
+                s.Command("ItemSave");
+                Assert.Equal("FKORDERS", s.ReadColumn("SELECT GROUP_CONCAT(FKNAME) FROM SYSTTABLEFK WHERE TABLENAME='ORDERLINES'"));
+            });
+        }
+
+        [Fact]
         public void ATableARowsetReadsIsNotDeletedWhenItsIntegrityDialogIsCancelled()
         {
             RepEditorSession.Run(false, s =>
