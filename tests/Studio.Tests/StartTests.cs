@@ -248,6 +248,32 @@ namespace Studio.Tests
             }
         }
 
+        /// <summary>The switches written with a dash, as the /H text shows them: the editor asked for opens at start.</summary>
+        [Fact]
+        public void TheDashSwitchesOfTheHelpTextAreTaken()
+        {
+            using (Repository rep = new Repository())
+            {
+                bool bEditorShown = false;
+                Assert.True(RunMain(new[] { "-C:" + rep.ConnectionName, "-nosplash", "-repositoryeditor" }, forms =>
+                {
+                    Form login = forms.FirstOrDefault(f => f.Text == "Login");
+                    Form editor = forms.OfType<sollazo.frmMultiRepEditor>().FirstOrDefault();
+                    Form main = forms.OfType<sollazo.frmMain>().FirstOrDefault();
+                    if (login != null)
+                        AnswerLogin(login, "$SUPERUSER", "");
+                    else if (editor != null)
+                    {
+                        bEditorShown = true;
+                        editor.Close();
+                    }
+                    else if (main != null)
+                        main.Close();
+                }), "Main did not end");
+                Assert.True(bEditorShown);
+            }
+        }
+
         [Fact]
         public void AWrongPasswordIsRefusedWithTheFrameworksMessage()
         {
