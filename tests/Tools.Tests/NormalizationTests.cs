@@ -96,6 +96,28 @@ namespace Tools.Tests
         }
 
         [Fact]
+        public void AnUnusedColumnNamedInMixedCaseIsDeletedFromTheRepository()
+        {
+            using (Repository rep = new Repository())
+            {
+                Connection cnx = rep.App.Connections.Open(rep.ConnectionName);
+                DeltaTests.Exec(cnx, "INSERT INTO SYSTCOL (APPSYSTNAME, COLNAME, SECTFULLPATH, COLTYPE, COLMAXSIZE, COLNAMECASE) VALUES (:S, :C, :P, 1, 20, :N)",
+                    ":S", "TST", ":C", "AMOUNT", ":P", "TST.", ":N", "Amount");
+                cnx.Close();
+                Assert.Equal(0, rep.Login());
+
+                // As the wizard's save does: the unused columns listed are the ones deleted.
+                RepChange changes = new RepChange();
+                changes.LoadListOfColsFromRep(rep.App, "TST", "TST.");
+                List<string> lstUnused = changes.GetListOfUnusedCols(rep.App, "TST", "TST.");
+                string strError;
+                Assert.Equal(new[] { "Amount" }, lstUnused);
+                Assert.True(changes.DeleteCols(rep.App, "TST", "TST.", lstUnused, out strError));
+                Assert.Empty(Rows(rep.App.RepositoryConnection, "SELECT COLNAME FROM SYSTCOL WHERE APPSYSTNAME = :S", ":S", "TST"));
+            }
+        }
+
+        [Fact]
         public void TheWizardShowsARepositoryTableTheDatabaseLacks()
         {
             using (Repository rep = new Repository())
