@@ -117,6 +117,37 @@ namespace Studio.Tests
         }
 
         [Fact]
+        public void TheColumnDialogsListsStayApartAfterTheColumnEditorAndOkAddsTheChosenColumnsOnly()
+        {
+            RepEditorSession.Run(false, s =>
+            {
+                string strShown = null;
+                s.SelectList("LISTVIEWTABLE");
+                s.Answer(pk =>
+                {
+                    s.Type(pk, "fldTABLENAMECASE", "Orders");
+                    s.Find<Button>(pk, "butOk").PerformClick();
+                    return true;
+                });
+                s.Answer(dlg =>
+                {
+                    Choose(s.Find<ListViewRowset>(dlg, "lvAvailableCol"), "COLNAME", "APPSYSTNAME", "TABLENAME");
+                    s.Find<Button>(dlg, "butLeft").PerformClick();
+                    // the column editor, opened by the selected list's link and closed, has the lists read again
+                    LinkLabel link = s.Find<LinkLabel>(dlg, "linkSelectedCol");
+                    typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+                    strShown = string.Join(",", s.Find<ListViewRowset>(dlg, "lvSelectedCol").Items.Cast<ListViewItem>().Select(i => i.Text))
+                        + "; available: " + s.Find<ListViewRowset>(dlg, "lvAvailableCol").Items.Cast<ListViewItem>().Count(i => i.Text == "APPSYSTNAME" || i.Text == "TABLENAME");
+                    s.Find<Button>(dlg, "butOk").PerformClick();
+                    return true;
+                });
+                s.Command("ItemNew");
+                Assert.Equal("APPSYSTNAME,TABLENAME; available: 0", strShown);
+                Assert.Equal(2, s.Child.RowsetTree.RootRowset.ChildRowsets[0].LineCount);
+            });
+        }
+
+        [Fact]
         public void TheColumnDialogListsTheSystemsColumnsByTheirNames()
         {
             RepEditorSession.Run(false, s =>
