@@ -181,7 +181,6 @@ namespace misavia
 			m_evNodeAttrChanged = new EventHandler(OnNodeAttrChanged );
 			m_frmUDANode.ValueChanged += m_evNodeAttrChanged;
 
-			// bugfix #12286
 			if( frmMain.SQLDesignMode )
 			{
 				fldROWSETOPT.FieldDef.DefaultValue = m_app.GetAtomText("GrpInstOptDefValSqld", AtomType.OTHER);

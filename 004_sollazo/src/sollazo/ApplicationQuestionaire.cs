@@ -3,10 +3,8 @@ using myObjects = DalteRia;
 
 namespace sollazo
 {
-	//SDPRO-1868
 	namespace Internal
 	{
-		//SDPRO-1868
 		[DalteRia.TypedInstanceClass("APPQUESTTXT", 100)]
 		public abstract class BaseRCAppQuestTxt : DalteRia.TypedRowsetBase
 		{
@@ -91,7 +89,6 @@ namespace sollazo
 		}
 	}
 
-	//SDPRO-1868
 	[DalteRia.TypedInstanceClass("APPQUESTTXT", 200)]
 	public class RCAppQuestTxt : global::sollazo.Internal.BaseRCAppQuestTxt
 	{

@@ -4,7 +4,6 @@ using myObjects = DalteRia;
 
 namespace sollazo
 {
-	//SDPRO-1868
 	namespace Internal
 	{
 		[DalteRia.TypedInstanceClass("AppBlobDesc", 100)]
@@ -61,7 +60,6 @@ namespace sollazo
 		}
 	}
 
-	//SDPRO-1868
 	[DalteRia.TypedInstanceClass("AppBlobDesc", 200)]
 	public class RCAppBlobDesc : global::sollazo.Internal.BaseRCAppBlobDesc
 	{

@@ -6,7 +6,6 @@ namespace sollazo
 	//	Rowset Definition for IntegrityErrList Business Object
 	namespace Internal
 	{
-		//SDPRO-1968
 		[DalteRia.TypedInstanceClass("IntegrityErrList",100)]
 		public abstract class BaseRCIntegrityErrorList:DalteRia.TypedRowsetBase
 		{
@@ -58,7 +57,6 @@ namespace sollazo
 		}//End class
 	}//End Namespace
 	
-	//SDPRO-1868
 	[DalteRia.TypedInstanceClass("IntegrityErrList",200)]
 	public class RCIntegrityErrorList:global::sollazo.Internal.BaseRCIntegrityErrorList
 	{

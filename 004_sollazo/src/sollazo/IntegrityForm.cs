@@ -3,10 +3,8 @@ using myObjects = DalteRia;
 
 namespace sollazo
 {
-	//SDPRO-1968
 	namespace Internal
 	{
-		//SDPRO-1968
 		[DalteRia.TypedInstanceClass("IntegrityForm", 100)]
 		public abstract class BaseRCIntegrityForm : DalteRia.TypedRowsetBase
 		{
@@ -61,7 +59,6 @@ namespace sollazo
 		}
 	}
 
-	//SDPRO-1868
 	[DalteRia.TypedInstanceClass("IntegrityForm", 200)]
 	public class RCIntegrityForm : global::sollazo.Internal.BaseRCIntegrityForm
 	{

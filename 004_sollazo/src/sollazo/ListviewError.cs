@@ -5,7 +5,6 @@ namespace sollazo
 {
 	namespace Internal
 	{
-		//SDPRO-1968
 		[DalteRia.TypedInstanceClass("LISTVIEWERROR", 100)]
 		public abstract class BaseRepListviewError : global::sollazo.BusinessObjets.StudioTypedRowsetTreeBase
 		{
@@ -62,7 +61,6 @@ namespace sollazo
 		}
 	}
 
-	//SDPRO-1868
 	[DalteRia.TypedInstanceClass("LISTVIEWERROR", 200)]
 	public class RepListviewError : global::sollazo.Internal.BaseRepListviewError, VCSUtil.IVCSSupport
 	{

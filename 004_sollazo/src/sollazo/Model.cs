@@ -8,7 +8,6 @@ namespace sollazo
 	//	Rowset Definition for Listview_Error Business Object
 	namespace Internal
 	{
-		//SDPRO-1868
 		[DalteRia.TypedInstanceClass("LISTVIEWERROR", 100)]
 		public abstract class BaseRCListviewError : DalteRia.TypedRowsetBase
 		{
@@ -77,7 +76,6 @@ namespace sollazo
 			public DalteRia.FieldInt fldMODCODE { get { return this.Fields["MODCODE"] as DalteRia.FieldInt; } }
 		}
 	}
-	//SDPRO-1868
 	[DalteRia.TypedInstanceClass("LISTVIEWERROR", 200)]
 	public class RCListviewError:global::sollazo.Internal.BaseRCListviewError
 	{
@@ -90,7 +88,6 @@ namespace sollazo
 	//	Rowset Definition for Listview_Message Business Object
 	namespace Internal
 	{
-		//SDPRO-1868
 		[DalteRia.TypedInstanceClass("LISTVIEWMESSAGE", 100)]
 		public abstract class BaseRCListviewMessage:DalteRia.TypedRowsetBase
 		{
@@ -148,7 +145,6 @@ namespace sollazo
 		}//End class
 	}//End Namespace
 	
-	//SDPRO-1868
 	[DalteRia.TypedInstanceClass("LISTVIEWMESSAGE", 200)]
 	public class RCListviewMessage : global::sollazo.Internal.BaseRCListviewMessage
 	{

@@ -3,10 +3,8 @@ using myObjects= DalteRia;
 
 namespace sollazo
 {
-	//SDPRO-1868
 	namespace Internal
 	{
-		//SDPRO-1868
 		[DalteRia.TypedInstanceClass("SYSQUESTTXT", 100)]
 		public abstract class BaseRCSystemFieldLanguage : DalteRia.TypedRowsetBase
 		{
@@ -64,7 +62,6 @@ namespace sollazo
 		}
 	}
 
-	//SDPRO-1868
 	[DalteRia.TypedInstanceClass("SYSQUESTTXT", 200)]
 	public class RCSystemFieldLanguage : global::sollazo.Internal.BaseRCSystemFieldLanguage
 	{

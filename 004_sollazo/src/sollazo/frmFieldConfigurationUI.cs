@@ -80,7 +80,6 @@ namespace sollazo
                     // The values in RowsetFields must be boxed ints, or this unboxing throws.
                     fldConfig.fldState.ValueAsInt = (int)fields[fieldName];
 
-                    //bug#6005
                     //V1B65-->Ajout du complément de prompt dans les champs
                     string fieldPrompt = null;
                     if (fieldDef.Attributes["ALTERNATENAME"] != null && fieldDef.Attributes["ALTERNATENAME"].Value != null)

@@ -728,7 +728,7 @@ namespace sollazo
                     m_field.SetDefaultBooleanChoices();
                 }
 
-                // Bug 93191: text label is different for input mask type DateInline.
+                // Text label is different for input mask type DateInline.
                 if (qutype == FieldType.DateInline)
                 {
                     fldINPMASK.FieldDef.Prompt = this.m_app.GetAtomText("txtInputMask.Prompt", AtomType.Message);
@@ -812,7 +812,7 @@ namespace sollazo
                     case RepColumn.ColTypeE.CT_OBJECT:
                         rcField.fldANSMAXCHR.Value = rcField.fldCOLMAXSIZE.Value ;
                         rcField.fldANSNUMDEC.Value = string.Empty;
-                        // Bug 90658 use since version 9.0
+                        // Use since version 9.0
                         // For columns of more than 240 characters (text,NTEXT or a long VARCHAR or NVARCHAR),
                         // must exceed 240 characters with CT_OBJECT.
                         if (SCUtil.ConvertToInt(rcField.fldCOLMAXSIZE.Value) <= 240)
@@ -857,7 +857,6 @@ namespace sollazo
                         rcField.fldANSMAXCHR.ValueAsInt = 10;
                         rcField.fldANSNUMDEC.Value = string.Empty;
                         break;
-                    // bug 2504
                     case RepColumn.ColTypeE.CT_BOOL:
                         rcField.fldQUTYPE.ValueAsInt = (int)FieldType.ptBooleanCompType;
                         rcField.fldANSMINCHR.ValueAsInt = 1;
@@ -1178,7 +1177,6 @@ namespace sollazo
             base.OnBeforeExecuteCmd(sender, e);
             if (!e.Cancel)
             {
-                //Bug 94554
                 if (e.Cmd == sdToolbarCmd.First ||
                     e.Cmd == sdToolbarCmd.Next ||
                     e.Cmd == sdToolbarCmd.Last)
@@ -1257,7 +1255,6 @@ namespace sollazo
         {
             switch (e.Cmd)
             {
-                // BUG 85934
                 case sdToolbarCmd.ChoiceList:
                     SetDefaultChoiceListValue();
                     break;
@@ -1283,7 +1280,6 @@ namespace sollazo
             }
         }
 
-        // BUG 85934
         private void SetDefaultChoiceListValue()
         {
             Rowset rsSqTxt = RowsetTree.RootRowset.ChildRowsets["SYSTQUESTTXT"];

@@ -548,7 +548,7 @@ namespace sollazo
 			{
 				switch (e.Cmd)
 				{
-					case sdToolbarCmd.sdDUPLICATE_LINE:	// Case #14138
+					case sdToolbarCmd.sdDUPLICATE_LINE:
 						if (!this.fldLANGLIST.FieldDef.IsNull)
 						{
 							// The source language is captured before the duplicate runs, because
@@ -571,7 +571,7 @@ namespace sollazo
 				int iLang = bHasLang ? int.Parse(this.fldLANGLIST.FieldDef.Value) : 0;
 				switch (e.Cmd)
 				{
-					case sdToolbarCmd.sdDUPLICATE_LINE:	// Case #14138
+					case sdToolbarCmd.sdDUPLICATE_LINE:
 						// Duplicate fields from src to target
 						if (this.fldLANGLIST.Tag != null && bHasLang)
 						{

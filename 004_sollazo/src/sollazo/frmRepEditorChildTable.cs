@@ -26,12 +26,11 @@ namespace sollazo
 			InitializeComponent();
 		}
 
-        //CCR 2197
         private const string CMD_MOVE_TO = "miMoveTo";
-        private const string CMD_EDIT_INDEX = "miEditIndex";  //CR 11
-        private const string CMD_EDIT_FK = "miEditFK";   //CR 11
-        private const string UPDATE_WIZARD = "miUpdateWizard";  //CR 0175
-        private const string NORMALIZATION_WIZARD = "miNormalizationWizard";  //CR 0175
+        private const string CMD_EDIT_INDEX = "miEditIndex";
+        private const string CMD_EDIT_FK = "miEditFK";
+        private const string UPDATE_WIZARD = "miUpdateWizard";
+        private const string NORMALIZATION_WIZARD = "miNormalizationWizard";
 
         private DalteRia.ChoiceList m_lstAvailableCol;
         private DalteRia.FldAfterJoinEventHandler m_evFldAfterJoin;
@@ -60,7 +59,7 @@ namespace sollazo
             GridDataTable dgTable;
             RowsetTreeDefNode node;
 
-            node = repTreeDef.FindNode("SYSTTABLECOL");  //CR 2076
+            node = repTreeDef.FindNode("SYSTTABLECOL");
             node.SetSelectSqlOrderBy(" ORDER BY COLPOS");
             // Insert SQL for SYSTTABLECOL is rewritten so new column rows write COLPHYSNAME but
             // not COLNAME. Both Replace calls must stay together: the first drops COLNAME from the
@@ -69,11 +68,9 @@ namespace sollazo
             node.InsertSqlCommand = node.InsertSqlCommand.Replace("COLPHYSNAME,COLNAME", "COLPHYSNAME");
             node.InsertSqlCommand = node.InsertSqlCommand.Replace(",:SYSTTABLECOL.COLNAME,", ",");
 
-            //CR 2050 (Start)
             tbTableColumn.RowsetTreeDefNodeHandler = new SCProtectedNodeHandler(dgColumn, RowsetTreeDefFramework, repTreeDef.FindNode("SYSTTABLECOL"), false);
             tbTableIndex.RowsetTreeDefNodeHandler = new SCProtectedNodeHandler(dgIndex, RowsetTreeDefFramework, RowsetTree.RowsetTreeDef.FindNode("SYSTTABLEIND"), false);
             tbTableFK.RowsetTreeDefNodeHandler = new SCProtectedNodeHandler(dgFK, RowsetTreeDefFramework, RowsetTree.RowsetTreeDef.FindNode("SYSTTABLEFK"), false);
-            //CR 2050 (End)
 
             //keep local ref and connect the evt handler
             m_nodeIndCol = new SCProtectedNodeHandler(tbTableIndex.RowsetTreeDefNodeHandler, repTreeDef.FindNode("SYSTTABLEINDCOL"), false);
@@ -130,10 +127,10 @@ namespace sollazo
                     m_repEditor.m_cmdHolder.RemoveCmd(CMD_EDIT_FK);
                     miTools.SubItems.Remove(CMD_MOVE_TO);
                     m_repEditor.m_cmdHolder.RemoveCmd(CMD_MOVE_TO);
-                    miTools.SubItems.Remove(UPDATE_WIZARD);  //CR 0175
-                    m_repEditor.m_cmdHolder.RemoveCmd(UPDATE_WIZARD); //CR 0175
-                    miTools.SubItems.Remove(NORMALIZATION_WIZARD);  //CR 0175
-                    m_repEditor.m_cmdHolder.RemoveCmd(NORMALIZATION_WIZARD); //CR 0175
+                    miTools.SubItems.Remove(UPDATE_WIZARD);
+                    m_repEditor.m_cmdHolder.RemoveCmd(UPDATE_WIZARD);
+                    miTools.SubItems.Remove(NORMALIZATION_WIZARD);
+                    m_repEditor.m_cmdHolder.RemoveCmd(NORMALIZATION_WIZARD);
 				}
 
 				if(components != null)
@@ -194,7 +191,7 @@ namespace sollazo
 		private string TableName
 		{
 			// Upper-cased table name passed to the move dialog.
-			get {return m_table.rsTable.TableNameCase.ToUpper();} //CR 2062
+			get {return m_table.rsTable.TableNameCase.ToUpper();}
 		}
 
 		protected override void InitSystemToolbarv(ToolStripItemCollection buts)
@@ -224,7 +221,6 @@ namespace sollazo
         public override void PostInitV()
         {
             base.PostInitV();
-            //CCR 0175 START
             Bar mainBar;
             ContextMenu baseMenu = m_repEditor.BaseContextMenu;
             mainBar = m_repEditor.MainBar.Bars["mnuMain"];
@@ -252,12 +248,12 @@ namespace sollazo
             miTools.SubItems.AddRange(new BaseItem[] { miMoveTo, miUpdateWizard, miNormalizeWizard });
 
             //create new menu items in the tree element of ContexMenu (right button)
-            miMenuSeparator = new MenuItem("-");  //CR 0175
-            miMenuSeparator1 =new MenuItem("-");  //CR 0175
+            miMenuSeparator = new MenuItem("-");
+            miMenuSeparator1 =new MenuItem("-");
             miMenuMoveTo = new MenuItem(miMoveTo.Text);
-            miMenuUpdateWizard = new MenuItem(miUpdateWizard.Text);  //CR 0175
-            miMenuNormalizeBar = new MenuItem(miNormalizeWizard.Text);  //CR 0175
-            baseMenu.MenuItems.AddRange(new MenuItem[] { miMenuSeparator, miMenuMoveTo, miMenuSeparator1, miMenuUpdateWizard, miMenuNormalizeBar });  // CR 0175
+            miMenuUpdateWizard = new MenuItem(miUpdateWizard.Text);
+            miMenuNormalizeBar = new MenuItem(miNormalizeWizard.Text);
+            baseMenu.MenuItems.AddRange(new MenuItem[] { miMenuSeparator, miMenuMoveTo, miMenuSeparator1, miMenuUpdateWizard, miMenuNormalizeBar });
             
             //register commands handled by editor to perform cmds
             m_repEditor.m_cmdHolder.AddCmd(CMD_EDIT_INDEX, new CmdHolder.OnCommand(CmdEditIndex), CmdHolder.CmdStateE.CMD_ENABLED);
@@ -273,7 +269,6 @@ namespace sollazo
             m_repEditor.m_cmdHolder.AddTrigger(m_app, UPDATE_WIZARD, new object[] { btnUpdate, miUpdateWizard, miMenuUpdateWizard });
             m_repEditor.m_cmdHolder.AddTrigger(m_app, NORMALIZATION_WIZARD, new object[] { btnNormalize, miNormalizeWizard, miMenuNormalizeBar});
 
-            //CCR 0175 END
         }
         		
         public override bool BeforeOpenB(OpenItemModeE eMode)
@@ -343,11 +338,8 @@ namespace sollazo
                 tbTableColumn.Items["butNew"], 
                 staLinkAPPSYSTNAME, 
 				staLinkSECTFULLPATH,
-                //CR 11
                 butAvailableCols);
-			//CR 742 (Start)
 			dgColumn.TableStyles[0].AllowSorting = false;	
-			//CR 742 (End)
 
             if (eMode == OpenItemModeE.ITEM_OPEN_MODE_INSERT_START)
             {
@@ -373,11 +365,11 @@ namespace sollazo
 				(bEnabled && ((Rowset)m_table.rsTable).LineCount != 0 ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED));
             // Normalization and Move To need an editable editor with a table row. The Update
             // wizard needs only an editable editor.
-            m_repEditor.m_cmdHolder.SetCmdState(NORMALIZATION_WIZARD, //CCR 0175
+            m_repEditor.m_cmdHolder.SetCmdState(NORMALIZATION_WIZARD,
             	(bEnabled && ((Rowset)m_table.rsTable).LineCount != 0 ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED));
 
             m_repEditor.m_cmdHolder.SetCmdState(CMD_MOVE_TO, (bEnabled && ((Rowset)m_table.rsTable).LineCount != 0 ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED));
-            m_repEditor.m_cmdHolder.SetCmdState(UPDATE_WIZARD, (bEnabled ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED));  //CR 0175
+            m_repEditor.m_cmdHolder.SetCmdState(UPDATE_WIZARD, (bEnabled ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED));
  			m_repEditor.m_cmdHolder.SetCmdState(CMD_EDIT_INDEX, (bEnabled && nodeInd.LineCount != 0 ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED));
 			m_repEditor.m_cmdHolder.SetCmdState(CMD_EDIT_FK, (bEnabled && nodeFK.LineCount != 0 ? CmdHolder.CmdStateE.CMD_ENABLED : CmdHolder.CmdStateE.CMD_DISABLED));
 
@@ -415,7 +407,6 @@ namespace sollazo
 			SCUtil.EnableControl(
 				bEnabled,
 				tbTableColumn.Items["butNew"], 
-                //CR 11
                 butAvailableCols); 
 
 			// Grids are attached only once a table row exists.
@@ -845,7 +836,7 @@ namespace sollazo
             switch (e.Cmd)
             {
                 case DalteRia.Framework.Window.sdToolbarCmd.CMD_INSERT:
-                    using (frmTColumn = new frmTableColumn(this.m_repEditor, m_table.rsTableColumn))  //CR 2197
+                    using (frmTColumn = new frmTableColumn(this.m_repEditor, m_table.rsTableColumn))
                     {
 
                         if (frmTColumn.ShowDialog(m_repEditor) == DialogResult.OK)
@@ -893,7 +884,7 @@ namespace sollazo
 
             switch (e.Cmd)
             {
-                case sdToolbarCmd.CMD_INSERT:  //CR 11
+                case sdToolbarCmd.CMD_INSERT:
                 case sdToolbarCmd.sdDUPLICATE_LINE:
                     frmTableIndex frmTIndex;
                     DalteRia.ChoiceList lstTableColName;
@@ -951,7 +942,7 @@ namespace sollazo
             
            switch (e.Cmd)
            {
-               case sdToolbarCmd.CMD_INSERT:  //CR 11
+               case sdToolbarCmd.CMD_INSERT:
                case sdToolbarCmd.sdDUPLICATE_LINE:
                    DalteRia.ChoiceList lstTableColName;
                    SCUtil.BuildItemListFromRowsetV(m_table.rsTableColumn, "COLNAME", out lstTableColName);
@@ -1038,8 +1029,6 @@ namespace sollazo
 
         }
 
-        //CCR 2197
-
         private void CmdEditIndex()
         {
             LaunchIndexEditor();
@@ -1070,7 +1059,7 @@ namespace sollazo
             }
         }
 
-        private void CmdUpdateWizard () //CR 0175
+        private void CmdUpdateWizard ()
         {
             // The update wizard starts only if CloseRow succeeds. The form is refreshed
             // afterwards.
@@ -1082,16 +1071,16 @@ namespace sollazo
 
         }
 
-        private void CmdNormalizationWizard()  //CCR 0175
+        private void CmdNormalizationWizard()
         {
             // Requires a loaded table row.
             if (m_table != null && m_table.rsTable.LineCount != 0)
             {
-                sollazo.Normalization.frmNormWiz.Show(this.m_repEditor, m_app, m_table.rsTable.fldAPPSYSTNAME.Value, m_table.rsTable.fldSECTFULLPATH.Value, "", "%", "", null, 0, DataConnection);// CR0207
+                sollazo.Normalization.frmNormWiz.Show(this.m_repEditor, m_app, m_table.rsTable.fldAPPSYSTNAME.Value, m_table.rsTable.fldSECTFULLPATH.Value, "", "%", "", null, 0, DataConnection);
             }
         }
 
-        protected override void CmdCopyFrom()  //CR 2031
+        protected override void CmdCopyFrom()
         {
             // Shown modeless but owned by the editor window, so it stays on top of it.
             CopyFromForm = new frmRepEditorCopyFromTable(m_app, this);
@@ -1815,7 +1804,6 @@ namespace sollazo
 		#endregion
 
 		#region SCProtectedNodeHandler Class
-		//CR 2050 (Start)
 		public class SCProtectedNodeHandler : RowsetTreeDefNodeHandler
 		{
 			public SCProtectedNodeHandler(RowsetTreeDefNodeHandler nodeFather, RowsetTreeDefNode node, bool bSeeDelLine)
@@ -1880,7 +1868,6 @@ namespace sollazo
 				base.OnGridFieldSelectedSink(e);
 			}
 		}
-		//CR 2050 (End)
 		#endregion 
 
         private DalteRia.DalteRiaField fldAPPSYSTNAME;

@@ -405,7 +405,7 @@ namespace misavia.Delta
             DalteRia.Rowset rs;
             string strRowsetName = "DELTAMODULELST";
             string strRowsetName2 = FindSource2Node(m_rstdSrc1.FindNode(strRowsetName)).Name;
-            // Support CR 116014402 : In deltamodulelst, we must compare the "real" module
+            // In deltamodulelst, we must compare the "real" module
             if (rsSrc.RowsetDef.Name.ToUpper() == strRowsetName)
             {
                 // For the module list, each tag holds the first four fields joined as "a, b, c,
@@ -446,7 +446,7 @@ namespace misavia.Delta
             // The cased column is filled only when it is empty, so a stored mixed-case name is
             // kept. The column must be cleared beforehand, or a value from an earlier row would
             // remain.
-            if (fld.Value.Length == 0)// Support CR 116077582
+            if (fld.Value.Length == 0)
             {
                 fld.Value = fldName.Value;
             }
@@ -561,7 +561,7 @@ namespace misavia.Delta
             // the included module are keyed by that module's own system, section and module, not
             // by the program's path.
             Stack<PrimaryKeyItem> stackPrimaryKeyItem = m_stackPrimaryKeyItem;
-            // Support CR 116014402 : In deltamodulelst, we must compare the "real" module
+            // In deltamodulelst, we must compare the "real" module
             m_stackPrimaryKeyItem = new Stack<PrimaryKeyItem>(16);
 
             string strSysName1Old = m_fldSysName1.Value;
@@ -639,7 +639,7 @@ namespace misavia.Delta
             // The list is cleared on each run, so that modules found in an earlier comparison are
             // not compared again.
             m_arrModuleId.Clear();
-            // CR 116014402 : On programs, we must also compare the public modules
+            // On programs, we must also compare the public modules
             // Keep the system name and the module name to compare also the public modules
             int retval;
             DalteRia.Rowset rsSys_1 = base.Source1RowsetTree.RootRowset;
@@ -647,7 +647,7 @@ namespace misavia.Delta
             m_fldSysName1 = rsSys_1.Fields["APPSYSTNAME"];
             m_fldSysName2 = rsSys_2.Fields["APPSYSTNAME"];
 
-            // Support the QA CR 116080011 : we log the section full path
+            // We log the section full path
             rsSys_1 = rsSys_1.ChildRowsets[0];
             rsSys_2 = rsSys_2.ChildRowsets[0];
             m_fldSectFullPath1 = rsSys_1.Fields["SECTFULLPATH"];
@@ -787,7 +787,7 @@ namespace misavia.Delta
             return bEqual;
         }
 
-        // Bug 116009352 : We must do this to deal with case, often the DB column is stored in upper case since uppercase are mandatory
+        // We must do this to deal with case, often the DB column is stored in upper case since uppercase are mandatory
         public override bool ReadData(DeltaObject.DeltaNode deltaNode)
         {
             // Clear the case fields, because they keep old values otherwise
