@@ -15,7 +15,6 @@ namespace DalteRia
     public class DDAccess
     {
         public const int DD_ACC_SUCCESS = 0;
-        private const int NotFound = 100;
 
         private sealed class Column
         {
@@ -170,7 +169,7 @@ namespace DalteRia
         {
             List<Column> cols;
             if (strTable == null || !m_columns.TryGetValue(strTable, out cols) || iIndex < 0 || iIndex >= cols.Count)
-                return NotFound;
+                return ReturnCode.SQL_NO_DATA_FOUND;
             strColumn = cols[iIndex].Name;
             return DD_ACC_SUCCESS;
         }
@@ -180,7 +179,7 @@ namespace DalteRia
         {
             Column c;
             if (strColumn == null || !m_domains.TryGetValue(strColumn, out c))
-                return NotFound;
+                return ReturnCode.SQL_NO_DATA_FOUND;
             iType = c.Type;
             iMaxSize = c.MaxSize;
             iNumDec = c.NumDec;
@@ -192,7 +191,7 @@ namespace DalteRia
         {
             Column c = Find(strTable, strColumn);
             if (c == null)
-                return NotFound;
+                return ReturnCode.SQL_NO_DATA_FOUND;
             iPos = c.Pos;
             bNull = c.Null;
             strPhysName = c.PhysName;
