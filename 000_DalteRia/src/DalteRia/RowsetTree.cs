@@ -168,7 +168,7 @@ namespace DalteRia
         public ErrorResult FindUsingPrimaryKey(RowsetTreeDefNode node, string[] arrKey, bool bSelectChild)
         {
             List<RowsetTreeDefNode> path = new List<RowsetTreeDefNode>();
-            for (RowsetTreeDefNode n = node; n != null; n = n.Parent as RowsetTreeDefNode)
+            for (RowsetTreeDefNode n = node; n != null; n = n.Parent)
                 path.Insert(0, n);
             int iStart = 0;
             foreach (RowsetTreeDefNode n in path)

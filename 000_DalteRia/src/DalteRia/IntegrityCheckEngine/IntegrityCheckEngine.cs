@@ -91,7 +91,7 @@ namespace DalteRia.IntegrityCheckEngine
             /// <summary>The message with the parameters in place (the component's key when there are none).</summary>
             public string GetFormattedMessage(string[] arrPK, string[] arrParams)
             {
-                return string.Format(CultureInfo.CurrentCulture, Message, (object[])(arrParams ?? arrPK ?? new string[0]));
+                return string.Format(CultureInfo.CurrentCulture, Message, arrParams ?? arrPK ?? new string[0]);
             }
         }
 

@@ -45,7 +45,7 @@ namespace DalteRia.Wizard.Generator.Helper
             {
                 type = type.GetElementType();
             }
-            using (CodeDomProvider provider = (language == Language.CSharp) ? (CodeDomProvider)new CSharpCodeProvider() : new VBCodeProvider())
+            using (CodeDomProvider provider = (language == Language.CSharp) ? new CSharpCodeProvider() : new VBCodeProvider())
             {
                 return (provider.GetTypeOutput(new CodeTypeReference(type)));
             }

@@ -22,7 +22,7 @@ namespace DalteRia.Toolkit.UI
         }
 
         public ControlTextTranslatorBase(Application app, params string[] arrAtomName)
-            : this(app, arrAtomName, (ControlTextTranslatorBase)null)
+            : this(app, arrAtomName, null)
         {
         }
 
@@ -45,7 +45,7 @@ namespace DalteRia.Toolkit.UI
         /// As above; with bMustExist, an atom that does not exist is an error.
         /// </summary>
         public ControlTextTranslatorBase(Application app, string[] arrAtomName, bool bMustExist)
-            : this(app, arrAtomName, (ControlTextTranslatorBase)null)
+            : this(app, arrAtomName, null)
         {
             foreach (string strAtomName in arrAtomName)
             {
