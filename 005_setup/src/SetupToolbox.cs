@@ -485,7 +485,7 @@ namespace setup
             // If the package is already present, either seen through the setup instance or
             // reported by the command as 1001, it is removed silently and then reinstalled.
             // Reinstalling only happens when that uninstall reports success.
-            if (bIsInstalled || (status == 1001)) //1001 : extension already installed
+            if (status == 1001) //1001 : extension already installed
             {
                 if (ExecuteVSIXUninstall(eFWVersion, eVersion, true))
                 {
