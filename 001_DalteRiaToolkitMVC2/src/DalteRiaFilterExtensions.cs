@@ -144,15 +144,15 @@ namespace DalteRia.Toolkit.MVC2
 		/// </summary>
 		/// <param name="rsdFilter">RowsetDef instance associated with the filter definition to be processed.</param>
 		/// <param name="formValues">The form collection with the data submitted by the caller.</param>
-		/// <param name="lstErrors">A Dictionary object containing the errors generated for each of the processed fields. If there are no errors
+		/// <param name="dicErrors">A Dictionary object containing the errors generated for each of the processed fields. If there are no errors
 		/// it has no objects. The key for each object indicates the HTML field id of the field stored in the value component of the Dictionary object.</param>
 		/// <returns>An SBFilterClause object containing the filter clause specified by the user or an empty filter clause if errors are detected.</returns>
-		public static SBFilterClause GetFilterParameters(this DalteRia.RowsetDef rsdFilter, FormCollection formValues, out Dictionary<string, string> lstErrors)
+		public static SBFilterClause GetFilterParameters(this DalteRia.RowsetDef rsdFilter, FormCollection formValues, out Dictionary<string, string> dicErrors)
 		{
 			SBFilterClause sbFilterCls = null;
 			DalteRia.Application objApp = rsdFilter.Application;
 
-			lstErrors = new Dictionary<string, string>();
+			dicErrors = new Dictionary<string, string>();
 
 			List<string> lstFldValues;
 			List<string> lstFltBetweenFldValues;
@@ -164,11 +164,11 @@ namespace DalteRia.Toolkit.MVC2
 			// The main text boxes are read first, so their errors go under the plain field ID. The
 			// 'between' boxes are read next, and their errors go under the ID with "_Bet"
 			// appended.
-			ProcessValidationErrors(objApp.Errors, lstErrors, true);
+			ProcessValidationErrors(objApp.Errors, dicErrors, true);
 
 			// Get the 'between' values entered by the caller for all the fields of this filter
 			lstFltBetweenFldValues = Util.GetFieldsData(formValues, rsdFilter.FieldDefs, BETWEEN_FLD_SUFFIX);
-			ProcessValidationErrors(objApp.Errors, lstErrors, false);
+			ProcessValidationErrors(objApp.Errors, dicErrors, false);
 
 			// Get the AndOr boolean value from the form collection.
 			// This value is used to determine the appropiate AndOr operator - AND or OR - to be associated with clauses.
@@ -205,8 +205,8 @@ namespace DalteRia.Toolkit.MVC2
 						// filter, and each empty box gets its own "required" error.
 						if (bValueEmpty || bBetweenValueEmpty) // Remove field details if one or both of the data text boxes are empty
 						{
-							if (bValueEmpty) { lstFldDefs[iFldIndex].AddFldRequiredError(lstErrors, true); }
-							if (bBetweenValueEmpty) { lstFldDefs[iFldIndex].AddFldRequiredError(lstErrors, false); }
+							if (bValueEmpty) { lstFldDefs[iFldIndex].AddFldRequiredError(dicErrors, true); }
+							if (bBetweenValueEmpty) { lstFldDefs[iFldIndex].AddFldRequiredError(dicErrors, false); }
 
 							// Remove details from lists
 							lstFldValues.RemoveAt(iFldIndex);
@@ -238,7 +238,7 @@ namespace DalteRia.Toolkit.MVC2
 						// If not specified and not "=" (default filter) remove the filter details
 						if (bValueEmpty)
 						{
-							if (filterOperator != FilterOp.EQ) { lstFldDefs[iFldIndex].AddFldRequiredError(lstErrors, true); } // Add an error message to indicate a field must be specified
+							if (filterOperator != FilterOp.EQ) { lstFldDefs[iFldIndex].AddFldRequiredError(dicErrors, true); } // Add an error message to indicate a field must be specified
 
 							// Remove details from lists
 							lstFldValues.RemoveAt(iFldIndex);
@@ -278,11 +278,11 @@ namespace DalteRia.Toolkit.MVC2
 		/// Extracts the errors from the Application Errors object into the passed Dictionary object.
 		/// </summary>
 		/// <param name="errs">DalteRia Errors collection object associated with the DalteRia Application instance.</param>
-		/// <param name="lstErrors">Dictionary object containing error messages. The key portion contains the concatenation of a Field HTML ID
+		/// <param name="dicErrors">Dictionary object containing error messages. The key portion contains the concatenation of a Field HTML ID
 		/// and the error number. The Value portion of each Dictionary object contains the error messages.</param>
 		/// <param name="bParam1">Errors generated for the preferred field (between text box) are indicated when this parameter is true and
 		/// the other field (between textbox) is indicated when this parameter is false.</param>
-		private static void ProcessValidationErrors(DalteRia.Errors errs, Dictionary<string, string> lstErrors, bool bParam1)
+		private static void ProcessValidationErrors(DalteRia.Errors errs, Dictionary<string, string> dicErrors, bool bParam1)
 		{
 			DalteRia.FieldDef fldDef;
 			string strFldHTMLID;
@@ -312,11 +312,11 @@ namespace DalteRia.Toolkit.MVC2
 					strFldPrompt = string.Empty;
 				}
 
-				// Only the first error for a key is kept across all calls sharing lstErrors. When
+				// Only the first error for a key is kept across all calls sharing dicErrors. When
 				// the error has no message, a translated "InvalidValue" text is used.
-				if (!lstErrors.ContainsKey(strFldHTMLID))
+				if (!dicErrors.ContainsKey(strFldHTMLID))
 				{
-					lstErrors.Add(strFldHTMLID, DalteRiaInputExtensions.GetErrorMessagePrefix() + strFldPrompt + (objErr.Msg ?? DalteRiaTranslator.DalteRiaText("InvalidValue")));
+					dicErrors.Add(strFldHTMLID, DalteRiaInputExtensions.GetErrorMessagePrefix() + strFldPrompt + (objErr.Msg ?? DalteRiaTranslator.DalteRiaText("InvalidValue")));
 				}
 			}
 			// Extracted: the 'between' boxes' pass and the requests that follow do not report them again.
@@ -326,7 +326,7 @@ namespace DalteRia.Toolkit.MVC2
 		/// <summary>
 		/// Inserts an error message in the errors Dictionary object indicating the field is required.
 		/// </summary>
-		private static void AddFldRequiredError(this DalteRia.FieldDef fldDef, Dictionary<string, string> lstErrors, bool bParam1)
+		private static void AddFldRequiredError(this DalteRia.FieldDef fldDef, Dictionary<string, string> dicErrors, bool bParam1)
 		{
 			// Uses the same key scheme as ProcessValidationErrors so that both kinds of error land
 			// on the same box.
@@ -335,10 +335,10 @@ namespace DalteRia.Toolkit.MVC2
 
 			// Keeps an earlier validation error for the same box and adds no second "required"
 			// message, so Add cannot meet a duplicate key here.
-			if (!lstErrors.ContainsKey(strFldHTMLID))
+			if (!dicErrors.ContainsKey(strFldHTMLID))
 			{
 				strError = DalteRiaInputExtensions.GetErrorMessagePrefix() + fldDef.Prompt + ": " + fldDef.Application.GetAtomText("$ANSRE", DalteRia.AtomType.Message);
-				lstErrors.Add(strFldHTMLID, strError);
+				dicErrors.Add(strFldHTMLID, strError);
 			}
 		}
 	}
