@@ -85,16 +85,16 @@ namespace setup
 
         /// <summary>
         /// Opens the key, creating it if missing, with write and query rights.
-        /// ptrKey is valid only when 0 is returned.
+        /// key is valid only when 0 is returned.
         /// </summary>
-        private int SetRegistryKeyPtr(RegistryKey ptrParentKey, string strKey, out RegistryKey ptrKey)
+        private int SetRegistryKey(RegistryKey parentKey, string strKey, out RegistryKey key)
         {
             int status = 0;
 
-            ptrKey = null;
+            key = null;
             try
             {
-                ptrKey = ptrParentKey.CreateSubKey(strKey);
+                key = parentKey.CreateSubKey(strKey);
             }
             catch (Exception ex)
             {
@@ -114,10 +114,10 @@ namespace setup
             bool status = false;
             string strKey = DalteRiaRegistryKey;
 
-            if (SetRegistryKeyPtr(LocalMachine64, strKey, out RegistryKey ptrKey) == 0)
+            if (SetRegistryKey(LocalMachine64, strKey, out RegistryKey key) == 0)
             {
                 // An empty name writes the key's default value.
-                int i = SetValue(ptrKey, "", m_strBasePath);
+                int i = SetValue(key, "", m_strBasePath);
                 if (i == 0)
                 {
                     Log.LogDiag("Registry key '" + strKey + "' set to '" + m_strBasePath + "'.");
@@ -139,14 +139,14 @@ namespace setup
         public CharSetWidth RegisterCharGetWidth()
         {
             CharSetWidth eCharWidth = CharSetWidth.None;
-            if (SetRegistryKeyPtr(LocalMachine64, DalteRiaRegistryKey, out RegistryKey ptrKey) == 0)
+            if (SetRegistryKey(LocalMachine64, DalteRiaRegistryKey, out RegistryKey key) == 0)
             {
-                object iValue = ptrKey.GetValue("UseUnicode");
-                if (iValue != null)
+                object objValue = key.GetValue("UseUnicode");
+                if (objValue != null)
                 {
                     string strValue;
                     int i;
-                    strValue = iValue.ToString();
+                    strValue = objValue.ToString();
                     if (Int32.TryParse(strValue, out i) && (i >= 0) && (i <= 1))
                     {
                         eCharWidth = i == 1 ? CharSetWidth.Unicode : CharSetWidth.Ansi;
@@ -163,14 +163,14 @@ namespace setup
         {
             bool status = false;
 
-            if (SetRegistryKeyPtr(LocalMachine64, DalteRiaRegistryKey, out RegistryKey ptrKey) == 0)
+            if (SetRegistryKey(LocalMachine64, DalteRiaRegistryKey, out RegistryKey key) == 0)
             {
                 string strName = "UseUnicode";
                 // None means the setting is removed; a value that is already absent still counts
                 // as success.
                 if (eCharSetWidth == CharSetWidth.None)
                 {
-                    int i = GetStatus(() => ptrKey.DeleteValue(strName));
+                    int i = GetStatus(() => key.DeleteValue(strName));
                     if (i == 0 || i == ERROR_FILE_NOT_FOUND)
                     {
                         Log.LogDiag("Registry key value '" + strName + "' removed.");
@@ -183,7 +183,7 @@ namespace setup
                 {
                     string strValue = eCharSetWidth == CharSetWidth.Unicode ? "1" : "0";
 
-                    int i = SetValue(ptrKey, strName, strValue);
+                    int i = SetValue(key, strName, strValue);
                     if (i == 0)
                     {
                         Log.LogDiag("Registry key '" + strName + "' set to '" + strValue + "'.");

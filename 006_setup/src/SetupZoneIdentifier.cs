@@ -189,10 +189,10 @@ namespace setup {
 
             Log.LogInfo("Checking installation...");
             // The count starts at zero here and collects blocked files from all levels.
-            bool fChekInstall = IsValidUnblockDir(m_strBasePath, ref iBlockedFile);
+            bool bValid = IsValidUnblockDir(m_strBasePath, ref iBlockedFile);
             Log.LogInfo(String.Format("{0} blocked file(s) found.", iBlockedFile));
 
-            return fChekInstall && iBlockedFile == 0;
+            return bValid && iBlockedFile == 0;
         }
     }
 
