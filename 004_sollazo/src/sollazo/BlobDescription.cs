@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using myObjects = DalteRia;
 
 namespace sollazo
 {
@@ -91,16 +90,16 @@ namespace sollazo
 			base.Dispose(bDisposing);
 		}
 
-		private void OnDbBeforeDelLine(object sender, myObjects.RowsetEventArgs e)
+		private void OnDbBeforeDelLine(object sender, DalteRia.RowsetEventArgs e)
 		{
 			// This accepts any RCAppBlobDesc, not only this instance, so the blob on that rowset's
 			// deleted line is released.
-			if (((myObjects.RowsetLineEventArgs)e).Rowset is RCAppBlobDesc)
+			if (((DalteRia.RowsetLineEventArgs)e).Rowset is RCAppBlobDesc)
 			{
 				RCAppBlobDesc rowset =
-					((myObjects.RowsetLineEventArgs)e).Rowset as RCAppBlobDesc;
+					((DalteRia.RowsetLineEventArgs)e).Rowset as RCAppBlobDesc;
 
-				int line = ((myObjects.RowsetLineEventArgs)e).LineNb;
+				int line = ((DalteRia.RowsetLineEventArgs)e).LineNb;
 				DalteRia.Blob blob = (DalteRia.Blob)rowset.GetLineData(line);
 				if (blob != null)
 				{
@@ -112,10 +111,10 @@ namespace sollazo
 			}
 		}
 
-		private void OnDbAfterReadLine(object sender, myObjects.RowsetEventArgs e)
+		private void OnDbAfterReadLine(object sender, DalteRia.RowsetEventArgs e)
 		{
 			// Only lines read into this exact instance get a blob attached.
-			if (((myObjects.RowsetLineEventArgs)e).Rowset.Equals(this))
+			if (((DalteRia.RowsetLineEventArgs)e).Rowset.Equals(this))
 			{
 				// the blob's query names the line read and its father's (a copy-from source's
 				// tree is not the one shown)
@@ -128,7 +127,7 @@ namespace sollazo
 				RowsetDef.RestoreActiveRowset();
 				if (objBlob != null)
 				{
-					SetLineData(((myObjects.RowsetLineEventArgs)e).LineNb, objBlob);
+					SetLineData(((DalteRia.RowsetLineEventArgs)e).LineNb, objBlob);
 				}
 			}
 		}

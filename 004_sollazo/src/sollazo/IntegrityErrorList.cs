@@ -1,6 +1,4 @@
 using System;
-using myObjects= DalteRia;
-using myUtilities= DalteRiaInternal;
 namespace sollazo
 {
 	//	Rowset Definition for IntegrityErrList Business Object

@@ -1,5 +1,4 @@
 using System;
-using myObjects= DalteRia;
 namespace sollazo
 {
 	//--------------------------------------------------------------------------------------
