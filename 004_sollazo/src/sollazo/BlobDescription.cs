@@ -94,12 +94,12 @@ namespace sollazo
 		{
 			// This accepts any RCAppBlobDesc, not only this instance, so the blob on that rowset's
 			// deleted line is released.
-			if (((DalteRia.RowsetLineEventArgs)e).Rowset is RCAppBlobDesc)
+			if (e.Rowset is RCAppBlobDesc)
 			{
 				RCAppBlobDesc rowset =
-					((DalteRia.RowsetLineEventArgs)e).Rowset as RCAppBlobDesc;
+					e.Rowset as RCAppBlobDesc;
 
-				int line = ((DalteRia.RowsetLineEventArgs)e).LineNb;
+				int line = e.LineNb;
 				DalteRia.Blob blob = (DalteRia.Blob)rowset.GetLineData(line);
 				if (blob != null)
 				{
@@ -114,7 +114,7 @@ namespace sollazo
 		private void OnDbAfterReadLine(object sender, DalteRia.RowsetEventArgs e)
 		{
 			// Only lines read into this exact instance get a blob attached.
-			if (((DalteRia.RowsetLineEventArgs)e).Rowset.Equals(this))
+			if (e.Rowset.Equals(this))
 			{
 				// the blob's query names the line read and its father's (a copy-from source's
 				// tree is not the one shown)
@@ -127,7 +127,7 @@ namespace sollazo
 				RowsetDef.RestoreActiveRowset();
 				if (objBlob != null)
 				{
-					SetLineData(((DalteRia.RowsetLineEventArgs)e).LineNb, objBlob);
+					SetLineData(e.LineNb, objBlob);
 				}
 			}
 		}
