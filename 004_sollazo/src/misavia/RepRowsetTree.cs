@@ -359,9 +359,9 @@ namespace misavia
             {
                 DalteRia.Application app = rstd.Application;
                 DalteRia.Attribute atNumberOfCardGroups = rstd.Attributes["NumberOfCardGroups"];
-                int iNbOfOfCardGroup;
+                int iNbOfCardGroup;
 
-                if (atNumberOfCardGroups != null && int.TryParse(atNumberOfCardGroups.Value, out iNbOfOfCardGroup))
+                if (atNumberOfCardGroups != null && int.TryParse(atNumberOfCardGroups.Value, out iNbOfCardGroup))
                 {
                     // The tree is disposed before the group defs it refers to, and the caller's
                     // reference is set to null.
@@ -369,7 +369,7 @@ namespace misavia
                     rstd = null;
                     // Group defs are named by line number, so every line from 0 to count-1 is
                     // tried and lines that have no def are skipped.
-                    for (int i = 0; i < iNbOfOfCardGroup; i++)
+                    for (int i = 0; i < iNbOfCardGroup; i++)
                     {
                         RowsetDef rowsetDef = app.RowsetDefs["$HIDE_DYNGRP_" + i.ToString()];
                         if (rowsetDef != null)

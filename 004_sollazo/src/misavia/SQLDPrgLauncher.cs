@@ -19,7 +19,7 @@ namespace misavia
 		#region Public Methods
         private DalteRia.Application m_app;
         
-        Dictionary<string, Process> m_arrSQLDProcess;
+        Dictionary<string, Process> m_dicSQLDProcess;
 
         System.Threading.SynchronizationContext m_syncContext;
 
@@ -35,7 +35,7 @@ namespace misavia
 		{
 			m_app = app;
 
-            m_arrSQLDProcess = new Dictionary<string, Process>();
+            m_dicSQLDProcess = new Dictionary<string, Process>();
         }
 		
         public SQLDPrgLauncher(DalteRia.Application app, string strSqlDIniPath) : this(app)
@@ -147,9 +147,9 @@ namespace misavia
 		{
 			bool bLaunch = true;
 
-			if ( m_arrSQLDProcess.ContainsKey(strProcessID) )
+			if ( m_dicSQLDProcess.ContainsKey(strProcessID) )
 			{
-				Process 	processExec = m_arrSQLDProcess[strProcessID];
+				Process 	processExec = m_dicSQLDProcess[strProcessID];
 
 				if (bSupportReload)
 				{
@@ -159,7 +159,7 @@ namespace misavia
 							m_app.GetAtomText("txtPrgTitle", AtomType.PP), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 						
 						// somente é verdadeiro caso o processo continue em execução.
-						if (m_arrSQLDProcess.ContainsValue(processExec))
+						if (m_dicSQLDProcess.ContainsValue(processExec))
 						{
 							if (response == DialogResult.Yes)
 							{
@@ -172,7 +172,7 @@ namespace misavia
 								// Polls every 100 ms for up to 150 tries (about 15 seconds) for
 								// the old process to close; after that the user either keeps
 								// waiting, which resets the count, or cancels the launch.
-								while (m_arrSQLDProcess.ContainsKey(strProcessID) && !processExec.HasExited && iWait < 150)
+								while (m_dicSQLDProcess.ContainsKey(strProcessID) && !processExec.HasExited && iWait < 150)
 								{
 									System.Threading.Thread.Sleep(100);
 
@@ -224,12 +224,12 @@ namespace misavia
 					m_syncContext = System.Threading.SynchronizationContext.Current;
 				processExec.EnableRaisingEvents = true;
 				processExec.Exited +=  new EventHandler(processPrg_ExitedPost);
-				if ( m_arrSQLDProcess.ContainsKey(strProcessID) )
+				if ( m_dicSQLDProcess.ContainsKey(strProcessID) )
 				{
-					m_arrSQLDProcess[strProcessID] = processExec;
+					m_dicSQLDProcess[strProcessID] = processExec;
 				}
 				else
-					m_arrSQLDProcess.Add(strProcessID, processExec);
+					m_dicSQLDProcess.Add(strProcessID, processExec);
 			}
 		}
 		
@@ -280,15 +280,15 @@ namespace misavia
 		/// </summary>
 		private void processPrg_Exited(object sender, System.EventArgs e)
 		{
-			if (m_arrSQLDProcess != null)
+			if (m_dicSQLDProcess != null)
 			{
 				Process processExec = (Process)sender;
 
 				string strProcessID = string.Empty;
 
-				foreach (String key in m_arrSQLDProcess.Keys) 
+				foreach (String key in m_dicSQLDProcess.Keys) 
 				{
-                    if (m_arrSQLDProcess[key].Equals(processExec))
+                    if (m_dicSQLDProcess[key].Equals(processExec))
 					{
 						strProcessID = key;
 						break;
@@ -297,7 +297,7 @@ namespace misavia
 				if (strProcessID != string.Empty)
 				{
 
-					m_arrSQLDProcess.Remove(strProcessID);
+					m_dicSQLDProcess.Remove(strProcessID);
 					processExec.Dispose();
 					processExec = null;
 				}

@@ -153,23 +153,22 @@ namespace sollazo
         #region private methods
 
         /// <summary>
-        /// Despite their names, these hold APPSYSTNAME and STRNAME. Deletion is refused while
-        /// APPQUEST rows reference this command through SQLNAME or LISTSQLNAME, in both cases
-        /// matched on system name plus command name.
+        /// Deletion is refused while APPQUEST rows reference this command through SQLNAME or
+        /// LISTSQLNAME, in both cases matched on system name plus command name.
         /// </summary>
         private bool ManageSQlCmdIntegrity()
         {
             RCAtomSqlCmd rs = rsAtomSqlCmd;
-            FieldDef fldName = rs.fldAPPSYSTNAME.FieldDef;
-            FieldDef fldSystName = rs.fldSECTFULLPATH.FieldDef;
-            FieldDef fldSectPath = rs.fldSTRNAME.FieldDef;
+            FieldDef fldSystName = rs.fldAPPSYSTNAME.FieldDef;
+            FieldDef fldSectPath = rs.fldSECTFULLPATH.FieldDef;
+            FieldDef fldName = rs.fldSTRNAME.FieldDef;
             bool bDefinedIntegrity = true;
 
             using (frmIntegritySqlCmd frm = new frmIntegritySqlCmd(this.Application))
             {
                 bDefinedIntegrity = frm.IsRefencedBy(rs, new string[] { "APPQUEST", "APPQUEST" },
                     new string[][] { new string[] { "APPSYSTNAME", "SQLNAME" }, new string[] { "APPSYSTNAME", "LISTSQLNAME" } },
-                    new FieldDef[][] { new FieldDef[] { fldName, fldSectPath }, new FieldDef[] { fldName, fldSectPath } },
+                    new FieldDef[][] { new FieldDef[] { fldSystName, fldName }, new FieldDef[] { fldSystName, fldName } },
                     new string[][] { new string[] { "SECTFULLPATH", "GRPNAME", "QUNAME" }, new string[] { "SECTFULLPATH", "GRPNAME", "QUNAME" } },
                     this.Application.GetAtomText("txtIntegritySqlCmd", AtomType.Message), 
                     new string[]{ 

@@ -30,7 +30,7 @@ namespace sollazo
         /// Keyed by "system,program" descriptor or by executable path; entries are removed in
         /// processPrg_Exited when the process ends.
         /// </summary>
-        private Dictionary<string, Process> m_arrSQLDProcess;
+        private Dictionary<string, Process> m_dicSQLDProcess;
 
         /// <summary>
         /// When set, it is passed as a /s:"path" option unless the caller already supplies /s: in
@@ -41,7 +41,7 @@ namespace sollazo
         public SQLDPrgLauncher(DalteRia.Application app)
         {
             m_app = app;
-            m_arrSQLDProcess = new Dictionary<string, Process>();
+            m_dicSQLDProcess = new Dictionary<string, Process>();
         }
 
         public SQLDPrgLauncher(DalteRia.Application app, string strSqlDIniPath) : this(app)
@@ -156,8 +156,8 @@ namespace sollazo
 
             bool bContinue = true;
             bool bTracked;
-            lock (m_arrSQLDProcess)
-                bTracked = m_arrSQLDProcess.TryGetValue(strProcessID, out process);
+            lock (m_dicSQLDProcess)
+                bTracked = m_dicSQLDProcess.TryGetValue(strProcessID, out process);
             if (bTracked)
             {
                 if (bSupportReload)
@@ -240,12 +240,12 @@ namespace sollazo
                 processExec.EnableRaisingEvents = true;
                 processExec.Exited += new EventHandler(processPrg_Exited);
 
-                lock (m_arrSQLDProcess)
+                lock (m_dicSQLDProcess)
                 {
-                    if (m_arrSQLDProcess.ContainsKey(strProcessID))
-                        m_arrSQLDProcess[strProcessID] = processExec;
+                    if (m_dicSQLDProcess.ContainsKey(strProcessID))
+                        m_dicSQLDProcess[strProcessID] = processExec;
                     else
-                        m_arrSQLDProcess.Add(strProcessID, processExec);
+                        m_dicSQLDProcess.Add(strProcessID, processExec);
                 }
             }
         }
@@ -287,16 +287,16 @@ namespace sollazo
         /// </summary>
         void processPrg_Exited(object sender, EventArgs e)
         {
-            if (m_arrSQLDProcess != null)
+            if (m_dicSQLDProcess != null)
             {
                 Process process = (Process)sender;
                 string strProcessToRemove = string.Empty;
 
-                lock (m_arrSQLDProcess)
+                lock (m_dicSQLDProcess)
                 {
-                    foreach (string strProcessID in m_arrSQLDProcess.Keys)
+                    foreach (string strProcessID in m_dicSQLDProcess.Keys)
                     {
-                        if (m_arrSQLDProcess[strProcessID].Equals(process))
+                        if (m_dicSQLDProcess[strProcessID].Equals(process))
                         {
                             strProcessToRemove = strProcessID;
                             break;
@@ -305,7 +305,7 @@ namespace sollazo
                     // Nothing is removed when the process is no longer tracked, for example after its
                     // key was overwritten by a newer launch.
                     if (strProcessToRemove != string.Empty)
-                        m_arrSQLDProcess.Remove(strProcessToRemove);
+                        m_dicSQLDProcess.Remove(strProcessToRemove);
                 }
                 if (strProcessToRemove != string.Empty)
                 {
@@ -317,14 +317,14 @@ namespace sollazo
 
         private bool IsKeyTracked(string strProcessID)
         {
-            lock (m_arrSQLDProcess)
-                return m_arrSQLDProcess.ContainsKey(strProcessID);
+            lock (m_dicSQLDProcess)
+                return m_dicSQLDProcess.ContainsKey(strProcessID);
         }
 
         private bool IsProcessTracked(Process process)
         {
-            lock (m_arrSQLDProcess)
-                return m_arrSQLDProcess.ContainsValue(process);
+            lock (m_dicSQLDProcess)
+                return m_dicSQLDProcess.ContainsValue(process);
         }
 
         /// <summary>

@@ -251,7 +251,7 @@ namespace sollazo
             }
             return strFldValue;
         }
-        private DalteRia.FieldDef GetFiedDefFromPic(PictureBox pic)
+        private DalteRia.FieldDef GetFieldDefFromPic(PictureBox pic)
         {
             DalteRia.FieldDef fldRet;
             if (picInfoPrompt == pic)
@@ -273,7 +273,7 @@ namespace sollazo
 
         private void SetToolTip(PictureBox pic)
         {
-            string strSysValue = GetSysFieldInfos(GetFiedDefFromPic(pic), false);
+            string strSysValue = GetSysFieldInfos(GetFieldDefFromPic(pic), false);
             // An empty system text hides the icon, so an icon only ever shows when there is a
             // value to copy.
             if (strSysValue == string.Empty)
@@ -323,7 +323,7 @@ namespace sollazo
             PictureBox pic = ctxMenuField.Tag as PictureBox;
             if (pic != null)
             {
-                GetSysFieldInfos(GetFiedDefFromPic(pic), true);
+                GetSysFieldInfos(GetFieldDefFromPic(pic), true);
             }
         }
         #endregion
