@@ -215,7 +215,7 @@ namespace sollazo.Delta
             this.FillTreeNode(null, null, null, this.m_deltaObj.RootDeltaNode);
         }
 
-        private TreeNode AddFolder(TreeView treeviewSrc, TreeNode refNode, string strFolderName)
+        private TreeNode AddFolder(DiffTreeViewControl treeviewSrc, TreeNode refNode, string strFolderName)
         {
             TreeNodeCollection nodes = refNode == null ? treeviewSrc.Nodes : refNode.Nodes;
 
@@ -228,7 +228,7 @@ namespace sollazo.Delta
             }
             else
             {
-                treenodeRes = ((DiffTreeViewControl)treeviewSrc).AddFolder(nodes, strFolderName);
+                treenodeRes = treeviewSrc.AddFolder(nodes, strFolderName);
             }
             return treenodeRes;
         }
