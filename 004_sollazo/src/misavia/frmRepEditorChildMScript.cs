@@ -142,13 +142,13 @@ namespace misavia
 
             // The context menu items copy the translated captions of the bar items, so they are
             // built after those captions are set.
-            MenuItem miSearchAndReplace = this.m_miSearchAndReplace = new MenuItem(itemSearchAndReplace.Text);
+            this.m_miSearchAndReplace = new MenuItem(itemSearchAndReplace.Text);
             MenuItem miFind = new MenuItem(itemFind.Text);
             MenuItem miReplace = new MenuItem(itemReplace.Text);
             MenuItem miAdminReplace = new MenuItem(itemAdminReplace.Text);
 
-            cmnuForm.MenuItems.Add(miSearchAndReplace);
-            miSearchAndReplace.MenuItems.AddRange(new MenuItem[] {miFind, miReplace, miAdminReplace});
+            cmnuForm.MenuItems.Add(this.m_miSearchAndReplace);
+            this.m_miSearchAndReplace.MenuItems.AddRange(new MenuItem[] {miFind, miReplace, miAdminReplace});
             
             this.m_repEditor.m_cmdHolder.AddCmd(CMD_FIND, new CmdHolder.OnCommand(CmdFind), CmdHolder.CmdStateE.Enabled | CmdHolder.CmdStateE.Visible);
             this.m_repEditor.m_cmdHolder.AddCmd(CMD_REPLACE, new CmdHolder.OnCommand(CmdReplace), CmdHolder.CmdStateE.Enabled | CmdHolder.CmdStateE.Visible);

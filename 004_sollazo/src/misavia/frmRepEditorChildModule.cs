@@ -197,7 +197,7 @@ namespace misavia
             System.Windows.Forms.MenuItem m_menuItemCompareModule = new System.Windows.Forms.MenuItem(mnuCmdCompareModule.Text);
             m_menuItemCompareModule.Name = COMPARE_MODULE;
 
-            mnuCtx.MenuItems.AddRange(m_ctxMenuItems = new System.Windows.Forms.MenuItem[] {
+            m_ctxMenuItems = new System.Windows.Forms.MenuItem[] {
                 m_menuItemSep1,
                 m_menuItemExportModule,
                 m_menuItemImportModule,
@@ -207,7 +207,8 @@ namespace misavia
                 m_menuItemSep2,
                 m_menuItemCmdSecurity,
                 m_menuItemSep3,
-                m_menuItemCompareModule});
+                m_menuItemCompareModule};
+            mnuCtx.MenuItems.AddRange(m_ctxMenuItems);
 
             m_repEditor.m_cmdHolder.AddCmd(EXPORT_MODULE, new CmdHolder.OnCommand(CmdExportModule),
                 CmdHolder.CmdStateE.ENABLED);
