@@ -505,13 +505,13 @@ namespace misavia.Normalization
             bUnique = true;
             strColPhysName = strOriginalColName;
 
-            if (ddAccess.DbDrvGetTblColInfoF(strTableName, strOriginalColName, ref iColPos, ref bNullAccepted, ref strColPhysName, ref iTblColType, ref iTblColMaxSize, ref iTblColNumDec, true) == 0) {
+            if (ddAccess.DbDrvGetTblColInfoF(strTableName, strOriginalColName, ref iColPos, ref bNullAccepted, ref strColPhysName, ref iTblColType, ref iTblColMaxSize, ref iTblColNumDec, true) == DDAccess.DD_ACC_SUCCESS) {
                 bTblColFound = true;
 
                 if (bCheckRep) {
                     // A non-zero result is treated as "repository column found". The definition is
                     // then taken from the change log, which throws if it has no entry.
-                    if (ddAccess.DbDrvGetColInfoF(strCurrentColName, ref iRepColType, ref iRepColMaxSize, ref iRepColNumDec, true) != 0) {
+                    if (ddAccess.DbDrvGetColInfoF(strCurrentColName, ref iRepColType, ref iRepColMaxSize, ref iRepColNumDec, true) != DDAccess.DD_ACC_SUCCESS) {
                         bRepColFound = true;
 
                         oColumn = RepChangeLog.FindColumnEntry(strCurrentColName);
@@ -559,7 +559,7 @@ namespace misavia.Normalization
             ListViewItemCol lviRepItem;
 
             iCol = 0;
-            while (m_oDDAccess.DbDrvGetNTblColNameF(m_strTblName, iCol, ref strColName) == 0) {
+            while (m_oDDAccess.DbDrvGetNTblColNameF(m_strTblName, iCol, ref strColName) == DDAccess.DD_ACC_SUCCESS) {
                 bool bSameType;
                 bool bError;
 
@@ -604,7 +604,7 @@ namespace misavia.Normalization
             bool bError = false;
             int iCol = 0;
 
-            while (ddAccess.DbDrvGetNTblColNameF(strTableName, iCol, ref strColName) == 0) {
+            while (ddAccess.DbDrvGetNTblColNameF(strTableName, iCol, ref strColName) == DDAccess.DD_ACC_SUCCESS) {
                 CheckForDifferentColDefs(ddAccess, strTableName, true, strColName, strColName, out strColPhysName, out bSame);
 
                 if (!bSame) {
@@ -829,7 +829,7 @@ namespace misavia.Normalization
                     // Current column name
                     strCurrentColName = CurrentColName;
 
-                    if (lvSource.DDAccess.DbDrvGetColInfoF(strCurrentColName, ref iColType, ref iColMaxSize, ref iColNumDec, true) == 0) {
+                    if (lvSource.DDAccess.DbDrvGetColInfoF(strCurrentColName, ref iColType, ref iColMaxSize, ref iColNumDec, true) == DDAccess.DD_ACC_SUCCESS) {
                         bFound = true;
                     } else if (lvSource.IsRepTable) {
                         Column oColumn = lvSource.RepChangeLog.FindColumnEntry(strCurrentColName);
@@ -879,7 +879,7 @@ namespace misavia.Normalization
                 DDTableCtl lvSource = ListView as DDTableCtl;
 
                 if (lvSource != null) {
-                    if (lvSource.DDAccess.DbDrvGetTblColInfoF(lvSource.TableName, ColName, ref iColPos, ref bNullAccepted, ref strColPhysName, ref iColType, ref iColMaxSize, ref iColNumDec, true) == 0) {
+                    if (lvSource.DDAccess.DbDrvGetTblColInfoF(lvSource.TableName, ColName, ref iColPos, ref bNullAccepted, ref strColPhysName, ref iColType, ref iColMaxSize, ref iColNumDec, true) == DDAccess.DD_ACC_SUCCESS) {
                         bFound = true;
                     }
 
