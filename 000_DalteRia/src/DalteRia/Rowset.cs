@@ -548,21 +548,20 @@ namespace DalteRia
                     if (f.FieldDef.IsPrimaryKey && rsSource.m_fields.IndexOf(f.Name) >= 0)
                         keys.Add(f.Name);
             int iCur = m_cur;
+            Func<RowsetLine, RowsetLine, bool> bSameKey = (l, src) => keys.TrueForAll(k =>
+                l.Values[m_fields.IndexOf(k)] == src.Values[rsSource.m_fields.IndexOf(k)]);
             if (eType == MergeType.MRG_ADD_KEEP || eType == MergeType.DELETE)
                 m_lines.RemoveAll(l => (eType == MergeType.DELETE) == rsSource.m_lines.Exists(src => src.State != LineState.LineStateDeleted
-                    && keys.TrueForAll(k => l.Values[m_fields.IndexOf(k)] == src.Values[rsSource.m_fields.IndexOf(k)])));
-            foreach (RowsetLine src in rsSource.m_lines)
-            {
-                if (src.State == LineState.LineStateDeleted)
-                    continue;
-                bool bFound = m_lines.Exists(l => keys.TrueForAll(k =>
-                    l.Values[m_fields.IndexOf(k)] == src.Values[rsSource.m_fields.IndexOf(k)]));
-                if (!bFound && eType == MergeType.MRG_ADD)
+                    && bSameKey(l, src)));
+            else if (eType == MergeType.MRG_ADD)
+                foreach (RowsetLine src in rsSource.m_lines)
                 {
-                    AddBlankLine();
-                    CopyValues(rsSource, src, CurrentLineData, CopyFieldOpt.sdCopyAll);
+                    if (src.State != LineState.LineStateDeleted && !m_lines.Exists(l => bSameKey(l, src)))
+                    {
+                        AddBlankLine();
+                        CopyValues(rsSource, src, CurrentLineData, CopyFieldOpt.sdCopyAll);
+                    }
                 }
-            }
             if (!bSelect)
                 SelectLine(Math.Min(iCur, m_lines.Count - 1), false, false);
             return ErrorCode.errNoError;
