@@ -33,10 +33,12 @@ namespace DalteRia.Toolkit.MVC2
 		{
 
 			StringBuilder sb = new StringBuilder(256);
+			int iPart = 0;
 			if (arrKey != null)
 				foreach (string s in arrKey)
 				{
-					if (sb.Length != 0)
+					// Counted by part, not by length, so an empty first part keeps its ';'.
+					if (iPart++ != 0)
 						sb.Append(';');
 					// ':' must be escaped first, so the ':' added by the later escapes is not
 					// doubled again.
@@ -54,10 +56,11 @@ namespace DalteRia.Toolkit.MVC2
 			if (strKey != null)
 			{
 				// Only a ';' after an even run of ':' separates, so "a:;b;c" splits as "a:;b" and
-				// "c"; the escape pairs are restored afterwards by the replacements below.
+				// "c"; the escape pairs are then restored in one pass from the left, so "::@" gives
+				// ":@" and not ":,".
 				arrKey = System.Text.RegularExpressions.Regex.Split(HttpUtility.HtmlDecode(strKey), "(?<=(?:^|[^:])(?:::)*);");
 				for (int i = 0, cnt = arrKey.Length; i < cnt; ++i)
-					arrKey[i] = arrKey[i].Replace(":;", ";").Replace(":@", ",").Replace("::", ":");
+					arrKey[i] = System.Text.RegularExpressions.Regex.Replace(arrKey[i], ":([:@;])", m => (m.Groups[1].Value == "@") ? "," : m.Groups[1].Value);
 			}
 			return arrKey;
 		}

@@ -25,6 +25,8 @@ namespace Mvc.Tests
             string strKey = Util.EncodeKey(new[] { "a;b", "c:d", "e,f", "" });
             Assert.Equal("a:;b;c::d;e:@f;", strKey);
             Assert.Equal(new[] { "a;b", "c:d", "e,f", "" }, Util.DecodeKey(strKey));
+            // an empty first part, and a ':' before an '@', come back as they were
+            Assert.Equal(new[] { "", "g:@h" }, Util.DecodeKey(Util.EncodeKey(new[] { "", "g:@h" })));
             Assert.Equal("&lt;x&gt;", Util.EncodeKey(new[] { "<x>" }));
             Assert.Null(Util.DecodeKey(null));
         }
