@@ -445,9 +445,9 @@ namespace DalteRia.Toolkit.MVC2
         protected override string GetFldInfo(HtmlHelper htmlHelper, Field fld, FieldInfoTypeE eType)
         {
             string strFldInfo;
-            // While sorting is allowed, every info type requested here gets the sort link. The
-            // base text is used only when sorting is off.
-            if (this.Options.IsSortAllowed)
+            // While sorting is allowed, the header text gets the sort link. Other info types, and
+            // every type while sorting is off, get the base text.
+            if (this.Options.IsSortAllowed && eType == FieldInfoTypeE.Fld_Header)
             {
                 strFldInfo = GetFldSortLink(htmlHelper, fld.FieldDef);
             } else

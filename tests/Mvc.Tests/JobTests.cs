@@ -42,6 +42,21 @@ namespace Mvc.Tests
             // the sorted column's link now asks for the other order, which the next sort applies
             Assert.Contains("strSortField=CUSTNAME&amp;strSortDirection=0", strSorted);
             Assert.Equal("Linden Hotel", Customers(client.Get("/Orders/SortSBRowset?strSortField=CUSTNAME&strSortDirection=0&strViewName=SBGrid"))[0]);
+
+            // a footer row, which a page's own template may ask for, shows the column's text and no sort link
+            DalteRia.Application app = new DalteRia.Application();
+            Assert.Equal(0, app.Init("EXAMPLE", "ORDERS", "EXAMPLE_REP", "EXAMPLE_DATA", "$SUPERUSER", "", DalteRia.LanguageCode.LangEnglishAmericanAnsi));
+            Assert.Equal("Customer", new FooterGrid(app.RowsetDefs["ORDERS_SB"].Rowsets.Create()).Footer("CUSTNAME"));
+        }
+
+        private class FooterGrid : DalteRia.Toolkit.MVC2.Grid
+        {
+            public FooterGrid(DalteRia.Rowset rs) : base("SB", rs, null, null, null) { }
+
+            public string Footer(string strField)
+            {
+                return GetFldInfo(null, Rowset.Fields[strField], FieldInfoTypeE.Fld_Footer);
+            }
         }
 
         [Fact]
