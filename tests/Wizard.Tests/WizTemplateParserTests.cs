@@ -60,7 +60,9 @@ namespace Wizard.Tests
         public void EachUpdateAppendsToTheRegion()
         {
             string strLine = Write("line.templ", "item");
-            string strFile = Write("list.templ", "begin\r\n<~=TemplateParser.AppendFileToRegion(@\"" + strLine + "\", \"/*\", \"*/\")~>\r\nend");
+            string strMore = Write("more.templ", "more");
+            string strFile = Write("list.templ", "begin\r\n<~=TemplateParser.AppendFileToRegion(@\"" + strLine + "\", \"/*\", \"*/\")~>\r\n"
+                + "<~=TemplateParser.AppendFileToRegion(@\"" + strMore + "\", \"/*\", \"*/\")~>\r\nend");
             m_helpers.DTEHelper.ReplacingMode = ReplacingMode.ReplaceWithoutPrompt;
 
             m_parser.GenerateOrUpdateFile(strFile, "List.cs", "/*", "*/");
@@ -68,7 +70,8 @@ namespace Wizard.Tests
 
             string strList = File.ReadAllText(Path.Combine(m_project.Folder, "List.cs"));
             Assert.StartsWith("begin\r\nitem\r\nitem\r\n/* ", strList);
-            Assert.EndsWith(": " + strLine + " */\r\nend", strList);
+            Assert.Contains(": " + strLine + " */\r\nmore\r\nmore\r\n/* ", strList);
+            Assert.EndsWith(": " + strMore + " */\r\nend", strList);
         }
     }
 }

@@ -334,9 +334,9 @@ namespace DalteRia.Wizard.Generator
                 do {
                     iTopStart = strOutFileContent.IndexOf(strBeginMarker, iStart);
                     if (iTopStart != -1) {
-                        // Substring takes a length as its second argument, so iTopStart is a
-                        // length counted from iStart.
-                        strWork = strOutFileContent.Substring(iStart, iTopStart);
+                        // The text is rebuilt after each region, so everything before the
+                        // marker, earlier template calls included, is kept.
+                        strWork = strOutFileContent.Substring(0, iTopStart);
                         iTopEnd = iTopStart;
                         // The +1 skips the single space that AppendFileToRegion puts between the
                         // marker and the file name.
@@ -356,6 +356,8 @@ namespace DalteRia.Wizard.Generator
                             strWork = strWork + string.Format("<~=TemplateParser.AppendFileToRegion(\"{0}\", \"{1}\", \"{2}\")~>",
                                 strFileName, strBeginAppendRegion, strEndAppendRegion);
                             strWork = strWork + strOutFileContent.Substring(iStart);
+                            // iStart moves to the same place in the rebuilt text: just after the call.
+                            iStart += strWork.Length - strOutFileContent.Length;
                             strOutFileContent = strWork;
                         }
                     }
