@@ -60,7 +60,7 @@ namespace Wizard.Tests
         public void EachUpdateAppendsToTheRegion()
         {
             string strLine = Write("line.templ", "item");
-            string strMore = Write("more.templ", "more");
+            string strMore = Write("more.templ", "more").Replace('/', '\\');
             string strFile = Write("list.templ", "begin\r\n<~=TemplateParser.AppendFileToRegion(@\"" + strLine + "\", \"/*\", \"*/\")~>\r\n"
                 + "<~=TemplateParser.AppendFileToRegion(@\"" + strMore + "\", \"/*\", \"*/\")~>\r\nend");
             m_helpers.DTEHelper.ReplacingMode = ReplacingMode.ReplaceWithoutPrompt;

@@ -353,7 +353,7 @@ namespace DalteRia.Wizard.Generator
                             // Each region found is replaced by a template call, so the next
                             // GenerateDoc run regenerates the appended content in its original
                             // position.
-                            strWork = strWork + string.Format("<~=TemplateParser.AppendFileToRegion(\"{0}\", \"{1}\", \"{2}\")~>",
+                            strWork = strWork + string.Format("<~=TemplateParser.AppendFileToRegion(@\"{0}\", \"{1}\", \"{2}\")~>",
                                 strFileName, strBeginAppendRegion, strEndAppendRegion);
                             strWork = strWork + strOutFileContent.Substring(iStart);
                             // iStart moves to the same place in the rebuilt text: just after the call.
