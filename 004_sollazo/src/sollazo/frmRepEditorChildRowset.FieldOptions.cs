@@ -166,9 +166,9 @@ namespace sollazo
                 string strFieldDefName = e.FieldDef.Name.ToUpper();
                 if (strFieldDefName == "QUTYPE" && !e.FieldDef.IsNull)
                 {
-                    // With the Regexp type selected, the input mask prompt and help texts are
-                    // shown; any other type gets the regular expression texts.
-                    if (e.FieldDef.ValueAsInt == (int)DalteRia.FieldType.FormatedString)
+                    // With the Regexp type selected, the regular expression prompt and help texts
+                    // are shown; any other type gets the input mask texts.
+                    if (e.FieldDef.ValueAsInt != (int)DalteRia.FieldType.FormatedString)
                     {
                         fldINPMASK.FieldDef.Prompt = m_app.GetAtomText("txtInputMask.Prompt");
                         fldINPMASK.FieldDef.HelpText = m_app.GetAtomText("txtInputMask.Help");
