@@ -234,8 +234,11 @@ namespace Studio.Tests
             {
                 NewTable(s, "Orders", "APPSYSTNAME", "TABLENAME");
                 // the primary key: the index tool bar's New opens the index dialog, its columns chosen there
+                bool bEditable = false;
                 s.Answer(dlg =>
                 {
+                    // the table may be updated, so the dialog's column list and grid are editable
+                    bEditable = s.Find<ListViewRowset>(dlg, "lvAvailableCol").Enabled && !s.Find<DataGrid>(dlg, "dgSelectedCol").ReadOnly;
                     s.Type(dlg, "fldINDEXNAMECASE", "PkOrders");
                     s.Type(dlg, "fldINDEXTYPE", "Primary key");
                     Choose(s.Find<ListViewRowset>(dlg, "lvAvailableCol"), "COLNAME", "APPSYSTNAME", "TABLENAME");
@@ -246,6 +249,7 @@ namespace Studio.Tests
                 ClickToolButton(s.Find<ToolStrip>(s.Editor, "tbTableIndex"), "butNew");
                 s.Command("ItemSave");
                 Assert.Equal("frmTableIndex: New index", s.Dialogs.Last());
+                Assert.True(bEditable, "index dialog editable");
                 Assert.Equal("3", s.ReadColumn("SELECT INDEXTYPE FROM SYSTTABLEIND WHERE TABLENAME='ORDERS' AND INDEXNAME='PKORDERS'"));
                 Assert.Equal("APPSYSTNAME,TABLENAME", s.ReadColumn("SELECT GROUP_CONCAT(COLNAME) FROM (SELECT COLNAME FROM SYSTTABLEINDCOL WHERE TABLENAME='ORDERS' ORDER BY COLPOS)"));
 
