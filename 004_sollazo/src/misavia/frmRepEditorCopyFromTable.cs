@@ -95,6 +95,13 @@ namespace misavia
 				this.fldSECTFULLPATH.SelectedIndex = this.GetExistingIndex( fldSECTFULLPATH.FieldDef );
 				fldSECTFULLPATH_SelectedIndexChanged(this, EventArgs.Empty);
 			}
+			else
+			{
+				// No sections: the section is cleared, which empties its list, and the table list
+				// follows it.
+				this.fldSECTFULLPATH.FieldDef.Value = string.Empty;
+				fldSECTFULLPATH_SelectedIndexChanged(this, EventArgs.Empty);
+			}
 		}
 
 		private void fldSECTFULLPATH_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -108,6 +115,7 @@ namespace misavia
 			}
 			else
 			{
+				this.fldTABLENAMECHOICE.FieldDef.Value = string.Empty;
 				this.butCopy.Enabled = false;
 			}
 		}

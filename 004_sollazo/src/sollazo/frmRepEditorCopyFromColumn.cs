@@ -107,6 +107,13 @@ namespace sollazo
 				this.fldSECTFULLPATH.SelectedIndex = GetExistingIndex(this.fldSECTFULLPATH.FieldDef);
 				fldSECTFULLPATH_SelectedIndexChanged(this, EventArgs.Empty);
 			}
+			else
+			{
+				// No sections: the section is cleared, which empties its list, and the column list
+				// follows it.
+				this.fldSECTFULLPATH.FieldDef.Value = string.Empty;
+				fldSECTFULLPATH_SelectedIndexChanged(this, EventArgs.Empty);
+			}
 		}
 
 		private void fldSECTFULLPATH_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -120,7 +127,11 @@ namespace sollazo
 				// leaves it disabled.
 				this.butCopy.Enabled = true;
 			}
-			else this.butCopy.Enabled = false;
+			else
+			{
+				this.fldCOLNAMECHOICE.FieldDef.Value = string.Empty;
+				this.butCopy.Enabled = false;
+			}
 		}
 
 		private void fldCOLNAMECHOICE_SelectedIndexChanged(object sender, System.EventArgs e)

@@ -100,6 +100,13 @@ namespace sollazo
 				// Reloading sections cascades into the field list so it matches the new system.
 				fldSECTFULLPATH_SelectedIndexChanged(this, EventArgs.Empty);
 			}
+			else
+			{
+				// No sections: the section is cleared, which empties its list, and the field list
+				// follows it.
+				this.fldSECTFULLPATH.FieldDef.Value = string.Empty;
+				fldSECTFULLPATH_SelectedIndexChanged(this, EventArgs.Empty);
+			}
 		}
 
 		private void fldSECTFULLPATH_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -112,7 +119,11 @@ namespace sollazo
 				// Copy is available only while the chosen section has at least one field.
 				this.butCopy.Enabled = true;
 			}
-			else this.butCopy.Enabled = false;
+			else
+			{
+				this.fldQUNAMECHOICE.FieldDef.Value = string.Empty;
+				this.butCopy.Enabled = false;
+			}
 		}
 
 		private void butClose_Click(object sender, System.EventArgs e)

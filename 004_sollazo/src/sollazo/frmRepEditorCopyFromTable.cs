@@ -88,6 +88,13 @@ namespace sollazo
 				// section.
 				fldSECTFULLPATH_SelectedIndexChanged(this, EventArgs.Empty);
 			}
+			else
+			{
+				// No sections: the section is cleared, which empties its list, and the table list
+				// follows it.
+				fldSECTFULLPATH.FieldDef.Value = string.Empty;
+				fldSECTFULLPATH_SelectedIndexChanged(this, EventArgs.Empty);
+			}
 		}
 
 		private void fldSECTFULLPATH_SelectedIndexChanged(object sender, EventArgs e)
@@ -102,6 +109,7 @@ namespace sollazo
 			{
 				// With no tables for the section there is nothing to copy, so Copy stays off until
 				// a later refresh finds one.
+				this.fldTABLENAMECHOICE.FieldDef.Value = string.Empty;
 				this.butCopy.Enabled = false;
 			}
 		}
