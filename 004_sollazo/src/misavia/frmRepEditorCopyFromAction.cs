@@ -321,6 +321,13 @@ public class frmRepEditorCopyFromAction : frmRepEditorCopyFrom
 			fldSECTFULLPATH.SelectedIndex = GetExistingIndex(fldSECTFULLPATH.FieldDef);
 			fldSECTFULLPATH_SelectedIndexChanged(this, EventArgs.Empty);
 		}
+		else
+		{
+			// No sections: the section is cleared, which empties its list, and the lists below
+			// follow it.
+			fldSECTFULLPATH.FieldDef.Value = string.Empty;
+			fldSECTFULLPATH_SelectedIndexChanged(this, EventArgs.Empty);
+		}
 	}
 	private void fldSECTFULLPATH_SelectedIndexChanged(object sender, System.EventArgs e)
 	{
@@ -328,6 +335,11 @@ public class frmRepEditorCopyFromAction : frmRepEditorCopyFrom
 		if (fldMODNAME.FieldDef.ChoiceList.Count != 0)
 		{
 			fldMODNAME.SelectedIndex = GetExistingIndex(fldMODNAME.FieldDef);
+			fldMODNAME_SelectedIndexChanged(this, EventArgs.Empty);
+		}
+		else
+		{
+			fldMODNAME.FieldDef.Value = string.Empty;
 			fldMODNAME_SelectedIndexChanged(this, EventArgs.Empty);
 		}
 	}
@@ -340,6 +352,10 @@ public class frmRepEditorCopyFromAction : frmRepEditorCopyFrom
 		{
 			fldACTIONNAMECHOICE.SelectedIndex = GetExistingIndex(fldACTIONNAMECHOICE.FieldDef);
 			butCopy.Enabled = true;
+		}
+		else
+		{
+			fldACTIONNAMECHOICE.FieldDef.Value = string.Empty;
 		}
 
 	}

@@ -85,14 +85,19 @@ namespace sollazo
 
 		private void fldAPPSYSTNAME_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			// Each level rereads its choice list from the level above it; an empty list stops the
-			// cascade and leaves the lower lists as they were.
+			// Each level rereads its choice list from the level above it; an empty list clears
+			// its field, which empties the list, and the lower lists follow it.
 			fldSECTFULLPATH.FieldDef.ReadChoiceList();
 			if(fldSECTFULLPATH.FieldDef.ChoiceList.Count>0)
 			{
 				//finds the current activity
 				fldSECTFULLPATH.SelectedIndex=GetExistingIndex(fldSECTFULLPATH.FieldDef);
 				//populates the module fld determined by the sect fld
+				fldSECTFULLPATH_SelectedIndexChanged(this, EventArgs.Empty);
+			}
+			else
+			{
+				fldSECTFULLPATH.FieldDef.Value=string.Empty;
 				fldSECTFULLPATH_SelectedIndexChanged(this, EventArgs.Empty);
 			}
 		}
@@ -103,6 +108,11 @@ namespace sollazo
 			if(fldMODNAME.FieldDef.ChoiceList.Count>0)
 			{
 				fldMODNAME.SelectedIndex=GetExistingIndex(fldMODNAME.FieldDef);
+				fldMODNAME_SelectedIndexChanged(this, EventArgs.Empty);
+			}
+			else
+			{
+				fldMODNAME.FieldDef.Value=string.Empty;
 				fldMODNAME_SelectedIndexChanged(this, EventArgs.Empty);
 			}
 		}
@@ -119,6 +129,7 @@ namespace sollazo
 			}
 			else
 			{
+				fldACTIONNAMECHOICE.FieldDef.Value=string.Empty;
 				butCopy.Enabled=false;
 			}
 		}

@@ -361,8 +361,8 @@ namespace sollazo
 		{
 			//read app sys name
 			fldAPPSYSTNAME.FieldDef.ReadChoiceList();
-			// When a level has no choices, the cascade stops there and the lower lists keep what
-			// they held before.
+			// With no systems the cascade stops here and the lower lists keep what they held
+			// before.
 			if(fldAPPSYSTNAME.FieldDef.ChoiceList.Count>0)
 			{
 				fldAPPSYSTNAME.SelectedIndex = GetExistingIndex(fldAPPSYSTNAME.FieldDef);
@@ -378,6 +378,13 @@ namespace sollazo
 				fldSECTFULLPATH.SelectedIndex = GetExistingIndex(fldSECTFULLPATH.FieldDef);
 				fldSECTFULLPATH_SelectedIndexChanged(this, EventArgs.Empty);
 			}
+			else
+			{
+				// No sections: the section is cleared, which empties its list, and the lists below
+				// follow it.
+				fldSECTFULLPATH.FieldDef.Value = string.Empty;
+				fldSECTFULLPATH_SelectedIndexChanged(this, EventArgs.Empty);
+			}
 		}
 		private void fldSECTFULLPATH_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
@@ -386,6 +393,11 @@ namespace sollazo
 			if(fldMODNAME.FieldDef.ChoiceList.Count>0)
 			{
 				fldMODNAME.SelectedIndex = GetExistingIndex(fldMODNAME.FieldDef);
+				fldMODNAME_SelectedIndexChanged(this, EventArgs.Empty);
+			}
+			else
+			{
+				fldMODNAME.FieldDef.Value = string.Empty;
 				fldMODNAME_SelectedIndexChanged(this, EventArgs.Empty);
 			}
 		}
@@ -401,7 +413,10 @@ namespace sollazo
 				butCopy.Enabled = true;
 			}
 			else
+			{
+				fldSTRNAMECHOICE.FieldDef.Value = string.Empty;
 				butCopy.Enabled = false;
+			}
 		}
 		private void butClose_Click(object sender, System.EventArgs e)
 		{

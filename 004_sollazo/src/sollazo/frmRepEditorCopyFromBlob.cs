@@ -121,6 +121,13 @@ namespace sollazo
 				// always matches the current parent selection.
 				fldSECTFULLPATH_SelectedIndexChanged(this, EventArgs.Empty);
 			}		
+			else
+			{
+				// No sections: the section is cleared, which empties its list, and the lists below
+				// follow it.
+				fldSECTFULLPATH.FieldDef.Value = string.Empty;
+				fldSECTFULLPATH_SelectedIndexChanged(this, EventArgs.Empty);
+			}
 		}
 
 		private void fldSECTFULLPATH_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -131,6 +138,11 @@ namespace sollazo
 				fldMODNAME.SelectedIndex = GetExistingIndex(fldMODNAME.FieldDef);
 				fldMODNAME_SelectedIndexChanged(this, EventArgs.Empty);
 			}		
+			else
+			{
+				fldMODNAME.FieldDef.Value = string.Empty;
+				fldMODNAME_SelectedIndexChanged(this, EventArgs.Empty);
+			}
 		}
 
 		private void fldMODNAME_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -146,6 +158,7 @@ namespace sollazo
 			{
 				// With no entries the Copy button is disabled; a double-click on the empty list is
 				// ignored by the Count check in the double-click handler.
+				fldBLOBNAMECHOICE.FieldDef.Value = string.Empty;
 				butCopy.Enabled = false;
 			}
 		}

@@ -329,9 +329,11 @@ namespace sollazo
 			//
 			this.fldSECTFULLPATH.FieldDef.ReadChoiceList();
 
-			// With no paths the module and page lists are still reloaded, so they drop the previous entries.
+			// With no paths the path is cleared, which empties its list, and the module and page lists are
+			// still reloaded, so they drop the previous entries.
 			if (this.fldSECTFULLPATH.FieldDef.ChoiceList.Count == 0)
 			{
+				this.fldSECTFULLPATH.FieldDef.Value = string.Empty;
 				this.fldSECTFULLPATH_SelectedIndexChanged(this, EventArgs.Empty);
 				return;
 			}
@@ -354,6 +356,7 @@ namespace sollazo
 
 			if (this.fldMODNAME.FieldDef.ChoiceList.Count == 0)
 			{
+				this.fldMODNAME.FieldDef.Value = string.Empty;
 				this.fldMODNAME_SelectedIndexChanged(this, EventArgs.Empty);
 				return;
 			}
@@ -381,6 +384,7 @@ namespace sollazo
 			{
 				// Copy is disabled when there are no pages and enabled again only once a page is
 				// selected.
+				this.fldHTMLFILENAMEUCCHOICE.FieldDef.Value = string.Empty;
 				this.butCopy.Enabled = false;
 				return;
 			}

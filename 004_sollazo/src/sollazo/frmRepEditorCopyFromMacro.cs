@@ -115,8 +115,8 @@ namespace sollazo
         /// <summary>
         /// Runs when a system is picked and once from Load. It reloads the section list, selects an
         /// entry and then calls the next handler itself, so one change refreshes every list below
-        /// it. If the section list is empty, the section, application and macro lists are not
-        /// reloaded and keep their previous entries.
+        /// it. If the section list is empty, the section is cleared, which empties its list, and the
+        /// application and macro lists follow it.
         /// </summary>
         private void fldAPPSYSTNAME_SelectedIndexChanged(object sender, System.EventArgs e)
         {
@@ -124,6 +124,11 @@ namespace sollazo
             if (fldSECTFULLPATH.FieldDef.ChoiceList.Count > 0)
             {
                 fldSECTFULLPATH.SelectedIndex = GetExistingIndex(fldSECTFULLPATH.FieldDef);
+                fldSECTFULLPATH_SelectedIndexChanged(this, System.EventArgs.Empty);
+            }
+            else
+            {
+                fldSECTFULLPATH.FieldDef.Value = string.Empty;
                 fldSECTFULLPATH_SelectedIndexChanged(this, System.EventArgs.Empty);
             }
         }
@@ -134,6 +139,11 @@ namespace sollazo
             if (fldAPPNAME.FieldDef.ChoiceList.Count > 0)
             {
                 fldAPPNAME.SelectedIndex = GetExistingIndex(fldAPPNAME.FieldDef);
+                fldAPPNAME_SelectedIndexChanged(this, System.EventArgs.Empty);
+            }
+            else
+            {
+                fldAPPNAME.FieldDef.Value = string.Empty;
                 fldAPPNAME_SelectedIndexChanged(this, System.EventArgs.Empty);
             }
         }
@@ -151,7 +161,10 @@ namespace sollazo
                 fldMACROUNIQUENAMECHOICE_SelectedIndexChanged(this, System.EventArgs.Empty);
             }
             else
+            {
+                fldMACROUNIQUENAMECHOICE.FieldDef.Value = string.Empty;
                 butCopy.Enabled = false;
+            }
         }
 
         private void fldMACROUNIQUENAMECHOICE_SelectedIndexChanged(object sender, System.EventArgs e)

@@ -86,8 +86,8 @@ namespace sollazo
 		}
 
 		/// <summary>
-		/// Each change of application rereads the menu paths; with none, the program and item lists
-		/// keep their previous content.
+		/// Each change of application rereads the menu paths; with none, the path is cleared, which
+		/// empties its list, and the program and item lists follow it.
 		/// </summary>
 		private void fldAPPSYSTNAME_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
@@ -97,6 +97,11 @@ namespace sollazo
 			if (fldSECTFULLPATH.FieldDef.ChoiceList.Count != 0)
 			{
 				fldSECTFULLPATH.SelectedIndex = GetExistingIndex(fldSECTFULLPATH.FieldDef);
+				fldSECTFULLPATH_SelectedIndexChanged(this, EventArgs.Empty);
+			}
+			else
+			{
+				fldSECTFULLPATH.FieldDef.Value = string.Empty;
 				fldSECTFULLPATH_SelectedIndexChanged(this, EventArgs.Empty);
 			}
 		}
@@ -115,6 +120,11 @@ namespace sollazo
 				fldMODNAME.SelectedIndex = GetExistingIndex(fldMODNAME.FieldDef);
 				fldMODNAME_SelectedIndexChanged(this, EventArgs.Empty);
 			}
+			else
+			{
+				fldMODNAME.FieldDef.Value = string.Empty;
+				fldMODNAME_SelectedIndexChanged(this, EventArgs.Empty);
+			}
 		}
 
 		/// <summary>
@@ -131,6 +141,7 @@ namespace sollazo
 			}
 			else
 			{
+				fldMITEMNAMECHOICE.FieldDef.Value = string.Empty;
 				butCopy.Enabled = false;
 			}
 		}

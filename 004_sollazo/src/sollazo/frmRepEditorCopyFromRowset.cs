@@ -323,6 +323,13 @@ namespace sollazo
 				fldSECTFULLPATH.SelectedIndex = GetExistingIndex(fldSECTFULLPATH.FieldDef);
 				fldSECTFULLPATH_SelectedIndexChanged(this, System.EventArgs.Empty);
 			}
+			else
+			{
+				// No sections: the section is cleared, which empties its list, and the lists below
+				// follow it.
+				fldSECTFULLPATH.FieldDef.Value = string.Empty;
+				fldSECTFULLPATH_SelectedIndexChanged(this, System.EventArgs.Empty);
+			}
 		}
 
 		private void fldSECTFULLPATH_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -331,6 +338,11 @@ namespace sollazo
 			if (fldMODNAME.FieldDef.ChoiceList.Count > 0)
 			{
 				fldMODNAME.SelectedIndex = GetExistingIndex(fldMODNAME.FieldDef);
+				fldMODNAME_SelectedIndexChanged(this, System.EventArgs.Empty);
+			}
+			else
+			{
+				fldMODNAME.FieldDef.Value = string.Empty;
 				fldMODNAME_SelectedIndexChanged(this, System.EventArgs.Empty);
 			}
 		}
@@ -350,6 +362,7 @@ namespace sollazo
 			}
 			else
 			{
+				fldGRPNAMECHOICE.FieldDef.Value = string.Empty;
 				butCopy.Enabled = false;
 			}
 

@@ -85,12 +85,15 @@ namespace sollazo {
 		private void fldAPPSYSTNAME_SelectedIndexChanged(object sender, System.EventArgs e) {
 			//Load choice list
 			fldSECTFULLPATH.FieldDef.ReadChoiceList();
-			// If a list comes back empty, the cascade stops here and the lower lists keep whatever
-			// they held before.
+			// If a list comes back empty, its field is cleared, which empties the list, and the
+			// lower lists follow it.
 			if (fldSECTFULLPATH.FieldDef.ChoiceList.Count != 0) {
                 fldSECTFULLPATH.SelectedIndex = GetExistingIndex(fldSECTFULLPATH.FieldDef);
                 fldSECTFULLPATH_SelectedIndexChanged(this, System.EventArgs.Empty);
 
+			} else {
+				fldSECTFULLPATH.FieldDef.Value = string.Empty;
+				fldSECTFULLPATH_SelectedIndexChanged(this, System.EventArgs.Empty);
 			}
 		}
 
@@ -99,6 +102,9 @@ namespace sollazo {
 			fldMODNAME.FieldDef.ReadChoiceList();
 			if (fldMODNAME.FieldDef.ChoiceList.Count != 0) {
 				fldMODNAME.SelectedIndex = GetExistingIndex(fldMODNAME.FieldDef);
+				fldMODNAME_SelectedIndexChanged(this, System.EventArgs.Empty);
+			} else {
+				fldMODNAME.FieldDef.Value = string.Empty;
 				fldMODNAME_SelectedIndexChanged(this, System.EventArgs.Empty);
 			}
 		}
@@ -111,8 +117,10 @@ namespace sollazo {
 					// Copy is enabled only when the definition list has entries. Double-click does
 					// its own count check because it is not gated by this flag.
 					butCopy.Enabled = true;
-				} else
+				} else {
+					fldCARDNAMECHOICE.FieldDef.Value = string.Empty;
 					butCopy.Enabled = false;
+				}
 		}
 
 		private void fldCARDNAMECHOICE_SelectedIndexChanged(object sender, System.EventArgs e) {
