@@ -87,8 +87,7 @@ namespace misavia
 		private void frmRepEditorCopyFromChaining_Load(object sender, System.EventArgs e)
 		{
 			fldAPPSYSTNAME.FieldDef.ReadChoiceList();
-			// When a list has no choices, the cascade stops here and the lists below keep their
-			// old contents.
+			// With no systems the cascade stops here and the lists below keep their old contents.
 			if(fldAPPSYSTNAME.FieldDef.ChoiceList.Count > 0)
 			{
 				fldAPPSYSTNAME.SelectedIndex = GetExistingIndex(fldAPPSYSTNAME.FieldDef);
@@ -110,6 +109,13 @@ namespace misavia
 				fldSECTFULLPATH.SelectedIndex = GetExistingIndex(fldSECTFULLPATH.FieldDef);
 				fldSECTFULLPATH_SelectedIndexChanged(this, System.EventArgs.Empty);
 			}
+			else
+			{
+				// No sections: the section is cleared, which empties its list, and the lists below
+				// follow it.
+				fldSECTFULLPATH.FieldDef.Value = string.Empty;
+				fldSECTFULLPATH_SelectedIndexChanged(this, System.EventArgs.Empty);
+			}
 		}
 
 		private void fldSECTFULLPATH_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -120,6 +126,11 @@ namespace misavia
 				fldAPPOWNSYSTNAME.SelectedIndex = GetExistingIndex(fldAPPOWNSYSTNAME.FieldDef);
 				fldAPPOWNSYSTNAME_SelectedIndexChanged(this, System.EventArgs.Empty);
 			}
+			else
+			{
+				fldAPPOWNSYSTNAME.FieldDef.Value = string.Empty;
+				fldAPPOWNSYSTNAME_SelectedIndexChanged(this, System.EventArgs.Empty);
+			}
 		}
 
 		private void fldAPPOWNSYSTNAME_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -128,6 +139,11 @@ namespace misavia
 			if(fldMENUPOS.FieldDef.ChoiceList.Count > 0)
 			{
 				fldMENUPOS.SelectedIndex = GetExistingIndex(fldMENUPOS.FieldDef);
+				fldMENUPOS_SelectedIndexChanged(this, System.EventArgs.Empty);
+			}
+			else
+			{
+				fldMENUPOS.FieldDef.Value = string.Empty;
 				fldMENUPOS_SelectedIndexChanged(this, System.EventArgs.Empty);
 			}
 
@@ -148,6 +164,7 @@ namespace misavia
 			}
 			else 
 			{
+				fldAPPSUBSYSTNAMECHOICE.FieldDef.Value = string.Empty;
 				butCopy.Enabled = false;
 			}
 		}

@@ -151,6 +151,13 @@ namespace sollazo
 				fldSECTFULLPATH.SelectedIndex = GetExistingIndex(fldSECTFULLPATH.FieldDef);
 				fldSECTFULLPATH_SelectedIndexChanged(this, EventArgs.Empty);
 			}
+			else
+			{
+				// No sections: the section is cleared, which empties its list, and the chaining
+				// list follows it.
+				fldSECTFULLPATH.FieldDef.Value = string.Empty;
+				fldSECTFULLPATH_SelectedIndexChanged(this, EventArgs.Empty);
+			}
 		}
 
 		private void butClose_Click(object sender, System.EventArgs e)
