@@ -150,5 +150,37 @@ namespace Studio.Tests
                 Assert.Equal(strTitle, strShown);
             });
         }
+
+        [Theory]
+        [InlineData("LISTVIEWCOL", "ACCESSCAT", "fldAPPSYSTNAME", "fldAPPSYSTNAME", "EMPTY", "fldCOLNAMECHOICE")]
+        [InlineData("LISTVIEWACTION", null, "fldAPPSYSTNAME", "fldSECTFULLPATH", "OTHER.EMPTY.", "fldACTIONNAMECHOICE")]
+        [InlineData("LISTVIEWCHAINING", null, "fldAPPOWNSYSTNAME", "fldAPPOWNSYSTNAME", "EMPTY", "lvChaining")]
+        public void ACopyFromChoiceWithNothingUnderItEmptiesTheListsBelow(string strList, string strItem, string strSystemField, string strField, string strValue, string strItems)
+        {
+            RepEditorSession.Run(true, s =>
+            {
+                s.Exec("INSERT INTO SYSTSYST (APPSYSTNAME, APPSYSTNAMECASE, SYSTLANGUE) VALUES ('OTHER', 'OTHER', 2)");
+                s.Exec("INSERT INTO SYSTSYST (APPSYSTNAME, APPSYSTNAMECASE, SYSTLANGUE) VALUES ('EMPTY', 'EMPTY', 2)");
+                s.Exec("INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME) VALUES ('OTHER', 'OTHER.', 'OTHER')");
+                s.Exec("INSERT INTO SYSTSECTION (APPSYSTNAME, SECTFULLPATH, SECTNAME) VALUES ('OTHER', 'OTHER.EMPTY.', 'EMPTY')");
+                s.Exec("INSERT INTO SYSTCOL (APPSYSTNAME, COLNAME, SECTFULLPATH, COLNAMECASE, COLTYPE, COLMAXSIZE) VALUES ('OTHER', 'CUSTNAME', 'OTHER.', 'CustName', 1, 40)");
+                s.Exec("INSERT INTO SYSTMODULE (APPSYSTNAME, MODNAME, SECTFULLPATH, MODNAMECASE, MODTYPE) VALUES ('OTHER', 'OTHERMOD', 'OTHER.', 'OtherMod', 1)");
+                s.Exec("INSERT INTO SYSTACTION (APPSYSTNAME, MODNAME, ACTIONNAME, SECTFULLPATH) VALUES ('OTHER', 'OTHERMOD', 'actOther', 'OTHER.')");
+                s.Exec("INSERT INTO SYSTMENULIST (APPOWNSYSTNAME, SECTFULLPATH, MENUPROG, APPSYSTNAME, APPSUBSYSTNAME, MENUPOS, ACCESSCAT, MENU_ITEM_TYPE) VALUES ('OTHER', 'OTHER.', 'PRGOTHER', 'OTHER', 'OTHER.', 1, 0, 'P')");
+                s.SelectList(strList);
+                if (strItem != null)
+                    s.SelectItem(strItem);
+                s.Command("miCopyFrom");
+                Form f = s.Child.CopyFromForm;
+                Control items = s.Find<Control>(f, strItems);
+                System.Func<int> shown = () => items is ListView ? ((ListView)items).Items.Count : ((ListBox)items.Controls[0]).Items.Count;
+                s.Choose(f, strSystemField, "OTHER");
+                Assert.Equal(1, shown());
+                // a system without sections, or a section without modules: nothing is left to copy
+                s.Choose(f, strField, strValue);
+                Assert.Equal(0, shown());
+                Assert.False(s.Find<Button>(f, "butCopy").Enabled);
+            });
+        }
     }
 }
