@@ -23,6 +23,8 @@ namespace Studio.Tests
         {
             RepEditorSession.Run(false, s =>
             {
+                // a field after the current one asks for an SQL choice list and names none
+                s.Exec("INSERT INTO APPQUEST (APPSYSTNAME, MODNAME, GRPNAME, QUNAME, SECTFULLPATH, QUSTATE, QUINDEX) VALUES ('SOLLAZO', 'MISAVIA', 'ADDMODULE', 'MODNAME', '$ROOT.', 16384, 20)");
                 s.SelectList("LISTVIEWGROUP");
                 s.SelectItem("ADDMODULE");
                 Assert.IsType<frmRepEditorChildRowset>(s.Child);
@@ -34,6 +36,12 @@ namespace Studio.Tests
                 Assert.Equal(s.ReadColumn("SELECT GROUP_CONCAT(QUNAME) FROM (SELECT QUNAME FROM APPQUEST WHERE APPSYSTNAME='SOLLAZO' AND MODNAME='MISAVIA' AND GRPNAME='ADDMODULE' ORDER BY QUINDEX, QUNAME)"), string.Join(",", FieldList(s)));
 
                 s.Type(s.Editor, "fldROWSETSDESC", "Modules to add");
+                // the SQL commands of the changed rowset wait for that field's list
+                Button btnSqlCmds = s.Find<Button>(s.Editor, "btnSqlCmds");
+                ((TabControl)btnSqlCmds.Parent.Parent).SelectedTab = (TabPage)btnSqlCmds.Parent;
+                btnSqlCmds.PerformClick();
+                RepEditorSession.Pump();
+                Assert.Equal(new[] { "MessageBoxForm: Give the SQL command of the choice list." }, s.Dialogs);
                 s.Command("ItemSave");
                 Assert.False(s.Child.IsDirtyB());
                 Assert.Equal("Modules to add", s.ReadColumn("SELECT GRPSDESC FROM MODGRP WHERE APPSYSTNAME='SOLLAZO' AND MODNAME='MISAVIA' AND GRPNAME='ADDMODULE'"));

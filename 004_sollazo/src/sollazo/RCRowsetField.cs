@@ -118,8 +118,7 @@ namespace sollazo
 			if ((eQuState & FieldStateE.SQLChoiceListOnce) != FieldStateE.None
 				|| (eQuState & FieldStateE.SQLChoiceListMany) != FieldStateE.None)
 			{
-				// Reads the current line of this rowset, not a line tied to the flags being
-				// checked, so the result depends on which line is current.
+				// Reads the current line of this rowset: the line whose flags are checked.
 				if (this.fldLISTSQLNAME.IsNull())
 				{
 					Result = "QuStateChoiceLstEmpty";
@@ -178,10 +177,14 @@ namespace sollazo
 			string Result = string.Empty;
 
 			int lineCount = LineCount;
+			// Each line is made current while its flags are checked, for the rules that read its
+			// choice list name and type; the current line is put back afterwards.
+			SaveLinePos();
 			for (int i = 0; i < lineCount; i++)
 			{
 				if (!fldQUSTATERowset.IsNull(i))
 				{
+					SelectLine(i, false, false);
 					Result = ValidateFieldState(( FieldStateE ) fldQUSTATERowset.GetValueAsInt(i));
 					if (!string.IsNullOrEmpty(Result))
 					{
@@ -189,6 +192,7 @@ namespace sollazo
 					}
 				}
 			}
+			RestoreLinePos(false);
 
 			return Result;
 		}
