@@ -34,10 +34,14 @@ namespace Tools.Tests
                 DeltaTests.Exec(cnx2, "INSERT INTO SYSTCOL (APPSYSTNAME, COLNAME, SECTFULLPATH) VALUES (:S, :C, :P)", ":S", "SOLLAZO", ":C", "NEWCOL", ":P", "$ROOT.");
                 DeltaTests.Exec(cnx2, "UPDATE SYSTCOL SET COLMAXSIZE = 60 WHERE COLNAME = :C", ":C", "ACCESSCAT");
                 DeltaTests.Exec(cnx2, "UPDATE SYSTCOL SET COLMAXSIZE = 80 WHERE COLNAME = :C", ":C", "HTMLOPTGENVALID");
+                // A program group of both, with a member in the second only.
+                foreach (Connection cnx in new[] { cnx2, rep1.App.Connections.Open(rep1.ConnectionName) })
+                    DeltaTests.Exec(cnx, "INSERT INTO PROTPRGGRP (SYSTID, PRGGRPID, APPSYSTNAME) VALUES (:S, :G, :S)", ":S", "SOLLAZO", ":G", "GRP1");
+                DeltaTests.Exec(cnx2, "INSERT INTO PROTPRGGRPMBR (SYSTID, PRGGRPID, MBRID, MBRTYPE, APPSYSTNAME) VALUES (:S, :G, :M, 1, :S)", ":S", "SOLLAZO", ":G", "GRP1", ":M", "MBR1");
                 cnx2.Close();
 
                 int iStep = 0;
-                string strResult = null, strLeave = null, strDetails = null, strColumn = null, strEdited = null, strAtom = null;
+                string strResult = null, strLeave = null, strDetails = null, strColumn = null, strEdited = null, strAtom = null, strMember = null;
                 string strXml = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
                 bool bTreeEdit = false;
                 // The parameters dialog, modal over the editor: the editor closes once its loop has ended.
@@ -121,6 +125,9 @@ namespace Tools.Tests
                         // and still once the results are exported, which reads each item's lines.
                         ToolUi.FindItem(forms.OfType<FormDeltaReportMDI>().Single(), "exportXmlToolStripMenuItem").PerformClick();
                         strAtom += " " + ToolUi.Find<Control>(ToolUi.Find<SplitContainer>(atom, "splitContainerResults").Panel1, "fldSTRNAMECASE").Text;
+                        // A program group's member is titled with its own id.
+                        showDiff("MBR1");
+                        strMember = System.Windows.Forms.Application.OpenForms.OfType<FormDeltaReportDetails>().Last().Text;
                         forms.OfType<FormDeltaReportMDI>().Single().Close();
                     }
                     else if (parameters != null && iStep == 1)
@@ -157,7 +164,7 @@ namespace Tools.Tests
                         main.Close();
                 });
 
-                Assert.Contains("[4 differences found]", strResult);
+                Assert.Contains("[5 differences found]", strResult);
                 Assert.Equal("Leave the comparison?", strLeave);
                 Assert.Equal(lstSrc1.Count, lstSrc2.Count);
                 Assert.Contains(lstSrc2, p => p.EndsWith("Columns\\NEWCOL"));
@@ -167,6 +174,7 @@ namespace Tools.Tests
                 Assert.True(bTreeEdit);
                 Assert.Equal("HTMLOPTGENVALID 11", strEdited);
                 Assert.Equal("VERSION VERSION", strAtom);
+                Assert.Equal("MBR1", strMember);
                 File.Delete(strXml);
             }
         }

@@ -34,9 +34,7 @@ namespace sollazo.Delta.DeltaReportForms
         /// <returns></returns>
         protected override Control GetKeyField()
         {
-            // The key field is the read-only group ID from DELTAPROPRGGRP, not the member ID.
-            // Every member of the same group gives the same key value.
-            return fldPRGGRPID;
+            return fldMBRID;
         }
 
         #endregion
