@@ -29,9 +29,7 @@ namespace sollazo.Delta.DeltaReportForms
 		//******************************************
         protected override Control GetKeyField()
 		{
-            // The key field is the unique-id label rather than its text box; the override contract
-            // only asks for a Control, and the label is bound to the same DELTAGRPCTL column.
-            return this.lblCTLUNIQUEID;
+            return this.fldCTLUNIQUEID;
 		}
 
         //******************************************
