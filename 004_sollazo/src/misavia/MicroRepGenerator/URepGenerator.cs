@@ -16,9 +16,7 @@ namespace misavia.MicroRepGenerator
     public URepGenerator(DalteRia.Application app) 
     {
       m_app = app;
-      // The log file path is the data directory itself. GetLogFileTxt then reads and deletes
-      // whatever lies at that path.
-      m_strLogFile = m_app.Tool.GetDir(DirType.dataDir);
+      m_strLogFile = m_app.Tool.GetDir(DirType.DIR_PRG);
 
       // Traitement des chemins relatifs
       if (m_strLogFile.Substring(0, 2) == @"./")
