@@ -95,6 +95,17 @@ namespace Tools.Tests
                         results.Close();
                     }
                 });
+                // Checked again: the ignored fault is seen before, the label counts the other one only.
+                string strCount = null;
+                RunCheck(rep, strConfig, false, forms =>
+                {
+                    frmRepIntegrityCheck check = forms.OfType<frmRepIntegrityCheck>().FirstOrDefault();
+                    if (check != null && strCount == null)
+                    {
+                        check.btnNext.PerformClick();
+                        strCount = ToolUi.Find<Label>(check, "lblPrevErrCount").Text;
+                    }
+                });
                 File.Delete(strConfig);
 
                 Assert.Equal(new[] { "The column C9 of table T1 is not defined.", "The text EMPTY is empty." }, lstPreview);
@@ -102,6 +113,7 @@ namespace Tools.Tests
                     " | 003 | Table | T1 | Reference | The column C9 of table T1 is not defined. | Section TST. of system TST",
                     " | 016 | Text | EMPTY | Definition | The text EMPTY is empty. | Module M1 of section TST., system TST (Message)" }, lstResults);
                 Assert.Equal(1, iAfterIgnore);
+                Assert.Equal("1 problem found", strCount);
                 Assert.NotNull(strReportTitle);
                 // with the extension of the results the check's options load
                 Assert.True(File.Exists(strSaved + ".res"));
@@ -216,6 +228,42 @@ namespace Tools.Tests
 
                 Assert.Equal(new[] { "System,Section,Table,Column,Field,Program,Module,Rowset,Rowset tree,Text", "Reference,Definition,Unused" }, lstShown);
                 Assert.Equal(new[] { "The column C9 of table T1 is not defined." }, lstPreview);
+            }
+        }
+
+        [Fact]
+        public void TheOptionsChangedOnASystemAreKeptWhenChangingToAnotherSystemAndBack()
+        {
+            using (Repository rep = new Repository())
+            {
+                LoginOnFaultySystem(rep);
+                // the options an earlier check saved for TST
+                string strConfig = Path.GetTempFileName();
+                File.WriteAllText(strConfig, "<Configuration><Integrities><Integrity System=\"TST\" ErrorLevel=\"3\" /></Integrities></Configuration>");
+                int iLevel = -1;
+                RunCheck(rep, strConfig, false, forms =>
+                {
+                    frmRepIntegrityCheck check = forms.OfType<frmRepIntegrityCheck>().FirstOrDefault();
+                    Form change = forms.FirstOrDefault(f => f.Name == "frmChangeSystem");
+                    if (change != null)
+                    {
+                        // another system than TST, then TST again
+                        ComboBox cbx = ToolUi.Find<ComboBox>(change, "cbxSystem");
+                        bool bOnTst = ToolUi.Find<Control>(check, "txtSystem").Text.StartsWith("TST\t");
+                        cbx.SelectedIndex = Enumerable.Range(0, cbx.Items.Count).First(i => ((string)cbx.Items[i] == "Test system") != bOnTst);
+                        ToolUi.Find<Button>(change, "btnOK").PerformClick();
+                    }
+                    else if (check != null && iLevel == -1)
+                    {
+                        ToolUi.Find<TrackBar>(check, "tbErrorLevel").Value = 1;
+                        ToolUi.Find<Button>(check, "btnChangeSys").PerformClick();
+                        ToolUi.Find<Button>(check, "btnChangeSys").PerformClick();
+                        iLevel = ToolUi.Find<TrackBar>(check, "tbErrorLevel").Value;
+                        check.Close();
+                    }
+                });
+                File.Delete(strConfig);
+                Assert.Equal(1, iLevel);
             }
         }
 

@@ -392,7 +392,7 @@ namespace sollazo.IntegrityTool {
         int iError  = m_iErrorFound - TrueErrorOccurrence.Count;
         string strAtom = iError == 1 ? "txtProblemFound" : "txtProblemsFound";
 
-        lblPrevErrCount.Text = string.Format(m_app.GetAtomText(strAtom, AtomType.Message), m_iErrorFound);
+        lblPrevErrCount.Text = string.Format(m_app.GetAtomText(strAtom, AtomType.Message), iError);
 
         // The image index picks one of the two images in imageList, depending on whether the
         // severity is eErrSys.
@@ -438,7 +438,7 @@ namespace sollazo.IntegrityTool {
         m_rowsetForm.fldIntegritySystem.FieldDef.ChoiceList, out sSystemSelected);
 
       if (drResult == DialogResult.OK) {
-        LoadState(m_configHelper, null);
+        SaveState(m_configHelper, null);
         m_rowsetForm.fldIntegritySystem.Value = sSystemSelected;
         UpdateSysLabel();
         // Reloads tests, filters, level and lists saved for the newly selected system.
