@@ -568,7 +568,7 @@ namespace misavia.IntegrityTool
         int iErrNewCount = m_iErrorFound - TrueErrorOccurrence.Count;
         string strListErr = iErrNewCount == 1 ? "txtProblemFound" : "txtProblemsFound";
         lblPrevErrCount.Text = string.Format(m_app.GetAtomText(strListErr, AtomType.Text),
-          m_iErrorFound);
+          iErrNewCount);
 
         // On ajoute une nouvelle occurrence à la liste
         int iErrImageIndex = (eSeverity == IntegrityCheckEngine.SeverityE.Warning) ? 0 : 1;
@@ -620,8 +620,8 @@ namespace misavia.IntegrityTool
         m_rowsetForm.fldIntegritySystem.FieldDef.ChoiceList,
         out strSystem) == DialogResult.OK)
       {
-        // This first load restores the settings of the current system.
-        LoadState(m_configHelper, null);
+        // This first save keeps the settings of the current system.
+        SaveState(m_configHelper, null);
         m_rowsetForm.fldIntegritySystem.Value = strSystem;
         UpdateSysLabel();
         // This second load reads the settings of the newly chosen system. It clears the lists
